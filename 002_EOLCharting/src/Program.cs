@@ -1,0 +1,33 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+/// <summary>
+/// Useful list methods
+/// </summary>
+internal static class ListHelpers
+{
+    /// <summary>
+    /// Metodo que devuelve el primer elemento de una lista o default si la lista esta vacia
+    /// </summary>
+    /// <typeparam name="T">Tipo del elemento de la lista</typeparam>
+    /// <param name="lst">Lista de elementos</param>
+    /// <returns>Un objeto del tipo seleccionado</returns>
+    internal static T FirstItemOrDefault<T>(List<T> lst)
+    {
+        // A null list throws instead of returning default.
+        if (lst == null)
+        {
+            throw new ArgumentNullException();
+        }
+
+        if (lst.Count > 0)
+        {
+            return lst.ElementAt(0);
+        }
+
+        // Returns null for reference types and zero or false for value types when the list is
+        // empty.
+        return default(T);
+    }
+}

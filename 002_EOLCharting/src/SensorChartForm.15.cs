@@ -1,0 +1,1053 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using System.Windows.Forms.DataVisualization.Charting;
+
+/// <summary>
+/// Formulario para mostrar los datos de los loggers gráficamente
+/// </summary>
+public sealed partial class SensorChartForm : Form, IPageGrid
+{
+    private void ShowSensorFieldsForColumn(SeriesCopy series)
+    {
+        // The series Tag must hold a DatosEnColumna; any other Tag type throws an
+        // InvalidCastException here.
+        EOLManagerLibrary.DatosEnColumna columna = (EOLManagerLibrary.DatosEnColumna)series.CopiedSeries.Tag;
+        string descripcion = columna.DescripcionFija;
+
+        // Matching is by the fixed description of the column, not the user description, so
+        // renaming a column for display does not change which container row it lands in. A
+        // description that matches none of the ten leaves every container untouched.
+        if (descripcion == StringLookup.GetString(1528233277))
+            ShowSensorField(columna, 0, containerCheckA, containerLabelA, containerTextA, 1528233558);
+        else if (descripcion == StringLookup.GetString(1528233289))
+            ShowSensorField(columna, 1, containerCheckB, containerLabelB, containerTextB, 1528233564);
+        else if (descripcion == StringLookup.GetString(1528233301))
+            ShowSensorField(columna, 2, containerCheckC, containerLabelC, containerTextC, 1528233578);
+        else if (descripcion == StringLookup.GetString(1528233313))
+            ShowSensorField(columna, 3, containerCheckD, containerLabelD, containerTextD, 1528233584);
+        else if (descripcion == StringLookup.GetString(1528233325))
+            ShowSensorField(columna, 4, containerCheckE, containerLabelE, containerTextE, 1528233598);
+        else if (descripcion == StringLookup.GetString(1528233337))
+            ShowSensorField(columna, 5, containerCheckF, containerLabelF, containerTextF, 1528233607);
+        else if (descripcion == StringLookup.GetString(1528233349))
+            ShowSensorField(columna, 6, containerCheckG, containerLabelG, containerTextG, 0);
+        else if (descripcion == StringLookup.GetString(1528233361))
+            ShowSensorField(columna, 7, containerCheckH, containerLabelH, containerTextH, 0);
+        else if (descripcion == StringLookup.GetString(1528233373))
+            ShowSensorField(columna, 8, containerCheckI, containerLabelI, containerTextI, 0);
+        else if (descripcion == StringLookup.GetString(1528233385))
+            ShowSensorField(columna, 9, containerCheckJ, containerLabelJ, containerTextJ, 0);
+    }
+
+    /// <summary>
+    /// Shows one container row (check, label, text box) for a sensor column and marks its slot in
+    /// secondSeriesFlags as on. The index must stay in 0..9, matching secondSeriesFlags and
+    /// secondaryValues.
+    /// </summary>
+    private void ShowSensorField(EOLManagerLibrary.DatosEnColumna columna, int indice, CheckBox check, Control etiqueta, TextBox caja, int claveAlturaEspecial)
+    {
+        secondSeriesFlags[indice] = true;
+        check.Visible = true;
+        etiqueta.Visible = true;
+        caja.Visible = true;
+        // Setting Checked raises CheckedChanged when the value changes, which can run the matching
+        // ToggleExtraSeries handler and redraw the charts.
+        check.Checked = true;
+        etiqueta.Text = columna.DescripcionUsuario;
+
+        // Height source precedence: heights carried by the primary series' columns win, then the
+        // second logger's sensor table, then the special-case text, then the default text.
+        if (primarySeries.HasColumnHeights())
+        {
+            // A stored height of exactly zero leaves the text box as it was, so zero cannot be
+            // distinguished from "no height" here.
+            if (columna.AlturaSensor != 0d)
+                caja.Text = columna.AlturaSensor.ToString();
+        }
+        else if (hasSecondLogger)
+        {
+            // The sensor is looked up by the same index used for secondSeriesFlags, so the slot
+            // order of the second logger's frequency sensors must match the A to J order of the
+            // containers.
+            EOLManagerLibrary.LoggersDataSet.FrecuencySensorsRow sensor = EOLManagerLibrary.LoggersDataSet.GetFrecuencySensor(secondaryLoggerInfo.FrecuencySensors, indice);
+            if (!sensor.IsHeightNull())
+                caja.Text = sensor.Height.ToString();
+        }
+        else if (claveAlturaEspecial != 0 && SecondaryFolder == StringLookup.GetString(1528233537) && EOLManagerLibrary.GlobalsGeneral.Licencia.UserID == StringLookup.GetString(1528217657))
+        {
+            // Only reached when the key is non-zero, so indices 6 to 9 (passed 0) never take this
+            // branch and fall through to the default text.
+            caja.Text = StringLookup.GetString(claveAlturaEspecial);
+        }
+        else
+        {
+            caja.Text = StringLookup.GetString(1528218215);
+        }
+    }
+
+    #region Nuevos eventos del chart
+    private void ResetChartBorders(object sender, EventArgs e)
+    {
+        // The charts are redrawn first and the borders set afterwards, so the solid style is
+        // applied on top of whatever UpdateCharts leaves.
+        UpdateCharts();
+        SpeedChart.ChartAreas[StringLookup.GetString(1528221440)].BorderDashStyle = ChartDashStyle.Solid;
+        SpeedChart.ChartAreas[StringLookup.GetString(1528221468)].BorderDashStyle = ChartDashStyle.Solid;
+    }
+
+    private void FormatSplineTooltip(object sender, ToolTipEventArgs e)
+    {
+        // Check selected chart element and set tooltip text
+        if (e.HitTestResult.ChartElementType == ChartElementType.DataPoint &&
+            e.HitTestResult.Series.ChartType == SeriesChartType.Spline)
+        {
+            e.Text = UiText.XValueCaption + StringLookup.GetString(1528219269) +
+                e.HitTestResult.Series.Points[e.HitTestResult.PointIndex].XValue.ToString(StringLookup.GetString(1528218675)) +
+                StringLookup.GetString(1528219294) +
+                UiText.YValueCaption + StringLookup.GetString(1528219269) +
+                e.HitTestResult.Series.Points[e.HitTestResult.PointIndex].YValues[0].ToString(StringLookup.GetString(1528218675)) +
+                StringLookup.GetString(1528219294);
+        }
+    }
+    #endregion
+
+    private void RefreshOnFirstSelection(object sender, EventArgs e)
+    {
+        if (primaryChartSelector.SelectedIndex >= 0)
+            UpdateCharts();
+    }
+
+    private void RefreshOnSecondSelection(object sender, EventArgs e)
+    {
+        if (primaryChartSelector.SelectedIndex >= 0)
+            UpdateCharts();
+    }
+
+    private void CommitPzInput(object sender, EventArgs e)
+    {
+        double scaleMax;
+        // Text that does not parse is replaced by the last accepted value, so the box always shows
+        // the number the charts were drawn with. Parsing uses the current culture.
+        if (Double.TryParse(lowerTextBox.Text, out scaleMax))
+        {
+            baseValue = scaleMax;
+            UpdateCharts();
+        }
+        else
+            lowerTextBox.Text = baseValue.ToString();
+    }
+
+    private void CommitSliderRangeValue(object sender, EventArgs e)
+    {
+        int previusTrackNumber;
+        // The value is accepted only inside the track bar's Minimum..Maximum range, because
+        // assigning TrackBar.Value outside that range throws. Anything else puts back the last
+        // accepted value.
+        if (Int32.TryParse(primaryIntervalText.Text, out previusTrackNumber) && (previusTrackNumber >= primaryRangeBar.Minimum && previusTrackNumber <= primaryRangeBar.Maximum))
+        {
+            primaryRangeBar.Value = previusTrackNumber;
+            primaryRangeEnd = previusTrackNumber;
+            UpdateCharts();
+        }
+        else
+            primaryIntervalText.Text = primaryRangeEnd.ToString();
+    }
+
+    private void ApplySliderMaximum(object sender, EventArgs e)
+    {
+        int scaleMaximum;
+
+        if (Int32.TryParse(primaryEndText.Text, out scaleMaximum))
+        {
+            // The number typed as the maximum is kept in primaryRangeStart, and that field is what
+            // the text box falls back to when the next entry does not parse.
+            primaryRangeStart = scaleMaximum;
+            primaryRangeBar.Maximum = scaleMaximum;
+            primaryIntervalText.Text = StringLookup.GetString(1528218583);
+            // The position is reset to 1 after the maximum changes so it can never sit above the
+            // new maximum. With Maximum below 1 (for example 0) this assignment throws, because
+            // Minimum is not changed here.
+            primaryRangeBar.Value = 1;
+            primaryRangeEnd = 1;
+            UpdateCharts();
+        }
+        else
+            primaryEndText.Text = primaryRangeStart.ToString();
+    }
+
+    private void SyncTextBoxToSlider(object sender, EventArgs e)
+    {
+        // Changing Value from CommitSliderRangeValue or ApplySliderMaximum can raise this handler
+        // too, so both the field and the text box stay in step with the bar.
+        primaryRangeEnd = primaryRangeBar.Value;
+        primaryIntervalText.Text = primaryRangeBar.Value.ToString();
+        UpdateCharts();
+    }
+
+    private void ToggleSeries1Enabled(object sender, EventArgs e)
+    {
+        // Each ToggleSeries handler keeps one firstSeriesFlags slot (0 to 9) equal to its check
+        // box and enables or disables that series' label and text box; the charts are redrawn in
+        // both cases.
+        if (includeErrorsCheck.Checked)
+        {
+            firstSeriesFlags[0] = true;
+            durationLabel.Enabled = true;
+            durationTextBox.Enabled = true;
+            UpdateCharts();
+        }
+        else
+        {
+            firstSeriesFlags[0] = false;
+            durationLabel.Enabled = false;
+            durationTextBox.Enabled = false;
+            UpdateCharts();
+        }
+    }
+
+    private void ToggleSeries2Enabled(object sender, EventArgs e)
+    {
+        if (includeWarningsCheck.Checked)
+        {
+            firstSeriesFlags[1] = true;
+            primaryLabel2.Enabled = true;
+            primaryValueBox2.Enabled = true;
+            UpdateCharts();
+        }
+        else
+        {
+            firstSeriesFlags[1] = false;
+            primaryLabel2.Enabled = false;
+            primaryValueBox2.Enabled = false;
+            UpdateCharts();
+        }
+    }
+
+    private void ToggleSeries3Enabled(object sender, EventArgs e)
+    {
+        if (includeInfoCheck.Checked)
+        {
+            firstSeriesFlags[2] = true;
+            endLabel.Enabled = true;
+            endTextBox.Enabled = true;
+            UpdateCharts();
+        }
+        else
+        {
+            firstSeriesFlags[2] = false;
+            endLabel.Enabled = false;
+            endTextBox.Enabled = false;
+            UpdateCharts();
+        }
+    }
+
+    private void ToggleSeries4Enabled(object sender, EventArgs e)
+    {
+        if (includeDebugCheck.Checked)
+        {
+            firstSeriesFlags[3] = true;
+            countLabel.Enabled = true;
+            countTextBox.Enabled = true;
+            UpdateCharts();
+        }
+        else
+        {
+            firstSeriesFlags[3] = false;
+            countLabel.Enabled = false;
+            countTextBox.Enabled = false;
+            UpdateCharts();
+        }
+    }
+
+    private void ToggleSeries5Enabled(object sender, EventArgs e)
+    {
+        if (includeTraceCheck.Checked)
+        {
+            firstSeriesFlags[4] = true;
+            averageLabel.Enabled = true;
+            averageTextBox.Enabled = true;
+            UpdateCharts();
+        }
+        else
+        {
+            firstSeriesFlags[4] = false;
+            averageLabel.Enabled = false;
+            averageTextBox.Enabled = false;
+            UpdateCharts();
+        }
+    }
+
+    private void ToggleSeries6Enabled(object sender, EventArgs e)
+    {
+        if (includeFatalCheck.Checked)
+        {
+            firstSeriesFlags[5] = true;
+            maxLabel.Enabled = true;
+            maxTextBox.Enabled = true;
+            UpdateCharts();
+        }
+        else
+        {
+            firstSeriesFlags[5] = false;
+            maxLabel.Enabled = false;
+            maxTextBox.Enabled = false;
+            UpdateCharts();
+        }
+    }
+
+    private void ToggleSeries7Enabled(object sender, EventArgs e)
+    {
+        if (includeAlarmsCheck.Checked)
+        {
+            firstSeriesFlags[6] = true;
+            minLabel.Enabled = true;
+            minTextBox.Enabled = true;
+            UpdateCharts();
+        }
+        else
+        {
+            firstSeriesFlags[6] = false;
+            minLabel.Enabled = false;
+            minTextBox.Enabled = false;
+            UpdateCharts();
+        }
+    }
+
+    private void ToggleSeries8Enabled(object sender, EventArgs e)
+    {
+        if (includeEventsCheck.Checked)
+        {
+            firstSeriesFlags[7] = true;
+            primaryLabel8.Enabled = true;
+            primaryValueBox8.Enabled = true;
+            UpdateCharts();
+        }
+        else
+        {
+            firstSeriesFlags[7] = false;
+            primaryLabel8.Enabled = false;
+            primaryValueBox8.Enabled = false;
+            UpdateCharts();
+        }
+    }
+
+    private void ToggleSeries9Enabled(object sender, EventArgs e)
+    {
+        if (includeMetricsCheck.Checked)
+        {
+            firstSeriesFlags[8] = true;
+            medianLabel.Enabled = true;
+            medianTextBox.Enabled = true;
+            UpdateCharts();
+        }
+        else
+        {
+            firstSeriesFlags[8] = false;
+            medianLabel.Enabled = false;
+            medianTextBox.Enabled = false;
+            UpdateCharts();
+        }
+    }
+
+    private void ToggleSeries10Enabled(object sender, EventArgs e)
+    {
+        if (includeSummaryCheck.Checked)
+        {
+            firstSeriesFlags[9] = true;
+            primaryLabel10.Enabled = true;
+            primaryValueBox10.Enabled = true;
+            UpdateCharts();
+        }
+        else
+        {
+            firstSeriesFlags[9] = false;
+            primaryLabel10.Enabled = false;
+            primaryValueBox10.Enabled = false;
+            UpdateCharts();
+        }
+    }
+
+    private void CommitSeries1Value(object sender, EventArgs e)
+    {
+        double min1;
+
+        // Each Commit handler writes only its own slot of primaryValues (or secondaryValues) on a
+        // good parse, otherwise it restores the box from that slot, so the array and the text stay
+        // in step.
+        if (double.TryParse(durationTextBox.Text, out min1))
+        {
+            primaryValues[0] = min1;
+            UpdateCharts();
+        }
+        else
+            durationTextBox.Text = primaryValues[0].ToString();
+    }
+
+    private void CommitSeries2Value(object sender, EventArgs e)
+    {
+        double max1;
+
+        if (double.TryParse(primaryValueBox2.Text, out max1))
+        {
+            primaryValues[1] = max1;
+            UpdateCharts();
+        }
+        else
+            primaryValueBox2.Text = primaryValues[1].ToString();
+    }
+
+    private void CommitSeries3Value(object sender, EventArgs e)
+    {
+        double alturaSensor;
+
+        if (double.TryParse(endTextBox.Text, out alturaSensor))
+        {
+            primaryValues[2] = alturaSensor;
+            UpdateCharts();
+        }
+        else
+            endTextBox.Text = primaryValues[2].ToString();
+    }
+
+    private void CommitSeries4Value(object sender, EventArgs e)
+    {
+        double temperature;
+
+        if (double.TryParse(countTextBox.Text, out temperature))
+        {
+            primaryValues[3] = temperature;
+            UpdateCharts();
+        }
+        else
+            countTextBox.Text = primaryValues[3].ToString();
+    }
+
+    private void CommitSeries5Value(object sender, EventArgs e)
+    {
+        double calibration;
+
+        if (double.TryParse(averageTextBox.Text, out calibration))
+        {
+            primaryValues[4] = calibration;
+            UpdateCharts();
+        }
+        else
+            averageTextBox.Text = primaryValues[4].ToString();
+    }
+
+    private void CommitSeries6Value(object sender, EventArgs e)
+    {
+        double decompensation;
+
+        if (double.TryParse(maxTextBox.Text, out decompensation))
+        {
+            primaryValues[5] = decompensation;
+            UpdateCharts();
+        }
+        else
+            maxTextBox.Text = primaryValues[5].ToString();
+    }
+
+    private void CommitSeries7Value(object sender, EventArgs e)
+    {
+        double min2;
+
+        if (double.TryParse(minTextBox.Text, out min2))
+        {
+            primaryValues[6] = min2;
+            UpdateCharts();
+        }
+        else
+            minTextBox.Text = primaryValues[6].ToString();
+    }
+
+    private void CommitSeries8Value(object sender, EventArgs e)
+    {
+        double max2;
+
+        if (double.TryParse(primaryValueBox8.Text, out max2))
+        {
+            primaryValues[7] = max2;
+            UpdateCharts();
+        }
+        else
+            primaryValueBox8.Text = primaryValues[7].ToString();
+    }
+
+    private void CommitSeries9Value(object sender, EventArgs e)
+    {
+        double alturaSensor;
+
+        if (double.TryParse(medianTextBox.Text, out alturaSensor))
+        {
+            primaryValues[8] = alturaSensor;
+            UpdateCharts();
+        }
+        else
+            medianTextBox.Text = primaryValues[8].ToString();
+    }
+
+    private void CommitSeries10Value(object sender, EventArgs e)
+    {
+        double temperature;
+
+        if (double.TryParse(primaryValueBox10.Text, out temperature))
+        {
+            primaryValues[9] = temperature;
+            UpdateCharts();
+        }
+        else
+            primaryValueBox10.Text = primaryValues[9].ToString();
+    }
+
+    private void ResetAlternateChartBorders(object sender, EventArgs e)
+    {
+        UpdateCharts();
+        SpeedChart.ChartAreas[StringLookup.GetString(1528221440)].BorderDashStyle = ChartDashStyle.Solid;
+        SpeedChart.ChartAreas[StringLookup.GetString(1528221524)].BorderDashStyle = ChartDashStyle.Solid;
+    }
+
+    private void RefreshOnThirdSelection(object sender, EventArgs e)
+    {
+        if (containerCombo.SelectedIndex >= 0)
+            UpdateCharts();
+    }
+
+    private void RefreshOnFourthSelection(object sender, EventArgs e)
+    {
+        if (containerCombo.SelectedIndex >= 0)
+            UpdateCharts();
+    }
+
+    private void CommitQcInput(object sender, EventArgs e)
+    {
+        double scaleMax1;
+        if (Double.TryParse(containerFooterTextA.Text, out scaleMax1))
+        {
+            scaleFactor = scaleMax1;
+            UpdateCharts();
+        }
+        else
+            containerFooterTextA.Text = scaleFactor.ToString();
+    }
+
+    private void ApplyQaMaximum(object sender, EventArgs e)
+    {
+        int scaleMaximum;
+
+        if (Int32.TryParse(containerFooterTextB.Text, out scaleMaximum))
+        {
+            legendIndex = scaleMaximum;
+            // Same order as ApplySliderMaximum: set the maximum, then move the bar and axisIndex
+            // back to 1, which throws if the new maximum is below 1.
+            containerTrack.Maximum = scaleMaximum;
+            containerFooterTextC.Text = StringLookup.GetString(1528218583);
+            containerTrack.Value = 1;
+            axisIndex = 1;
+            UpdateCharts();
+        }
+        else
+            containerFooterTextB.Text = legendIndex.ToString();
+    }
+
+    private void CommitQbInput(object sender, EventArgs e)
+    {
+        int previusTrackNumber;
+        // Bounds-checked against containerTrack before assignment so TrackBar.Value never throws;
+        // rejected text is replaced by axisIndex.
+        if (Int32.TryParse(containerFooterTextC.Text, out previusTrackNumber) && (previusTrackNumber >= containerTrack.Minimum && previusTrackNumber <= containerTrack.Maximum))
+        {
+            containerTrack.Value = previusTrackNumber;
+            axisIndex = previusTrackNumber;
+            UpdateCharts();
+        }
+        else
+            containerFooterTextC.Text = axisIndex.ToString();
+    }
+
+    private void SyncTrackBarToText(object sender, EventArgs e)
+    {
+        axisIndex = containerTrack.Value;
+        containerFooterTextC.Text = containerTrack.Value.ToString();
+        UpdateCharts();
+    }
+
+    private void ToggleExtraSeries1Enabled(object sender, EventArgs e)
+    {
+        if (containerCheckA.Checked)
+        {
+            // These handlers are also reached from ShowSensorField, which sets Checked to true for
+            // each matched column.
+            secondSeriesFlags[0] = true;
+            containerLabelA.Enabled = true;
+            containerTextA.Enabled = true;
+            UpdateCharts();
+        }
+        else
+        {
+            secondSeriesFlags[0] = false;
+            containerLabelA.Enabled = false;
+            containerTextA.Enabled = false;
+            UpdateCharts();
+        }
+    }
+
+    private void ToggleExtraSeries2Enabled(object sender, EventArgs e)
+    {
+        if (containerCheckB.Checked)
+        {
+            secondSeriesFlags[1] = true;
+            containerLabelB.Enabled = true;
+            containerTextB.Enabled = true;
+            UpdateCharts();
+        }
+        else
+        {
+            secondSeriesFlags[1] = false;
+            containerLabelB.Enabled = false;
+            containerTextB.Enabled = false;
+            UpdateCharts();
+        }
+    }
+
+    private void ToggleExtraSeries3Enabled(object sender, EventArgs e)
+    {
+        if (containerCheckC.Checked)
+        {
+            secondSeriesFlags[2] = true;
+            containerLabelC.Enabled = true;
+            containerTextC.Enabled = true;
+            UpdateCharts();
+        }
+        else
+        {
+            secondSeriesFlags[2] = false;
+            containerLabelC.Enabled = false;
+            containerTextC.Enabled = false;
+            UpdateCharts();
+        }
+    }
+
+    private void ToggleExtraSeries4Enabled(object sender, EventArgs e)
+    {
+        if (containerCheckD.Checked)
+        {
+            secondSeriesFlags[3] = true;
+            containerLabelD.Enabled = true;
+            containerTextD.Enabled = true;
+            UpdateCharts();
+        }
+        else
+        {
+            secondSeriesFlags[3] = false;
+            containerLabelD.Enabled = false;
+            containerTextD.Enabled = false;
+            UpdateCharts();
+        }
+    }
+
+    private void ToggleExtraSeries5Enabled(object sender, EventArgs e)
+    {
+        if (containerCheckE.Checked)
+        {
+            secondSeriesFlags[4] = true;
+            containerLabelE.Enabled = true;
+            containerTextE.Enabled = true;
+            UpdateCharts();
+        }
+        else
+        {
+            secondSeriesFlags[4] = false;
+            containerLabelE.Enabled = false;
+            containerTextE.Enabled = false;
+            UpdateCharts();
+        }
+    }
+
+    private void ToggleExtraSeries6Enabled(object sender, EventArgs e)
+    {
+        if (containerCheckF.Checked)
+        {
+            secondSeriesFlags[5] = true;
+            containerLabelF.Enabled = true;
+            containerTextF.Enabled = true;
+            UpdateCharts();
+        }
+        else
+        {
+            secondSeriesFlags[5] = false;
+            containerLabelF.Enabled = false;
+            containerTextF.Enabled = false;
+            UpdateCharts();
+        }
+    }
+
+    private void ToggleExtraSeries7Enabled(object sender, EventArgs e)
+    {
+        if (containerCheckG.Checked)
+        {
+            secondSeriesFlags[6] = true;
+            containerLabelG.Enabled = true;
+            containerTextG.Enabled = true;
+            UpdateCharts();
+        }
+        else
+        {
+            secondSeriesFlags[6] = false;
+            containerLabelG.Enabled = false;
+            containerTextG.Enabled = false;
+            UpdateCharts();
+        }
+    }
+
+    private void ToggleExtraSeries8Enabled(object sender, EventArgs e)
+    {
+        if (containerCheckH.Checked)
+        {
+            secondSeriesFlags[7] = true;
+            containerLabelH.Enabled = true;
+            containerTextH.Enabled = true;
+            UpdateCharts();
+        }
+        else
+        {
+            secondSeriesFlags[7] = false;
+            containerLabelH.Enabled = false;
+            containerTextH.Enabled = false;
+            UpdateCharts();
+        }
+    }
+
+    private void ToggleExtraSeries9Enabled(object sender, EventArgs e)
+    {
+        if (containerCheckI.Checked)
+        {
+            secondSeriesFlags[8] = true;
+            containerLabelI.Enabled = true;
+            containerTextI.Enabled = true;
+            UpdateCharts();
+        }
+        else
+        {
+            secondSeriesFlags[8] = false;
+            containerLabelI.Enabled = false;
+            containerTextI.Enabled = false;
+            UpdateCharts();
+        }
+    }
+
+    private void ToggleExtraSeries10Enabled(object sender, EventArgs e)
+    {
+        if (containerCheckJ.Checked)
+        {
+            secondSeriesFlags[9] = true;
+            containerLabelJ.Enabled = true;
+            containerTextJ.Enabled = true;
+            UpdateCharts();
+        }
+        else
+        {
+            secondSeriesFlags[9] = false;
+            containerLabelJ.Enabled = false;
+            containerTextJ.Enabled = false;
+            UpdateCharts();
+        }
+    }
+
+    private void CommitExtraValue1(object sender, EventArgs e)
+    {
+        double min1;
+
+        if (double.TryParse(containerTextA.Text, out min1))
+        {
+            secondaryValues[0] = min1;
+            UpdateCharts();
+        }
+        else
+            containerTextA.Text = secondaryValues[0].ToString();
+    }
+
+    private void CommitExtraValue2(object sender, EventArgs e)
+    {
+        double max1;
+
+        if (double.TryParse(containerTextB.Text, out max1))
+        {
+            secondaryValues[1] = max1;
+            UpdateCharts();
+        }
+        else
+            containerTextB.Text = secondaryValues[1].ToString();
+    }
+
+    private void CommitExtraValue3(object sender, EventArgs e)
+    {
+        double alturaSensor;
+
+        if (double.TryParse(containerTextC.Text, out alturaSensor))
+        {
+            secondaryValues[2] = alturaSensor;
+            UpdateCharts();
+        }
+        else
+            containerTextC.Text = secondaryValues[2].ToString();
+    }
+
+    private void CommitExtraValue4(object sender, EventArgs e)
+    {
+        double temperature;
+
+        if (double.TryParse(containerTextD.Text, out temperature))
+        {
+            secondaryValues[3] = temperature;
+            UpdateCharts();
+        }
+        else
+            containerTextD.Text = secondaryValues[3].ToString();
+    }
+
+    private void CommitExtraValue5(object sender, EventArgs e)
+    {
+        double calibration;
+
+        if (double.TryParse(containerTextE.Text, out calibration))
+        {
+            secondaryValues[4] = calibration;
+            UpdateCharts();
+        }
+        else
+            containerTextE.Text = secondaryValues[4].ToString();
+    }
+
+    private void CommitExtraValue6(object sender, EventArgs e)
+    {
+        double decompensation;
+
+        if (double.TryParse(containerTextF.Text, out decompensation))
+        {
+            secondaryValues[5] = decompensation;
+            UpdateCharts();
+        }
+        else
+            containerTextF.Text = secondaryValues[5].ToString();
+    }
+
+    private void CommitExtraValue7(object sender, EventArgs e)
+    {
+        double min2;
+
+        if (double.TryParse(containerTextG.Text, out min2))
+        {
+            secondaryValues[6] = min2;
+            UpdateCharts();
+        }
+        else
+            containerTextG.Text = secondaryValues[6].ToString();
+    }
+
+    private void CommitExtraValue8(object sender, EventArgs e)
+    {
+        double max2;
+
+        if (double.TryParse(containerTextH.Text, out max2))
+        {
+            secondaryValues[7] = max2;
+            UpdateCharts();
+        }
+        else
+            containerTextH.Text = secondaryValues[7].ToString();
+    }
+
+    private void CommitExtraValue9(object sender, EventArgs e)
+    {
+        double alturaSensor;
+
+        if (double.TryParse(containerTextI.Text, out alturaSensor))
+        {
+            secondaryValues[8] = alturaSensor;
+            UpdateCharts();
+        }
+        else
+            containerTextI.Text = secondaryValues[8].ToString();
+    }
+
+    private void CommitExtraValue10(object sender, EventArgs e)
+    {
+        double temperature;
+
+        if (double.TryParse(containerTextJ.Text, out temperature))
+        {
+            secondaryValues[9] = temperature;
+            UpdateCharts();
+        }
+        else
+            containerTextJ.Text = secondaryValues[9].ToString();
+    }
+
+    #region CorreccionTiempo
+    private void ApplyDateRangeAndRefresh(object sender, EventArgs e)
+    {
+        // When both stored dates are set, the pickers are first restored to the saved dates, so
+        // any picker edit is overridden before the range is applied.
+        if (startDate != DateTime.MinValue && endDate != DateTime.MinValue)
+        {
+            dateRangeLastPickerA.Value = savedStartDate;
+            dateRangeLastPickerB.Value = savedEndDate;
+        }
+
+        // Before the first chart has been drawn the range is not applied, but validation errors
+        // are still cleared.
+        if (firstChartRendered)
+        {
+            SetDateRange(dateRangeLastPickerA.Value, dateRangeLastPickerB.Value);
+            rangeChanged = true;
+            UpdateCharts();
+        }
+
+        validationErrors.Clear();
+    }
+
+    private void RefreshAfterDateChange(object sender, EventArgs e)
+    {
+        if (firstChartRendered)
+        {
+            SetDateRange(dateRangeLastPickerA.Value, dateRangeLastPickerB.Value);
+            rangeChanged = true;
+            UpdateCharts();
+        }
+        validationErrors.Clear();
+    }
+    #endregion
+
+    #region Eventos ToolStripBar
+    private void OpenSeriesEditor(object sender, EventArgs e)
+    {
+        if (primaryChartSelector.Items.Count > 0)
+        {
+            string fileName;
+            // A label containing '?' is shown under the generic unnamed logger name instead of the
+            // raw label.
+            if (PrimaryLabel.Contains('?'))
+            {
+                fileName = UiText.UnnamedLogger;
+            }
+            else
+            {
+                fileName = PrimaryLabel;
+            }
+
+            // Without secondary data the settings form is opened with the primary arguments only,
+            // and the method returns before any secondary label is read.
+            if (!hasSecondaryData)
+            {
+                // The form instance is not kept; opening and showing it is left to its
+                // constructor.
+                new ColumnSettingsForm(primarySeries.Data, hasSecondaryData, PrimaryFolder, PrimaryBatchId, fileName, startDate, endDate, firstSeriesFlags, primaryValues);
+                return;
+            }
+
+            string secondFileName;
+            if (SecondaryLabel.Contains('?'))
+            {
+                secondFileName = UiText.UnnamedLogger;
+            }
+            else
+            {
+                secondFileName = SecondaryLabel;
+            }
+
+            new ColumnSettingsForm(primarySeries.Data, hasSecondaryData, PrimaryFolder, PrimaryBatchId, fileName, startDate, endDate, firstSeriesFlags, primaryValues,
+                secondarySeries.Data, SecondaryFolder, SecondaryBatchId, secondFileName, secondSeriesFlags, secondaryValues);
+        }
+    }
+
+    private void CollapseSidePanel2(object sender, EventArgs e)
+    {
+        // Collapsed width is 40 and the expanded one is 194; the two handlers also swap which tool
+        // strip panel is visible, so the pair must be kept in step.
+        colorsLayout.ColumnStyles[2].SizeType = SizeType.Absolute;
+        colorsLayout.ColumnStyles[2].Width = 40f;
+        mainContainer.TopToolStripPanelVisible = false;
+        mainContainer.LeftToolStripPanelVisible = true;
+    }
+
+    private void ExpandSidePanel2(object sender, EventArgs e)
+    {
+        colorsLayout.ColumnStyles[2].SizeType = SizeType.Absolute;
+        colorsLayout.ColumnStyles[2].Width = 194f;
+        mainContainer.TopToolStripPanelVisible = true;
+        mainContainer.LeftToolStripPanelVisible = false;
+    }
+
+    private void ToggleFirstChartArea(object sender, EventArgs e)
+    {
+        // With no rows in the grid the area cannot be hidden: the check box is forced back on,
+        // which can raise this handler again and then finds no rows and leaves it on.
+        if (primaryGrid.RowCount > 0)
+        {
+            if (ShowSummaryCheck.Checked)
+            {
+                ShowPrimaryArea();
+                SpeedChart.ChartAreas[StringLookup.GetString(1528221468)].Visible = true;
+                SpeedChart.Legends[StringLookup.GetString(1528218063)].Enabled = true;
+                SpeedChart.Legends[StringLookup.GetString(1528217970)].Enabled = true;
+                SpeedChart.Legends[StringLookup.GetString(1528218073)].Enabled = true;
+                SpeedChart.Legends[StringLookup.GetString(1528218296)].Enabled = true;
+                SpeedChart.Legends[StringLookup.GetString(1528218314)].Enabled = true;
+            }
+            else
+            {
+                HidePrimaryArea();
+                SpeedChart.ChartAreas[StringLookup.GetString(1528221468)].Visible = false;
+                SpeedChart.Legends[StringLookup.GetString(1528218063)].Enabled = false;
+                SpeedChart.Legends[StringLookup.GetString(1528217970)].Enabled = false;
+                SpeedChart.Legends[StringLookup.GetString(1528218073)].Enabled = false;
+                SpeedChart.Legends[StringLookup.GetString(1528218296)].Enabled = false;
+                SpeedChart.Legends[StringLookup.GetString(1528218314)].Enabled = false;
+                // Hiding disables one legend more than showing enables; that extra legend is left
+                // off when the area is shown again.
+                SpeedChart.Legends[StringLookup.GetString(1528233447)].Enabled = false;
+            }
+        }
+        else
+        {
+            ShowSummaryCheck.Checked = true;
+        }
+    }
+
+    private void ToggleSecondChartArea(object sender, EventArgs e)
+    {
+        if (secondaryGrid.RowCount > 0)
+        {
+            if (ShowAverageCheck.Checked)
+            {
+                ShowSecondaryArea();
+                SpeedChart.ChartAreas[StringLookup.GetString(1528221524)].Visible = true;
+                SpeedChart.Legends[StringLookup.GetString(1528218324)].Enabled = true;
+                SpeedChart.Legends[StringLookup.GetString(1528233125)].Enabled = true;
+                SpeedChart.Legends[StringLookup.GetString(1528233143)].Enabled = true;
+                SpeedChart.Legends[StringLookup.GetString(1528233158)].Enabled = true;
+                SpeedChart.Legends[StringLookup.GetString(1528233428)].Enabled = true;
+            }
+            else
+            {
+                HideSecondaryArea();
+                SpeedChart.ChartAreas[StringLookup.GetString(1528221524)].Visible = false;
+                SpeedChart.Legends[StringLookup.GetString(1528218324)].Enabled = false;
+                SpeedChart.Legends[StringLookup.GetString(1528233125)].Enabled = false;
+                SpeedChart.Legends[StringLookup.GetString(1528233143)].Enabled = false;
+                SpeedChart.Legends[StringLookup.GetString(1528233158)].Enabled = false;
+                SpeedChart.Legends[StringLookup.GetString(1528233428)].Enabled = false;
+                // As in the first area, one extra legend is disabled on hide and not re-enabled on
+                // show.
+                SpeedChart.Legends[StringLookup.GetString(1528233483)].Enabled = false;
+            }
+        }
+        else
+        {
+            ShowAverageCheck.Checked = true;
+        }
+    }
+    #endregion
+}
