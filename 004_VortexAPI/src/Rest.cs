@@ -20,8 +20,8 @@ namespace VortexAPI
 		private APIClient wc;
 		private CredentialCache ccache;
 		
-		// set the API URL
-		public const string APIURL = "https://api.vortexfdc.com/";
+		// the API URL, from the "VortexApiUrl" setting of the caller's App.config
+		public static string APIURL = System.Configuration.ConfigurationManager.AppSettings["VortexApiUrl"] ?? "https://api.vortexfdc.com/";
 		
 		
 		internal Rest ()

@@ -44,7 +44,7 @@ namespace VortexAPI
 		public void Download(string fname)
 		{
 			APIClient wc = new APIClient();
-			wc.DownloadFile("https://api.vortexfdc.com/" + Resource, fname);
+			wc.DownloadFile(Rest.APIURL + Resource, fname);
 		}
 	}
 }
