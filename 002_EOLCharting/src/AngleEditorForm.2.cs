@@ -8,7 +8,7 @@ public sealed partial class AngleEditorForm : Form
 		int angle = default;
 		// Only whole numbers from 0 to 359 are accepted; anything else, including empty text,
 		// restores the slider's value so the box and slider stay in step.
-		if (int.TryParse(dot.Text, out angle) && angle >= 0 && angle < 360)
+		if (int.TryParse(secondInput.Text, out angle) && angle >= 0 && angle < 360)
 		{
 			secondSlider.Value = angle;
 			controller.InsertRow(angle, secondCaption.Text);
@@ -16,7 +16,7 @@ public sealed partial class AngleEditorForm : Form
 		}
 		// Writing Text raises this handler again, but the slider value is always in range, so the
 		// second pass takes the accept branch.
-		dot.Text = secondSlider.Value.ToString();
+		secondInput.Text = secondSlider.Value.ToString();
 	}
 
 	private void OnFirstInputChanged(object sender, EventArgs e)
@@ -64,7 +64,7 @@ public sealed partial class AngleEditorForm : Form
 	{
 		if (!suppressEvents)
 		{
-			dot.Text = StringLookup.GetString(1528218215);
+			secondInput.Text = StringLookup.GetString(1528218215);
 			flags[5] = secondCheckBox.Checked;
 			if (secondCheckBox.Checked)
 			{

@@ -598,7 +598,7 @@ public sealed partial class AngleEditorForm : Form {
             primaryChannel7Box.Text = StringLookup.GetString(1528218215);
             primaryCheckStates[7] = primaryChannel7Check.Checked;
             if (primaryChannel7Check.Checked)
-                controller.UpdatePrimarySelection(primaryChannel7Label.Text, primaryCheckStates);
+                controller.ExportPrimaryFlags(primaryChannel7Label.Text, primaryCheckStates);
             else {
                 if (primaryChannel0Check.Checked) {
                     suppressEvents = true;
@@ -606,7 +606,7 @@ public sealed partial class AngleEditorForm : Form {
                     primaryCheckStates[0] = primaryChannel0Check.Checked;
                     suppressEvents = false;
                 }
-                controller.UpdatePrimarySelection(primaryChannel7Label.Text, primaryCheckStates);
+                controller.ExportPrimaryFlags(primaryChannel7Label.Text, primaryCheckStates);
             }
         };
 
@@ -659,7 +659,7 @@ public sealed partial class AngleEditorForm : Form {
             }
 
             primaryChannel7Slider.Value = value;
-            controller.SetPrimaryAngle(value, primaryChannel7Label.Text);
+            controller.AppendRow(value, primaryChannel7Label.Text);
         };
 
         primaryPanel29.BorderStyle = BorderStyle.FixedSingle;
@@ -988,7 +988,7 @@ public sealed partial class AngleEditorForm : Form {
             primaryChannel5Box.Text = StringLookup.GetString(1528218215);
             primaryCheckStates[5] = primaryChannel5Check.Checked;
             if (primaryChannel5Check.Checked)
-                controller.UpdatePrimarySelection(primaryChannel5Label.Text, primaryCheckStates);
+                controller.ExportPrimaryFlags(primaryChannel5Label.Text, primaryCheckStates);
             else {
                 if (primaryChannel0Check.Checked) {
                     suppressEvents = true;
@@ -996,7 +996,7 @@ public sealed partial class AngleEditorForm : Form {
                     primaryCheckStates[0] = primaryChannel0Check.Checked;
                     suppressEvents = false;
                 }
-                controller.UpdatePrimarySelection(primaryChannel5Label.Text, primaryCheckStates);
+                controller.ExportPrimaryFlags(primaryChannel5Label.Text, primaryCheckStates);
             }
         };
 
@@ -1049,7 +1049,7 @@ public sealed partial class AngleEditorForm : Form {
             }
 
             primaryChannel5Slider.Value = value;
-            controller.SetPrimaryAngle(value, primaryChannel5Label.Text);
+            controller.AppendRow(value, primaryChannel5Label.Text);
         };
 
         primaryPanel17.BorderStyle = BorderStyle.FixedSingle;
@@ -1135,7 +1135,7 @@ public sealed partial class AngleEditorForm : Form {
             primaryChannel3Box.Text = StringLookup.GetString(1528218215);
             primaryCheckStates[3] = primaryChannel3Check.Checked;
             if (primaryChannel3Check.Checked)
-                controller.UpdatePrimarySelection(primaryChannel3Label.Text, primaryCheckStates);
+                controller.ExportPrimaryFlags(primaryChannel3Label.Text, primaryCheckStates);
             else {
                 if (primaryChannel0Check.Checked) {
                     suppressEvents = true;
@@ -1143,7 +1143,7 @@ public sealed partial class AngleEditorForm : Form {
                     primaryCheckStates[0] = primaryChannel0Check.Checked;
                     suppressEvents = false;
                 }
-                controller.UpdatePrimarySelection(primaryChannel3Label.Text, primaryCheckStates);
+                controller.ExportPrimaryFlags(primaryChannel3Label.Text, primaryCheckStates);
             }
         };
 
@@ -1274,7 +1274,7 @@ public sealed partial class AngleEditorForm : Form {
             primaryChannel2Box.Text = StringLookup.GetString(1528218215);
             primaryCheckStates[2] = primaryChannel2Check.Checked;
             if (primaryChannel2Check.Checked)
-                controller.UpdatePrimarySelection(primaryChannel2Label.Text, primaryCheckStates);
+                controller.ExportPrimaryFlags(primaryChannel2Label.Text, primaryCheckStates);
             else {
                 if (primaryChannel0Check.Checked) {
                     suppressEvents = true;
@@ -1282,7 +1282,7 @@ public sealed partial class AngleEditorForm : Form {
                     primaryCheckStates[0] = primaryChannel0Check.Checked;
                     suppressEvents = false;
                 }
-                controller.UpdatePrimarySelection(primaryChannel2Label.Text, primaryCheckStates);
+                controller.ExportPrimaryFlags(primaryChannel2Label.Text, primaryCheckStates);
             }
         };
 
@@ -1335,7 +1335,7 @@ public sealed partial class AngleEditorForm : Form {
             }
 
             primaryChannel2Slider.Value = value;
-            controller.SetPrimaryAngle(value, primaryChannel2Label.Text);
+            controller.AppendRow(value, primaryChannel2Label.Text);
         };
 
         primaryPanel23.BorderStyle = BorderStyle.FixedSingle;
@@ -1421,7 +1421,7 @@ public sealed partial class AngleEditorForm : Form {
             primaryChannel1Box.Text = StringLookup.GetString(1528218215);
             primaryCheckStates[1] = primaryChannel1Check.Checked;
             if (primaryChannel1Check.Checked)
-                controller.UpdatePrimarySelection(primaryChannel1Label.Text, primaryCheckStates);
+                controller.ExportPrimaryFlags(primaryChannel1Label.Text, primaryCheckStates);
             else {
                 if (primaryChannel0Check.Checked) {
                     suppressEvents = true;
@@ -1429,7 +1429,7 @@ public sealed partial class AngleEditorForm : Form {
                     primaryCheckStates[0] = primaryChannel0Check.Checked;
                     suppressEvents = false;
                 }
-                controller.UpdatePrimarySelection(primaryChannel1Label.Text, primaryCheckStates);
+                controller.ExportPrimaryFlags(primaryChannel1Label.Text, primaryCheckStates);
             }
         };
 
@@ -1820,7 +1820,7 @@ public sealed partial class AngleEditorForm : Form {
             firstInput.Text = StringLookup.GetString(1528218215);
             flags[7] = secondaryChannel7Check.Checked;
             if (secondaryChannel7Check.Checked)
-                controller.UpdateSecondarySelection(firstCaption.Text, flags);
+                controller.ExportFlags(firstCaption.Text, flags);
             else {
                 if (masterCheckBox.Checked) {
                     suppressEvents = true;
@@ -1828,7 +1828,7 @@ public sealed partial class AngleEditorForm : Form {
                     flags[0] = masterCheckBox.Checked;
                     suppressEvents = false;
                 }
-                controller.UpdateSecondarySelection(firstCaption.Text, flags);
+                controller.ExportFlags(firstCaption.Text, flags);
             }
         };
 
@@ -2003,7 +2003,7 @@ public sealed partial class AngleEditorForm : Form {
             }
 
             secondaryChannel6Slider.Value = value;
-            controller.SetSecondaryAngle(value, secondaryChannel6Label.Text);
+            controller.InsertRow(value, secondaryChannel6Label.Text);
         };
 
         secondaryPanel06.BorderStyle = BorderStyle.FixedSingle;
@@ -2089,7 +2089,7 @@ public sealed partial class AngleEditorForm : Form {
             secondaryChannel4Box.Text = StringLookup.GetString(1528218215);
             flags[4] = secondaryChannel4Check.Checked;
             if (secondaryChannel4Check.Checked)
-                controller.UpdateSecondarySelection(secondaryChannel4Label.Text, flags);
+                controller.ExportFlags(secondaryChannel4Label.Text, flags);
             else {
                 if (masterCheckBox.Checked) {
                     suppressEvents = true;
@@ -2097,7 +2097,7 @@ public sealed partial class AngleEditorForm : Form {
                     flags[0] = masterCheckBox.Checked;
                     suppressEvents = false;
                 }
-                controller.UpdateSecondarySelection(secondaryChannel4Label.Text, flags);
+                controller.ExportFlags(secondaryChannel4Label.Text, flags);
             }
         };
 
@@ -2150,7 +2150,7 @@ public sealed partial class AngleEditorForm : Form {
             }
 
             secondaryChannel4Slider.Value = value;
-            controller.SetSecondaryAngle(value, secondaryChannel4Label.Text);
+            controller.InsertRow(value, secondaryChannel4Label.Text);
         };
 
         secondaryPanel09.BorderStyle = BorderStyle.FixedSingle;
@@ -2358,7 +2358,7 @@ public sealed partial class AngleEditorForm : Form {
             secondaryChannel3Box.Text = StringLookup.GetString(1528218215);
             flags[3] = secondaryChannel3Check.Checked;
             if (secondaryChannel3Check.Checked)
-                controller.UpdateSecondarySelection(secondaryChannel3Label.Text, flags);
+                controller.ExportFlags(secondaryChannel3Label.Text, flags);
             else {
                 if (masterCheckBox.Checked) {
                     suppressEvents = true;
@@ -2366,7 +2366,7 @@ public sealed partial class AngleEditorForm : Form {
                     flags[0] = masterCheckBox.Checked;
                     suppressEvents = false;
                 }
-                controller.UpdateSecondarySelection(secondaryChannel3Label.Text, flags);
+                controller.ExportFlags(secondaryChannel3Label.Text, flags);
             }
         };
 
@@ -2497,7 +2497,7 @@ public sealed partial class AngleEditorForm : Form {
             secondaryChannel2Box.Text = StringLookup.GetString(1528218215);
             flags[2] = secondaryChannel2Check.Checked;
             if (secondaryChannel2Check.Checked)
-                controller.UpdateSecondarySelection(secondaryChannel2Label.Text, flags);
+                controller.ExportFlags(secondaryChannel2Label.Text, flags);
             else {
                 if (masterCheckBox.Checked) {
                     suppressEvents = true;
@@ -2505,7 +2505,7 @@ public sealed partial class AngleEditorForm : Form {
                     flags[0] = masterCheckBox.Checked;
                     suppressEvents = false;
                 }
-                controller.UpdateSecondarySelection(secondaryChannel2Label.Text, flags);
+                controller.ExportFlags(secondaryChannel2Label.Text, flags);
             }
         };
 

@@ -808,7 +808,7 @@ public sealed partial class AngleEditorForm : Form
             }
             // The whole selection array is sent together with the caption of the row that changed.
             // The master entry has already been updated at this point.
-            controller.UpdateSelection(primaryChannel4Label.Text, primaryCheckStates);
+            controller.ExportPrimaryFlags(primaryChannel4Label.Text, primaryCheckStates);
         }
     }
 
@@ -829,7 +829,7 @@ public sealed partial class AngleEditorForm : Form
                 primaryCheckStates[0] = primaryChannel0Check.Checked;
                 suppressEvents = false;
             }
-            controller.UpdateSelection(primaryChannel6Label.Text, primaryCheckStates);
+            controller.ExportPrimaryFlags(primaryChannel6Label.Text, primaryCheckStates);
         }
     }
 

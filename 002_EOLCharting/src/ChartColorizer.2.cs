@@ -499,9 +499,9 @@ int progress = 0;
 // 0.
 int step = SeriesList.Count / 100; //divisor de los datos para actualizar la pantalla en función de los datos que tenemos
 
-grid.SetProgress(0);
+grid.UpdateProgress(0);
 foreach (Series series in SeriesList) {
-grid.SetProgress(progress);
+grid.UpdateProgress(progress);
 progress += step;
 // Series without data get no copy. SeriesGroups indices can then differ from SeriesList indices.
 if (((DatosEnColumna)series.Tag).HayDatos) {

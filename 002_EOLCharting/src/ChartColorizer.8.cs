@@ -116,7 +116,7 @@ partial class ChartColorizer
     }
 
     //Regresión lineal sobre los logaritmos de los datos seleccionados
-    public void FitLogLinear(double[] distribute, double[] dataSelect, bool[] addComboBoxCorrect, long quantityListDistribute, out double varVariablesRosa, out double totalPowerVariablesRosa)
+    public static void FitLogLinear(double[] distribute, double[] dataSelect, bool[] addComboBoxCorrect, long quantityListDistribute, out double varVariablesRosa, out double totalPowerVariablesRosa)
     {
         double XS = 0;
         double XSS = 0;
@@ -285,7 +285,7 @@ partial class ChartColorizer
         }
     }
 
-    public double AverageSectorValue(SeriesCopy dataColumn, SeriesCopy mainSeries, int sector, int totalSectores, DateTime fechaInicial, DateTime fechaFinal, double minValue, out int cantDatos)
+    public static double AverageSectorValue(SeriesCopy dataColumn, SeriesCopy mainSeries, int sector, int totalSectores, DateTime fechaInicial, DateTime fechaFinal, double minValue, out int cantDatos)
     {
 
         double data = 0;

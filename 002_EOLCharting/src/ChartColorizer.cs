@@ -387,7 +387,7 @@ internal sealed partial class ChartColorizer
         double step = 100d / this.RowSource.Count;
         for (int rowIndex = 0; rowIndex < this.RowSource.Count; rowIndex++)
         {
-            progress.ReportProgress((int)percent);
+            progress.UpdateProgress((int)percent);
             if (percent < 100d)
             {
                 percent += step;

@@ -76,7 +76,7 @@ public sealed partial class ChartForm : Form
         {
             RadarSeries[Hour] = new Series();
             RadarSeries[Hour].ChartType = SeriesChartType.Radar;
-            RadarSeries[Hour].Color = dataStore.bwf(DirectionSeries.CopiedSeries);
+            RadarSeries[Hour].Color = dataStore.GetSeriesColor(DirectionSeries.CopiedSeries);
             RadarSeries[Hour].Name = SpeedSeries.ToString() + StringLookup.GetString(1528220093) + DirectionSeries.ToString() + StringLookup.GetString(NameSuffixIds[Hour]);
         }
 

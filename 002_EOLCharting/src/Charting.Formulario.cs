@@ -149,7 +149,7 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
                 RedrawChart();
         }
         // This runs even while loading, so the alarm state is refreshed on every call.
-        UpdateAlarm();
+        RefreshVariablesLegend();
     }
 
     /// <summary>
@@ -526,8 +526,8 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
 
             // Statistics, alarm and legend are refreshed after both sets have been recomputed,
             // because they read those results.
-            UpdateStatistics();
-            this.UpdateAlarm();
+            UpdateStatisticsLegends();
+            this.RefreshVariablesLegend();
 
             ApplyLegendLayout();
         }

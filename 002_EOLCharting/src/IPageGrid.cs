@@ -2,7 +2,6 @@ using System;
 using System.Drawing.Printing;
 using System.Resources;
 using System.Windows.Forms;
-using Microsoft.Reporting.WinForms;
 using EOLManagerLibrary;
 
 /// <summary>
@@ -29,13 +28,13 @@ public interface IPageGrid
     /// The actions flags are passed alongside the command text; their meaning is set by the
     /// implementer.
     /// </summary>
-    void FillDataSet(string command, Boolean[] actions);
+    void ExportPrimaryFlags(string command, Boolean[] actions);
 
     void ExportFlags(string query, bool[] actions);
 
-    void FillDataSetWithCommand(string dataQuery);
+    void SetConfigurationName(string dataQuery);
 
-    void SetSelectedPlotYield(int plotNumber);
+    void UpdateProgress(int plotNumber);
 
     void Undo();
 

@@ -101,10 +101,10 @@ public sealed partial class SensorChartForm : Form, IPageGrid {
         bodyCombo.Items.Clear();
         int index, selected;
         if (bodyNoRadio.Checked) {
-            foreach (SeriesCopy column in primarySeries.Columns)
+            foreach (SeriesCopy column in primarySeries.SeriesGroups)
                 bodyCombo.Items.Add(column);
         } else if (bodyYesRadio.Checked) {
-            foreach (SeriesCopy column in secondarySeries.Columns)
+            foreach (SeriesCopy column in secondarySeries.SeriesGroups)
                 bodyCombo.Items.Add(column);
         }
         selected = 0;
@@ -123,10 +123,10 @@ public sealed partial class SensorChartForm : Form, IPageGrid {
         bodySortCombo.Items.Clear();
         int index, matches, selected;
         if (bodyDescRadio.Checked) {
-            foreach (SeriesCopy column in primarySeries.Columns)
+            foreach (SeriesCopy column in primarySeries.SeriesGroups)
                 bodySortCombo.Items.Add(column);
         } else if (bodyAscRadio.Checked) {
-            foreach (SeriesCopy column in secondarySeries.Columns)
+            foreach (SeriesCopy column in secondarySeries.SeriesGroups)
                 bodySortCombo.Items.Add(column);
         }
         selected = 0; matches = 0;
@@ -155,14 +155,14 @@ public sealed partial class SensorChartForm : Form, IPageGrid {
         bodyOptionCombo.SelectedIndex = -1;
         bodyOptionCombo.Items.Clear();
         if (bodyOptionNoRadio.Checked) {
-            foreach (SeriesCopy column in primarySeries.Columns) {
+            foreach (SeriesCopy column in primarySeries.SeriesGroups) {
                 if ((((DatosEnColumna)column.CopiedSeries.Tag).TipoSensor == DatosEnColumna.SensorType.Temperatura) &&
                     (((DatosEnColumna)column.CopiedSeries.Tag).TipoDato == DatosEnColumna.DataType.Numerico)) {
                     bodyOptionCombo.Items.Add(column);
                 }
             }
         } else if (bodyOptionYesRadio.Checked) {
-            foreach (SeriesCopy column in secondarySeries.Columns) {
+            foreach (SeriesCopy column in secondarySeries.SeriesGroups) {
                 if ((((DatosEnColumna)column.CopiedSeries.Tag).TipoSensor == DatosEnColumna.SensorType.Temperatura) &&
                     (((DatosEnColumna)column.CopiedSeries.Tag).TipoDato == DatosEnColumna.DataType.Numerico)) {
                     bodyOptionCombo.Items.Add(column);
@@ -180,14 +180,14 @@ public sealed partial class SensorChartForm : Form, IPageGrid {
         sensorCombo.SelectedIndex = -1;
         sensorCombo.Items.Clear();
         if (sensorDefaultRadio.Checked) {
-            foreach (SeriesCopy column in primarySeries.Columns) {
+            foreach (SeriesCopy column in primarySeries.SeriesGroups) {
                 if ((((DatosEnColumna)column.CopiedSeries.Tag).TipoSensor == DatosEnColumna.SensorType.Voltaje) &&
                     (((DatosEnColumna)column.CopiedSeries.Tag).TipoDato == DatosEnColumna.DataType.Numerico)) {
                     sensorCombo.Items.Add(column);
                 }
             }
         } else if (sensorOtherRadio.Checked) {
-            foreach (SeriesCopy column in secondarySeries.Columns) {
+            foreach (SeriesCopy column in secondarySeries.SeriesGroups) {
                 if ((((DatosEnColumna)column.CopiedSeries.Tag).TipoSensor == DatosEnColumna.SensorType.Voltaje) &&
                     (((DatosEnColumna)column.CopiedSeries.Tag).TipoDato == DatosEnColumna.DataType.Numerico)) {
                     sensorCombo.Items.Add(column);
@@ -205,10 +205,10 @@ public sealed partial class SensorChartForm : Form, IPageGrid {
         // always selected.
         overlayCombo.Items.Add(StringLookup.GetString(1528218342));
         if (overlayFirstRadio.Checked) {
-            foreach (SeriesCopy column in primarySeries.Columns)
+            foreach (SeriesCopy column in primarySeries.SeriesGroups)
                 overlayCombo.Items.Add(column);
         } else if (overlaySecondRadio.Checked) {
-            foreach (SeriesCopy column in secondarySeries.Columns)
+            foreach (SeriesCopy column in secondarySeries.SeriesGroups)
                 overlayCombo.Items.Add(column);
         }
         if (overlayCombo.Items.Count > 0)
@@ -220,43 +220,43 @@ public sealed partial class SensorChartForm : Form, IPageGrid {
     /// mode flags and ShowFullTimestamps is true only in the fourth, so exactly one mode is active.
     /// </summary>
     private void EnableModeOne(object sender, EventArgs e) {
-        if (TertiaryUnitRadio.Checked && primarySeries.Records.Count > 0) {
+        if (TertiaryUnitRadio.Checked && primarySeries.SeriesList.Count > 0) {
             hourlyModeActive = true;
             dailyModeActive = false;
             isGridVisible = false;
             ShowFullTimestamps = false;
             DisableAllSensorsFirst();
-            RefreshCharts();
+            Refresh();
         }
     }
     private void EnableModeTwo(object sender, EventArgs e) {
-        if (SecondaryUnitRadio.Checked && primarySeries.Records.Count > 0) {
+        if (SecondaryUnitRadio.Checked && primarySeries.SeriesList.Count > 0) {
             hourlyModeActive = false;
             dailyModeActive = true;
             isGridVisible = false;
             ShowFullTimestamps = false;
             DisableAllSensorsSecond();
-            RefreshCharts();
+            Refresh();
         }
     }
     private void EnableModeThree(object sender, EventArgs e) {
-        if (PrimaryUnitRadio.Checked && primarySeries.Records.Count > 0) {
+        if (PrimaryUnitRadio.Checked && primarySeries.SeriesList.Count > 0) {
             hourlyModeActive = false;
             dailyModeActive = false;
             isGridVisible = true;
             ShowFullTimestamps = false;
             DisableAllSensorsThird();
-            RefreshCharts();
+            Refresh();
         }
     }
     private void EnableModeFour(object sender, EventArgs e) {
-        if (SecondaryAxisRadio.Checked && primarySeries.Records.Count > 0) {
+        if (SecondaryAxisRadio.Checked && primarySeries.SeriesList.Count > 0) {
             hourlyModeActive = false;
             dailyModeActive = false;
             isGridVisible = false;
             ShowFullTimestamps = true;
             DisableAllSensorsFourth();
-            RefreshCharts();
+            Refresh();
         }
     }
 
@@ -271,13 +271,13 @@ public sealed partial class SensorChartForm : Form, IPageGrid {
                 label = UiText.UnnamedLabel;
             else label = PrimaryLabel;
             if (!hasSecondaryData) {
-                new ThresholdDialog(primarySeries.Columns, hasSecondaryData, PrimaryFolder, PrimaryBatchId, label, startDate, endDate);
+                new ThresholdDialog(primarySeries.SeriesGroups, hasSecondaryData, PrimaryFolder, PrimaryBatchId, label, startDate, endDate);
             } else {
                 string secondLabel;
                 if (SecondaryLabel.Contains('?'))
                     secondLabel = UiText.UnnamedLabel;
                 else secondLabel = SecondaryLabel;
-                new ThresholdDialog(primarySeries.Columns, secondarySeries.Columns, hasSecondaryData, PrimaryFolder, PrimaryBatchId, label, startDate, endDate, SecondaryFolder, SecondaryBatchId, secondLabel, startDate, endDate);
+                new ThresholdDialog(primarySeries.SeriesGroups, secondarySeries.SeriesGroups, hasSecondaryData, PrimaryFolder, PrimaryBatchId, label, startDate, endDate, SecondaryFolder, SecondaryBatchId, secondLabel, startDate, endDate);
             }
         }
     }
@@ -405,7 +405,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid {
         int selected;
         // Each numeric voltage column goes to the angle-side list and each numeric temperature
         // column to the value-side list; other columns are left out.
-        foreach (SeriesCopy column in primarySeries.Columns) {
+        foreach (SeriesCopy column in primarySeries.SeriesGroups) {
             if ((((DatosEnColumna)column.CopiedSeries.Tag).TipoSensor == DatosEnColumna.SensorType.Voltaje) &&
                 (((DatosEnColumna)column.CopiedSeries.Tag).TipoDato == DatosEnColumna.DataType.Numerico))
                 sortOrderCombo.Items.Add(column);
@@ -441,7 +441,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid {
         int selected;
         // Every column that is not a numeric voltage column goes into list A, so the scan below is
         // needed to prefer a numeric temperature one.
-        foreach (SeriesCopy column in secondarySeries.Columns) {
+        foreach (SeriesCopy column in secondarySeries.SeriesGroups) {
             if ((((DatosEnColumna)column.CopiedSeries.Tag).TipoSensor == DatosEnColumna.SensorType.Voltaje) &&
                 (((DatosEnColumna)column.CopiedSeries.Tag).TipoDato == DatosEnColumna.DataType.Numerico))
                 exportFooterComboB.Items.Add(column);
@@ -494,7 +494,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid {
             firstPolar.Name = yColumn.ToString().TrimEnd(new char[0]) + StringLookup.GetString(1528218523) + xColumn.ToString().TrimEnd(new char[0]);
             firstPolar.CustomProperties = StringLookup.GetString(1528218535);
             ReactivePowerChart.Series.Add(firstPolar);
-            primarySeries.FillPolarSeries(xColumn, yColumn, firstPolar, startDate, endDate, mode);
+            primarySeries.CopyPointsInRange(xColumn, yColumn, firstPolar, startDate, endDate, mode);
             if (bodySortCheck.Checked)
                 ReactivePowerChart.Legends[StringLookup.GetString(1528218037)].Enabled = true;
             else ReactivePowerChart.Legends[StringLookup.GetString(1528218037)].Enabled = false;
@@ -503,7 +503,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid {
             // legendItemCount must not be zero.
             int step = firstPolar.Points.Count / legendItemCount;
             if (bodySortCheck.Checked && step > 0)
-                primarySeries.ReducePoints(firstPolar, step);
+                primarySeries.ColorPointsByGroup(firstPolar, step);
             // If the axes cannot be scaled, every series is removed, not just the one added here.
             try {
                 ReactivePowerChart.ChartAreas[StringLookup.GetString(1528221440)].RecalculateAxesScale();
@@ -535,13 +535,13 @@ public sealed partial class SensorChartForm : Form, IPageGrid {
                 secondPolar.Name = secondPolar.Name.ToString() + StringLookup.GetString(1528218262);
                 ReactivePowerChart.Series.Add(secondPolar);
             }
-            secondarySeries.FillPolarSeries(xColumn, yColumn, secondPolar, startDate, endDate, mode);
+            secondarySeries.CopyPointsInRange(xColumn, yColumn, secondPolar, startDate, endDate, mode);
             if (bodySortCheck.Checked)
                 ReactivePowerChart.Legends[StringLookup.GetString(1528218037)].Enabled = true;
             else ReactivePowerChart.Legends[StringLookup.GetString(1528218037)].Enabled = false;
             int step = secondPolar.Points.Count / legendItemCount;
             if (bodySortCheck.Checked && step > 0)
-                primarySeries.ReducePoints(secondPolar, step);
+                primarySeries.ColorPointsByGroup(secondPolar, step);
             try {
                 ReactivePowerChart.ChartAreas[StringLookup.GetString(1528221440)].RecalculateAxesScale();
             } catch {
@@ -621,43 +621,43 @@ public sealed partial class SensorChartForm : Form, IPageGrid {
     /// polar view.
     /// </summary>
     private void SelectSeriesModeOne(object sender, EventArgs e) {
-        if (MonthlyIntervalRadio.Checked && primarySeries.Records.Count > 0) {
+        if (MonthlyIntervalRadio.Checked && primarySeries.SeriesList.Count > 0) {
             hourlyModeActive = true;
             dailyModeActive = false;
             isGridVisible = false;
             ShowFullTimestamps = false;
             DisableAllSensorsFirst();
-            RefreshCharts();
+            Refresh();
         }
     }
     private void SelectSeriesModeTwo(object sender, EventArgs e) {
-        if (WeeklyIntervalRadio.Checked && primarySeries.Records.Count > 0) {
+        if (WeeklyIntervalRadio.Checked && primarySeries.SeriesList.Count > 0) {
             hourlyModeActive = false;
             dailyModeActive = true;
             isGridVisible = false;
             ShowFullTimestamps = false;
             DisableAllSensorsSecond();
-            RefreshCharts();
+            Refresh();
         }
     }
     private void SelectSeriesModeThree(object sender, EventArgs e) {
-        if (DailyIntervalRadio.Checked && primarySeries.Records.Count > 0) {
+        if (DailyIntervalRadio.Checked && primarySeries.SeriesList.Count > 0) {
             hourlyModeActive = false;
             dailyModeActive = false;
             isGridVisible = true;
             ShowFullTimestamps = false;
             DisableAllSensorsThird();
-            RefreshCharts();
+            Refresh();
         }
     }
     private void SelectSeriesModeFour(object sender, EventArgs e) {
-        if (TertiaryAxisRadio.Checked && primarySeries.Records.Count > 0) {
+        if (TertiaryAxisRadio.Checked && primarySeries.SeriesList.Count > 0) {
             hourlyModeActive = false;
             dailyModeActive = false;
             isGridVisible = false;
             ShowFullTimestamps = true;
             DisableAllSensorsFourth();
-            RefreshCharts();
+            Refresh();
         }
     }
 
@@ -780,7 +780,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid {
         FrequencyChart.Titles[0].Text = BuildTitle();
         FrequencyChart.Titles[FrequencyChart.Titles.Count - 1].Text = string.Empty;
         columnSensorBox.Items.Clear();
-        foreach (SeriesCopy column in primarySeries.Columns)
+        foreach (SeriesCopy column in primarySeries.SeriesGroups)
             columnSensorBox.Items.Add(column);
         binWidth = 1;
         binWidthTextBox.Text = binWidth.ToString();

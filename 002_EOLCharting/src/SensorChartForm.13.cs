@@ -458,7 +458,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
 		this.SpeedChart.Legends[StringLookup.GetString(1528233158)].Enabled = true;
 		this.SpeedChart.Legends[StringLookup.GetString(1528233428)].Enabled = true;
 		// As in the primary reset, index i of secondSeriesFlags matches the i-th check, label and
-		// textbox group. Group C uses the control named all in place of a label.
+		// textbox group.
 		this.secondSeriesFlags[0] = false;
 		this.containerCheckA.Checked = false;
 		this.containerCheckA.Visible = false;
@@ -472,7 +472,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
 		this.secondSeriesFlags[2] = false;
 		this.containerCheckC.Checked = false;
 		this.containerCheckC.Visible = false;
-		this.all.Visible = false;
+		this.containerLabelC.Visible = false;
 		this.containerTextC.Visible = false;
 		this.secondSeriesFlags[3] = false;
 		this.containerCheckD.Checked = false;

@@ -58,7 +58,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
 
         // Height source precedence: heights carried by the primary series' columns win, then the
         // second logger's sensor table, then the special-case text, then the default text.
-        if (primarySeries.HasColumnHeights())
+        if (primarySeries.IsIdentifierBelowLimit())
         {
             // A stored height of exactly zero leaves the text box as it was, so zero cannot be
             // distinguished from "no height" here.
@@ -943,7 +943,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             {
                 // The form instance is not kept; opening and showing it is left to its
                 // constructor.
-                new ColumnSettingsForm(primarySeries.Data, hasSecondaryData, PrimaryFolder, PrimaryBatchId, fileName, startDate, endDate, firstSeriesFlags, primaryValues);
+                new ColumnSettingsForm(primarySeries.SeriesGroups, hasSecondaryData, PrimaryFolder, PrimaryBatchId, fileName, startDate, endDate, firstSeriesFlags, primaryValues);
                 return;
             }
 
@@ -957,8 +957,8 @@ public sealed partial class SensorChartForm : Form, IPageGrid
                 secondFileName = SecondaryLabel;
             }
 
-            new ColumnSettingsForm(primarySeries.Data, hasSecondaryData, PrimaryFolder, PrimaryBatchId, fileName, startDate, endDate, firstSeriesFlags, primaryValues,
-                secondarySeries.Data, SecondaryFolder, SecondaryBatchId, secondFileName, secondSeriesFlags, secondaryValues);
+            new ColumnSettingsForm(primarySeries.SeriesGroups, hasSecondaryData, PrimaryFolder, PrimaryBatchId, fileName, startDate, endDate, firstSeriesFlags, primaryValues,
+                secondarySeries.SeriesGroups, SecondaryFolder, SecondaryBatchId, secondFileName, secondSeriesFlags, secondaryValues);
         }
     }
 

@@ -312,7 +312,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
 
             // A negative result means no current configuration was found for the logger, and in
             // that case nothing else changes.
-            if (GlobalsDataBaseLoggers.LoggersDataSet.GetLoggerWithCurrentConfiguration(selectedLoggerId, out loggerData) >= 0)
+            if (GlobalsDataBaseLoggers.LoggersDataSet.GetLoggerWithCurrentConfiguration(selectedLoggerId, ref loggerData) >= 0)
             {
                 hasFirstLogger = true;
                 currentLogger = loggerData.Logger;
@@ -382,8 +382,8 @@ public sealed partial class SensorChartForm : Form, IPageGrid
                 secondarySeries.AverageValuesInRange(minValue, maxValue);
             }
 
-            RecalculateLyedensPlot();
-            RecalculateStatsPlot();
+            UpdateStatisticsLegends();
+            RefreshVariablesLegend();
             ApplyLegendLayout();
         }
     }

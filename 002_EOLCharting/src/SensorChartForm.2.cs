@@ -149,7 +149,7 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
         bodyZoomOutButton.Text = UiText.ZoomButtonText;
         summaryValueLabel.Text = UiText.SummaryValueText;
         SecondaryEnabledCheck.Text = UiText.SecondaryEnabledText;
-        summaryOptionItem.Text = UiText.SummaryOptionText;
+        summaryMenuItem.Text = UiText.SummaryOptionText;
         summaryToolMenuItem.Text = UiText.SummaryToolText;
         summaryTab.Text = UiText.SummaryTabText;
         showRegressionCheck.Text = UiText.ShowRegressionText;
@@ -312,7 +312,7 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
         reportCloseButton.Text = UiText.ReportCloseText;
         bodyPrintButton.Text = UiText.BodyPrintText;
         historyMenuItem.Text = UiText.HistoryMenuText;
-        historySaveItem.Text = UiText.SaveItemText;
+        historyToolMenuItem.Text = UiText.SaveItemText;
         durationLabel.Text = UiText.DurationText;
         primaryLabel2.Text = UiText.PrimaryLabel2Text;
         endLabel.Text = UiText.EndText;

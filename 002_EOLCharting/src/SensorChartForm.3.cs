@@ -1,6 +1,5 @@
 using EOLCharting;
 using EOLManagerLibrary;
-using Microsoft.Reporting.WinForms;
 using System;
 using System.Data;
 using System.Resources;
@@ -85,19 +84,19 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             // The time zone is re-applied only when at least one tower's current setting differs
             // from the saved one. An identical setting leaves flag false, and the full redraw
             // further down is skipped.
-            if (primarySeries.GetUTC_time() != PrimaryLabel || secondarySeries.GetUTC_time() != SecondaryLabel)
+            if (primarySeries.GetSecondaryCode() != PrimaryLabel || secondarySeries.GetSecondaryCode() != SecondaryLabel)
             {
-                primarySeries.SetUTC_time(UTCDifferenceChar, UTCDifferenceVelue, UTCSummerTime);
-                secondarySeries.SetUTC_time(UTCDifferenceChar_Tower2, UTCDifferenceVelue_Tower2, UTCSummerTime_Tower2);
+                primarySeries.ShiftSeriesTime(UTCDifferenceChar, UTCDifferenceVelue, UTCSummerTime);
+                secondarySeries.ShiftSeriesTime(UTCDifferenceChar_Tower2, UTCDifferenceVelue_Tower2, UTCSummerTime_Tower2);
                 if (UTCDifferenceChar != null)
                 {
                     // The time-zone text is rebuilt from the parsed parts and then read back.
                     // PrimaryLabel therefore ends up holding what the series actually stores, not
                     // the raw saved text.
-                    primarySeries.SetTime_meantime(StringLookup.GetString(1528217942) + UTCDifferenceChar + UTCDifferenceVelue.ToString(format) + StringLookup.GetString(1528217948) + UTCSummerTime.ToString(format) + StringLookup.GetString(1528217956));
-                    PrimaryLabel = primarySeries.GetTime_meantime();
-                    secondarySeries.SetTime_meantime(StringLookup.GetString(1528217942) + UTCDifferenceChar_Tower2 + UTCDifferenceVelue_Tower2.ToString(format) + StringLookup.GetString(1528217948) + UTCSummerTime_Tower2.ToString(format) + StringLookup.GetString(1528217956));
-                    SecondaryLabel = secondarySeries.GetTime_meantime();
+                    primarySeries.SetSecondaryCode(StringLookup.GetString(1528217942) + UTCDifferenceChar + UTCDifferenceVelue.ToString(format) + StringLookup.GetString(1528217948) + UTCSummerTime.ToString(format) + StringLookup.GetString(1528217956));
+                    PrimaryLabel = primarySeries.GetSecondaryCode();
+                    secondarySeries.SetSecondaryCode(StringLookup.GetString(1528217942) + UTCDifferenceChar_Tower2 + UTCDifferenceVelue_Tower2.ToString(format) + StringLookup.GetString(1528217948) + UTCSummerTime_Tower2.ToString(format) + StringLookup.GetString(1528217956));
+                    SecondaryLabel = secondarySeries.GetSecondaryCode();
                 }
                 flag = true;
                 // The date range is re-derived from the towers first. The saved from/to dates are
@@ -110,13 +109,13 @@ public sealed partial class SensorChartForm : Form, IPageGrid
                 }
             }
         }
-        else if (loggerPath != PrimaryLabel && primarySeries.arrDateTimeFrom.Count > 0)
+        else if (loggerPath != PrimaryLabel && primarySeries.SeriesGroups.Count > 0)
         {
-            primarySeries.SetUTC_time(UTCDifferenceChar, UTCDifferenceVelue, UTCSummerTime);
+            primarySeries.ShiftSeriesTime(UTCDifferenceChar, UTCDifferenceVelue, UTCSummerTime);
             if (UTCDifferenceChar != null)
             {
-                primarySeries.SetTime_meantime(StringLookup.GetString(1528217942) + UTCDifferenceChar + UTCDifferenceVelue.ToString(format) + StringLookup.GetString(1528217948) + UTCSummerTime.ToString(format) + StringLookup.GetString(1528217956));
-                PrimaryLabel = primarySeries.GetTime_meantime();
+                primarySeries.SetSecondaryCode(StringLookup.GetString(1528217942) + UTCDifferenceChar + UTCDifferenceVelue.ToString(format) + StringLookup.GetString(1528217948) + UTCSummerTime.ToString(format) + StringLookup.GetString(1528217956));
+                PrimaryLabel = primarySeries.GetSecondaryCode();
             }
             flag = true;
             // This is the single-tower counterpart of SyncDateRangeWithTowers. Again, the saved
@@ -135,11 +134,11 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         int csi;
         // Each windvane series receives its saved offset. Maximum or other non-mean windvane
         // series reuse the index of the last mean series counted before them.
-        for (csi = 0; csi < primarySeries.arrDateTimeFrom.Count; csi++)
+        for (csi = 0; csi < primarySeries.SeriesGroups.Count; csi++)
         {
-            if (((DatosEnColumna)primarySeries.arrDateTimeFrom[csi].SourceSeries.Tag).TipoSensor == DatosEnColumna.SensorType.Windvane)
+            if (((DatosEnColumna)primarySeries.SeriesGroups[csi].SourceSeries.Tag).TipoSensor == DatosEnColumna.SensorType.Windvane)
             {
-                if (((DatosEnColumna)primarySeries.arrDateTimeFrom[csi].SourceSeries.Tag).TipoDato == DatosEnColumna.DataType.Media)
+                if (((DatosEnColumna)primarySeries.SeriesGroups[csi].SourceSeries.Tag).TipoDato == DatosEnColumna.DataType.Media)
                 {
                     // num2 counts mean windvane series starting from 1, so the first mean vane
                     // uses WindVaneOffset[1]. For example, the order mean, max, mean gives the
@@ -150,7 +149,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
                 // that case the per-vane entries are ignored.
                 if (readVariable.WindVaneOffset[0] != 0)
                 {
-                    primarySeries.SetWindvaneMax(primarySeries.arrDateTimeFrom[csi], readVariable.WindVaneOffset[0], 0);
+                    primarySeries.RotateDirectionSeries(primarySeries.SeriesGroups[csi], readVariable.WindVaneOffset[0], 0);
                     primaryAngles[0] = readVariable.WindVaneOffset[0];
                     primaryCounts[0] = readVariable.WindVaneOffset[0];
                 }
@@ -160,7 +159,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
                     // are left without an offset. A zero entry means no offset to apply.
                     if (num2 < 8 && readVariable.WindVaneOffset[num2] != 0)
                     {
-                        primarySeries.SetWindvaneMax(primarySeries.arrDateTimeFrom[csi], readVariable.WindVaneOffset[num2], 0);
+                        primarySeries.RotateDirectionSeries(primarySeries.SeriesGroups[csi], readVariable.WindVaneOffset[num2], 0);
                         primaryAngles[num2] = readVariable.WindVaneOffset[num2];
                         primaryCounts[num2] = readVariable.WindVaneOffset[num2];
                     }
@@ -173,19 +172,19 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         if (hasSecondaryData)
         {
             num3 = 0;
-            for (int index1 = 0; index1 < secondarySeries.arrDateTimeFrom.Count; index1++)
+            for (int index1 = 0; index1 < secondarySeries.SeriesGroups.Count; index1++)
             {
                 // The tower 2 pass follows the same rules as tower 1: a shared offset in slot 0,
                 // otherwise per-vane offsets indexed by the count of mean series, capped below 8.
-                if (((DatosEnColumna)secondarySeries.arrDateTimeFrom[index1].SourceSeries.Tag).TipoSensor == DatosEnColumna.SensorType.Windvane)
+                if (((DatosEnColumna)secondarySeries.SeriesGroups[index1].SourceSeries.Tag).TipoSensor == DatosEnColumna.SensorType.Windvane)
                 {
-                    if (((DatosEnColumna)secondarySeries.arrDateTimeFrom[index1].SourceSeries.Tag).TipoDato == DatosEnColumna.DataType.Media)
+                    if (((DatosEnColumna)secondarySeries.SeriesGroups[index1].SourceSeries.Tag).TipoDato == DatosEnColumna.DataType.Media)
                     {
                         num3++;
                     }
                     if (readVariable.WindVaneOffset_Tower2[0] != 0)
                     {
-                        secondarySeries.SetWindvaneMax(secondarySeries.arrDateTimeFrom[index1], readVariable.WindVaneOffset_Tower2[0], 0);
+                        secondarySeries.RotateDirectionSeries(secondarySeries.SeriesGroups[index1], readVariable.WindVaneOffset_Tower2[0], 0);
                         ColumnValues[0] = readVariable.WindVaneOffset_Tower2[0];
                         ColumnLimits[0] = readVariable.WindVaneOffset_Tower2[0];
                     }
@@ -193,7 +192,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
                     {
                         if (num3 < 8 && readVariable.WindVaneOffset_Tower2[num3] != 0)
                         {
-                            secondarySeries.SetWindvaneMax(secondarySeries.arrDateTimeFrom[index1], readVariable.WindVaneOffset_Tower2[num3], 0);
+                            secondarySeries.RotateDirectionSeries(secondarySeries.SeriesGroups[index1], readVariable.WindVaneOffset_Tower2[num3], 0);
                             ColumnValues[num3] = readVariable.WindVaneOffset_Tower2[num3];
                             ColumnLimits[num3] = readVariable.WindVaneOffset_Tower2[num3];
                         }
@@ -782,7 +781,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         {
             // Offset rows are added only for mean windvane series whose name matches the user name
             // of one of the logger's eight analog sensors.
-            foreach (SeriesCopy value in primarySeries.arrDateTimeFrom)
+            foreach (SeriesCopy value in primarySeries.SeriesGroups)
             {
                 if (((DatosEnColumna)value.CopiedSeries.Tag).TipoSensor == DatosEnColumna.SensorType.Windvane && ((DatosEnColumna)value.CopiedSeries.Tag).TipoDato == DatosEnColumna.DataType.Media)
                 {
@@ -801,7 +800,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
                                 // the offset was read from.
                                 if (SelectedPrimarySensors[num35 + 1])
                                 {
-                                    SetOffsetWindvaneInvert(value.SourceSeries.Name, SelectedPrimarySensors);
+                                    ExportPrimaryFlags(value.SourceSeries.Name, SelectedPrimarySensors);
                                 }
                             }
                             else
@@ -809,7 +808,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
                                 AppendRow(readVariable.WindVaneOffset[num35], value.SourceSeries.Name);
                                 if (SelectedPrimarySensors[num35])
                                 {
-                                    SetOffsetWindvaneInvert(value.SourceSeries.Name, SelectedPrimarySensors);
+                                    ExportPrimaryFlags(value.SourceSeries.Name, SelectedPrimarySensors);
                                 }
                             }
                         }
@@ -822,7 +821,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         // slots 1 and 2, and sensors from 2 on read their own slot.
         if (secondaryLoggerInfo != null)
         {
-            foreach (SeriesCopy value in secondarySeries.arrDateTimeFrom)
+            foreach (SeriesCopy value in secondarySeries.SeriesGroups)
             {
                 if (((DatosEnColumna)value.CopiedSeries.Tag).TipoSensor == DatosEnColumna.SensorType.Windvane && ((DatosEnColumna)value.CopiedSeries.Tag).TipoDato == DatosEnColumna.DataType.Media)
                 {
@@ -861,23 +860,23 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         // timeframe data tower1
         if (ShowPrimaryCheck.Checked)
         {
-            primarySeries.SetDateTimeRange(readVariable.dateTimeFrom, readVariable.dateTimeTo);
+            primarySeries.ApplyTimeRange(readVariable.dateTimeFrom, readVariable.dateTimeTo);
         }
 
         // timeframe data tower2
         if (hasSecondaryData && ShowSecondaryCheck.Checked)
         {
-            secondarySeries.SetDateTimeRange(readVariable.dateTimeFrom, readVariable.dateTimeTo);
+            secondarySeries.ApplyTimeRange(readVariable.dateTimeFrom, readVariable.dateTimeTo);
             // Each tower's start and end are set from the other tower's first and last points.
             // This limits both towers to the span where their data overlaps. Points[0] and
             // Points[Count - 1] require each series to hold at least one point, or they throw
             // ArgumentOutOfRangeException.
-            primarySeries.SetDateTimes();
-            secondarySeries.SetDateTimes();
-            primarySeries.SetStartDate(DateTime.FromOADate(secondarySeries.DataSeries.Points[0].XValue));
-            secondarySeries.SetStartDate(DateTime.FromOADate(primarySeries.DataSeries.Points[0].XValue));
-            primarySeries.SetEndDate(DateTime.FromOADate(secondarySeries.DataSeries.Points[secondarySeries.DataSeries.Points.Count - 1].XValue));
-            secondarySeries.SetEndDate(DateTime.FromOADate(primarySeries.DataSeries.Points[primarySeries.DataSeries.Points.Count - 1].XValue));
+            primarySeries.RemoveWhitePoints();
+            secondarySeries.RemoveWhitePoints();
+            primarySeries.PadStartWithGaps(DateTime.FromOADate(secondarySeries.FilteredSeries.Points[0].XValue));
+            secondarySeries.PadStartWithGaps(DateTime.FromOADate(primarySeries.FilteredSeries.Points[0].XValue));
+            primarySeries.PadEndWithGaps(DateTime.FromOADate(secondarySeries.FilteredSeries.Points[secondarySeries.FilteredSeries.Points.Count - 1].XValue));
+            secondarySeries.PadEndWithGaps(DateTime.FromOADate(primarySeries.FilteredSeries.Points[primarySeries.FilteredSeries.Points.Count - 1].XValue));
         }
 
         // The last refresh runs on every restore, even when the full redraw above was skipped.

@@ -313,7 +313,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         }
         // The tag of every copied series is cast to DatosEnColumna without a check. A tag of
         // another type throws InvalidCastException, and a null tag throws NullReferenceException.
-        foreach (SeriesCopy current in this.primarySeries.SeriesCopies)
+        foreach (SeriesCopy current in this.primarySeries.SeriesGroups)
         {
             // Only measured VLT series are candidates. Series already re-tagged as VLS no longer
             // match, so running the method again leaves them unchanged.
@@ -334,7 +334,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
                         // A second scan of the same collection finds the derived columns of the
                         // matched series. Only tags are changed, not the collection, so running it
                         // inside the outer foreach does not break enumeration.
-                        foreach (SeriesCopy current2 in this.primarySeries.SeriesCopies)
+                        foreach (SeriesCopy current2 in this.primarySeries.SeriesGroups)
                         {
                             // A derived column matches when its fixed description equals the
                             // parent's description plus a separator plus one of three suffixes.
@@ -375,7 +375,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         }
         // The tag of every copied series is cast to DatosEnColumna without a check, so a foreign
         // or null tag throws.
-        foreach (SeriesCopy current in this.secondarySeries.SeriesCopies)
+        foreach (SeriesCopy current in this.secondarySeries.SeriesGroups)
         {
             if (((DatosEnColumna)current.CopiedSeries.Tag).TipoSensor == DatosEnColumna.SensorType.VLT && ((DatosEnColumna)current.CopiedSeries.Tag).TipoDato == DatosEnColumna.DataType.medida)
             {
@@ -391,7 +391,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
                         ((DatosEnColumna)current.CopiedSeries.Tag).TipoDato = DatosEnColumna.DataType.medida;
                         // Re-tags the derived columns whose description is the parent's plus the
                         // separator and one of the three suffixes, compared case-insensitively.
-                        foreach (SeriesCopy current2 in this.secondarySeries.SeriesCopies)
+                        foreach (SeriesCopy current2 in this.secondarySeries.SeriesGroups)
                         {
                             if (((DatosEnColumna)current2.CopiedSeries.Tag).DescripcionFija.ToUpper() == ((DatosEnColumna)current.CopiedSeries.Tag).DescripcionFija.ToUpper() + StringLookup.GetString(1528217980) + StringLookup.GetString(1528217988).ToUpper())
                             {
@@ -427,7 +427,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         this.compressLogs = false; this.isBusy2 = false; this.ignoreErrors = false; this.isAscending = false; this.frequencyDualBuilt = false; this.isHighlighted = false; this.isMuted = false; this.currentDualBuilt = false; this.isEditing = false; this.isValid = false; this.isTitleVisible = false;
         // The series are reset before the date range is rebuilt. InitializeDateRange reads the
         // first copied series, so it must run after this.
-        this.primarySeries.Reset(this);
+        this.primarySeries.LoadSeries(this);
         // The loop bound comes from primaryCounts and then also indexes primaryAngles.
         // primaryAngles must be at least as long as primaryCounts, or this throws
         // IndexOutOfRangeException.
@@ -508,7 +508,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         this.isAxisLabeled = false;
         // The tower 2 series are reset before SyncDateRangeWithTowers, which reads their first and
         // last points.
-        this.secondarySeries.Reset(this);
+        this.secondarySeries.LoadSeries(this);
         // The bound comes from ColumnLimits and also indexes ColumnValues, so ColumnValues must be
         // at least as long as ColumnLimits.
         for (int i = 0; i < this.ColumnLimits.Length; i++)
@@ -616,9 +616,9 @@ public sealed partial class SensorChartForm : Form, IPageGrid
     {
         // With no series or no points there is no range to derive, so the range fields and pickers
         // keep their previous values.
-        if (this.primarySeries.SeriesCopies.Count == 0 || this.primarySeries.SeriesCopies[0].CopiedSeries.Points.Count == 0) { return; }
-        DateTime value = DateTime.FromOADate(this.primarySeries.SeriesCopies[0].CopiedSeries.Points[0].XValue);
-        DateTime value2 = DateTime.FromOADate(this.primarySeries.SeriesCopies[0].CopiedSeries.Points[this.primarySeries.SeriesCopies[0].CopiedSeries.Points.Count - 1].XValue);
+        if (this.primarySeries.SeriesGroups.Count == 0 || this.primarySeries.SeriesGroups[0].CopiedSeries.Points.Count == 0) { return; }
+        DateTime value = DateTime.FromOADate(this.primarySeries.SeriesGroups[0].CopiedSeries.Points[0].XValue);
+        DateTime value2 = DateTime.FromOADate(this.primarySeries.SeriesGroups[0].CopiedSeries.Points[this.primarySeries.SeriesGroups[0].CopiedSeries.Points.Count - 1].XValue);
         this.rangeStart = new DateTime(value.Year, value.Month, value.Day, 0, 0, 0);
         this.rangeEnd = new DateTime(value2.Year, value2.Month, value2.Day, 23, 59, 59);
         this.startDate = this.rangeStart;
@@ -663,20 +663,20 @@ public sealed partial class SensorChartForm : Form, IPageGrid
     {
         // When tower 2 has no copied points there is nothing to merge, and the tower 1 range is
         // left as it is.
-        if (this.secondarySeries.SeriesCopies.Count == 0 || this.secondarySeries.SeriesCopies[0].CopiedSeries.Points.Count == 0) { return; }
+        if (this.secondarySeries.SeriesGroups.Count == 0 || this.secondarySeries.SeriesGroups[0].CopiedSeries.Points.Count == 0) { return; }
         // Today is used as the fallback when tower 1 has no series. That makes tower 1's range
         // today 00:00:00 to 23:59:59.
         DateTime today = DateTime.Today;
         DateTime today2 = DateTime.Today;
-        if (this.primarySeries.SeriesCopies != null && this.primarySeries.SeriesCopies.Count > 0)
+        if (this.primarySeries.SeriesGroups != null && this.primarySeries.SeriesGroups.Count > 0)
         {
-            today = DateTime.FromOADate(this.primarySeries.SeriesCopies[0].CopiedSeries.Points[0].XValue);
-            today2 = DateTime.FromOADate(this.primarySeries.SeriesCopies[0].CopiedSeries.Points[this.primarySeries.SeriesCopies[0].CopiedSeries.Points.Count - 1].XValue);
+            today = DateTime.FromOADate(this.primarySeries.SeriesGroups[0].CopiedSeries.Points[0].XValue);
+            today2 = DateTime.FromOADate(this.primarySeries.SeriesGroups[0].CopiedSeries.Points[this.primarySeries.SeriesGroups[0].CopiedSeries.Points.Count - 1].XValue);
         }
         this.rangeStart = new DateTime(today.Year, today.Month, today.Day, 0, 0, 0);
         this.rangeEnd = new DateTime(today2.Year, today2.Month, today2.Day, 23, 59, 59);
-        DateTime value = DateTime.FromOADate(this.secondarySeries.SeriesCopies[0].CopiedSeries.Points[0].XValue);
-        DateTime value2 = DateTime.FromOADate(this.secondarySeries.SeriesCopies[0].CopiedSeries.Points[this.secondarySeries.SeriesCopies[0].CopiedSeries.Points.Count - 1].XValue);
+        DateTime value = DateTime.FromOADate(this.secondarySeries.SeriesGroups[0].CopiedSeries.Points[0].XValue);
+        DateTime value2 = DateTime.FromOADate(this.secondarySeries.SeriesGroups[0].CopiedSeries.Points[this.secondarySeries.SeriesGroups[0].CopiedSeries.Points.Count - 1].XValue);
         this.lastRefreshTime = new DateTime(value.Year, value.Month, value.Day, 0, 0, 0);
         this.lastSampleTime = new DateTime(value2.Year, value2.Month, value2.Day, 23, 59, 59);
         // The earlier start wins. When tower 1 starts on or after tower 2's first day, tower 2's
@@ -714,14 +714,14 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         }
         // Both ranges are reset before extending, so an earlier merge does not carry over. Each
         // ReferenceSeries must have at least one point, or Points[0] throws.
-        this.primarySeries.ResetRange();
-        this.secondarySeries.ResetRange();
+        this.primarySeries.RemoveWhitePoints();
+        this.secondarySeries.RemoveWhitePoints();
         // Each tower is extended to the other tower's first and last reference points, so both end
         // up spanning the same outer interval.
-        this.primarySeries.ExtendStart(DateTime.FromOADate(this.secondarySeries.ReferenceSeries.Points[0].XValue));
-        this.secondarySeries.ExtendStart(DateTime.FromOADate(this.primarySeries.ReferenceSeries.Points[0].XValue));
-        this.primarySeries.ExtendEnd(DateTime.FromOADate(this.secondarySeries.ReferenceSeries.Points[this.secondarySeries.ReferenceSeries.Points.Count - 1].XValue));
-        this.secondarySeries.ExtendEnd(DateTime.FromOADate(this.primarySeries.ReferenceSeries.Points[this.primarySeries.ReferenceSeries.Points.Count - 1].XValue));
+        this.primarySeries.PadStartWithGaps(DateTime.FromOADate(this.secondarySeries.FilteredSeries.Points[0].XValue));
+        this.secondarySeries.PadStartWithGaps(DateTime.FromOADate(this.primarySeries.FilteredSeries.Points[0].XValue));
+        this.primarySeries.PadEndWithGaps(DateTime.FromOADate(this.secondarySeries.FilteredSeries.Points[this.secondarySeries.FilteredSeries.Points.Count - 1].XValue));
+        this.secondarySeries.PadEndWithGaps(DateTime.FromOADate(this.primarySeries.FilteredSeries.Points[this.primarySeries.FilteredSeries.Points.Count - 1].XValue));
     }
 
     /// <summary>
@@ -763,7 +763,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
     /// </summary>
     public void BindGrid(DataGridView grid)
     {
-        this.primarySeries.BindGrid(grid);
+        this.primarySeries.RecalculateFromGrid(grid);
     }
 
     /// <summary>

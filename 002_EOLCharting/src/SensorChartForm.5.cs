@@ -558,7 +558,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             // This strip is drawn in the narrow Estadisticas area below the main plot.
             mainChart.Series.Add(primarySeries.FilteredSeries);
 
-            CambiarAreaDespliegueEstadisticas();
+            ApplyPrimaryChartAreaLayout(null, null);
             mainChart.Titles[0].Text = BuildTitle();
 
             // The two areas are aligned with each other so that their X positions line up.
@@ -678,7 +678,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             secondarySeries.FilteredSeries.IsVisibleInLegend = false;
             mainChart.Series.Add(secondarySeries.FilteredSeries);
 
-            CambiarAreaDespliegueEstadisticas();
+            ApplySecondaryChartAreaLayout(null, null);
             mainChart.Titles[0].Text = BuildCombinedTitle();
 
             // isAxisLabeled plays the same role for the secondary grid. PopulateSecondaryGrid sets
@@ -720,9 +720,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         {
             mainChart.Visible = false;
         }
-        // The cursor-time text and the legends are refreshed last, after the final series set is
-        // in place.
-        textBoxMoveTimeUsingCursor_TextChanged();
+        // The legends are refreshed last, after the final series set is in place.
         ApplyLegendLayout();
     }
 

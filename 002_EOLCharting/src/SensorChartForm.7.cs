@@ -147,7 +147,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             mainChart.ChartAreas[StringLookup.GetString(1528221440)].AxisY.LabelStyle.Format = StringLookup.GetString(1528218194);
         if (mainChart.ChartAreas[StringLookup.GetString(1528221440)].AxisY.Maximum >= 100.0)
             mainChart.ChartAreas[StringLookup.GetString(1528221440)].AxisY.LabelStyle.Format = StringLookup.GetString(1528220335);
-        this.azv();
+        this.RefreshVariablesLegend();
         this.ApplyLegendLayout();
     }
 
@@ -172,7 +172,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
                     // Only the copied series takes the new colour; the row's other scale variants
                     // keep theirs.
                     mainChart.Series[((ColumnDisplayItem)secondaryGrid.Rows[e.RowIndex].Cells[0].Value).GetColumn().CopiedSeries.Name].Color = argb.Value;
-                    azv();
+                    RefreshVariablesLegend();
                 }
             }
             catch
@@ -632,8 +632,8 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         primarySeries.AverageValuesInRange(min, max);
         if (hasSecondaryData)
             secondarySeries.AverageValuesInRange(min, max);
-        azu();
-        azv();
+        UpdateStatisticsLegends();
+        RefreshVariablesLegend();
         ApplyLegendLayout();
     }
 
@@ -645,16 +645,16 @@ public sealed partial class SensorChartForm : Form, IPageGrid
     {
         chartLayout.ColumnStyles[0].SizeType = SizeType.Absolute;
         chartLayout.ColumnStyles[0].Width = 40f;
-        arg.TopToolStripPanelVisible = false;
-        arg.LeftToolStripPanelVisible = true;
+        primaryToolContainer.TopToolStripPanelVisible = false;
+        primaryToolContainer.LeftToolStripPanelVisible = true;
     }
 
     private void DockPrimaryToolsTop(object sender, EventArgs e)
     {
         chartLayout.ColumnStyles[0].SizeType = SizeType.Absolute;
         chartLayout.ColumnStyles[0].Width = 194f;
-        arg.LeftToolStripPanelVisible = false;
-        arg.TopToolStripPanelVisible = true;
+        primaryToolContainer.LeftToolStripPanelVisible = false;
+        primaryToolContainer.TopToolStripPanelVisible = true;
     }
 
     private void DockSecondaryToolsRight(object sender, EventArgs e)

@@ -21,7 +21,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             this.isGridVisible = false;
             this.ShowFullTimestamps = false;
             DisableAllSensorsFirst();
-            RedrawSeries();
+            Refresh();
         }
 
         this.mainChart.ChartAreas[StringLookup.GetString(1528221440)].AxisX.LabelStyle.Format = StringLookup.GetString(1528218020);
@@ -39,7 +39,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             this.isGridVisible = false;
             this.ShowFullTimestamps = false;
             DisableAllSensorsSecond();
-            RedrawSeries();
+            Refresh();
         }
 
         this.mainChart.ChartAreas[StringLookup.GetString(1528221440)].AxisX.LabelStyle.Format = StringLookup.GetString(1528218020);
@@ -57,7 +57,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             this.isGridVisible = true;
             this.ShowFullTimestamps = false;
             DisableAllSensorsThird();
-            RedrawSeries();
+            Refresh();
         }
 
         this.mainChart.ChartAreas[StringLookup.GetString(1528221440)].AxisX.LabelStyle.Format = StringLookup.GetString(1528218020);
@@ -79,7 +79,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             this.mainChart.ChartAreas[StringLookup.GetString(1528221440)].AxisX.LabelStyle.Format = StringLookup.GetString(1528218223);
             // This mode uses the same sensor disabling as the second mode.
             DisableAllSensorsSecond();
-            RedrawSeries();
+            Refresh();
         }
 
         this.mainChart.ChartAreas[StringLookup.GetString(1528221440)].RecalculateAxesScale();
@@ -160,8 +160,8 @@ public sealed partial class SensorChartForm : Form, IPageGrid
                     this.secondarySeries.AverageValuesInRange(viewMinimum, viewMaximum);
                 }
 
-                ShowStateShares();
-                ShowAverageValues();
+                UpdateStatisticsLegends();
+                RefreshVariablesLegend();
                 ApplyLegendLayout();
             }
         }

@@ -4,6 +4,7 @@ using System;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using EOLManagerLibrary;
+using EOLCharting;
 
 public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGrid {
     /// <summary>

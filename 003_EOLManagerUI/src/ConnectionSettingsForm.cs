@@ -663,7 +663,7 @@ public sealed class ConnectionSettingsForm : Form
 			{
 			case ModelosLogger.BGS2:
 			{
-				MonitoringForm2 monitoringForm2 = new MonitoringForm2(monitorizacionParams);
+				MonitoringForm monitoringForm2 = new MonitoringForm(monitorizacionParams);
 				monitoringForm2.Show();
 				break;
 			}

@@ -6,6 +6,7 @@ using System.Linq;
 using System.Net;
 using System.Windows.Forms;
 using EOLManagerLibrary;
+using AppEOLManagerUI;
 
 public sealed class DownloadForm : Form, IFormDescarga
 {

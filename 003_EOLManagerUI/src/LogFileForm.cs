@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
 using System.Linq;
+using EOLManagerLibrary;
 
 public sealed partial class LogFileForm : Form
 {

@@ -4,7 +4,7 @@ using System.Data;
 using System.IO;
 using System.Windows.Forms;
 using EOLManagerLibrary;
-using EOLManagerLibrary.UtilesGPS;
+using static EOLManagerLibrary.UtilesGPS;
 
 public sealed partial class LoggerConfigurationForm : Form, IFormLoggerConfiguration
 {

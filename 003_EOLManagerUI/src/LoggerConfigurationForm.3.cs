@@ -6,7 +6,7 @@ using System.Drawing;
 using System.Management;
 using System.IO;
 using EOLManagerLibrary;
-using EOLManagerLibrary.UtilesGPS;
+using static EOLManagerLibrary.UtilesGPS;
 
 using ll = EOLManagerLibrary.LoggersDataSet;
 

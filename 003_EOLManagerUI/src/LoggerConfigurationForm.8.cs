@@ -1133,8 +1133,8 @@ public sealed partial class LoggerConfigurationForm : Form, IFormLoggerConfigura
 	private void OnModbusAddressClick(object sender, EventArgs e)
 	{
 		ModbusAddressMap modbusMap;
-		// BuildModbusConfig returns a count and fills the map; both go to the export dialog.
-		int num = this.BuildModbusConfig(out modbusMap);
+		// BuildModbusConfig returns the description and fills the map; both go to the export dialog.
+		string num = this.BuildModbusConfig(out modbusMap);
 		ModbusMapExportForm cD = new ModbusMapExportForm(num, modbusMap);
 		cD.ShowDialog();
 	}

@@ -745,7 +745,7 @@ public sealed partial class LoggerConfigurationForm : Form, IFormLoggerConfigura
 
 	private void OpenLoggerForm(object sender, EventArgs e)
 	{
-		ItemDetailForm f = new ItemDetailForm(true, currentLoggerRow.Logger.ID);
+		DownloadForm f = new DownloadForm(true, currentLoggerRow.Logger.ID);
 		f.Show();
 	}
 

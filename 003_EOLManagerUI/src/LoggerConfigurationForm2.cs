@@ -46,6 +46,12 @@ public sealed class LoggerConfigurationForm2 : Form, IFormConfigurationOperation
             this.MaximumSize = new System.Drawing.Size(fAnchoMaximoPantalla, fAltoMaximoPantallaLogsMinimizado);
         }
     }
+
+    // The same window runs the other configuration operations: the operation type chooses which.
+    public LoggerConfigurationForm2(bool fEditar, int pIDLogger, ConfigurationOperationParams.TipoOperacionConfiguracion tipoOperacion) : this(fEditar, pIDLogger)
+    {
+        fTipoOperacion = tipoOperacion;
+    }
     #endregion
 
     #region Atributos
@@ -63,6 +69,7 @@ public sealed class LoggerConfigurationForm2 : Form, IFormConfigurationOperation
     private DateTime fInicio;
     private Boolean fLogsMaximizados;
     private bool fPermitirCerrar = true;
+    private ConfigurationOperationParams.TipoOperacionConfiguracion fTipoOperacion = ConfigurationOperationParams.TipoOperacionConfiguracion.Automatica;
     #endregion
 
     #region Controles
@@ -593,7 +600,7 @@ public sealed class LoggerConfigurationForm2 : Form, IFormConfigurationOperation
         }
 
         lParams = new ConfigurationOperationParams();
-        lParams.TipoOperacion = ConfigurationOperationParams.TipoOperacionConfiguracion.Automatica;
+        lParams.TipoOperacion = fTipoOperacion;
 
         lParams.InformacionLogger = fInformacionLogger;
 

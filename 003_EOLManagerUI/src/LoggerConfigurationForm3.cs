@@ -1583,11 +1583,11 @@ public sealed class LoggerConfigurationForm3 : System.Windows.Forms.Form, EOLMan
     private void googleEarthButton_Click(object sender, System.EventArgs e) {
         EOLManagerLibrary.UtilesGPS.CoordenadasGPS coordinates = new EOLManagerLibrary.UtilesGPS.CoordenadasGPS();
 
-        if ((EOLManagerLibrary.UtilesGPS.CoordenadasGPS.ParseLatitud(latitudeTextBox.Text, ref coordinates.Latitud) < 0)) {
+        if ((EOLManagerLibrary.UtilesGPS.CoordenadasGPS.ParseLatitud(latitudeTextBox.Text, out coordinates.Latitud) < 0)) {
             return;
         }
 
-        if ((EOLManagerLibrary.UtilesGPS.CoordenadasGPS.ParseLongitud(longitudeTextBox.Text, ref coordinates.Longitud) < 0)) {
+        if ((EOLManagerLibrary.UtilesGPS.CoordenadasGPS.ParseLongitud(longitudeTextBox.Text, out coordinates.Longitud) < 0)) {
             return;
         }
 

@@ -1,6 +1,7 @@
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.Drawing;
+using EOLManagerLibrary;
 
 public sealed partial class LoggerFilesForm : Form
 {

@@ -6,7 +6,7 @@ using System.Diagnostics;
 using System.Linq;
 
 using EOLManagerLibrary;
-using EOLManagerLibrary.GlobalsGeneral;
+using static EOLManagerLibrary.GlobalsGeneral;
 
 public sealed partial class LoggerFilesForm : Form
 {

@@ -493,7 +493,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
 
 	private void CloseFormClick(object sender, EventArgs e)
 	{
-		closeRequested = true;
+		exitRequested = true;
 		this.Close();
 	}
 

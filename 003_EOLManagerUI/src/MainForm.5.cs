@@ -7,7 +7,7 @@ using System.Data;
 using System.Drawing;
 using System.Text;
 using EOLManagerLibrary;
-using EOLManagerLibrary.ModelsDataSet;
+using static EOLManagerLibrary.ModelsDataSet;
 
 public sealed partial class MainForm : Form, IFormPrincipal, IFormDescarga
 {

@@ -656,7 +656,7 @@ public sealed partial class MainForm : Form, IFormPrincipal, IFormDescarga
 
     private void ExitApplication(object sender, System.EventArgs e)
     {
-        closeRequested = true;
+        exitRequested = true;
         Close();
     }
 

@@ -44,7 +44,7 @@ public sealed partial class MonitoringForm : System.Windows.Forms.Form, EOLManag
                 barValue = (coverage > minimum) ? this.progressBar.Minimum : prologue.Cobertura;
             }
             // The label shows the same clamped number as the bar, followed by the unit text.
-            this.coverageLabel.Text = barValue.ToString() + this.coverageUnitText;
+            this.coverageLabel.Text = barValue.ToString() + this.bnv;
             this.progressBar.Value = barValue;
         }
         else

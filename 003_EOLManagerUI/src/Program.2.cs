@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.IO;
 using EOLManagerLibrary;
+using AppEOLManagerUI;
 using System.Threading;
 using System.Runtime.InteropServices;
 
@@ -24,7 +25,7 @@ internal static class Launcher
     /// Punto de entrada principal de la aplicación.
     /// </summary>
     [STAThread]
-    internal static void Main()
+    internal static void Run()
     {
         // The named mutex is created owned; createdNew is false when another copy already holds
         // it, so this process only surfaces that copy's window and exits.
@@ -157,7 +158,7 @@ internal static class Launcher
         // the licence is not valid.
         if (GlobalsGeneral.Configuration.UserDownloadPath == null) //1ª vez que se ejecuta el programa, seleccionar carpeta descargas
         {
-            DownloadPathForm2 formC = new DownloadPathForm2();
+            DownloadPathForm formC = new DownloadPathForm();
             formC.ShowDialog();
             if (!GlobalsGeneral.Licencia.OK)
             {
@@ -188,7 +189,7 @@ internal static class Launcher
             MessageBox.Show("WARNING EOLManagerLibrary is a developer version. The software behavioral guarantees are not assured.", "End of Line Manager",
                             MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
-        Correos.UtilidadesCorreos.ActivarEnvioDeCorreos();
+        EOLManagerLibrary.Correos.UtilidadesCorreos.ActivarEnvioDeCorreos();
         Application.Run(form);
     }
 }

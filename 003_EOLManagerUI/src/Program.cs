@@ -12,6 +12,6 @@ using System;
     private static void Main()
     {
       // Delegamos el arranque en el lanzador
-      Launcher.Main();
+      Launcher.Run();
     }
   }

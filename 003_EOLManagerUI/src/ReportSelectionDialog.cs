@@ -6,7 +6,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using EOLManagerLibrary.SeriesVirtuales;
 using EOLManagerLibrary;
-using EOLManagerLibrary.LoggersDataSet;
+using static EOLManagerLibrary.LoggersDataSet;
 
 public sealed class ReportSelectionDialog : Form
 {

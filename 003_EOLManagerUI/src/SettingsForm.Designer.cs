@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using EOLManagerLibrary;
 
 public sealed partial class SettingsForm : Form {
 
@@ -276,7 +277,7 @@ public sealed partial class SettingsForm : Form {
     this.protocolLayout.SuspendLayout();
     this.separatorGroup.SuspendLayout();
     this.numberFormatGroup.SuspendLayout();
-    this.modelsBindingSource.BeginInit();
+    ((ISupportInitialize)this.modelsBindingSource).BeginInit();
     this.modelsDataSet.BeginInit();
     this.smsTab.SuspendLayout();
     this.mqttTab.SuspendLayout();
@@ -3288,7 +3289,7 @@ public sealed partial class SettingsForm : Form {
     this.separatorGroup.ResumeLayout(false);
     this.separatorGroup.PerformLayout();
     this.numberFormatGroup.ResumeLayout(false);
-    this.modelsBindingSource.EndInit();
+    ((ISupportInitialize)this.modelsBindingSource).EndInit();
     this.modelsDataSet.EndInit();
     this.smsTab.ResumeLayout(false);
     this.smsTab.PerformLayout();

@@ -48,7 +48,7 @@ public sealed partial class SettingsForm : Form
       expiryGroup.Text = ConstantLoader.gxm;
       passwordGroup.Text = ConstantLoader.gxn;
       userLabel.Text = ConstantLoader.glo;
-      err.Text = ConstantLoader.glp;
+      passwordLabel.Text = ConstantLoader.glp;
       confirmLabel.Text = ConstantLoader.glq;
       mqttGroup.Text = ConstantLoader.gxo;
       mqttClientLabel.Text = ConstantLoader.gxp;

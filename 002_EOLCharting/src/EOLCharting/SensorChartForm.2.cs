@@ -9,8 +9,8 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 
-namespace EOLCharting
-{
+using EOLCharting;
+
     /// <summary>
     /// Esta ventanta muestra y configura los graficos polares comparativos de los sensores
     /// </summary>
@@ -912,4 +912,3 @@ namespace EOLCharting
         }
         #endregion
     }
-}

@@ -7,8 +7,8 @@ using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using EOLManagerLibrary;
 
-namespace EOLCharting
-{
+using EOLCharting;
+
     public sealed partial class SensorChartForm : Form, IPageGrid
     {
         #region Fields
@@ -399,7 +399,7 @@ namespace EOLCharting
                 {
                     // Only the first .DAT file listed in the folder is used, because of the break.
                     // The order depends on what Directory.GetFiles returns.
-                    foreach (string path in Directory.GetFiles(dataLoggerDownloadDataFilesFolder, FileConstants.DATFilter))
+                    foreach (string path in Directory.GetFiles(dataLoggerDownloadDataFilesFolder, StringConstants.DATFilter))
                     {
                         if (File.Exists(path))
                         {
@@ -1180,4 +1180,3 @@ namespace EOLCharting
         }
         #endregion
     }
-}

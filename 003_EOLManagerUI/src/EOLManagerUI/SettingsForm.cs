@@ -9,8 +9,6 @@ using EOLManagerLibrary;
 using static EOLManagerLibrary.DatosEnColumna;
 using EOLManagerLibrary.SeriesVirtuales;
 
-namespace EOLManagerUI
-{
     public sealed partial class SettingsForm : Form
     {
         #region controles
@@ -173,6 +171,7 @@ namespace EOLManagerUI
         private GroupBox webGroup;
         private Button webTestButton;
         private TextBox webUrlTextBox;
+        private TextBox modbusTextBox;
         private CheckBox webSendCheck;
         private CheckBox webRetryCheck;
         private CheckBox webSecureCheck;
@@ -789,4 +788,3 @@ namespace EOLManagerUI
 
         #endregion
     }
-}

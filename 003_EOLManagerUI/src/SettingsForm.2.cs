@@ -1,0 +1,142 @@
+using System;
+using System.Linq;
+using System.Net;
+using System.Windows.Forms;
+using EOLManagerLibrary;
+using EOLManagerLibrary.SeriesVirtuales;
+
+// Handlers and helpers that InitializeComponent (SettingsForm.Designer.cs) wires by these names.
+public sealed partial class SettingsForm
+{
+    // Each test button is usable only while the fields its test needs are filled in.
+    private static bool Rellenos(params TextBox[] cajas)
+    {
+        return cajas.All(caja => caja.Text.Length > 0);
+    }
+
+    // Mail sending of the loggers: server, port, sender and first address.
+    private void fcj()
+    {
+        mqttTestButton.Enabled = Rellenos(mqttPortTextBox, mqttHostTextBox, mqttClientTextBox, mqttTopicTextBox);
+    }
+
+    // Mail receiving (POP3/IMAP): server, port, user and password.
+    private void fca()
+    {
+        ftpTestButton.Enabled = Rellenos(ftpPortTextBox, ftpHostTextBox, ftpPassTextBox, ftpPassConfirmTextBox);
+    }
+
+    // Mail sending of the program: server, port, address and sender.
+    private void fbu()
+    {
+        exportButton.Enabled = Rellenos(vortexKeyTextBox, vortexUserTextBox, exportNameTextBox, exportPathTextBox);
+    }
+
+    // FTP: server, port and user.
+    private void fcu()
+    {
+        loginTestButton.Enabled = Rellenos(loginTimeoutTextBox, loginPortTextBox, loginHostTextBox);
+    }
+
+    // Shows the command run after a download: the application followed by the files chosen for it.
+    private void fcp()
+    {
+        string linea = webUrlTextBox.Text;
+        foreach (CheckBox opcion in new[] { webSecureCheck, webRetryCheck, webSendCheck })
+            if (opcion.Checked)
+                linea += " " + opcion.Text;
+        modbusTextBox.Text = linea;
+    }
+
+    private void fch(object sender, EventArgs e) { fcj(); }
+    private void fci(object sender, EventArgs e) { fcj(); }
+    private void fcf(object sender, EventArgs e) { fcj(); }
+    private void fcd(object sender, EventArgs e) { fcj(); }
+    private void fce(object sender, EventArgs e) { fcj(); }
+    private void fbx(object sender, EventArgs e) { fca(); }
+    private void fcw(object sender, EventArgs e) { fcu(); }
+    private void fbt(object sender, EventArgs e) { fbu(); }
+    private void fbq(object sender, EventArgs e) { fbu(); }
+    private void fco(object sender, EventArgs e) { fcp(); }
+
+    // Passwords in plain text: unmasks the user and monitoring password boxes, as the APN check
+    // does for the APN boxes.
+    private void fcq(object sender, EventArgs e)
+    {
+        char mascara = protocolEnabledCheck.Checked ? '\0' : '*';
+        lengthTextBox.PasswordChar = mascara;
+        confirmLengthTextBox.PasswordChar = mascara;
+        expiryInputTextBox.PasswordChar = mascara;
+        expiryConfirmTextBox.PasswordChar = mascara;
+    }
+
+    // Proxy on/off: its address and the authentication option follow it; the credentials also need
+    // the authentication option (the same rule OnFormLoad applies).
+    private void fbj(object sender, EventArgs e)
+    {
+        virtualSeriesLayout.Enabled = smsCheck.Checked;
+        smsAuthCheck.Enabled = smsCheck.Checked;
+        fbk(sender, e);
+    }
+
+    private void fbk(object sender, EventArgs e)
+    {
+        smsLayout.Enabled = smsCheck.Checked && smsAuthCheck.Checked;
+    }
+
+    // FTP test: lists the initial directory with the typed settings.
+    private void fct(object sender, EventArgs e)
+    {
+        int ftpPort;
+        if (!int.TryParse(loginPortTextBox.Text, out ftpPort))
+        {
+            ModuloUtilesGeneral.NotificarError(ConstantLoader.gzx);
+            return;
+        }
+        Probar(() =>
+        {
+            FtpWebRequest peticion = (FtpWebRequest)WebRequest.Create(new UriBuilder(Uri.UriSchemeFtp, loginTimeoutTextBox.Text, ftpPort, loginPasswordTextBox.Text).Uri);
+            peticion.Method = WebRequestMethods.Ftp.ListDirectory;
+            peticion.Credentials = new NetworkCredential(loginHostTextBox.Text, loginUserTextBox.Text);
+            peticion.EnableSsl = loginEnabledCheck.Checked;
+            peticion.GetResponse().Close();
+        });
+    }
+
+    // Runs a connection test under the wait cursor and reports it as the mail tests do.
+    private void Probar(Action prueba)
+    {
+        Cursor = Cursors.WaitCursor;
+        try
+        {
+            prueba();
+        }
+        catch (Exception ex)
+        {
+            ModuloUtilesGeneral.TratarExcepcion(ex);
+            Cursor = Cursors.Default;
+            ModuloUtilesGeneral.NotificarError(ConstantLoader.gzy);
+            return;
+        }
+        Cursor = Cursors.Default;
+        ModuloUtilesGeneral.NotificarInfo(ConstantLoader.gzz);
+    }
+
+    // SMS test: opens the SMS window without a logger.
+    private void fdd(object sender, EventArgs e)
+    {
+        new SmsSenderForm(false, -1).ShowDialog();
+    }
+
+    // Virtual series: connects with the typed credentials and reloads the series, as OK does.
+    private void fde(object sender, EventArgs e)
+    {
+        Probar(() =>
+        {
+            VortexInterface vortexInterface = new VortexInterface();
+            vortexInterface.SetCredentials(cloudUserTextBox.Text, cloudPasswordTextBox.Text);
+            vortexInterface.RefreshSeries();
+            GlobalsGeneral.VortexInterface = vortexInterface;
+        });
+    }
+}

@@ -1,0 +1,9 @@
+// Stand-in for the program's hidden string table (see shared/GUIDE.md, "Hidden strings"): it decodes
+// nothing and returns the marker "#" + id, so the same id gives the same text everywhere.
+internal static class StringLookup
+{
+    public static string GetString(int id)
+    {
+        return "#" + id;
+    }
+}

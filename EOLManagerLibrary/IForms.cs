@@ -1,0 +1,63 @@
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace EOLManagerLibrary
+{
+    /// <summary>
+    /// Lo que la librería pide al formulario principal (GlobalsGeneral.FormPrincipal): avisos, el
+    /// estado de cada logger en la rejilla y su disposición de columnas.
+    /// </summary>
+    public interface IFormPrincipal
+    {
+        void PermitirCerrarForm();
+        void MostrarMensajeEnFormNoModal(string mensaje);
+        void ActualizeLoggerStateDownloading(int loggerID, bool downloading);
+        void ActualizeLoggerStateCommunicating(int loggerID, bool communicating);
+        void ActualizeLoggerStateDecoding(int loggerID, bool decoding);
+        void EndEditingLoggerIndication();
+        void ActualizeLoggerVirtualSeriesStatus(int loggerID, string virtualSeriesName, string status);
+        bool LoggerIsAlreadyInUse(int loggerID);
+        List<DataGridViewColumn> GetDataGridViewColumnList();
+        Color GetFlagColor(LoggerDownloadDataSet.FlagLevel level);
+    }
+
+    // Formularios a los que informa cada gestor mientras trabaja en su hilo. El método
+    // MostrarInformacion(InformeX) de cada uno llega con el tipo de informe de su gestor.
+
+    public interface IFormDescarga
+    {
+        void PermitirCerrarForm();
+    }
+
+    public interface IFormDOTA
+    {
+        void PermitirCerrarForm();
+    }
+
+    public interface IFormConfigurationOperation
+    {
+        void PermitirCerrarForm();
+    }
+
+    public interface IFormMonitorizacion
+    {
+        void PermitirCerrarForm();
+    }
+
+    public interface IFormDecodificacion
+    {
+        void PermitirCerrarForm();
+    }
+
+    public interface IFormDatosDescargadosViaEmail
+    {
+        void PermitirCerrarForm();
+    }
+
+    /// <summary>Editor de la configuración de un logger.</summary>
+    public interface IFormLoggerConfiguration
+    {
+        void EnableOKButton(int loggerId, bool enabled);
+    }
+}
