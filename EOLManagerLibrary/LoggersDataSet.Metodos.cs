@@ -94,7 +94,10 @@ namespace EOLManagerLibrary
 
         #region Operaciones sobre filas
 
-        private static bool EsColumnaID(DataColumn columna) => columna.ColumnName.EndsWith("ID", StringComparison.Ordinal);
+        /// <summary>El ID de la fila y los de sus filas padre (logger y configuración).</summary>
+        private static readonly string[] ColumnasID = { "ID", "LoggerID", "ConfigurationID" };
+
+        private static bool EsColumnaID(DataColumn columna) => ColumnasID.Contains(columna.ColumnName);
 
         /// <summary>Copia los valores de una fila en otra de la misma tabla, salvo su ID y los ID de sus filas padre.</summary>
         public static void CopyRowValuesExceptingIDs(DataRow origen, DataRow destino)
@@ -407,6 +410,8 @@ namespace EOLManagerLibrary
             LoggerConfigurationsRow configuracion = Fijar(LoggerConfigurations, informacion.LoggerConfiguration, nueva);
             configuracion.LoggerID = informacion.Logger.ID;
             informacion.LoggerConfiguration = configuracion;
+            if (!configuracion.IsNull("Active") && configuracion.Active)
+                informacion.Logger["Serial_Number"] = configuracion["SerialNumber"];
             informacion.FrecuencySensors = informacion.FrecuencySensors.Select(s => Fijar(FrecuencySensors, s, nueva)).ToList();
             informacion.FrecuencySensors.ForEach(s => s.ConfigurationID = configuracion.ID);
             informacion.AnalogSensors = informacion.AnalogSensors.Select(s => Fijar(AnalogSensors, s, nueva)).ToList();

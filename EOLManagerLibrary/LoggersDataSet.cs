@@ -24,8 +24,8 @@ namespace EOLManagerLibrary
         public const int MASCARA_SABADO = 32;
         public const int MASCARA_DOMINGO = 64;
 
-        /// <summary>Nombre de cada uno de los indicadores de estado de un logger Zenith, en el orden en que se dibujan.</summary>
-        public readonly string[] NombreFlagsStatusZenith = { "B", "M", "S", "G", "C" };
+        /// <summary>Rótulo de cada indicador de estado de un logger Zenith (hasta 10), en el orden en que se dibujan: su número.</summary>
+        public readonly string[] NombreFlagsStatusZenith = Enumerable.Range(1, 10).Select(n => n.ToString()).ToArray();
 
         #endregion
 
@@ -36,6 +36,7 @@ namespace EOLManagerLibrary
             internal LoggersRow(DataRowBuilder rb) : base(rb) { }
             public int ID { get => Get<int>("ID"); set => Set("ID", value); }
             public int Model_Code { get => Get<int>("Model_Code"); set => Set("Model_Code", value); }
+            /// <summary>Número de serie de la configuración actual.</summary>
             public string Serial_Number { get => Get<string>("Serial_Number"); set => Set("Serial_Number", value); }
             public string Firmware_Version { get => Get<string>("Firmware_Version"); set => Set("Firmware_Version", value); }
             public string Hardware_Version { get => Get<string>("Hardware_Version"); set => Set("Hardware_Version", value); }
@@ -73,6 +74,8 @@ namespace EOLManagerLibrary
             public bool Email_after_Download { get => Get<bool>("Email_after_Download"); set => Set("Email_after_Download", value); }
             public bool ForwardEmailAsALogger { get => Get<bool>("ForwardEmailAsALogger"); set => Set("ForwardEmailAsALogger", value); }
             public bool SendDataToFTPServerAfterDownload { get => Get<bool>("SendDataToFTPServerAfterDownload"); set => Set("SendDataToFTPServerAfterDownload", value); }
+            /// <summary>Serie virtual asociada al logger.</summary>
+            public string VirtualSerieID { get => Get<string>("VirtualSerieID"); set => Set("VirtualSerieID", value); }
 
             public bool IsFirmware_VersionNull() => IsNull("Firmware_Version");
             public bool IsLatitudeNull() => IsNull("Latitude");
@@ -88,6 +91,7 @@ namespace EOLManagerLibrary
             public bool IsFTPServerPasswordNull() => IsNull("FTPServerPassword");
             public bool IsUserPasswordNull() => IsNull("UserPassword");
             public bool IsUserPasswordMoniNull() => IsNull("UserPasswordMoni");
+            public bool IsVirtualSerieIDNull() => IsNull("VirtualSerieID");
         }
 
         public class LoggerConfigurationsRow : TypedDataRow

@@ -34,8 +34,8 @@ namespace EOLManagerLibrary
 
     /// <summary>
     /// Common part of the typed tables. The columns are the public read/write properties declared
-    /// by the row class and its bases (name and type); the key column is the primary key, auto-increment when
-    /// it is an "ID" column.
+    /// by the row class and its bases (name and type); the key column is the primary key,
+    /// auto-increment when it is an "ID" column.
     /// </summary>
     public abstract class TypedDataTable<TRow> : DataTable, IEnumerable<TRow> where TRow : TypedDataRow
     {
@@ -48,7 +48,7 @@ namespace EOLManagerLibrary
             {
                 if (!p.CanWrite || p.GetIndexParameters().Length > 0)
                     continue;
-                DataColumn columna = Columns.Add(p.Name, Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType);
+                DataColumn columna = Columns.Add(p.Name, p.PropertyType);
                 if (p.Name == keyColumn)
                 {
                     columna.AutoIncrement = keyColumn == "ID";

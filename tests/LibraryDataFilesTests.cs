@@ -139,5 +139,33 @@ namespace Tests
             ModuloUtilesGeneral.RemovePasswordFromLogXlog(fichero + "2", fichero + "3");
             Assert.Equal(ResultadoLecturaLog.Correcto, ModuloUtilesGeneral.LeerFicheroLog(fichero + "3", null, null, out leido));
         }
+
+        [Fact]
+        public void ConfigurationExportedIsImportedOnlyUnderANewSiteAndSerial()
+        {
+            new GlobalsDataBaseLoggers(Path.Combine(carpeta, "LoggersDB.xml"));
+            LoggersDataSet ds = GlobalsDataBaseLoggers.LoggersDataSet;
+            var info = new LoggersDataSet.InformacionLogger { Logger = ds.Loggers.NewLoggersRow(), LoggerConfiguration = ds.LoggerConfigurations.NewLoggerConfigurationsRow() };
+            LoggersDataSet.SetDefaultValuesLoggerRow(info.Logger, ModelsDataSet.ModelosLogger.EOL2040);
+            LoggersDataSet.SetDefaultValuesLoggerConfigurationsRow(info.LoggerConfiguration, ModelsDataSet.ModelosLogger.EOL2040);
+            info.LoggerConfiguration.SiteNumber = "0042";
+            info.LoggerConfiguration.SiteName = "Monte";
+            info.LoggerConfiguration.SerialNumber = "EOLZ12345";
+            ds.CrearLoggerEnBaseDeDatos(info);
+            string fichero = Path.Combine(carpeta, "conf.xml");
+            Assert.True(ImportExport.ExportConfiguration(info.Logger.ID, fichero));
+
+            string numero, nombre, conflicto;
+            Assert.Equal(ImportExport.ImportExportErrorCodes.ConfExists, ImportExport.ImportConfiguration(fichero, out numero, out nombre, false, "", "", out conflicto, false, ""));
+            Assert.Equal(new[] { "0042", "Monte" }, new[] { numero, nombre });
+            Assert.Equal(ImportExport.ImportExportErrorCodes.ConfSiteNumberOutOfRange, ImportExport.ImportConfiguration(fichero, out numero, out nombre, true, "X1", "Valle", out conflicto, false, ""));
+            Assert.Equal(ImportExport.ImportExportErrorCodes.ConflictConfExportID, ImportExport.ImportConfiguration(fichero, out numero, out nombre, true, "0043", "Valle", out conflicto, false, ""));
+            Assert.Equal("EOLZ12345", conflicto);
+            Assert.Equal(ImportExport.ImportExportErrorCodes.Success, ImportExport.ImportConfiguration(fichero, out numero, out nombre, true, "0043", "Valle", out conflicto, true, "EOLZ12346"));
+            Assert.True(ds.LoggerConfSiteNumberAndNameExists("0043", "Valle"));
+            Assert.True(ds.LoggerSerialNumberExists("EOLZ12346"));
+            File.WriteAllText(fichero, "<no");
+            Assert.Equal(ImportExport.ImportExportErrorCodes.IncorrectFormat, ImportExport.ImportConfiguration(fichero, out numero, out nombre, false, "", "", out conflicto, false, ""));
+        }
     }
 }

@@ -44,7 +44,7 @@ public sealed partial class ChartForm : Form
         // form keeps an empty chart.
         if (SelectedIndex == 0)
         {
-            BindHourlyRadar(first, second, StartDate, EndDate);
+            DrawHourlyRadarCharts(first, second, StartDate, EndDate);
             Title mainTitle = new Title();
             chart.Titles.Add(mainTitle);
             chart.Titles[24].Text = UiText.cwn + UserNt + StringLookup.GetString(1528221346)

@@ -984,6 +984,6 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
 		}
 		// This runs even while loading, so the view is refreshed whether or not the angle was
 		// applied.
-		RefreshAfterAdjust();
+		RefreshVariablesLegend();
 	}
 }

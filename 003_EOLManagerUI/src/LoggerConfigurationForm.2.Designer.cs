@@ -9,7 +9,8 @@ using EOLManagerLibrary;
 // their columns, the binding sources of the edited logger, and the event wiring of the handlers in the other parts.
 public sealed partial class LoggerConfigurationForm
 {
-    // LoggerConfigurationForm.cs names these objects differently from the other parts; both names are one object.
+    // Other names some parts use for objects declared in LoggerConfigurationForm.Designer.cs: each pair is one object
+    // (same data, rows, columns or role in the code that fills and reads it).
     LoadOptions ano { get { return loadOptions; } set { loadOptions = value; } }
     LoggersDataSet.InformacionLogger ann { get { return currentLoggerRow; } set { currentLoggerRow = value; } }
     bool anq { get { return isLoading; } }
@@ -862,7 +863,8 @@ public sealed partial class LoggerConfigurationForm
     }
 
     /// <summary>
-    /// Lays items out in container: a tab page scrolls a flow of them, a group box grows around its flow, a table
+    /// Lays items out in container: a tab page scrolls a flow of them, a group box grows around a flow that wraps at
+    /// the tab width, a table
     /// fills its cells row by row. Labels, check boxes and buttons size to their text.
     /// </summary>
     static void Place(Control container, params Control[] items)
@@ -872,15 +874,14 @@ public sealed partial class LoggerConfigurationForm
         Control panel = container;
         if (container is TableLayoutPanel table)
             table.ColumnCount = 4;
+        else if (container is TabPage)
+            container.Controls.Add(panel = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true });
         else
-        {
-            panel = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = container is TabPage };
-            container.Controls.Add(panel);
-        }
+            container.Controls.Add(panel = new FlowLayoutPanel { Location = new Point(6, 18), MaximumSize = new Size(860, 0) });
         if (!(container is TabPage))
         {
             container.AutoSize = panel.AutoSize = true;
-            panel.MaximumSize = new Size(880, 0);
+            if (container is GroupBox box) box.AutoSizeMode = AutoSizeMode.GrowAndShrink;
         }
         panel.Controls.AddRange(items);
     }

@@ -928,6 +928,8 @@ public sealed partial class MonitoringForm
         AddRow(measurePanel, bvl, flashCardFormatErrorLed, bvf, flashCardStatusErrorLed, bsx, statusLed, cre, noFlashCardLed, crf, pendingEepromDataLed);
         AddRow(measurePanel, crd, statusFrequencyHeight1Box, statusFrequencyHeight2Box, statusFrequencyHeight3Box, statusFrequencyHeight4Box, statusFrequencyHeight5Box, statusFrequencyHeight6Box, statusFrequencyHeight7Box, statusFrequencyHeight8Box, statusFrequencyHeight9Box, statusFrequencyHeight10Box);
         AddRow(measurePanel, cte, statusAnalogHeight1Box, vane1StdDevBox, statusAnalogHeight2Box, vane2StdDevBox);
+        measurePanel.Dock = DockStyle.Fill;
+        measurePanel.AutoScroll = true;
         bpb.Controls.Add(measurePanel);
         tabControl.TabPages.Add(bpb);
 
@@ -943,6 +945,8 @@ public sealed partial class MonitoringForm
         AddRow(generalPanel, cfa, smtpHostBox, cfb, smtpPortBox, cfc, smtpUserBox, cfd, smtpPasswordBox);
         AddRow(generalPanel, compatibleCheck, modbusHintLabel, sonicHintLabel);
         AddRow(generalPanel, crw, hwModbusCheck, hwSonicCheck, hwGpsCheck);
+        generalPanel.Dock = DockStyle.Fill;
+        generalPanel.AutoScroll = true;
         cdz.Controls.Add(generalPanel);
         tabControl.TabPages.Add(cdz);
 
@@ -978,6 +982,8 @@ public sealed partial class MonitoringForm
         AddRow(configPanel, analogLabel13, analogInfoLabel13, analogSensorType14Box, analogSensorModel14Box, analogMax14Check, analogMin14Check, analogStdDev14Check);
         AddRow(configPanel, analogLabel14, analogInfoLabel14, analogSensorType15Box, analogSensorModel15Box, analogMax15Check, analogMin15Check, analogStdDev15Check);
         AddRow(configPanel, analogLabel15, analogInfoLabel15, analogSensorType16Box, analogSensorModel16Box, analogMax16Check, analogMin16Check, analogStdDev16Check);
+        configPanel.Dock = DockStyle.Fill;
+        configPanel.AutoScroll = true;
         byo.Controls.Add(configPanel);
         tabControl.TabPages.Add(byo);
 
@@ -1014,6 +1020,8 @@ public sealed partial class MonitoringForm
         AddRow(modbusPanel, analogLabel132, analogInstant13Check, analogAvg13Check, modbusAnalogMax13Check, modbusAnalogMin13Check, modbusAnalogStdDev13Check);
         AddRow(modbusPanel, analogLabel142, analogInstant14Check, analogAvg14Check, modbusAnalogMax14Check, modbusAnalogMin14Check, modbusAnalogStdDev14Check);
         AddRow(modbusPanel, analogLabel152, analogInstant15Check, analogAvg15Check, modbusAnalogMax15Check, modbusAnalogMin15Check, modbusAnalogStdDev15Check);
+        modbusPanel.Dock = DockStyle.Fill;
+        modbusPanel.AutoScroll = true;
         cjs.Controls.Add(modbusPanel);
         tabControl.TabPages.Add(cjs);
 
@@ -1049,8 +1057,6 @@ public sealed partial class MonitoringForm
     /// </summary>
     static void AddRow(FlowLayoutPanel panel, params Control[] row)
     {
-        panel.Dock = DockStyle.Fill;
-        panel.AutoScroll = true;
         foreach (Control c in row)
         {
             if (c is Label || c is CheckBox || c is Button) c.AutoSize = true;
