@@ -45,22 +45,31 @@ namespace EOLManagerLibrary
         public bool PERMITIR_CAMBIAR_LA_CONTRASENA_EN_LOG;
         /// <summary>Marca que deben llevar los ficheros de licencia que se cargan (Licencias.CheckMagicCookie).</summary>
         public string MagicCookie = string.Empty;
+        /// <summary>Dirección de la pasarela web de SMS (UtilidadesSMS.EnviarSMS).</summary>
+        public string SMS_GATEWAY_URL = "http://127.0.0.1:47802/";
     }
 
     public class AppUpdatePlacemarksSettings
     {
         public bool UPDATE_PLACEMARKS;
+        /// <summary>Programa que abre los KML (Google Earth); vacío, el que el sistema asocia a los KML.</summary>
+        public string GOOGLE_EARTH_EXE = string.Empty;
     }
 
     public class AppVirtualSeriesSettings
     {
         public bool SoloVisibleParaDeveloper = true;
+        /// <summary>Clave (32 caracteres) del programa en la API de Vortex.</summary>
+        public string API_KEY = string.Empty;
     }
 
-    /// <summary>Dirección del servidor de licencias (LNS) al que pregunta SIL.</summary>
+    /// <summary>Direcciones de los servidores a los que pregunta SIL: el de licencias (LNS) y el de información de loggers.</summary>
     public class AppSILSettings
     {
         public string LNS_SERVER = "127.0.0.1";
         public int LNS_PORT = 47800;
+        /// <summary>Servidor de información de loggers (SIL.getLoggerInfo).</summary>
+        public string SIL_SERVER = "127.0.0.1";
+        public int SIL_PORT = 47801;
     }
 }

@@ -40,19 +40,20 @@ namespace EOLManagerLibrary
         /// en la carpeta de compilación hermana (002_EOLCharting/bin/&lt;configuración&gt;/&lt;framework&gt;),
         /// cuando este programa se ejecuta desde la suya (003_EOLManagerUI/bin/&lt;configuración&gt;/&lt;framework&gt;).
         /// </summary>
-        public static string EOLChartingAppName
+        public static string EOLChartingAppName => ProgramaHermano("002_EOLCharting", "EOLCharting.exe");
+
+        /// <summary>Ejecutable del diálogo de abrir ficheros (001), buscado igual que el de gráficas.</summary>
+        public static string EOLFileDialogAppName => ProgramaHermano("001_EOLAppOpenFileDialog", "EOLAppOpenFileDialog.exe");
+
+        private static string ProgramaHermano(string carpeta, string exe)
         {
-            get
-            {
-                const string exe = "EOLCharting.exe";
-                string junto = Path.Combine(Path_DirectorioPrograma, exe);
-                DirectoryInfo framework = new DirectoryInfo(Path_DirectorioPrograma);
-                DirectoryInfo configuracion = framework.Parent;
-                DirectoryInfo raiz = configuracion?.Parent?.Parent?.Parent;
-                if (File.Exists(junto) || raiz == null)
-                    return junto;
-                return Path.Combine(raiz.FullName, "002_EOLCharting", "bin", configuracion.Name, framework.Name, exe);
-            }
+            string junto = Path.Combine(Path_DirectorioPrograma, exe);
+            DirectoryInfo framework = new DirectoryInfo(Path_DirectorioPrograma);
+            DirectoryInfo configuracion = framework.Parent;
+            DirectoryInfo raiz = configuracion?.Parent?.Parent?.Parent;
+            if (File.Exists(junto) || raiz == null)
+                return junto;
+            return Path.Combine(raiz.FullName, carpeta, "bin", configuracion.Name, framework.Name, exe);
         }
 
         /// <summary>

@@ -27,32 +27,38 @@ namespace EOLManagerLibrary
 
     public interface IFormDescarga
     {
+        void MostrarInformacion(InformeDescarga informe);
         void PermitirCerrarForm();
     }
 
     public interface IFormDOTA
     {
         void PermitirCerrarForm();
+        void MostrarInformacion(InformeDOTA informe);
     }
 
     public interface IFormConfigurationOperation
     {
         void PermitirCerrarForm();
+        void MostrarInformacion(InformeConfiguracion informe);
     }
 
     public interface IFormMonitorizacion
     {
         void PermitirCerrarForm();
+        void MostrarInformacion(InformeMonitorizacion informe);
     }
 
     public interface IFormDecodificacion
     {
+        void MostrarInformacion(InformeDecodificacion informe);
         void PermitirCerrarForm();
     }
 
     public interface IFormDatosDescargadosViaEmail
     {
         void PermitirCerrarForm();
+        void MostrarInformacion(InformeDatosDescargadosViaEmail informe);
     }
 
     /// <summary>Editor de la configuración de un logger.</summary>

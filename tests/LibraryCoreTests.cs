@@ -120,7 +120,7 @@ namespace Tests
             Assert.Equal(File.ReadAllText(FicherosAsociados.Path_FicheroModelsDBTemplate), File.ReadAllText(FicherosAsociados.Path_FicheroModelsDB));
         }
 
-        private static int PuertoLibre()
+        internal static int PuertoLibre()
         {
             TcpListener l = new TcpListener(IPAddress.Loopback, 0);
             l.Start();

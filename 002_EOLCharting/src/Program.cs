@@ -31,3 +31,23 @@ internal static class ListHelpers
         return default(T);
     }
 }
+
+/// <summary>
+/// Punto de entrada del programa de gráficas: carga los ficheros, la configuración y las bases de
+/// datos de modelos y de loggers de la librería, y abre la ventana con los argumentos recibidos
+/// (-DEVID id, -DLGUI, -LOGUI [fichero] o ficheros de datos), tal como lo lanza el gestor.
+/// </summary>
+internal static class Program
+{
+    [STAThread]
+    private static void Main(string[] args)
+    {
+        System.Windows.Forms.Application.EnableVisualStyles();
+        System.Windows.Forms.Application.SetCompatibleTextRenderingDefault(false);
+        EOLManagerLibrary.FicherosAsociados.InicializarFicheros(false);
+        new EOLManagerLibrary.GlobalsGeneral();
+        new EOLManagerLibrary.GlobalsDataBaseModels();
+        new EOLManagerLibrary.GlobalsDataBaseLoggers();
+        System.Windows.Forms.Application.Run(new SensorChartForm(args));
+    }
+}

@@ -46,7 +46,7 @@ public sealed class DecodingForm : Form, IFormDecodificacion
         {
             // Only infoLogger is set here. logger and loggerConfiguration are filled later by
             // UpdateInfo, after OnFormLoad selects this logger in the combo.
-            GlobalsDataBaseLoggers.LoggersDataSet.GetLoggerWithCurrentConfiguration(loggerConfigId, out infoLogger);
+            GlobalsDataBaseLoggers.LoggersDataSet.GetLoggerWithCurrentConfiguration(loggerConfigId, ref infoLogger);
         }
 
         //ALTURA INICIAL
@@ -213,10 +213,10 @@ public sealed class DecodingForm : Form, IFormDecodificacion
 
     private void UpdateInfo()
     {
-        LoggersDataSet.InformacionLogger resultado;
+        LoggersDataSet.InformacionLogger resultado = null;
         // A negative result leaves the previous logger and configuration in place and skips the
         // refresh.
-        int result = GlobalsDataBaseLoggers.LoggersDataSet.GetLoggerWithCurrentConfiguration((int)comboBoxLoggers.SelectedValue, out resultado);
+        int result = GlobalsDataBaseLoggers.LoggersDataSet.GetLoggerWithCurrentConfiguration((int)comboBoxLoggers.SelectedValue, ref resultado);
         if (result >= 0)
         {
             infoLogger = resultado;

@@ -147,7 +147,7 @@ public sealed class DownloadForm2 : Form, IFormDescarga
 
         if (darCopiaDatasetDeManagerDatabaseAdapter)
         {
-            GlobalsDataBaseLoggers.LoggersDataSet.GetLoggerWithCurrentConfiguration(idLogger, out this.loggerInfo);
+            GlobalsDataBaseLoggers.LoggersDataSet.GetLoggerWithCurrentConfiguration(idLogger, ref this.loggerInfo);
         }
 
         // The designer height of the log box is saved once. It is the amount the form grows or
@@ -577,11 +577,11 @@ public sealed class DownloadForm2 : Form, IFormDescarga
     #region Bind
     public void LoadLoggerSettings()
     {
-        EOLManagerLibrary.LoggersDataSet.InformacionLogger info;
+        EOLManagerLibrary.LoggersDataSet.InformacionLogger info = null;
 
         // A negative return means the logger was not found. The method then leaves the form
         // untouched and does not call UpdateStartButton.
-        if (EOLManagerLibrary.GlobalsDataBaseLoggers.LoggersDataSet.GetLoggerWithCurrentConfiguration((int)this.loggerComboBox.SelectedValue, out info) >= 0)
+        if (EOLManagerLibrary.GlobalsDataBaseLoggers.LoggersDataSet.GetLoggerWithCurrentConfiguration((int)this.loggerComboBox.SelectedValue, ref info) >= 0)
         {
             this.loggerInfo = info;
             this.loggerRow = this.loggerInfo.Logger;

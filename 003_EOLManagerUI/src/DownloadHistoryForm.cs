@@ -40,7 +40,7 @@ using EOLManagerLibrary;
 
       // A negative result means no logger was found. Load uses that to close the dialog before any
       // row is read.
-      if (EOLManagerLibrary.GlobalsDataBaseLoggers.LoggersDataSet.GetLoggerWithCurrentConfiguration(IDLogger, out loggerInfo) >= 0)
+      if (EOLManagerLibrary.GlobalsDataBaseLoggers.LoggersDataSet.GetLoggerWithCurrentConfiguration(IDLogger, ref loggerInfo) >= 0)
         loggerFound = true;
       else
         loggerFound = false;

@@ -53,7 +53,7 @@ public sealed class LogRecoveryForm : Form
         this.InitializeComponent();
         if (loadLogger)
         {
-            GlobalsDataBaseLoggers.LoggersDataSet.GetLoggerWithCurrentConfiguration(serialNumberPos, out this.loggerInfo);
+            GlobalsDataBaseLoggers.LoggersDataSet.GetLoggerWithCurrentConfiguration(serialNumberPos, ref this.loggerInfo);
         }
     }
 

@@ -745,7 +745,7 @@ public sealed partial class LoggerConfigurationForm : Form, IFormLoggerConfigura
 
 	private void OpenLoggerForm(object sender, EventArgs e)
 	{
-		DownloadForm f = new DownloadForm(true, currentLoggerRow.Logger.ID);
+		ItemDetailForm f = new ItemDetailForm(true, currentLoggerRow.Logger.ID);
 		f.Show();
 	}
 

@@ -191,7 +191,8 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
 			return;
 		}
 
-		if (EOLManagerLibrary.GlobalsDataBaseLoggers.LoggersDataSet.GetLoggerWithCurrentConfiguration(loggerID, out EOLManagerLibrary.LoggersDataSet.InformacionLogger informacionLogger) < 0)
+		EOLManagerLibrary.LoggersDataSet.InformacionLogger informacionLogger = null;
+		if (EOLManagerLibrary.GlobalsDataBaseLoggers.LoggersDataSet.GetLoggerWithCurrentConfiguration(loggerID, ref informacionLogger) < 0)
 			return;
 
 		// activeLoggerId lets the export and delete actions refuse the logger currently being
@@ -517,7 +518,8 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
 
 			if (fsel.ShowDialog() == DialogResult.OK)
 			{
-				if (EOLManagerLibrary.GlobalsDataBaseLoggers.LoggersDataSet.GetLoggerWithCurrentConfiguration(fsel.GetSelectedIds()[0], out EOLManagerLibrary.LoggersDataSet.InformacionLogger loggerInformation) < 0)
+				EOLManagerLibrary.LoggersDataSet.InformacionLogger loggerInformation = null;
+				if (EOLManagerLibrary.GlobalsDataBaseLoggers.LoggersDataSet.GetLoggerWithCurrentConfiguration(fsel.GetSelectedIds()[0], ref loggerInformation) < 0)
 					return;
 
 				EOLManagerLibrary.ModelsDataSet.ModelosLogger model = (EOLManagerLibrary.ModelsDataSet.ModelosLogger)loggerInformation.Logger.Model_Code;

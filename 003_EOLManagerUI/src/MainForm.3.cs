@@ -13,14 +13,14 @@ public sealed partial class MainForm : System.Windows.Forms.Form, IFormPrincipal
 
     private void OpenDefaultOperationForm(object sender, EventArgs e)
     {
-        ConfigurationForm form;
+        LoggerConfigurationForm2 form;
         // The form opens unbound (false, -1) when no row is selected or the selected logger is
         // busy. Only an idle, selected logger is passed by id, so a busy one is never handed to a
         // new window.
         if (!(HasSelectedRow() && !IsSelectedLoggerBusy()))
-            form = new ConfigurationForm(false, -1, EOLManagerLibrary.ConfigurationOperationParams.TipoOperacionConfiguracion.ConfigurarManualmentePorCliente);
+            form = new LoggerConfigurationForm2(false, -1, EOLManagerLibrary.ConfigurationOperationParams.TipoOperacionConfiguracion.ConfigurarManualmentePorCliente);
         else
-            form = new ConfigurationForm(true, GetSelectedLoggerId(), EOLManagerLibrary.ConfigurationOperationParams.TipoOperacionConfiguracion.ConfigurarManualmentePorCliente);
+            form = new LoggerConfigurationForm2(true, GetSelectedLoggerId(), EOLManagerLibrary.ConfigurationOperationParams.TipoOperacionConfiguracion.ConfigurarManualmentePorCliente);
         // Show is modeless, so several of these windows can be open at once next to the main
         // window.
         form.Show();
@@ -47,7 +47,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form, IFormPrincipal
         {
             // This window always opens bound (true). A logger must have been picked in the dialog
             // before it can open.
-            ConfigurationForm form = new ConfigurationForm(true, frm.GetSelectedIds()[0], EOLManagerLibrary.ConfigurationOperationParams.TipoOperacionConfiguracion.ConfigurarManualPorCadaTipoDePrueba);
+            LoggerConfigurationForm2 form = new LoggerConfigurationForm2(true, frm.GetSelectedIds()[0], EOLManagerLibrary.ConfigurationOperationParams.TipoOperacionConfiguracion.ConfigurarManualPorCadaTipoDePrueba);
             form.Show();
         }
     }
@@ -112,13 +112,13 @@ public sealed partial class MainForm : System.Windows.Forms.Form, IFormPrincipal
 
     private void OpenRemoveOperationForm(object sender, EventArgs e)
     {
-        ConfigurationForm form;
+        LoggerConfigurationForm2 form;
         // Same bound/unbound rule as OpenDefaultOperationForm. Only the operation type passed to
-        // ConfigurationForm differs.
+        // LoggerConfigurationForm2 differs.
         if (!(HasSelectedRow() && !IsSelectedLoggerBusy()))
-            form = new ConfigurationForm(false, -1, EOLManagerLibrary.ConfigurationOperationParams.TipoOperacionConfiguracion.NoArgumentInParameters);
+            form = new LoggerConfigurationForm2(false, -1, EOLManagerLibrary.ConfigurationOperationParams.TipoOperacionConfiguracion.NoArgumentInParameters);
         else
-            form = new ConfigurationForm(true, GetSelectedLoggerId(), EOLManagerLibrary.ConfigurationOperationParams.TipoOperacionConfiguracion.NoArgumentInParameters);
+            form = new LoggerConfigurationForm2(true, GetSelectedLoggerId(), EOLManagerLibrary.ConfigurationOperationParams.TipoOperacionConfiguracion.NoArgumentInParameters);
         form.Show();
     }
     #endregion Botones Configuración

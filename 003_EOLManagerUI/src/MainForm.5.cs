@@ -116,7 +116,7 @@ public sealed partial class MainForm : Form, IFormPrincipal, IFormDescarga
         if (p.ShowDialog () == DialogResult.OK)
         {
             // Only the first selected id is used.
-            ConfigurationForm Test = new ConfigurationForm (true, p.GetSelectedIds ()[0], ConfigurationOperationParams.TipoOperacionConfiguracion.OperacionGeneracionFicheroTextoRegistro);
+            LoggerConfigurationForm2 Test = new LoggerConfigurationForm2 (true, p.GetSelectedIds ()[0], ConfigurationOperationParams.TipoOperacionConfiguracion.OperacionGeneracionFicheroTextoRegistro);
             Test.Show ();
         }
     }

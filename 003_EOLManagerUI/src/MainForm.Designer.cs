@@ -324,7 +324,7 @@ public sealed partial class MainForm : Form, IFormPrincipal, IFormDescarga
             System.String configurationData = default(System.String);
             System.String loggerName = default(System.String);
             System.String serialNumber = default(System.String);
-            EOLManagerLibrary.GlobalsDataBaseLoggers.LoggersDataSet.GetCurrentLoggerConfigurationData(loggerId, ref configurationData, ref loggerName, ref serialNumber);
+            EOLManagerLibrary.GlobalsDataBaseLoggers.LoggersDataSet.GetCurrentLoggerConfigurationData(loggerId, out configurationData, out loggerName, out serialNumber);
             if (System.Windows.Forms.MessageBox.Show(ConstantLoader.RemoveLoggerPrompt + StringLookup.GetString(-126194951) + loggerName + StringLookup.GetString(-126135964) + serialNumber + StringLookup.GetString(-126194973), ConstantLoader.ApplicationTitle, System.Windows.Forms.MessageBoxButtons.OKCancel, System.Windows.Forms.MessageBoxIcon.Warning) == System.Windows.Forms.DialogResult.Cancel)
             {
                 return;
@@ -361,7 +361,7 @@ public sealed partial class MainForm : Form, IFormPrincipal, IFormDescarga
         System.String configurationData = default(System.String);
         System.String loggerName = default(System.String);
         System.String serialNumber = default(System.String);
-        EOLManagerLibrary.GlobalsDataBaseLoggers.LoggersDataSet.GetCurrentLoggerConfigurationData(loggerId, ref configurationData, ref loggerName, ref serialNumber);
+        EOLManagerLibrary.GlobalsDataBaseLoggers.LoggersDataSet.GetCurrentLoggerConfigurationData(loggerId, out configurationData, out loggerName, out serialNumber);
         if (System.Windows.Forms.MessageBox.Show(ConstantLoader.CancelDownloadPrompt + StringLookup.GetString(-126135940) + loggerName + StringLookup.GetString(-126135964) + serialNumber + StringLookup.GetString(-126135953), ConstantLoader.ApplicationTitle, System.Windows.Forms.MessageBoxButtons.OKCancel, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Cancel)
         {
             return;
@@ -528,7 +528,7 @@ public sealed partial class MainForm : Form, IFormPrincipal, IFormDescarga
         }
         if (!IsSelectedLoggerBusy ())
         {
-            ConfigurationForm configurationForm = new ConfigurationForm(true, GetSelectedLoggerId(), EOLManagerLibrary.ConfigurationOperationParams.TipoOperacionConfiguracion.Renovar_Perfil_GPRS);
+            LoggerConfigurationForm2 configurationForm = new LoggerConfigurationForm2(true, GetSelectedLoggerId(), EOLManagerLibrary.ConfigurationOperationParams.TipoOperacionConfiguracion.Renovar_Perfil_GPRS);
             configurationForm.Show();
         }
     }
@@ -827,7 +827,7 @@ public sealed partial class MainForm : Form, IFormPrincipal, IFormDescarga
         System.String placeName = default(System.String);
         System.String loggerName = default(System.String);
         System.String serialNumber = default(System.String);
-        EOLManagerLibrary.GlobalsDataBaseLoggers.LoggersDataSet.GetCurrentLoggerConfigurationData(loggerId, ref placeName, ref loggerName, ref serialNumber);
+        EOLManagerLibrary.GlobalsDataBaseLoggers.LoggersDataSet.GetCurrentLoggerConfigurationData(loggerId, out placeName, out loggerName, out serialNumber);
         System.Double latitude = default(System.Double);
         System.Double longitude = default(System.Double);
         if (EOLManagerLibrary.GlobalsDataBaseLoggers.LoggersDataSet.GetLoggerCoordinates(loggerId, ref latitude, ref longitude) >= 0)

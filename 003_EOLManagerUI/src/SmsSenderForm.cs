@@ -22,7 +22,7 @@ using EOLManagerLibrary.SMS;
       // loggerInfo is filled only when setLogger is true and otherwise stays null. Load and
       // OnSendClick both check for null before using it.
       if (setLogger)
-        EOLManagerLibrary.GlobalsDataBaseLoggers.LoggersDataSet.GetLoggerWithCurrentConfiguration(IDLogger , out loggerInfo);
+        EOLManagerLibrary.GlobalsDataBaseLoggers.LoggersDataSet.GetLoggerWithCurrentConfiguration(IDLogger , ref loggerInfo);
     }
 
     #endregion

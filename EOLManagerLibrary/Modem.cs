@@ -1,0 +1,53 @@
+using System;
+using System.IO.Ports;
+
+namespace EOLManagerLibrary
+{
+    /// <summary>
+    /// Módem conectado a un puerto serie del equipo: los parámetros del puerto, las órdenes AT con
+    /// las que se marca, cuelga, inicializa y restaura, y lo que contesta a ATI, ATI0 y ATI3.
+    /// </summary>
+    [Serializable]
+    public class Modem : ICloneable
+    {
+        public string PortName = string.Empty;
+        public int BaudRate = DefaultModemSettings.Comm_Modem_Default_BaudRate;
+        public int DataBits = DefaultModemSettings.Comm_Modem_Default_DataBits;
+        public StopBits StopBits = DefaultModemSettings.Comm_Modem_Default_StopBits;
+        public Parity Parity = DefaultModemSettings.Comm_Modem_Default_Parity;
+        public Handshake Handshake = DefaultModemSettings.Comm_Modem_Default_Handshake;
+        public string DialCommand = DefaultModemSettings.Comm_Modem_Default_DialCommand;
+        public string HangupCommand = DefaultModemSettings.Comm_Modem_Default_HangupCommand;
+        public string InitCommand = DefaultModemSettings.Comm_Modem_Default_InitCommand;
+        public string RestoreSettingsCommand = DefaultModemSettings.Comm_Modem_Default_RestoreSettingsCommand;
+        public string InfoATI = string.Empty;
+        public string InfoATI0 = string.Empty;
+        public string InfoATI3 = string.Empty;
+
+        public object Clone() => MemberwiseClone();
+
+        /// <summary>Abre (sin conectar aún) el puerto serie del módem con sus parámetros.</summary>
+        public SerialPort CrearPuerto(int timeoutMs) =>
+            new SerialPort(PortName, BaudRate, Parity, DataBits, StopBits)
+            {
+                Handshake = Handshake,
+                ReadTimeout = timeoutMs,
+                WriteTimeout = timeoutMs,
+                NewLine = "\r",
+            };
+    }
+
+    /// <summary>Parámetros con los que se prueba un puerto en el que aún no hay módem conocido.</summary>
+    public static class DefaultModemSettings
+    {
+        public const int Comm_Modem_Default_BaudRate = 9600;
+        public const int Comm_Modem_Default_DataBits = 8;
+        public const StopBits Comm_Modem_Default_StopBits = StopBits.One;
+        public const Parity Comm_Modem_Default_Parity = Parity.None;
+        public const Handshake Comm_Modem_Default_Handshake = Handshake.RequestToSend;
+        public const string Comm_Modem_Default_DialCommand = "ATD";
+        public const string Comm_Modem_Default_HangupCommand = "ATH";
+        public const string Comm_Modem_Default_InitCommand = "ATE0V1";
+        public const string Comm_Modem_Default_RestoreSettingsCommand = "AT&F";
+    }
+}
