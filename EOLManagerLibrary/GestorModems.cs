@@ -80,9 +80,8 @@ namespace EOLManagerLibrary
             modem.Handshake = handshake;
             try
             {
-                using (SerialPort puerto = modem.CrearPuerto(TIMEOUT_ORDEN_AT_MS))
+                using (Stream puerto = modem.Abrir(TIMEOUT_ORDEN_AT_MS))
                 {
-                    puerto.Open();
                     if (EnviarOrdenAT(puerto, "AT") == null)
                         return null;
                     modem.InfoATI = EnviarOrdenAT(puerto, "ATI") ?? string.Empty;
@@ -101,23 +100,31 @@ namespace EOLManagerLibrary
         /// Envía una orden AT y lee las líneas de la respuesta hasta OK: devuelve esas líneas (sin el
         /// eco de la orden), o null si el módem contesta ERROR o no contesta a tiempo.
         /// </summary>
-        public static string EnviarOrdenAT(SerialPort puerto, string orden)
+        private static string EnviarOrdenAT(Stream puerto, string orden)
         {
-            puerto.DiscardInBuffer();
-            puerto.Write(orden + "\r");
-            StringBuilder respuesta = new StringBuilder();
+            byte[] bytes = Encoding.ASCII.GetBytes(orden + "\r");
+            puerto.Write(bytes, 0, bytes.Length);
+            puerto.Flush();
+            StringBuilder respuesta = new StringBuilder(), linea = new StringBuilder();
             try
             {
-                while (true)
+                for (int b; (b = puerto.ReadByte()) >= 0;)
                 {
-                    string linea = puerto.ReadLine().Trim();
-                    if (linea == "OK")
+                    if (b != '\r' && b != '\n')
+                    {
+                        linea.Append((char)b);
+                        continue;
+                    }
+                    string texto = linea.ToString().Trim();
+                    linea.Clear();
+                    if (texto == "OK")
                         return respuesta.ToString();
-                    if (linea == "ERROR")
+                    if (texto == "ERROR")
                         return null;
-                    if (linea.Length > 0 && linea != orden)
-                        respuesta.Append(respuesta.Length > 0 ? " " : string.Empty).Append(linea);
+                    if (texto.Length > 0 && texto != orden)
+                        respuesta.Append(respuesta.Length > 0 ? " " : string.Empty).Append(texto);
                 }
+                return null;
             }
             catch (TimeoutException)
             {

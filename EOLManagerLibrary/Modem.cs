@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.IO.Ports;
 
 namespace EOLManagerLibrary
@@ -26,15 +27,33 @@ namespace EOLManagerLibrary
 
         public object Clone() => MemberwiseClone();
 
-        /// <summary>Abre (sin conectar aún) el puerto serie del módem con sus parámetros.</summary>
+        /// <summary>El puerto serie del módem con sus parámetros, sin abrir.</summary>
         public SerialPort CrearPuerto(int timeoutMs) =>
             new SerialPort(PortName, BaudRate, Parity, DataBits, StopBits)
             {
                 Handshake = Handshake,
                 ReadTimeout = timeoutMs,
                 WriteTimeout = timeoutMs,
-                NewLine = "\r",
             };
+
+        /// <summary>
+        /// Abre el puerto serie del módem. Un pseudo-terminal, que no tiene las señales de módem que
+        /// Mono fija al abrir un puerto serie, se abre como fichero (FlujoTerminal).
+        /// </summary>
+        public Stream Abrir(int timeoutMs)
+        {
+            SerialPort puerto = CrearPuerto(timeoutMs);
+            try
+            {
+                puerto.Open();
+                return puerto.BaseStream;
+            }
+            catch (IOException) when (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                puerto.Dispose();
+                return new FlujoTerminal(PortName) { ReadTimeout = timeoutMs };
+            }
+        }
     }
 
     /// <summary>Parámetros con los que se prueba un puerto en el que aún no hay módem conocido.</summary>

@@ -128,6 +128,24 @@ namespace Tests
         }
 
         [Fact]
+        public void MonitoringPastItsMaximumTimeEndsWithoutAutomaticReconnection()
+        {
+            GlobalsGeneral.Configuration.MonitorizationSettings.MONI_GLOBAL_TIMEOUT = 0;
+            try
+            {
+                var formulario = new Formulario();
+                var gestor = new GestorMonitorizacion(new MonitorizacionParams { InformacionLogger = info, ConnectionType = ModelsDataSet.ConnectionType.Ethernet }, formulario, true);
+                Esperar(formulario);
+                Assert.Equal(InformeMonitorizacion.TipoInforme.TimeoutGlobal, formulario.De<InformeMonitorizacion>().Last().Tipo);
+                Assert.True(gestor.CancelAutomatico);
+            }
+            finally
+            {
+                GlobalsGeneral.Configuration.MonitorizationSettings.MONI_GLOBAL_TIMEOUT = new AppMonitorizationSettings().MONI_GLOBAL_TIMEOUT;
+            }
+        }
+
+        [Fact]
         public void MonitoringALoggerThatDoesNotAnswerReportsAnError()
         {
             logger.Detener();

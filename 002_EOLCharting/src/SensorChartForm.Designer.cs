@@ -1551,6 +1551,10 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         expand.TextDirection = ToolStripTextDirection.Vertical90;
         bar.Items.Add(expand);
         (right ? panel.RightToolStripPanel : panel.LeftToolStripPanel).Controls.Add(bar);
+        // It starts expanded; the load code collapses the panels it wants collapsed.
+        panel.LeftToolStripPanelVisible = false;
+        panel.RightToolStripPanelVisible = false;
+        panel.BottomToolStripPanelVisible = false;
     }
 
     /// <summary>The tower 1 column: its panel above, its tool bar (33 pixels high) below.</summary>
