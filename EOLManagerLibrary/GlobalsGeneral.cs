@@ -18,6 +18,7 @@ namespace EOLManagerLibrary
         public static Licencias Licencia = new Licencias();
         public static IFormPrincipal FormPrincipal;
         public static SeriesVirtuales.VortexInterface VortexInterface;
+        public static FormatoDatosSalida OuputDataFormat = new FormatoDatosSalida();
         public static readonly Version VersionLibrary = typeof(GlobalsGeneral).Assembly.GetName().Version;
         public static Version VersionUserInterface;
 
@@ -40,6 +41,7 @@ namespace EOLManagerLibrary
             Idioma = UIConfigurableSettings.UIConfSettings.UILanguage;
             Licencia = new Licencias();
             VortexInterface = new SeriesVirtuales.VortexInterface();
+            OuputDataFormat = new FormatoDatosSalida();
         }
     }
 }

@@ -13,7 +13,7 @@ namespace EOLManagerLibrary
     /// </summary>
     public static class UserDocumentation
     {
-        public static string Path_DirectorioDocumentacion => Path.Combine(FicherosAsociados.Path_DirectorioPrograma, "Documentacion");
+        private static string Path_DirectorioDocumentacion => Path.Combine(FicherosAsociados.Path_DirectorioPrograma, "Documentacion");
 
         private static string FicheroManualZenith => Path.Combine(Path_DirectorioDocumentacion, "ManualZenith.pdf");
 

@@ -15,9 +15,9 @@ public sealed partial class SensorChartForm : Form, IPageGrid
     /// </summary>
     private void SaveChartState(GuardarVariables state)
     {
-        // These string fields are copied as they stand, with no null check or trimming. The reload
-        // side gets exactly what the fields hold now.
-        state.VERSIONSERIALIZACION = this.applicationTitle;
+        // The version is the number RestoreSavedState parses and compares with 2.0. The string
+        // fields below are copied as they stand, with no null check or trimming.
+        state.VERSIONSERIALIZACION = "2";
         state.FicherosEnGraficas = this.ReportComments;
         state.UTCString = this.loggerPath;
         state.UTCString_Modificado = this.PrimaryLabel;

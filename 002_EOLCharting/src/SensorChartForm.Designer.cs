@@ -1553,7 +1553,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         (right ? panel.RightToolStripPanel : panel.LeftToolStripPanel).Controls.Add(bar);
         // It starts expanded; the load code collapses the panels it wants collapsed.
         panel.LeftToolStripPanelVisible = false;
-        panel.RightToolStripPanelVisible = false;
+        panel.RightToolStripPanelVisible = right;
         panel.BottomToolStripPanelVisible = false;
     }
 
