@@ -33,6 +33,11 @@ namespace EOLManagerLibrary
         public string DescripcionFija { get; set; }
         /// <summary>Nombre que el usuario ve; es también el nombre de la columna en la tabla de datos.</summary>
         public string DescripcionUsuario { get; set; }
+        /// <summary>La misma descripción del usuario, con el nombre con que la edita el formulario de opciones.</summary>
+        [System.Xml.Serialization.XmlIgnore]
+        public string Descripcion { get => DescripcionUsuario; set => DescripcionUsuario = value; }
+        /// <summary>Número que el formulario de opciones da a la columna visible (lo edita como número entero).</summary>
+        public int Visible { get; set; }
         public string DescripcionCorta { get; set; }
         /// <summary>Cierto si la columna tiene algún valor en los ficheros procesados.</summary>
         public bool HayDatos { get; set; }

@@ -149,6 +149,7 @@ namespace EOLManagerLibrary
                     bool errorDecodificacion = decodificados != null && decodificados.DiagnosticoDecodificacion.ErrorDecodificacion;
                     error |= errorDecodificacion;
                     Registrar(fichero, errorDecodificacion, decodificados);
+                    EnviarCorreos(errorDecodificacion, decodificados?.DiagnosticoDecodificacion.Mensaje ?? "OK", fichero, decodificados);
                     if (!errorDecodificacion)
                         TrasLaDescarga(fichero, decodificados);
                 }
@@ -166,6 +167,7 @@ namespace EOLManagerLibrary
                 Informar(InformeDescarga.TipoInforme.DOWNLOAD_FINISHED_ERROR, exc is ErrorProtocoloException || cancelado
                     ? InformeDescarga.TipoInforme.Error : InformeDescarga.TipoInforme.ErrorComunicacion, mensaje);
                 Registrar(null, true, null);
+                EnviarCorreos(true, mensaje, null, null);
             }
             finally
             {
@@ -417,6 +419,20 @@ namespace EOLManagerLibrary
                 if (registros.Count > 0)
                     GlobalsDataBaseLoggers.LoggerDownloadDataSet?.ActualizeLoggerFlagNovedades(loggerId, 2);
             });
+        }
+
+        /// <summary>Los correos que la configuración del logger pide tras la descarga; uno que no se puede preparar no cambia la descarga.</summary>
+        private void EnviarCorreos(bool error, string mensaje, string fichero, DatosDecodificadosZenith decodificados)
+        {
+            try
+            {
+                Correos.UtilidadesCorreos.EnviarCorreosDespuesDeDescarga(parametros.InformacionLogger, error, mensaje, fichero,
+                    decodificados?.DiagnosticoDecodificacion.NombreFicheroReport, decodificados?.DiagnosticoDecodificacion.NombreFicheroWnd);
+            }
+            catch (Exception exc)
+            {
+                ModuloUtilesGeneral.TratarExcepcion(exc);
+            }
         }
 
         /// <summary>Lo que las opciones piden tras una descarga: exportar los datos a Excel y abrir la aplicación indicada con los ficheros.</summary>

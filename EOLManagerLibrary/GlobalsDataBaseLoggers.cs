@@ -20,6 +20,7 @@ namespace EOLManagerLibrary
             foreach (var adaptador in new TableAdapterManager(fichero).Adaptadores())
                 adaptador.Fill(datos.Tables[adaptador.TableName]);
             datos.FicheroBaseDeDatos = fichero;
+            datos.ActualizarInformacionLogger();
 
             LoggerDownloadDataSet lista = new LoggerDownloadDataSet();
             foreach (LoggersDataSet.LoggersRow logger in datos.Loggers)

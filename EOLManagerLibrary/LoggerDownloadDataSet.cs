@@ -47,7 +47,7 @@ namespace EOLManagerLibrary
             public string SerialNumber { get => Get<string>("SerialNumber"); set => Set("SerialNumber", value); }
             public string SiteNumber { get => Get<string>("SiteNumber"); set => Set("SiteNumber", value); }
             public string SiteName { get => Get<string>("SiteName"); set => Set("SiteName", value); }
-            public bool Favorite { get => Get<bool>("Favorite"); set => Set("Favorite", value); }
+            public bool Favorite { get => Get<bool>(LoggerListDataTable.ColumnaFavorite); set => Set(LoggerListDataTable.ColumnaFavorite, value); }
             public int HayNovedades { get => Get<int>("HayNovedades"); set => Set("HayNovedades", value); }
             public bool Suspended { get => Get<bool>("Suspended"); set => Set("Suspended", value); }
             public bool Downloading { get => Get<bool>("Downloading"); set => Set("Downloading", value); }
@@ -66,12 +66,19 @@ namespace EOLManagerLibrary
 
         public class LoggerListDataTable : TypedDataTable<LoggerListRow>
         {
-            public LoggerListDataTable() : base("LoggerList", "LoggerID") { }
+            // La rejilla de la ventana principal nombra esta tabla por la cadena oculta -126219135 y pone
+            // primero los favoritos ordenando por su columna -126221280: la de Favorite.
+            internal static readonly string ColumnaFavorite = StringLookup.GetString(-126221280);
+
+            public LoggerListDataTable() : base(StringLookup.GetString(-126219135), "LoggerID")
+            {
+                Columns["Favorite"].ColumnName = ColumnaFavorite;
+            }
             public LoggerListRow NewLoggerListRow() => NewTypedRow();
             public LoggerListRow FindByLoggerID(int loggerId) => FindTypedByKey(loggerId);
         }
 
-        public LoggerListDataTable LoggerList => (LoggerListDataTable)Tables["LoggerList"];
+        public LoggerListDataTable LoggerList => (LoggerListDataTable)Tables[StringLookup.GetString(-126219135)];
 
         public LoggerDownloadDataSet()
         {
@@ -106,8 +113,9 @@ namespace EOLManagerLibrary
 
         private static void Copiar(LoggersDataSet.LoggersRow logger, LoggersDataSet.LoggerConfigurationsRow configuracion, LoggerListRow fila)
         {
-            foreach (string columna in LoggersDataSet.ColumnasInfoIP.Concat(new[] { "Model_Code", "Favorite" }))
+            foreach (string columna in LoggersDataSet.ColumnasInfoIP.Concat(new[] { "Model_Code" }))
                 fila[columna] = logger[columna];
+            fila[LoggerListDataTable.ColumnaFavorite] = logger["Favorite"];
             fila.Suspended = !logger.IsNull("AutoDownloadSuspended") && logger.AutoDownloadSuspended;
             fila["SerialNumber"] = configuracion["SerialNumber"];
             fila["SiteNumber"] = configuracion["SiteNumber"];

@@ -94,10 +94,10 @@ namespace EOLManagerLibrary
 
         #region Operaciones sobre filas
 
-        /// <summary>El ID de la fila y los de sus filas padre (logger y configuración).</summary>
+        /// <summary>El ID de la fila y los de sus filas padre (logger y configuración); las columnas calculadas se saltan con ellos.</summary>
         private static readonly string[] ColumnasID = { "ID", "LoggerID", "ConfigurationID" };
 
-        private static bool EsColumnaID(DataColumn columna) => ColumnasID.Contains(columna.ColumnName);
+        private static bool EsColumnaID(DataColumn columna) => ColumnasID.Contains(columna.ColumnName) || columna.Expression.Length > 0;
 
         /// <summary>Copia los valores de una fila en otra de la misma tabla, salvo su ID y los ID de sus filas padre.</summary>
         public static void CopyRowValuesExceptingIDs(DataRow origen, DataRow destino)
@@ -373,9 +373,34 @@ namespace EOLManagerLibrary
         /// <summary>Escribe los cambios en el fichero de la base de datos.</summary>
         public void Guardar()
         {
+            ActualizarInformacionLogger();
             if (FicheroBaseDeDatos == null)
                 return;
             new TableAdapterManager(FicheroBaseDeDatos).UpdateAll(this);
+        }
+
+        /// <summary>
+        /// Rehace la tabla InformacionLogger: cada logger con configuración actual, con su ID (ID y
+        /// LoggerID), el de esa configuración, su número de serie, estado "OK" y la contraseña de
+        /// usuario del logger. Solo cambian las filas que difieren, así que la lista que la muestra no
+        /// se mueve si nada cambió.
+        /// </summary>
+        public void ActualizarInformacionLogger()
+        {
+            DataTable tabla = Tables["InformacionLogger"];
+            List<object[]> filas = Loggers.Select(l => new { l, c = ConfiguracionActual(l.ID) }).Where(x => x.c != null)
+                .Select(x => new object[] { x.l.ID, x.l.ID, x.c.ID, x.c["SerialNumber"], "OK", x.l["UserPassword"] }).ToList();
+            foreach (DataRow sobrante in tabla.Rows.Cast<DataRow>().Where(r => !filas.Any(f => f[0].Equals(r["ID"]))).ToList())
+                tabla.Rows.Remove(sobrante);
+            foreach (object[] valores in filas)
+            {
+                DataRow fila = tabla.Rows.Find(valores[0]);
+                if (fila == null)
+                    tabla.Rows.Add(valores);
+                else if (!fila.ItemArray.SequenceEqual(valores))
+                    fila.ItemArray = valores;
+            }
+            tabla.AcceptChanges();
         }
 
         /// <summary>

@@ -320,7 +320,11 @@ namespace EOLManagerLibrary
 
         public class LoggersDataTable : TypedDataTable<LoggersRow>
         {
-            public LoggersDataTable() : base("Loggers") { }
+            public LoggersDataTable() : base("Loggers")
+            {
+                // La ventana de monitorización lista los loggers activos: lo son todos los guardados (quitar uno lo borra).
+                Columns.Add("LoggersActivos", typeof(int), "1");
+            }
             public LoggersRow NewLoggersRow() => NewTypedRow();
             public void AddLoggersRow(LoggersRow row) => Rows.Add(row);
             public LoggersRow FindByID(int id) => FindTypedByKey(id);
@@ -328,7 +332,15 @@ namespace EOLManagerLibrary
 
         public class LoggerConfigurationsDataTable : TypedDataTable<LoggerConfigurationsRow>
         {
-            public LoggerConfigurationsDataTable() : base("LoggerConfigurations") { }
+            public LoggerConfigurationsDataTable() : base("LoggerConfigurations")
+            {
+                // Los nombres con que la ventana de decodificación lista y filtra las configuraciones.
+                Columns.Add("Logger_ID", typeof(int), "LoggerID");
+                Columns.Add("Logger_ID;LoggerConfiguration_ID", typeof(int), "LoggerID");
+                Columns.Add("ConfigurationStatus", typeof(int), "IIF(Active, 1, 0)");
+                Columns.Add("ProductName", typeof(string), "SiteName + '-' + SiteNumber");
+                Columns.Add("HasEvents", typeof(int));
+            }
             public LoggerConfigurationsRow NewLoggerConfigurationsRow() => NewTypedRow();
             public void AddLoggerConfigurationsRow(LoggerConfigurationsRow row) => Rows.Add(row);
             public LoggerConfigurationsRow FindByID(int id) => FindTypedByKey(id);
@@ -419,6 +431,20 @@ namespace EOLManagerLibrary
             Tables.Add(new LoggersEmailsAfterDownloadDataTable());
             Tables.Add(new DownloadInfoDataTable());
             Tables.Add(new TablaVersionDataTable());
+            // Los loggers con su configuración actual como los lista LogFileForm (DataMember
+            // "InformacionLogger"): una fila por logger, que rehace ActualizarInformacionLogger.
+            DataTable informacion = Tables.Add("InformacionLogger");
+            foreach (string columna in new[] { "ID", "LoggerID", "LoggerConfigurationID" })
+                informacion.Columns.Add(columna, typeof(int));
+            foreach (string columna in new[] { "SerialNumber", "EstadoConfiguracion", "UserPassword" })
+                informacion.Columns.Add(columna, typeof(string));
+            informacion.PrimaryKey = new[] { informacion.Columns["ID"] };
+            // Las relaciones por las que navegan los formularios de configuración (sin restricciones: cada
+            // formulario guarda por su cuenta); se nombran por el mismo identificador con que las leen.
+            Relations.Add(StringLookup.GetString(-126143580), Loggers.Columns["ID"], LoggerConfigurations.Columns["LoggerID"], false);
+            Relations.Add(StringLookup.GetString(-126143891), LoggerConfigurations.Columns["ID"], FrecuencySensors.Columns["ConfigurationID"], false);
+            Relations.Add(StringLookup.GetString(-126143539), LoggerConfigurations.Columns["ID"], AnalogSensors.Columns["ConfigurationID"], false);
+            Relations.Add(StringLookup.GetString(-126143886), LoggerConfigurations.Columns["ID"], EOL2020Extras.Columns["ConfigurationID"], false);
         }
     }
 }

@@ -45,11 +45,11 @@ namespace EOLManagerLibrary
         /// <summary>Tipos de conexión con el logger.</summary>
         public enum ConnectionType
         {
-            None, Serial, Serie, Serial_port, USB, USBSerial, Cable, EthernetCable, DirectConnect, Bluetooth,
+            None, Serial, Serie, Serial_port, POP3, USBSerial, Cable, EthernetCable, DirectConnect, USB,
             Modem, Modem_RTC, Modem_GPRS, DialUp, PSTN, Telephone, CSD, GSM_CSD, GSM_GPRS, GSM_Iridium,
-            GPRS, Gprs, Cellular, LTE, Ip, Ethernet, LAN, Wifi, RdConnection, POP3, Uart,
+            GPRS, Gprs, Cellular, LTE, Ip, Ethernet, LAN, Wifi, RdConnection, Uart,
             Satellite, Inmarsat, BGAN, BGAN_Standard_IP_Streaming, BGAN_HNS_GPRS_Direct, BGAN_Web_GPRS,
-            SatComRS232, IridiumGlobalStar, IridiumWithSIL,
+            SatComRS232, IridiumGlobalStar, IridiumWithSIL, Bluetooth = POP3,
         }
 
         /// <summary>Idioma del logger (LoggerConfigurations.Idioma, TablaIdioma.idIdioma).</summary>
@@ -199,7 +199,13 @@ namespace EOLManagerLibrary
 
         public class TablaModelosLoggerDataTable : TypedDataTable<TablaModelosLoggerRow>
         {
-            public TablaModelosLoggerDataTable() : base("TablaModelosLogger", "Modelo") { }
+            public TablaModelosLoggerDataTable() : base("TablaModelosLogger", "Modelo")
+            {
+                // Nombres con que el formulario de opciones lista los modelos (código y nombre).
+                Columns.Add("Id", typeof(int), "Modelo");
+                Columns.Add("TIPO_DATALOGGER_MODELO", typeof(int), "Modelo");
+                Columns.Add("Description", typeof(string), "Nombre");
+            }
         }
 
         public class TablaModelosSensoresAnalogicosDataTable : TypedDataTable<TablaModelosSensoresAnalogicosRow>

@@ -14,7 +14,7 @@ namespace Tests
     // Downloads from the logger stand-in (stubs/LoggerStub) and decoding, through the library's managers.
     public class LibraryDownloadTests : IDisposable
     {
-        class Formulario : IFormDescarga, IFormDecodificacion
+        internal class Formulario : IFormDescarga, IFormDecodificacion
         {
             public readonly List<InformeDescarga> Informes = new List<InformeDescarga>();
             public readonly List<InformeDecodificacion> InformesDecodificacion = new List<InformeDecodificacion>();
@@ -61,7 +61,7 @@ namespace Tests
         }
 
         // Memory of a Zenith, serial 8123: a context page (channel 0 mean and maximum, analog 0 mean, battery) and n records.
-        static byte[] Memoria(int registros)
+        internal static byte[] Memoria(int registros)
         {
             var paginaCero = new PaginaCeroZenith { Modelo = ModelsDataSet.ModelosLogger.Zenith, FirmwareVersion = "1.45", NumeroSerie = 8123, TamañoRegistro = 9,
                 PeriodoGrabacion = 10, Address_MemoriaLineal = 0x400, PunteroUltimaDescarga = 0x400, IndiceVectorSeguridad = 0x66 };

@@ -61,6 +61,10 @@ namespace Tests
         [Fact]
         public void DownloadMailReachesTheMailServerAndItsAttachmentIsDownloadedOnce()
         {
+            string memoria = Path.Combine(carpeta, "memoria.xlog");
+            ModuloUtilesGeneral.EscribirFicheroLog(memoria, LibraryDownloadTests.Memoria(10));
+            var logger = new LoggerStub.ServidorLogger(memoria);
+            logger.Iniciar(0);
             var servidor = new MailServer(0, 0, Path.Combine(carpeta, "correo"), new[] { "informes@eol.test:clave-informes" });
             servidor.Start();
             opciones.SMTP_Server = "127.0.0.1";
@@ -71,23 +75,27 @@ namespace Tests
             InformacionLogger info = NuevoLogger(i =>
             {
                 i.Logger.Email_after_Download = true;
+                i.Logger.IPAddress = "127.0.0.1";
+                i.LoggerConfiguration.IP_Port = logger.Puerto;
                 LoggersEmailsAfterDownloadRow d = GlobalsDataBaseLoggers.LoggersDataSet.LoggersEmailsAfterDownload.NewLoggersEmailsAfterDownloadRow();
                 foreach (DataColumn c in d.Table.Columns.Cast<DataColumn>().Where(c => c.DataType == typeof(bool)))
                     d[c] = false;
                 d.EmailAddress = "informes@eol.test";
-                d.Active = d.EmailOnSuccess = d.AttachReportOnSuccess = true;
+                d.Active = d.EmailOnSuccess = d.AttachLogFileOnSuccess = true;
                 i.LoggersEmailsAfterDownload.Add(d);
             });
-            string report = Path.Combine(carpeta, "descarga.report.txt");
-            File.WriteAllText(report, "informe de la descarga");
 
-            UtilidadesCorreos.EnviarCorreosDespuesDeDescarga(info, false, "OK", null, report, null);
+            var descarga = new LibraryDownloadTests.Formulario();
+            new GestorDescarga(new DescargaParams { InformacionLogger = info, ConnectionType = ModelsDataSet.ConnectionType.Ip }, descarga, true);
+            Assert.True(descarga.Fin.WaitOne(30000) && descarga.Hubo(InformeDescarga.TipoInforme.DOWNLOAD_FINISHED_SUCCESS));
+            logger.Detener();
             UtilidadesCorreos.ActivarEnvioDeCorreos();
             Esperar(() => servidor.Mailbox("informes@eol.test").Length == 1);
 
             var buzon = new DescargasViaMailServer.DatosServer { POPServer = "127.0.0.1", POPPort = servidor.Pop3Port, POPLogin = "informes@eol.test", POPPassword = "clave-informes" };
             string recibidos = Path.Combine(carpeta, "recibidos");
-            Assert.Equal("informe de la descarga", File.ReadAllText(DescargasViaMailServer.DescargarFicheros(buzon, recibidos, false, false).Single()));
+            string log = DescargasViaMailServer.DescargarFicheros(buzon, recibidos, false, false).Single();
+            Assert.Equal(File.ReadAllBytes(Directory.GetFiles(GlobalsGeneral.Configuration.UserDownloadPath, Path.GetFileName(log), SearchOption.AllDirectories).Single()), File.ReadAllBytes(log));
             Assert.Empty(DescargasViaMailServer.DescargarFicheros(buzon, recibidos, false, false));
             servidor.Stop();
         }

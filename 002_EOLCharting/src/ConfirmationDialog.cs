@@ -8,7 +8,7 @@ public sealed class ConfirmationDialog : Form
 {
     public ConfirmationDialog()
     {
-        Label question = new Label { Text = "Load the last saved session?", TextAlign = ContentAlignment.MiddleCenter };
+        Label question = new Label { Text = UiText.LoadLastSessionQuestion, TextAlign = ContentAlignment.MiddleCenter };
         DialogLayout.Build(this, UiText.WarningMessage, question, true);
         ClientSize = new Size(360, 110);
     }

@@ -44,6 +44,13 @@ internal static class Program
     {
         System.Windows.Forms.Application.EnableVisualStyles();
         System.Windows.Forms.Application.SetCompatibleTextRenderingDefault(false);
+        // What the .NET Framework does by default with an exception left in a window's handler (Mono
+        // would end the program instead): the unhandled-exception dialog, Abort ends, Ignore carries on.
+        System.Windows.Forms.Application.ThreadException += (sender, e) =>
+        {
+            if (new System.Windows.Forms.ThreadExceptionDialog(e.Exception).ShowDialog() == System.Windows.Forms.DialogResult.Abort)
+                System.Windows.Forms.Application.Exit();
+        };
         EOLManagerLibrary.FicherosAsociados.InicializarFicheros(false);
         new EOLManagerLibrary.GlobalsGeneral();
         new EOLManagerLibrary.GlobalsDataBaseModels();

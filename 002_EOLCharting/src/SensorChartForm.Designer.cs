@@ -944,6 +944,10 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         this.editMenuItem.DropDownItems.AddRange(new ToolStripItem[] { this.validationMenuItemB, this.reportContextItemB, this.reportContextItemC, this.validationMenuItem, this.reportSideSeparator, this.bodyPrintMenuItem });
         this.helpMenuItem.DropDownItems.AddRange(new ToolStripItem[] { this.viewHelpMenuItem, this.aboutMenuEntry, this.helpSeparator, this.licenseMenuItem });
         this.mainMenu.Items.AddRange(new ToolStripItem[] { this.fileMenuItem, this.editMenuItem, this.helpMenuItem });
+        // The three entries whose caption no other piece of the form sets.
+        this.validationMenuItem.Text = UiText.ValidationMenuText;
+        this.viewHelpMenuItem.Text = UiText.ViewHelpText;
+        this.aboutMenuEntry.Text = UiText.AboutText;
         // Loading a second tower needs the first one; ResetChartState enables these two.
         this.bodyPreviewMenuItem.Enabled = false;
         this.gridRemoveItem.Enabled = false;

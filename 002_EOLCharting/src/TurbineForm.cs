@@ -555,12 +555,11 @@ public sealed class TurbineForm : Form
     /// </summary>
     private void CbxWindTurbine_SelectedIndexChanged(object sender, EventArgs e)
     {
-        // This is ignored while the constructor is filling the combo box.
-        if (!OnloadItems)
+        // This is ignored while the constructor is filling the combo box, and when the selection
+        // is cleared (Items.Clear in the save handler, SelectedItem = -1 in the add handler).
+        if (!OnloadItems && cbxWindTurbine.SelectedItem != null)
         {
             dgvTurbinePower.Rows.Clear();
-            // Items.Clear in the save handler can also fire this event, so the selection may be
-            // null here.
             windTurbine = (WindTurbine)cbxWindTurbine.SelectedItem;
 
             for (int i = 0; i < windTurbine.Velocidades.Length; i++) //Load data from a wind turbine into datagridview

@@ -219,6 +219,7 @@ internal static class UiText
     public static string Limit_Configuration_Form_Title => Texto();
     public static string LinearScaleText => Texto();
     public static string LinearText => Texto();
+    public static string LoadLastSessionQuestion => Texto();
     public static string LogRadioText => Texto();
     public static string LogScaleText => Texto();
     public static string LogText => Texto();
@@ -401,6 +402,7 @@ internal static class UiText
     public static string ValidationFooterFText => Texto();
     public static string ValidationLabelText => Texto();
     public static string ValidationMenuBText => Texto();
+    public static string ValidationMenuText => Texto();
     public static string ValidationOptionText => Texto();
     public static string ValidationSideButtonBText => Texto();
     public static string ValidationSideLabelAText => Texto();
@@ -412,6 +414,7 @@ internal static class UiText
     public static string ValueLabel => Texto();
     public static string ValueUnit => Texto();
     public static string VersusSeparator => Texto();
+    public static string ViewHelpText => Texto();
     public static string ViewRowText => Texto();
     public static string ViewText => Texto();
     public static string WarningMessage => Texto();

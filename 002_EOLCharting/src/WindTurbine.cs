@@ -6,7 +6,7 @@ namespace EOLCharting
     /// </summary>
     public class WindTurbine
     {
-        public string WindTurbineName;
+        public string WindTurbineName = string.Empty;
         public string Manufacture;
         public string RotorDiameter;
         public double RatedPower;

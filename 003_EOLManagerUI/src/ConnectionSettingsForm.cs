@@ -812,7 +812,7 @@ public sealed class ConnectionSettingsForm : Form
 			}
 			this.UpdateConnectButtonState();
 		};
-		this.serialNumberTextBox.DataBindings.Add(new Binding("Enabled", this.loggersBindingSource, "Serial_Number", true));
+		this.serialNumberTextBox.DataBindings.Add(new Binding("Text", this.loggersBindingSource, "Serial_Number", true));
 		this.serialNumberTextBox.Location = new System.Drawing.Point(227, 31);
 		this.serialNumberTextBox.Name = "TxtNumSerieLogger";
 		this.serialNumberTextBox.ReadOnly = true;

@@ -86,7 +86,8 @@ partial class LogFileForm
 		// 
 		// m_tbFileName
 		// 
-		this.m_tbFileName.DataBindings.Add(new System.Windows.Forms.Binding("Text", m_LoggersDataSetBindingSource, "InformacionLogger.Logger.UserPassword", true));
+		// The members are the list's own columns (UserPassword, ID): a BindingSource resolves no dotted path under Mono.
+		this.m_tbFileName.DataBindings.Add(new System.Windows.Forms.Binding("Text", m_LoggersDataSetBindingSource, "UserPassword", true));
 		this.m_tbFileName.Location = new System.Drawing.Point(257, 30);
 		this.m_tbFileName.Name = "m_tbFileName";
 		this.m_tbFileName.ReadOnly = true;
@@ -148,7 +149,7 @@ partial class LogFileForm
 		this.m_ddlLoggers.Name = "m_ddlLoggers";
 		this.m_ddlLoggers.Size = new System.Drawing.Size(144, 21);
 		this.m_ddlLoggers.TabIndex = 1;
-		this.m_ddlLoggers.ValueMember = "InformacionLogger.Logger.ID";
+		this.m_ddlLoggers.ValueMember = "ID";
 		m_LoggerConfigsBindindSource.DataMember = "InformacionLogger";
 		m_LoggerConfigsBindindSource.DataSource = m_dtLoggers;
 

@@ -108,12 +108,13 @@ internal static class Launcher
         GlobalsGeneral.VersionUserInterface = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version;
 
         // The about form serves as a borderless splash and is refreshed at once because no message
-        // loop runs yet.
+        // loop runs yet; under Mono the window reaches the screen only once its messages are handled.
         AboutForm inicio = new AboutForm();
         inicio.FormBorderStyle = FormBorderStyle.None;
         inicio.Cursor = Cursors.WaitCursor;
         inicio.Show();
         inicio.Refresh();
+        Application.DoEvents();
         
         new GlobalsGestores();
 

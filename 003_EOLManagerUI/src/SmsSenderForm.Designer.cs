@@ -57,6 +57,8 @@
       // imageList
       // 
       this.imageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList.ImageStream")));
+      // The two images are not kept (SmsSenderForm.resx): blank placeholders stand in their place.
+      this.imageList.Images.AddRange(new System.Drawing.Image[] { new System.Drawing.Bitmap(16, 16), new System.Drawing.Bitmap(16, 16) });
       this.imageList.TransparentColor = System.Drawing.Color.Transparent;
       this.imageList.Images.SetKeyName(0, "LOGGER_G_LOGGERS_Right_Norm.bmp");
       this.imageList.Images.SetKeyName(1, "LOGGER_EOLConfig_Header.bmp");

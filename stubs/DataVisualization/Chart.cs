@@ -119,13 +119,14 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public Chart()
         {
             ChartAreas = new ChartAreaCollection(this);
+            Series = new SeriesCollection(this);
             Printing = new PrintingManager(this);
             BackColor = Color.White;
             SetStyle(ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint | ControlStyles.ResizeRedraw, true);
         }
 
         public ChartAreaCollection ChartAreas { get; }
-        public SeriesCollection Series { get; } = new SeriesCollection();
+        public SeriesCollection Series { get; }
         public LegendCollection Legends { get; } = new LegendCollection();
         public TitleCollection Titles { get; } = new TitleCollection();
         public PrintingManager Printing { get; }

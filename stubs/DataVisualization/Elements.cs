@@ -618,8 +618,34 @@ namespace System.Windows.Forms.DataVisualization.Charting
         }
     }
 
+    /// <summary>The chart's series; adding, removing or clearing them repaints the chart.</summary>
     public class SeriesCollection : ChartNamedElementCollection<Series>
     {
+        private readonly Chart chart;
+
+        internal SeriesCollection(Chart chart)
+        {
+            this.chart = chart;
+        }
+
+        protected override void InsertItem(int index, Series item)
+        {
+            base.InsertItem(index, item);
+            chart.Invalidate();
+        }
+
+        protected override void RemoveItem(int index)
+        {
+            base.RemoveItem(index);
+            chart.Invalidate();
+        }
+
+        protected override void ClearItems()
+        {
+            base.ClearItems();
+            chart.Invalidate();
+        }
+
         public Series Add(string name)
         {
             Series series = new Series(name);
