@@ -36,7 +36,7 @@ namespace EOLManagerLibrary
         /// <summary>La misma descripción del usuario, con el nombre con que la edita el formulario de opciones.</summary>
         [System.Xml.Serialization.XmlIgnore]
         public string Descripcion { get => DescripcionUsuario; set => DescripcionUsuario = value; }
-        /// <summary>Número que el formulario de opciones da a la columna visible (lo edita como número entero).</summary>
+        /// <summary>Valor de la columna elegida que el formulario de opciones edita como número entero; se guarda con el formato.</summary>
         public int Visible { get; set; }
         public string DescripcionCorta { get; set; }
         /// <summary>Cierto si la columna tiene algún valor en los ficheros procesados.</summary>

@@ -18,6 +18,7 @@ namespace EOLManagerLibrary
         private readonly TimeSpan? tiempoMaximo;
         private readonly DateTime inicio = DateTime.Now;
         private readonly ManualResetEvent cancelacion = new ManualResetEvent(false);
+        private readonly ManualResetEvent formularioCargado = new ManualResetEvent(true);
         protected volatile ConexionLogger conexion;
 
         /// <param name="minutosMaximos">Tiempo máximo de la operación, o null sin límite.</param>
@@ -25,6 +26,17 @@ namespace EOLManagerLibrary
         {
             this.formulario = formulario;
             tiempoMaximo = minutosMaximos.HasValue ? TimeSpan.FromMinutes(minutosMaximos.Value) : (TimeSpan?)null;
+            // Un formulario que arranca la operación al construirse recibe los informes después de cargarse;
+            // cerrar el formulario para la operación, que ya no tiene a quién informar.
+            if (formulario is System.Windows.Forms.Form form)
+            {
+                if (!form.IsHandleCreated)
+                {
+                    formularioCargado.Reset();
+                    form.Load += (s, e) => formularioCargado.Set();
+                }
+                form.FormClosed += (s, e) => Cancelar();
+            }
         }
 
         protected bool Cancelado => cancelacion.WaitOne(0);
@@ -46,6 +58,7 @@ namespace EOLManagerLibrary
 
         private void Hilo()
         {
+            formularioCargado.WaitOne();
             try
             {
                 Ejecutar();

@@ -114,10 +114,13 @@ namespace EOLManagerLibrary
 
         /// <summary>
         /// Ejecuta la acción en el hilo del formulario si este es un control de otro hilo (sin esperar
-        /// a que acabe, en orden); si no, aquí mismo. Los gestores informan así desde su hilo.
+        /// a que acabe, en orden); si no, aquí mismo. Los gestores informan así desde su hilo; a un
+        /// formulario ya cerrado no se le informa.
         /// </summary>
         public static void EnHiloDe(object formulario, Action accion)
         {
+            if (formulario is System.Windows.Forms.Control control && control.IsDisposed)
+                return;
             if (formulario is System.ComponentModel.ISynchronizeInvoke sincronizado && sincronizado.InvokeRequired)
                 sincronizado.BeginInvoke(accion, null);
             else

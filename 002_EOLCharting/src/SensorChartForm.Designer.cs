@@ -944,7 +944,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         this.editMenuItem.DropDownItems.AddRange(new ToolStripItem[] { this.validationMenuItemB, this.reportContextItemB, this.reportContextItemC, this.validationMenuItem, this.reportSideSeparator, this.bodyPrintMenuItem });
         this.helpMenuItem.DropDownItems.AddRange(new ToolStripItem[] { this.viewHelpMenuItem, this.aboutMenuEntry, this.helpSeparator, this.licenseMenuItem });
         this.mainMenu.Items.AddRange(new ToolStripItem[] { this.fileMenuItem, this.editMenuItem, this.helpMenuItem });
-        // The three entries whose caption no other piece of the form sets.
+        // The three entries whose caption no other piece of the form sets (the last tab's is set below).
         this.validationMenuItem.Text = UiText.ValidationMenuText;
         this.viewHelpMenuItem.Text = UiText.ViewHelpText;
         this.aboutMenuEntry.Text = UiText.AboutText;
@@ -1115,6 +1115,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             this.exportSideMenu, this.exportSideMenuItem, this.exportSideToolMenu, this.exportSideToolItem, false);
         Tab(this.colorsTab, StringLookup.GetString(1528233876), this.legendLayout, Column(this.secondToolbarLayout, this.legendContainer, this.historyOuterContainer), this.PowerChart, this.exportSideContainer);
         this.historyTab.Name = StringLookup.GetString(1528233906);
+        this.historyTab.Text = UiText.HistoryTabText;
         this.SummaryChart.Dock = DockStyle.Fill;
         this.historyTab.Controls.Add(this.SummaryChart);
         this.ChartTabs.TabPages.AddRange(new TabPage[] { this.loggerTab, this.chartTab, this.summaryTab, this.tableTab, this.detailsTab, this.settingsTab, this.filtersTab, this.columnsTab, this.colorsTab, this.historyTab });

@@ -206,6 +206,7 @@ internal static class UiText
     public static string HistoryOuterText => Texto();
     public static string HistoryOuterToolText => Texto();
     public static string HistoryText => Texto();
+    public static string HistoryTabText => Texto();
     public static string HubHeight => Texto();
     public static string IntervalText => Texto();
     public static string InvalidValueMessage => Texto();

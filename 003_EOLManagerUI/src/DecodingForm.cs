@@ -496,6 +496,7 @@ public sealed class DecodingForm : Form, IFormDecodificacion
         {
             // Preselects the logger passed to the constructor. UpdateInfo then reads it from the
             // combo.
+            comboBoxLoggers.CreateControl();
             comboBoxLoggers.SelectedValue = infoLogger.Logger.ID;
         }
 

@@ -398,6 +398,8 @@ public sealed class ModemConfigForm : Form {
 		// imageList
 		// 
 		this.imageList.ImageStream = (ImageListStreamer)resources.GetObject(StringLookup.GetString(-126120950));
+		// The two images are not kept (ModemConfigForm.resx): blank placeholders stand in their place.
+		this.imageList.Images.AddRange(new Image[] { new Bitmap(16, 16), new Bitmap(16, 16) });
 		this.imageList.TransparentColor = Color.Transparent;
 		this.imageList.Images.SetKeyName(0, StringLookup.GetString(-126120727));
 		this.imageList.Images.SetKeyName(1, StringLookup.GetString(-126120756));

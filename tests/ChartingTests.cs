@@ -1,0 +1,162 @@
+extern alias charting;
+
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Windows.Forms.DataVisualization.Charting;
+using charting::EOLCharting;
+using EOLManagerLibrary;
+using Xunit;
+using ChartCalculator = charting::ChartCalculator;
+using ConfirmationDialog = charting::ConfirmationDialog;
+using Fnv1aHash = charting::Fnv1aHash;
+using SensorChartForm = charting::SensorChartForm;
+using SeriesCopy = charting::SeriesCopy;
+using TurbineForm = charting::TurbineForm;
+using UiText = charting::UiText;
+using WindTurbineStorage = charting::WindTurbineStorage;
+
+namespace Tests
+{
+    /// <summary>
+    /// El programa de gráficas (002) arrancado por su Program.Main, con un temporizador que hace de
+    /// usuario: acepta las confirmaciones y, con la ventana ya abierta, da los pasos de la prueba y la
+    /// cierra. Cargar un fichero de datos se para en el nombre oculto de la tabla (ChartColorizer.LoadFiles):
+    /// esas tareas no tienen prueba.
+    /// </summary>
+    [Collection("Ficheros del programa")]
+    public class ChartingTests : IDisposable
+    {
+        private const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+        private readonly string carpeta = FicherosDelPrograma.UsarCarpetaNueva();
+
+        public void Dispose()
+        {
+            foreach (Form resto in Application.OpenForms.Cast<Form>().ToList())
+                resto.Close();
+            Directory.Delete(carpeta, true);
+        }
+
+        private static T Campo<T>(object objeto, string nombre) => (T)objeto.GetType().GetField(nombre, Any).GetValue(objeto);
+
+        private static void Arrancar(string[] args, Action<SensorChartForm> pasos)
+        {
+            bool hecho = false;
+            using (var usuario = new Timer { Interval = 100 })
+            {
+                usuario.Tick += (s, e) =>
+                {
+                    ConfirmationDialog pregunta = Application.OpenForms.OfType<ConfirmationDialog>().FirstOrDefault(f => f.Visible);
+                    SensorChartForm ventana = Application.OpenForms.OfType<SensorChartForm>().FirstOrDefault(f => f.Visible);
+                    if (pregunta != null)
+                        pregunta.DialogResult = DialogResult.OK;
+                    else if (ventana != null && !hecho)
+                    {
+                        hecho = true;
+                        pasos(ventana);
+                        ventana.Close();
+                    }
+                };
+                usuario.Start();
+                typeof(SensorChartForm).Assembly.EntryPoint.Invoke(null, new object[] { args });
+            }
+            Assert.True(hecho);
+        }
+
+        private static GuardarVariables Sesion() =>
+            new GuardarVariables
+            {
+                VERSIONSERIALIZACION = "2", UTCString = "UTC+01:00", UTCString_Modificado = "UTC+01:00",
+                WindVaneOffset = new[] { 15, 0, 0, 0, 0, 0, 0, 0 }, WindVaneOffset_Tower2 = new int[8],
+                espejoVeletasBoolean = new bool[8], espejoVeletasBoolean_Tower2 = new bool[8],
+                LineChartIsLoadData = true, checkBoxYZoomEnabled = true, radioButtonDailyMeans = true
+            };
+
+        private static void ComprobarSesion(SensorChartForm ventana)
+        {
+            Assert.Equal("15", Campo<TextBox>(ventana, "PrimaryAngleDisplay").Text);
+            Assert.True(Campo<CheckBox>(ventana, "logsEnabledCheck").Checked);
+            Assert.True(Campo<RadioButton>(ventana, "LinearScaleRadio").Checked);
+        }
+
+        private static void CargarUltimaSesion(SensorChartForm ventana) =>
+            ventana.Controls.OfType<MenuStrip>().Single().Items.OfType<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.Cast<ToolStripItem>())
+                .Single(i => i.Text == UiText.PrintPreviewText).PerformClick();
+
+        [Fact]
+        public void SessionKeptBetweenRunsIsReopenedFromTheMenu()
+        {
+            Arrancar(new string[0], ventana =>
+            {
+                CargarUltimaSesion(ventana); // nada guardado: nada cambia
+                Assert.Equal("0", Campo<TextBox>(ventana, "PrimaryAngleDisplay").Text);
+
+                WindTurbineStorage.SaveSession(Sesion());
+                CargarUltimaSesion(ventana);
+                ComprobarSesion(ventana);
+            });
+        }
+
+        [Fact]
+        public void SessionFileNamedOnTheCommandLineIsRestored()
+        {
+            string fichero = Path.Combine(carpeta, "sesion" + charting::FileFormatConstants.CERTIFICATEExtension);
+            WindTurbineStorage.SaveSessionToFile(Sesion(), fichero);
+            Arrancar(new[] { "\"" + fichero + "\"" }, ComprobarSesion);
+        }
+
+        [Fact]
+        public void TurbineAddedInTheTurbineWindowIsStoredAndOfferedInThePowerTab()
+        {
+            Arrancar(new string[0], ventana =>
+            {
+                Campo<Button>(ventana, "reportHelpButton").PerformClick();
+                TurbineForm turbinas = Application.OpenForms.OfType<TurbineForm>().Single();
+                Assert.Equal(1, Campo<ComboBox>(turbinas, "cbxWindTurbine").Items.Count); // nada guardado: una en blanco
+
+                Campo<Button>(turbinas, "btnAdd").PerformClick();
+                DataGridView curva = Campo<DataGridView>(turbinas, "dgvTurbinePower");
+                curva.Rows.Add(10, 2000);
+                curva.Rows.Add(3, 100);
+                Campo<TextBox>(turbinas, "tbWindTurbineName").Text = "T1";
+                Campo<TextBox>(turbinas, "tbRatedPower").Text = "2000";
+                Campo<TextBox>(turbinas, "tbDensity").Text = "1";
+                Campo<Button>(turbinas, "btnSave").PerformClick();
+
+                WindTurbine guardada = WindTurbineStorage.LoadWindTurbines().Last();
+                Assert.Equal("T1", guardada.WindTurbineName);
+                Assert.Equal(new double[] { 3, 10 }, guardada.Velocidades);
+                Assert.Equal(new double[] { 100, 2000 }, guardada.Potencia);
+                ComboBox selector = Campo<ComboBox>(ventana, "TurbineSelector");
+                selector.SelectedIndex = 1;
+                Assert.Equal("T1", selector.Text);
+                turbinas.Close();
+            });
+        }
+
+        [Fact]
+        public void SectorMeanTakesOnlyValuesInTheSectorTheRangeAndAboveTheMinimum()
+        {
+            DateTime inicio = new DateTime(2024, 1, 1);
+            SeriesCopy Columna(params double[] valores)
+            {
+                var serie = new Series();
+                for (int i = 0; i < valores.Length; i++)
+                    serie.Points.AddXY(inicio.AddMinutes(10 * i).ToOADate(), valores[i]);
+                var copia = new SeriesCopy(serie);
+                copia.CopiedSeries.Tag = new DatosEnColumna { HayDatos = true };
+                return copia;
+            }
+
+            int cuenta;
+            double media = ChartCalculator.GetCaudalInstantaneoPointEsto(Columna(1, 2, 4, 8, 16), Columna(10, 20, 100, 30, 40),
+                1, 8, inicio, inicio.AddMinutes(30), 1.5, out cuenta);
+            Assert.Equal((5.0, 2), (media, cuenta)); // 2 y 8: 1 bajo el mínimo, 4 en otro sector, 16 fuera del periodo
+        }
+
+        [Fact]
+        public void VaneTypeSwitchHashIsFnv1a() => Assert.Equal(0xE40C292Cu, Fnv1aHash.ComputeHash("a"));
+    }
+}
