@@ -373,28 +373,34 @@ namespace EOLManagerLibrary
         /// <summary>Escribe los cambios en el fichero de la base de datos.</summary>
         public void Guardar()
         {
-            ActualizarInformacionLogger();
             if (FicheroBaseDeDatos == null)
                 return;
             new TableAdapterManager(FicheroBaseDeDatos).UpdateAll(this);
         }
 
-        /// <summary>
-        /// Rehace la tabla InformacionLogger: cada logger con configuración actual, con su ID (ID y
-        /// LoggerID), el de esa configuración, su número de serie, estado "OK" y la contraseña de
-        /// usuario del logger. Solo cambian las filas que difieren, así que la lista que la muestra no
-        /// se mueve si nada cambió.
-        /// </summary>
+        /// <summary>Rehace la tabla InformacionLogger con todos los loggers (al cargar la base de datos).</summary>
         public void ActualizarInformacionLogger()
         {
+            foreach (LoggersRow logger in Loggers.ToList())
+                ActualizarInformacionLogger(logger.ID);
+        }
+
+        /// <summary>
+        /// La fila del logger en InformacionLogger: si tiene configuración actual, su ID (ID y
+        /// LoggerID), el de esa configuración, su número de serie, estado "OK" y la contraseña de
+        /// usuario del logger; si no (o ya no existe), ninguna. Solo cambia si sus valores difieren.
+        /// </summary>
+        private void ActualizarInformacionLogger(int loggerId)
+        {
             DataTable tabla = Tables["InformacionLogger"];
-            List<object[]> filas = Loggers.Select(l => new { l, c = ConfiguracionActual(l.ID) }).Where(x => x.c != null)
-                .Select(x => new object[] { x.l.ID, x.l.ID, x.c.ID, x.c["SerialNumber"], "OK", x.l["UserPassword"] }).ToList();
-            foreach (DataRow sobrante in tabla.Rows.Cast<DataRow>().Where(r => !filas.Any(f => f[0].Equals(r["ID"]))).ToList())
-                tabla.Rows.Remove(sobrante);
-            foreach (object[] valores in filas)
+            DataRow fila = tabla.Rows.Find(loggerId);
+            LoggerConfigurationsRow configuracion = ConfiguracionActual(loggerId);
+            LoggersRow logger = configuracion == null ? null : Loggers.FindByID(loggerId);
+            if (logger == null)
+                fila?.Delete();
+            else
             {
-                DataRow fila = tabla.Rows.Find(valores[0]);
+                object[] valores = { loggerId, loggerId, configuracion.ID, configuracion["SerialNumber"], "OK", logger["UserPassword"] };
                 if (fila == null)
                     tabla.Rows.Add(valores);
                 else if (!fila.ItemArray.SequenceEqual(valores))
@@ -462,6 +468,7 @@ namespace EOLManagerLibrary
             informacion.LoggerConfiguration.Active = true;
             FijarConfiguracion(informacion, true);
             FijarCorreos(informacion, true);
+            ActualizarInformacionLogger(informacion.Logger.ID);
             Guardar();
         }
 
@@ -480,6 +487,7 @@ namespace EOLManagerLibrary
             informacion.LoggerConfiguration.Active = true;
             FijarConfiguracion(informacion, true);
             FijarCorreos(informacion, false);
+            ActualizarInformacionLogger(informacion.Logger.ID);
             Guardar();
         }
 
@@ -491,6 +499,7 @@ namespace EOLManagerLibrary
             informacion.Logger = Fijar(Loggers, informacion.Logger, false);
             FijarConfiguracion(informacion, false);
             FijarCorreos(informacion, false);
+            ActualizarInformacionLogger(informacion.Logger.ID);
             Guardar();
             return 0;
         }
@@ -508,6 +517,7 @@ namespace EOLManagerLibrary
             LoggersEmailsAfterDownload.Where(e => e.LoggerID == loggerId).ToList().ForEach(e => e.Delete());
             DownloadInfo.Where(d => d.LoggerID == loggerId).ToList().ForEach(d => d.Delete());
             GetLogger(loggerId)?.Delete();
+            ActualizarInformacionLogger(loggerId);
             Guardar();
         }
 

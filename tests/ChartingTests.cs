@@ -4,6 +4,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using charting::EOLCharting;
@@ -21,10 +22,9 @@ using WindTurbineStorage = charting::WindTurbineStorage;
 namespace Tests
 {
     /// <summary>
-    /// El programa de gráficas (002) arrancado por su Program.Main, con un temporizador que hace de
-    /// usuario: acepta las confirmaciones y, con la ventana ya abierta, da los pasos de la prueba y la
-    /// cierra. Cargar un fichero de datos se para en el nombre oculto de la tabla (ChartColorizer.LoadFiles):
-    /// esas tareas no tienen prueba.
+    /// El programa de gráficas (002): su ventana abierta como la abre Program.Main, y las reglas en que
+    /// se apoya. Cargar un fichero de datos se para en el nombre oculto de la tabla
+    /// (ChartColorizer.LoadFiles): esas tareas no tienen prueba.
     /// </summary>
     [Collection("Ficheros del programa")]
     public class ChartingTests : IDisposable
@@ -41,28 +41,43 @@ namespace Tests
 
         private static T Campo<T>(object objeto, string nombre) => (T)objeto.GetType().GetField(nombre, Any).GetValue(objeto);
 
+        /// <summary>
+        /// La ventana como la abre Program.Main (la librería iniciada, la ventana con los argumentos);
+        /// mostrada, da los pasos y se cierra. Las preguntas que abren los pasos las acepta un
+        /// temporizador; una ventana que nadie cierra acaba la prueba.
+        /// </summary>
         private static void Arrancar(string[] args, Action<SensorChartForm> pasos)
         {
-            bool hecho = false;
-            using (var usuario = new Timer { Interval = 100 })
+            FicherosAsociados.InicializarFicheros(false);
+            new GlobalsGeneral();
+            new GlobalsDataBaseModels();
+            new GlobalsDataBaseLoggers();
+            SensorChartForm.ChartBackgroundImage = FicherosAsociados.Path_CyrinexLogo_gif; // fijado una vez por proceso
+            var ventana = new SensorChartForm(args);
+            Exception fallo = null;
+            int esperas = 0;
+            ventana.Shown += (s, e) =>
             {
-                usuario.Tick += (s, e) =>
+                try { pasos(ventana); }
+                catch (Exception x) { fallo = x; }
+                ventana.Close();
+            };
+            using (var confirmar = new Timer { Interval = 100 })
+            {
+                confirmar.Tick += (s, e) =>
                 {
                     ConfirmationDialog pregunta = Application.OpenForms.OfType<ConfirmationDialog>().FirstOrDefault(f => f.Visible);
-                    SensorChartForm ventana = Application.OpenForms.OfType<SensorChartForm>().FirstOrDefault(f => f.Visible);
                     if (pregunta != null)
                         pregunta.DialogResult = DialogResult.OK;
-                    else if (ventana != null && !hecho)
-                    {
-                        hecho = true;
-                        pasos(ventana);
-                        ventana.Close();
-                    }
+                    if (++esperas == 600)
+                        Application.Exit();
                 };
-                usuario.Start();
-                typeof(SensorChartForm).Assembly.EntryPoint.Invoke(null, new object[] { args });
+                confirmar.Start();
+                Application.Run(ventana);
             }
-            Assert.True(hecho);
+            if (fallo != null)
+                ExceptionDispatchInfo.Capture(fallo).Throw();
+            Assert.True(esperas < 600);
         }
 
         private static GuardarVariables Sesion() =>
@@ -71,6 +86,7 @@ namespace Tests
                 VERSIONSERIALIZACION = "2", UTCString = "UTC+01:00", UTCString_Modificado = "UTC+01:00",
                 WindVaneOffset = new[] { 15, 0, 0, 0, 0, 0, 0, 0 }, WindVaneOffset_Tower2 = new int[8],
                 espejoVeletasBoolean = new bool[8], espejoVeletasBoolean_Tower2 = new bool[8],
+                dateTimeFrom = new DateTime(2024, 1, 1), dateTimeTo = new DateTime(2024, 1, 2),
                 LineChartIsLoadData = true, checkBoxYZoomEnabled = true, radioButtonDailyMeans = true
             };
 
@@ -112,6 +128,7 @@ namespace Tests
         {
             Arrancar(new string[0], ventana =>
             {
+                Campo<TabControl>(ventana, "ChartTabs").SelectedTab = Campo<TabPage>(ventana, "colorsTab"); // la pestaña de potencia
                 Campo<Button>(ventana, "reportHelpButton").PerformClick();
                 TurbineForm turbinas = Application.OpenForms.OfType<TurbineForm>().Single();
                 Assert.Equal(1, Campo<ComboBox>(turbinas, "cbxWindTurbine").Items.Count); // nada guardado: una en blanco

@@ -26,6 +26,7 @@ namespace Tests
             ConstantLoader.LoadForLanguage();
             new GlobalsDataBaseModels(FicherosAsociados.Path_FicheroModelsDBTemplate);
             new GlobalsDataBaseLoggers(Path.Combine(carpeta, "LoggersDB.xml"));
+            GlobalsGestores.Modems = new GestorModems();
             var pagina = new PaginaCeroZenith { Modelo = ModelsDataSet.ModelosLogger.Zenith, FirmwareVersion = "1.45", NumeroSerie = 8123, TamañoRegistro = 5, Address_MemoriaLineal = 0x400 };
             foreach (var canal in pagina.FrecuencyInfo.Concat(pagina.AnalogInfo))
                 canal.idModeloSensorEnBD = -1;
@@ -62,15 +63,6 @@ namespace Tests
 
         private static T Campo<T>(Form f, string nombre) => (T)f.GetType().GetField(nombre, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
 
-        private static void Esperar(Func<bool> condicion, int pasos = 200)
-        {
-            for (int i = 0; i < pasos && !condicion(); i++)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(50);
-            }
-        }
-
         [Fact]
         public void ConnectionWindowOpenedForALoggerShowsItsLinkAndKeepsConnectDisabledWithoutLicence()
         {
@@ -92,15 +84,27 @@ namespace Tests
             var parametros = new MonitorizacionParams { InformacionLogger = info, ConnectionType = ModelsDataSet.ConnectionType.BGAN_Standard_IP_Streaming,
                 IPAddress = IPAddress.Loopback, IPPort = logger.Puerto };
             var ventana = new MonitoringForm(parametros);
-            ventana.Show();
-            Esperar(() => Campo<int>(ventana, "blockCount") >= 2);
-            Assert.True(Campo<int>(ventana, "blockCount") >= 2);
-            Assert.Equal("12.5", Campo<TextBox>(ventana, "tb_BateriaInstantanea").Text);
-            Assert.True(Campo<Button>(ventana, "stopButton").Enabled);
-
-            // Closing while the session runs ends it: nothing more reaches the closed window.
-            ventana.Close();
-            Esperar(() => false, 60);
+            int bloques = 0, pasos = 0;
+            string bateria = null;
+            bool parar = false;
+            var reloj = new Timer { Interval = 100 };
+            reloj.Tick += (s, e) =>
+            {
+                bloques = Campo<int>(ventana, "blockCount");
+                if (bloques < 2 && ++pasos < 300)
+                    return;
+                bateria = Campo<TextBox>(ventana, "tb_BateriaInstantanea").Text;
+                parar = Campo<Button>(ventana, "stopButton").Enabled;
+                reloj.Stop();
+                // Closing while the session runs ends it: nothing more reaches the closed window.
+                ventana.Close();
+            };
+            ventana.Shown += (s, e) => reloj.Start();
+            Application.Run(ventana);
+            System.Threading.Thread.Sleep(3000);
+            Assert.True(bloques >= 2);
+            Assert.Equal("12.5", bateria);
+            Assert.True(parar);
             Assert.True(ventana.IsDisposed);
         }
     }

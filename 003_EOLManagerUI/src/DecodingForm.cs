@@ -483,6 +483,8 @@ public sealed class DecodingForm : Form, IFormDecodificacion
     public void OnFormLoad(object sender, EventArgs e)
     {
         ActualizarIdioma();
+        // Binding the list selects its first logger (UpdateInfo), so the one asked for is kept first.
+        LoggersDataSet.InformacionLogger pedido = infoLogger;
 
         loggersWithConfigBindingSource.DataSource = GlobalsDataBaseLoggers.LoggersDataSet;
         // Lists configurations with status 1, and those with status 0 only when they have events.
@@ -492,12 +494,11 @@ public sealed class DecodingForm : Form, IFormDecodificacion
         BindingHistorial.DataSource = GlobalsDataBaseLoggers.LoggersDataSet;
         BindingHistorial.Sort = "Logger_ID asc, ID asc";
 
-        if (infoLogger != null)
+        if (pedido != null)
         {
             // Preselects the logger passed to the constructor. UpdateInfo then reads it from the
             // combo.
-            comboBoxLoggers.CreateControl();
-            comboBoxLoggers.SelectedValue = infoLogger.Logger.ID;
+            comboBoxLoggers.SelectedValue = pedido.Logger.ID;
         }
 
         UpdateInfo();

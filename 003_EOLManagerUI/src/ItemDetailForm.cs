@@ -47,7 +47,7 @@ public sealed class ItemDetailForm : Form
             this.Cursor = Cursors.WaitCursor;
             try
             {
-                GlobalsGeneral.VortexInterface.RefreshSeries();
+                GlobalsGeneral.VortexInterface?.RefreshSeries();
             }
             catch (Exception ex)
             {
@@ -55,7 +55,8 @@ public sealed class ItemDetailForm : Form
                 ModuloUtilesGeneral.NotificarError(ex.Message);
             }
             this.Cursor = Cursors.Default;
-            virtualSeries = GlobalsGeneral.VortexInterface.Series.FirstOrDefault(s => s.Id.ToString() == loggerInfo.Logger.VirtualSerieID);
+            // Without credentials in the options there is no VortexInterface and so no series.
+            virtualSeries = GlobalsGeneral.VortexInterface?.Series.FirstOrDefault(s => s.Id.ToString() == loggerInfo.Logger.VirtualSerieID);
         }
         ShowSeries();
     }
