@@ -101,6 +101,7 @@ namespace Tests
             };
             ventana.Shown += (s, e) => reloj.Start();
             Application.Run(ventana);
+            // A report reaching the closed window would end the test run here.
             System.Threading.Thread.Sleep(3000);
             Assert.True(bloques >= 2);
             Assert.Equal("12.5", bateria);

@@ -50,6 +50,10 @@ namespace Tests
                 usuario.Start();
                 Launcher.Run();
             }
+            // el programa acabó, pero este proceso sigue: se para lo que dejó en marcha
+            GlobalsGestores.GestorDescargasAutomaticas?.SuspenderTemporalmenteAutoDwld();
+            GlobalsGestores.GestorRecibirCorreos?.Parar();
+            GlobalsGeneral.FormPrincipal = null;
             // el splash (AboutForm) y las novedades (WhatIsNewForm) no cuentan aquí; los avisos son MessageBoxForm
             return vistas.Select(f => f.GetType().Name).Where(n => n != nameof(AboutForm) && n != nameof(WhatIsNewForm)).ToList();
         }

@@ -1,2 +1,2 @@
-// The tests (tests/ManagerStartTests.cs) start the program through its own Launcher and MainForm.
+// The tests (tests/) reach the program's internal classes, e.g. Launcher to start it as Program.Main does.
 [assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Tests")]
