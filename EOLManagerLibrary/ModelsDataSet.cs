@@ -45,11 +45,14 @@ namespace EOLManagerLibrary
         /// <summary>Tipos de conexión con el logger.</summary>
         public enum ConnectionType
         {
-            None, Serial, Serie, Serial_port, POP3, USBSerial, Cable, EthernetCable, DirectConnect, USB,
-            Modem, Modem_RTC, Modem_GPRS, DialUp, PSTN, Telephone, CSD, GSM_CSD, GSM_GPRS, GSM_Iridium,
-            GPRS, Gprs, Cellular, LTE, Ip, Ethernet, LAN, Wifi, RdConnection, Uart,
-            Satellite, Inmarsat, BGAN, BGAN_Standard_IP_Streaming, BGAN_HNS_GPRS_Direct, BGAN_Web_GPRS,
-            SatComRS232, IridiumGlobalStar, IridiumWithSIL, Bluetooth = POP3,
+            // Número guardado en Loggers.Download_Type (el editor de loggers guarda 0, 2, 3, 4 o 5); cada ventana da a un tipo su propio nombre.
+            CSD = 0, Cellular = CSD, Uart = CSD, Modem_RTC = CSD, DialUp = CSD, Telephone = CSD, Modem = CSD,
+            Serial = 1, None = Serial, Serie = Serial, Serial_port = Serial, DirectConnect = Serial, Cable = Serial,
+            GPRS = 2, Gprs = GPRS, PSTN = GPRS, Ip = GPRS, Modem_GPRS = GPRS, GSM_CSD = GPRS, RdConnection = GPRS,
+            Ethernet = 3, USB = Ethernet, LAN = Ethernet, Wifi = Ethernet, IridiumWithSIL = Ethernet, IridiumGlobalStar = Ethernet, BGAN_Standard_IP_Streaming = Ethernet,
+            POP3 = 4, Bluetooth = POP3,
+            Satellite = 5, USBSerial = Satellite, LTE = Satellite, GSM_Iridium = Satellite, SatComRS232 = Satellite, BGAN = Satellite, BGAN_HNS_GPRS_Direct = Satellite,
+            BGAN_Web_GPRS = 6, Inmarsat = BGAN_Web_GPRS, GSM_GPRS = BGAN_Web_GPRS, EthernetCable = BGAN_Web_GPRS,
         }
 
         /// <summary>Idioma del logger (LoggerConfigurations.Idioma, TablaIdioma.idIdioma).</summary>

@@ -55,8 +55,7 @@ namespace EOLManagerLibrary
         private static readonly ModelsDataSet.ConnectionType[] ConexionesModem =
         {
             ModelsDataSet.ConnectionType.Modem, ModelsDataSet.ConnectionType.Modem_RTC, ModelsDataSet.ConnectionType.DialUp,
-            ModelsDataSet.ConnectionType.PSTN, ModelsDataSet.ConnectionType.Telephone, ModelsDataSet.ConnectionType.CSD,
-            ModelsDataSet.ConnectionType.GSM_CSD, ModelsDataSet.ConnectionType.GSM_Iridium, ModelsDataSet.ConnectionType.Cellular,
+            ModelsDataSet.ConnectionType.Telephone, ModelsDataSet.ConnectionType.CSD, ModelsDataSet.ConnectionType.Cellular,
             ModelsDataSet.ConnectionType.Uart,
         };
 

@@ -41,7 +41,7 @@ namespace Tests
             LoggersDataSet.SetDefaultValuesLoggerConfigurationsRow(info.LoggerConfiguration, ModelsDataSet.ModelosLogger.Zenith);
             info.Logger.DefaultLogFilesPath = carpeta;
             info.Logger.IPAddress = "127.0.0.1";
-            info.Logger.Download_Type = (int)ModelsDataSet.ConnectionType.Ip;
+            info.Logger.Download_Type = 3; // the number the logger editor stores for a logger reached over IP
             info.LoggerConfiguration.IP_Port = logger.Puerto;
             info.LoggerConfiguration.SerialNumber = "8123";
             var sensor = ds.FrecuencySensors.NewFrecuencySensorsRow();
