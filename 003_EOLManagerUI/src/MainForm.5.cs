@@ -20,12 +20,10 @@ public sealed partial class MainForm : Form, IFormPrincipal, IFormDescarga
             DataGridView.HitTestInfo h = LoggerGrid.HitTest (e.X, e.Y);
             if (h.Type == DataGridViewHitTestType.Cell)
             {
-                // The serial number cell is cast straight to int, so this expects an int value in
-                // that cell.
-                int sn = (int)(LoggerGrid.Rows[h.RowIndex].Cells["LoggerSerialNumber"].Value);
                 // Moving the current position makes a right click select the logger under the
-                // pointer before any context action uses it.
-                loggerBindingSource.Position = loggerBindingSource.Find ("SerialNumber", sn);
+                // pointer before any context action uses it. The grid is bound to the binding
+                // source, so a row's index is its position there.
+                loggerBindingSource.Position = h.RowIndex;
             }
         }
     }
