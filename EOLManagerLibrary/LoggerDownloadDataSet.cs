@@ -48,7 +48,7 @@ namespace EOLManagerLibrary
             public string SiteNumber { get => Get<string>("SiteNumber"); set => Set("SiteNumber", value); }
             public string SiteName { get => Get<string>("SiteName"); set => Set("SiteName", value); }
             public bool Favorite { get => Get<bool>(LoggerListDataTable.ColumnaFavorite); set => Set(LoggerListDataTable.ColumnaFavorite, value); }
-            public int HayNovedades { get => Get<int>("HayNovedades"); set => Set("HayNovedades", value); }
+            public int HayNovedades { get => Get<int>(LoggerListDataTable.ColumnaHayNovedades); set => Set(LoggerListDataTable.ColumnaHayNovedades, value); }
             public bool Suspended { get => Get<bool>("Suspended"); set => Set("Suspended", value); }
             public bool Downloading { get => Get<bool>("Downloading"); set => Set("Downloading", value); }
             public bool Communicating { get => Get<bool>("Communicating"); set => Set("Communicating", value); }
@@ -67,12 +67,15 @@ namespace EOLManagerLibrary
         public class LoggerListDataTable : TypedDataTable<LoggerListRow>
         {
             // La rejilla de la ventana principal nombra esta tabla por la cadena oculta -126219135 y pone
-            // primero los favoritos ordenando por su columna -126221280: la de Favorite.
+            // primero los favoritos ordenando por su columna -126221280: la de Favorite. La cabecera
+            // del indicador de novedades ordena por la columna -126124901: la de HayNovedades.
             internal static readonly string ColumnaFavorite = StringLookup.GetString(-126221280);
+            internal static readonly string ColumnaHayNovedades = StringLookup.GetString(-126124901);
 
             public LoggerListDataTable() : base(StringLookup.GetString(-126219135), "LoggerID")
             {
                 Columns["Favorite"].ColumnName = ColumnaFavorite;
+                Columns["HayNovedades"].ColumnName = ColumnaHayNovedades;
             }
             public LoggerListRow NewLoggerListRow() => NewTypedRow();
             public LoggerListRow FindByLoggerID(int loggerId) => FindTypedByKey(loggerId);

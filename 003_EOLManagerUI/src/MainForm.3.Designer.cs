@@ -1233,7 +1233,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
 		this.columnImageEightySeven.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
 		this.columnImageEightySeven.Name = StringLookup.GetString(-126221295);
 		this.columnImageEightySeven.ReadOnly = true;
-		this.columnImageEightySeven.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageEightySeven.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic; // sorted by LoggerGrid_ColumnHeaderMouseClick through favoriteValueColumn
 		this.columnImageEightySeven.Width = 30;
 		// 
 		// selectedCheckColumn
@@ -1660,7 +1660,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
 		this.noveltyImageColumn.Name = StringLookup.GetString(-126219097);
 		this.noveltyImageColumn.ReadOnly = true;
 		this.noveltyImageColumn.Resizable = System.Windows.Forms.DataGridViewTriState.True;
-		this.noveltyImageColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.noveltyImageColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic; // sorted through newsFlagValueColumn
 		this.noveltyImageColumn.Visible = false;
 		this.noveltyImageColumn.Width = 30;
 		// 
