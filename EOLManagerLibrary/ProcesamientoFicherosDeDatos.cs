@@ -27,18 +27,20 @@ namespace EOLManagerLibrary
     /// HASH;HMAC-SHA256 (hexadecimal) de todos los bytes anteriores a esta línea
     /// </code>
     /// Un valor vacío es un dato que falta. ProcesarFicheros los lee y une en un DataSet con la tabla
-    /// TablaDatos (FechaHora y una columna double por columna de valores, ordenada por fecha) y la tabla
+    /// TablaDatos (ColumnaFecha y una columna double por columna de valores, ordenada por fecha) y la tabla
     /// TablaColumnas (Nombre y un DatosEnColumna por columna de valores).
     /// </summary>
     public static class ProcesamientoFicherosDeDatos
     {
-        public const string TablaDatos = "Datos";
-        public const string ColumnaFecha = "FechaHora";
-        public const string TablaColumnas = "Columnas";
-        public const string ColumnaNombre = "Nombre";
-        public const string ColumnaDatosEnColumna = "DatosEnColumna";
+        // Nombres de tablas y columnas: los del programa de gráficas, que los lee por estos mismos ids.
+        public static readonly string TablaDatos = StringLookup.GetString(1528193854);
+        public static readonly string ColumnaFecha = StringLookup.GetString(1528193874);
+        public static readonly string TablaColumnas = StringLookup.GetString(1528193889);
+        public static readonly string ColumnaNombre = StringLookup.GetString(1528193834);
+        public static readonly string ColumnaDatosEnColumna = StringLookup.GetString(1528193911);
 
         private const string Cabecera = "EOLWND;1";
+        private const string TituloFecha = "FechaHora";
         private const string FormatoFecha = "yyyy-MM-dd HH:mm:ss";
         private static readonly string[] Codigos = { "ZONAHORARIA", "NUMEROSERIE", "NOMBRESITIO", "NUMEROSITIO" };
 
@@ -144,7 +146,7 @@ namespace EOLManagerLibrary
                     DescripcionCorta = c[7]
                 });
             }
-            if (linea >= lineas.Length || !lineas[linea].StartsWith(ColumnaFecha + ";") && lineas[linea] != ColumnaFecha)
+            if (linea >= lineas.Length || !lineas[linea].StartsWith(TituloFecha + ";") && lineas[linea] != TituloFecha)
                 throw new InvalidDataException(fichero);
             registros = lineas.Skip(linea + 1).Where(l => l.Length > 0 && !l.StartsWith("HASH;"))
                 .Select(l => l.Split(';')).ToList();
@@ -183,7 +185,7 @@ namespace EOLManagerLibrary
                 texto.Append(string.Join(";", "COLUMNA", Campo(c.DescripcionUsuario), c.TipoSensor, c.TipoDato,
                     c.NumeroCanal.ToString(CultureInfo.InvariantCulture), c.AlturaSensor.ToString("R", CultureInfo.InvariantCulture),
                     Campo(c.DescripcionFija), Campo(c.DescripcionCorta))).Append("\r\n");
-            texto.Append(string.Join(";", new[] { ColumnaFecha }.Concat(columnas.Select(c => Campo(c.DescripcionUsuario))))).Append("\r\n");
+            texto.Append(string.Join(";", new[] { TituloFecha }.Concat(columnas.Select(c => Campo(c.DescripcionUsuario))))).Append("\r\n");
             foreach (DataRow fila in datos.Tables[TablaDatos].Rows)
             {
                 DateTime fecha = (DateTime)fila[ColumnaFecha];
@@ -247,7 +249,7 @@ namespace EOLManagerLibrary
         }
 
         /// <summary>
-        /// Escribe los datos del fichero en una hoja de cálculo (xlsx): la fila de títulos (FechaHora y
+        /// Escribe los datos del fichero en una hoja de cálculo (xlsx): la fila de títulos (ColumnaFecha y
         /// los nombres de las columnas) y una fila por registro. Devuelve 0, o -1 si no se pudo.
         /// </summary>
         public static int ExportarAExcel(string ficheroDatos, string ficheroExcel)

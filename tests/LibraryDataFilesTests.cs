@@ -50,7 +50,7 @@ namespace Tests
             DataSet leido = Procesar(fichero, out codigos);
             Assert.Equal(new[] { "UTC+01:00", "EOLZ12345", "Monte", "0042" }, codigos);
             DataTable tabla = leido.Tables[ProcesamientoFicherosDeDatos.TablaDatos];
-            Assert.Equal(new[] { "FechaHora", "Vel 40m", "Dir" }, tabla.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
+            Assert.Equal(new[] { ProcesamientoFicherosDeDatos.ColumnaFecha, "Vel 40m", "Dir" }, tabla.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
             Assert.Equal(new DateTime(2024, 3, 1, 0, 0, 0), tabla.Rows[0][0]); // ordenado por fecha
             Assert.Equal(4.5, tabla.Rows[0][1]);
             Assert.Equal(DBNull.Value, tabla.Rows[0][2]);
