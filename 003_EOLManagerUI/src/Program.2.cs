@@ -80,6 +80,13 @@ internal static class Launcher
         DateTime start = DateTime.Now;
         Application.EnableVisualStyles();
         Application.SetCompatibleTextRenderingDefault(false);
+        // What the .NET Framework does by default with an exception left in a window's handler (Mono
+        // would end the program instead): the unhandled-exception dialog, Abort ends, Ignore carries on.
+        Application.ThreadException += (sender, e) =>
+        {
+            if (new ThreadExceptionDialog(e.Exception).ShowDialog() == DialogResult.Abort)
+                Application.Exit();
+        };
 
         // The main form is built before settings and texts load, then stored globally later so the
         // libraries can reach it.
