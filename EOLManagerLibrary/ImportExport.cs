@@ -18,8 +18,8 @@ namespace EOLManagerLibrary
             Success, EmptyFile, IncorrectFormat, ConfSiteNumberOutOfRange, ConfExists, ConflictConfExportID, NotSuccessImport
         }
 
-        /// <summary>Los números de emplazamiento son enteros de 0 a 9999.</summary>
-        private const int MaximoNumeroSitio = 9999;
+        /// <summary>Los números de emplazamiento son enteros de hasta seis cifras, los que pide CredentialEditForm.</summary>
+        private const int MaximoNumeroSitio = 999999;
 
         /// <summary>Escribe la configuración actual del logger en el fichero; false si el logger no tiene configuración.</summary>
         public static bool ExportConfiguration(int loggerId, string fichero)

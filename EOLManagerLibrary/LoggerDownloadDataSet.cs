@@ -49,7 +49,7 @@ namespace EOLManagerLibrary
             public string SiteName { get => Get<string>("SiteName"); set => Set("SiteName", value); }
             public bool Favorite { get => Get<bool>(LoggerListDataTable.ColumnaFavorite); set => Set(LoggerListDataTable.ColumnaFavorite, value); }
             public int HayNovedades { get => Get<int>(LoggerListDataTable.ColumnaHayNovedades); set => Set(LoggerListDataTable.ColumnaHayNovedades, value); }
-            public bool Suspended { get => Get<bool>("Suspended"); set => Set("Suspended", value); }
+            public bool Suspended { get => Get<bool>(LoggerListDataTable.ColumnaSuspended); set => Set(LoggerListDataTable.ColumnaSuspended, value); }
             public bool Downloading { get => Get<bool>("Downloading"); set => Set("Downloading", value); }
             public bool Communicating { get => Get<bool>("Communicating"); set => Set("Communicating", value); }
             public bool Decoding { get => Get<bool>("Decoding"); set => Set("Decoding", value); }
@@ -68,14 +68,17 @@ namespace EOLManagerLibrary
         {
             // La rejilla de la ventana principal nombra esta tabla por la cadena oculta -126219135 y pone
             // primero los favoritos ordenando por su columna -126221280: la de Favorite. La cabecera
-            // del indicador de novedades ordena por la columna -126124901: la de HayNovedades.
+            // del indicador de novedades ordena por la columna -126124901: la de HayNovedades. La casilla
+            // de descarga suspendida se enlaza a la columna -126221304: la de Suspended.
             internal static readonly string ColumnaFavorite = StringLookup.GetString(-126221280);
             internal static readonly string ColumnaHayNovedades = StringLookup.GetString(-126124901);
+            internal static readonly string ColumnaSuspended = StringLookup.GetString(-126221304);
 
             public LoggerListDataTable() : base(StringLookup.GetString(-126219135), "LoggerID")
             {
                 Columns["Favorite"].ColumnName = ColumnaFavorite;
                 Columns["HayNovedades"].ColumnName = ColumnaHayNovedades;
+                Columns["Suspended"].ColumnName = ColumnaSuspended;
             }
             public LoggerListRow NewLoggerListRow() => NewTypedRow();
             public LoggerListRow FindByLoggerID(int loggerId) => FindTypedByKey(loggerId);

@@ -389,23 +389,25 @@ namespace EOLManagerLibrary
         /// La fila del logger en InformacionLogger: si tiene configuración actual, su ID (ID y
         /// LoggerID), el de esa configuración, su número de serie, estado "OK" y la contraseña de
         /// usuario del logger; si no (o ya no existe), ninguna. Solo cambia si sus valores difieren.
+        /// Igual su fila en LoggerSpecifications: su ID y su versión de firmware.
         /// </summary>
         private void ActualizarInformacionLogger(int loggerId)
         {
-            DataTable tabla = Tables["InformacionLogger"];
-            DataRow fila = tabla.Rows.Find(loggerId);
             LoggerConfigurationsRow configuracion = ConfiguracionActual(loggerId);
             LoggersRow logger = configuracion == null ? null : Loggers.FindByID(loggerId);
-            if (logger == null)
+            Actualizar(Tables["InformacionLogger"], loggerId, logger == null ? null : new[] { loggerId, loggerId, configuracion.ID, configuracion["SerialNumber"], "OK", logger["UserPassword"] });
+            Actualizar(Tables["LoggerSpecifications"], loggerId, logger == null ? null : new[] { loggerId, logger["Firmware_Version"] });
+        }
+
+        private static void Actualizar(DataTable tabla, int loggerId, object[] valores)
+        {
+            DataRow fila = tabla.Rows.Find(loggerId);
+            if (valores == null)
                 fila?.Delete();
-            else
-            {
-                object[] valores = { loggerId, loggerId, configuracion.ID, configuracion["SerialNumber"], "OK", logger["UserPassword"] };
-                if (fila == null)
-                    tabla.Rows.Add(valores);
-                else if (!fila.ItemArray.SequenceEqual(valores))
-                    fila.ItemArray = valores;
-            }
+            else if (fila == null)
+                tabla.Rows.Add(valores);
+            else if (!fila.ItemArray.SequenceEqual(valores))
+                fila.ItemArray = valores;
             tabla.AcceptChanges();
         }
 

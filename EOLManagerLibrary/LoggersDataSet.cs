@@ -439,6 +439,12 @@ namespace EOLManagerLibrary
             foreach (string columna in new[] { "SerialNumber", "EstadoConfiguracion", "UserPassword" })
                 informacion.Columns.Add(columna, typeof(string));
             informacion.PrimaryKey = new[] { informacion.Columns["ID"] };
+            // Los loggers como los lista DotaDownloadForm (DataMember "LoggerSpecifications"): el ID del
+            // logger y la versión de firmware que se sabe de él; también los rehace ActualizarInformacionLogger.
+            DataTable especificaciones = Tables.Add("LoggerSpecifications");
+            especificaciones.Columns.Add("Id_LoggerSpecifications", typeof(int));
+            especificaciones.Columns.Add("EOL_Specs_Version", typeof(string));
+            especificaciones.PrimaryKey = new[] { especificaciones.Columns["Id_LoggerSpecifications"] };
             // Las relaciones por las que navegan los formularios de configuración (sin restricciones: cada
             // formulario guarda por su cuenta); se nombran por el mismo identificador con que las leen.
             Relations.Add(StringLookup.GetString(-126143580), Loggers.Columns["ID"], LoggerConfigurations.Columns["LoggerID"], false);

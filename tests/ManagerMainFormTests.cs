@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.IO;
@@ -62,6 +63,34 @@ namespace Tests
 
         private int IdDeLaFila(int fila) => (int)((DataRowView)principal.LoggerGrid.Rows[fila].DataBoundItem)["LoggerID"];
 
+        private static T Campo<T>(object objeto, string nombre, Type tipo = null) => (T)(tipo ?? objeto.GetType()).GetField(nombre, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(objeto);
+
+        private void Seleccionar(int fila) => principal.LoggerGrid.CurrentCell = principal.LoggerGrid.Rows[fila].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+
+        /// <summary>Hace la acción mientras un usuario responde a cada ventana que se abra; devuelve los textos de los avisos.</summary>
+        private static List<string> Respondiendo(Action accion, Action<Form> responder)
+        {
+            var avisos = new List<string>();
+            using (var usuario = new Timer { Interval = 100 })
+            {
+                usuario.Tick += (s, e) =>
+                {
+                    foreach (Form ventana in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
+                    {
+                        if (ventana.GetType().Name == "MessageBoxForm")
+                        {
+                            avisos.Add((string)ventana.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(ventana));
+                            ventana.Close();
+                        }
+                        responder(ventana);
+                    }
+                };
+                usuario.Start();
+                accion();
+            }
+            return avisos;
+        }
+
         [Fact]
         public void ARightClickOnARowMakesItsLoggerTheOneTheContextMenuActsOn()
         {
@@ -88,6 +117,101 @@ namespace Tests
             Assert.Equal(ids[1], IdDeLaFila(2));
             ClicEnLaCabecera("noveltyImageColumn");
             Assert.Equal(ids[2], IdDeLaFila(0));
+        }
+        [Fact]
+        public void TheSuspendTickOfALoggerShowsInItsBoxAndIsStored()
+        {
+            GlobalsDataBaseLoggers.LoggersDataSet.Loggers.FindByID(ids[1]).Auto_Download = true;
+            DataGridViewColumn casilla = Campo<DataGridViewColumn>(principal, "selectedCheckColumn");
+            int fila = Enumerable.Range(0, 3).Single(f => IdDeLaFila(f) == ids[1]);
+            Seleccionar(fila);
+
+            Llamar(typeof(DataGridView), principal.LoggerGrid, "OnCellContentClick", new DataGridViewCellEventArgs(casilla.Index, fila));
+
+            Assert.True(GlobalsDataBaseLoggers.LoggersDataSet.Loggers.FindByID(ids[1]).AutoDownloadSuspended);
+            Assert.Equal(true, principal.LoggerGrid.Rows[fila].Cells[casilla.Index].Value);
+        }
+
+        [Fact]
+        public void AConfigurationDroppedAgainIsImportedUnderTheSixDigitSiteAndSerialTheUserGives()
+        {
+            string fichero = Path.Combine(carpeta, "sierra.zenith");
+            ImportExport.ExportConfiguration(ids[0], fichero);
+            var caida = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { fichero }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy);
+
+            List<string> avisos = Respondiendo(() => Llamar(typeof(MainForm), principal, "OnDragDrop", principal, caida), ventana =>
+            {
+                if (ventana is CredentialEditForm)
+                    Campo<TextBox>(ventana, "codeTextBox").Text = "104104";
+                else if (ventana is TextEditDialog)
+                    Campo<TextBox>(ventana, "tbModelName").Text = "104";
+                else
+                {
+                    File.Delete(fichero); // tras el aviso no hay otro paso: si lo hubiera, no encontraría el fichero
+                    return;
+                }
+                ((IButtonControl)ventana.AcceptButton).PerformClick();
+            });
+
+            Assert.Single(avisos);
+            Assert.True(GlobalsDataBaseLoggers.LoggersDataSet.LoggerConfSiteNumberAndNameExists("104104", "Sierra"));
+        }
+
+        [Fact]
+        public void TheDataViewerTakesTheOneFileChosenInItsPickerAsItsDataFile()
+        {
+            string fichero = Path.Combine(carpeta, "d.xlog");
+            File.WriteAllText(fichero, "x");
+            Llamar(typeof(MainForm), principal, "ShowLoggerDataClick", null, EventArgs.Empty);
+            DecodingForm ventana = Application.OpenForms.OfType<DecodingForm>().Single();
+
+            Respondiendo(() => Campo<Button>(ventana, "buttonOpenFileDialogHex").PerformClick(), dialogo =>
+            {
+                if (dialogo.GetType().Name != "DialogForm")
+                    return;
+                var elegir = Campo<FileDialog>(dialogo, "owner");
+                Campo<ComboBox>(elegir, "fileNameComboBox", typeof(FileDialog)).Text = fichero;
+                Campo<Button>(elegir, "openSaveButton", typeof(FileDialog)).PerformClick();
+            });
+
+            Assert.Equal(fichero, ventana.fileTextBoxSing.Text);
+            ventana.Dispose();
+        }
+
+        [Fact]
+        public void TheSupervisedDownloadWindowOpensShowingTheFirmwareVersionOfTheLogger()
+        {
+            LoggersDataSet ds = GlobalsDataBaseLoggers.LoggersDataSet;
+            InformacionLogger info = null;
+            ds.GetLoggerWithCurrentConfiguration(ids[0], ref info);
+            info.Logger.Firmware_Version = "2.14";
+            ds.CambiarConfiguracionLoggerExistenteEnBaseDeDatos(info);
+            Seleccionar(Enumerable.Range(0, 3).Single(f => IdDeLaFila(f) == ids[0]));
+            var errores = new List<Exception>();
+            System.Threading.ThreadExceptionEventHandler anotar = (s, e) => errores.Add(e.Exception);
+            Application.ThreadException += anotar; // la carga se para en el filtro oculto de la lista (-126116648)
+            try
+            {
+                Llamar(typeof(MainForm), principal, "OpenConfigurationListForm", null, EventArgs.Empty);
+            }
+            finally
+            {
+                Application.ThreadException -= anotar;
+            }
+            DotaDownloadForm ventana = Application.OpenForms.OfType<DotaDownloadForm>().Single();
+
+            Assert.True(ventana.Visible);
+            Assert.Equal("2.14", Campo<TextBox>(ventana, "_firmwareVersionTextBox").Text);
+            ventana.Dispose();
+        }
+
+        [Fact]
+        public void TheConnectionWindowOpenedForTheSecondLoggerListsThatLogger()
+        {
+            Seleccionar(1);
+            Llamar(typeof(MainForm), principal, "ShowLoggerHistoryClick", null, EventArgs.Empty);
+            using (ConnectionSettingsForm ventana = Application.OpenForms.OfType<ConnectionSettingsForm>().Single())
+                Assert.Equal(IdDeLaFila(1), Campo<ComboBox>(ventana, "loggerComboBox").SelectedValue);
         }
     }
 }

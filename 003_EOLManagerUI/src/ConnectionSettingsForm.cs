@@ -312,6 +312,8 @@ public sealed class ConnectionSettingsForm : Form
 	public void OnFormLoad(object sender, EventArgs e)
 	{
 		this.ApplyLocalizedTexts();
+		// Binding the list selects its first logger, and that loads it into loggerInfo.
+		var selectedLogger = this.loggerInfo;
 		this.loggersBindingSource.DataSource = GlobalsDataBaseLoggers.LoggersDataSet;
 		// Only loggers flagged active are listed, sorted by serial number. The filter and sort
 		// strings are DataView expressions on those column names.
@@ -345,9 +347,9 @@ public sealed class ConnectionSettingsForm : Form
 		}
 		// Preselecting the logger fires SelectedIndexChanged, which already loads the settings.
 		// The explicit call below also covers the case where the index does not change.
-		if (this.loggerInfo != null)
+		if (selectedLogger != null)
 		{
-			this.loggerComboBox.SelectedValue = this.loggerInfo.Logger.ID;
+			this.loggerComboBox.SelectedValue = selectedLogger.Logger.ID;
 		}
 		this.LoadLoggerSettings();
 	}

@@ -725,7 +725,7 @@ public sealed class DecodingForm : Form, IFormDecodificacion
                     fileTextBoxSing.Text = String.Empty;
                     foreach (string dataFileName in files)
                     {
-                        fileTextBoxSing.Text += "; " + dataFileName;
+                        fileTextBoxSing.Text += (fileTextBoxSing.Text.Length > 0 ? "; " : String.Empty) + dataFileName;
                     }
                     fileTextBoxSing.Text = fileTextBoxSing.Text.Trim();
                     if (files.Count == 1)
@@ -761,7 +761,7 @@ public sealed class DecodingForm : Form, IFormDecodificacion
                     fileTextBoxSing.Text = String.Empty;
                     foreach (string dataFileName in openFileDialogFolder.FileNames)
                     {
-                        fileTextBoxSing.Text += "; " + dataFileName;
+                        fileTextBoxSing.Text += (fileTextBoxSing.Text.Length > 0 ? "; " : String.Empty) + dataFileName;
                     }
 
                     fileTextBoxSing.Text = fileTextBoxSing.Text.Trim();
