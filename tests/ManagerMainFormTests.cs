@@ -193,16 +193,16 @@ namespace Tests
             try
             {
                 Llamar(typeof(MainForm), principal, "OpenConfigurationListForm", null, EventArgs.Empty);
+                using (DotaDownloadForm ventana = Application.OpenForms.OfType<DotaDownloadForm>().Single())
+                {
+                    Assert.True(ventana.Visible);
+                    Assert.Equal("2.14", Campo<TextBox>(ventana, "_firmwareVersionTextBox").Text);
+                }
             }
             finally
             {
                 Application.ThreadException -= anotar;
             }
-            DotaDownloadForm ventana = Application.OpenForms.OfType<DotaDownloadForm>().Single();
-
-            Assert.True(ventana.Visible);
-            Assert.Equal("2.14", Campo<TextBox>(ventana, "_firmwareVersionTextBox").Text);
-            ventana.Dispose();
         }
 
         [Fact]

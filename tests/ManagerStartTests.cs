@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using EOLManagerLibrary;
 using Xunit;
@@ -54,6 +55,8 @@ namespace Tests
             GlobalsGestores.GestorDescargasAutomaticas?.SuspenderTemporalmenteAutoDwld();
             GlobalsGestores.GestorRecibirCorreos?.Parar();
             GlobalsGeneral.FormPrincipal = null;
+            // y el manejador de excepciones de ventana que puso el arranque (su diálogo pararía otras pruebas)
+            typeof(Application).GetField("ThreadException", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
             // el splash (AboutForm) y las novedades (WhatIsNewForm) no cuentan aquí; los avisos son MessageBoxForm
             return vistas.Select(f => f.GetType().Name).Where(n => n != nameof(AboutForm) && n != nameof(WhatIsNewForm)).ToList();
         }
