@@ -1,6 +1,8 @@
 extern alias charting;
 
 using System;
+using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -15,6 +17,7 @@ using ConfirmationDialog = charting::ConfirmationDialog;
 using Fnv1aHash = charting::Fnv1aHash;
 using SensorChartForm = charting::SensorChartForm;
 using SeriesCopy = charting::SeriesCopy;
+using StringConstants = charting::StringConstants;
 using TurbineForm = charting::TurbineForm;
 using UiText = charting::UiText;
 using WindTurbineStorage = charting::WindTurbineStorage;
@@ -22,9 +25,8 @@ using WindTurbineStorage = charting::WindTurbineStorage;
 namespace Tests
 {
     /// <summary>
-    /// El programa de gráficas (002): su ventana abierta como la abre Program.Main, y las reglas en que
-    /// se apoya. Cargar un fichero de datos se para en el nombre oculto de la tabla
-    /// (ChartColorizer.LoadFiles): esas tareas no tienen prueba.
+    /// El programa de gráficas (002): su ventana abierta como la abre Program.Main, con ficheros de
+    /// datos escritos por la librería, y las reglas en que se apoya.
     /// </summary>
     [Collection("Ficheros del programa")]
     public class ChartingTests : IDisposable
@@ -46,8 +48,9 @@ namespace Tests
         /// mostrada, da los pasos y se cierra. Las preguntas que abren los pasos las acepta un
         /// temporizador; una ventana que nadie cierra acaba la prueba.
         /// </summary>
-        private static void Arrancar(string[] args, Action<SensorChartForm> pasos)
+        private static List<string> Arrancar(string[] args, Action<SensorChartForm> pasos)
         {
+            var avisos = new List<string>();
             FicherosAsociados.InicializarFicheros(false);
             new GlobalsGeneral();
             new GlobalsDataBaseModels();
@@ -69,6 +72,11 @@ namespace Tests
                     ConfirmationDialog pregunta = Application.OpenForms.OfType<ConfirmationDialog>().FirstOrDefault(f => f.Visible);
                     if (pregunta != null)
                         pregunta.DialogResult = DialogResult.OK;
+                    foreach (Form aviso in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                    {
+                        avisos.Add((string)aviso.GetType().GetField("msgbox_text", Any).GetValue(aviso));
+                        aviso.Close();
+                    }
                     if (++esperas == 600)
                         Application.Exit();
                 };
@@ -78,6 +86,7 @@ namespace Tests
             if (fallo != null)
                 ExceptionDispatchInfo.Capture(fallo).Throw();
             Assert.True(esperas < 600);
+            return avisos;
         }
 
         private static GuardarVariables Sesion() =>
@@ -100,6 +109,37 @@ namespace Tests
         private static void CargarUltimaSesion(SensorChartForm ventana) =>
             ventana.Controls.OfType<MenuStrip>().Single().Items.OfType<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.Cast<ToolStripItem>())
                 .Single(i => i.Text == UiText.PrintPreviewText).PerformClick();
+
+        private string FicheroDeDatos(string nombre, DateTime inicio)
+        {
+            DataSet datos = ProcesamientoFicherosDeDatos.CrearDataSetDeDatos(new[]
+            {
+                new DatosEnColumna { DescripcionUsuario = "Vel 40m", DescripcionFija = "Anem1 Media", TipoSensor = DatosEnColumna.SensorType.Anemometro, AlturaSensor = 40 },
+                new DatosEnColumna { DescripcionUsuario = "Dir", DescripcionFija = "Veleta1 Media", TipoSensor = DatosEnColumna.SensorType.Veleta, NumeroCanal = 1 },
+            });
+            for (int i = 0; i < 6; i++)
+                datos.Tables[ProcesamientoFicherosDeDatos.TablaDatos].Rows.Add(inicio.AddMinutes(10 * i), 5.0 + i, 30.0 * i);
+            string fichero = Path.Combine(carpeta, nombre);
+            ProcesamientoFicherosDeDatos.GenerarFicheroDeDatos(datos, fichero, "UTC+01:00", "EOLZ12345", "Monte", "0042", DateTime.MinValue, DateTime.MaxValue, false);
+            return fichero;
+        }
+
+        [Fact]
+        public void DataFilesNamedOnTheCommandLineAreChartedAndAMissingOneIsRefused()
+        {
+            string falta = Path.Combine(carpeta, "falta.wnd");
+            List<string> avisos = Arrancar(new[] { FicheroDeDatos("a.wnd", new DateTime(2024, 1, 1)), FicheroDeDatos("b.wnd", new DateTime(2024, 1, 2)), falta }, ventana =>
+            {
+                SeriesCollection series = Campo<Chart>(ventana, "mainChart").Series;
+                Assert.Equal(new[] { "Vel 40m", "Dir", "Rosa de los vientos" }, series.Select(s => s.Name));
+                Assert.Equal(new double[] { 5, 6, 7, 8, 9, 10, 5, 6, 7, 8, 9, 10 }, series[0].Points.Select(p => p.YValues[0]));
+                Assert.Equal(new DateTime(2024, 1, 2, 0, 50, 0), DateTime.FromOADate(series[1].Points.Last().XValue));
+                // la franja de disponibilidad: los 12 registros presentes y el hueco entre los ficheros, que falta
+                Assert.Equal(12, series[2].Points.Count(p => p.Color.Name == "LimeGreen"));
+                Assert.Equal("Red", series[2].Points[6].Color.Name);
+            });
+            Assert.Equal(new[] { UiText.WarningMessage + " " + StringConstants.FileDoesNotExist + ": " + falta + "!" }, avisos);
+        }
 
         [Fact]
         public void SessionKeptBetweenRunsIsReopenedFromTheMenu()
@@ -124,7 +164,7 @@ namespace Tests
         }
 
         [Fact]
-        public void TurbineAddedInTheTurbineWindowIsStoredAndOfferedInThePowerTab()
+        public void TurbineAddedInTheTurbineWindowIsStoredOfferedInThePowerTabAndEditedAfterTheSave()
         {
             Arrancar(new string[0], ventana =>
             {
@@ -149,6 +189,14 @@ namespace Tests
                 ComboBox selector = Campo<ComboBox>(ventana, "TurbineSelector");
                 selector.SelectedIndex = 1;
                 Assert.Equal("T1", selector.Text);
+
+                Campo<Button>(turbinas, "btnEdit").PerformClick(); // tras guardar, la editada es la guardada
+                Campo<TextBox>(turbinas, "tbRatedPower").Text = "2600";
+                Campo<Button>(turbinas, "btnSave").PerformClick();
+                Assert.Equal(2600, WindTurbineStorage.LoadWindTurbines().Last().RatedPower);
+                Campo<Button>(turbinas, "btnEdit").PerformClick();
+                Campo<Button>(turbinas, "btnBack").PerformClick(); // cancelar vuelve a la guardada
+                Assert.Equal("2600", Campo<TextBox>(turbinas, "tbRatedPower").Text);
                 turbinas.Close();
             });
         }

@@ -535,9 +535,11 @@ public sealed class TurbineForm : Form
         }
 
         // This also runs after a valid edit. The list is then reloaded from storage and the combo
-        // box refilled, so its items are new objects read back from the saved data.
+        // box refilled, so its items are new objects read back from the saved data; the saved
+        // turbine is selected again, so that a later edit or cancel works on the reloaded one.
         if (changeDB)
         {
+            int saved = lstWindTurbines.IndexOf(this.windTurbine);
             WindTurbineStorage.SaveWindTurbines(lstWindTurbines);
             graphicForm.Undo();
             cbxWindTurbine.Items.Clear();
@@ -547,6 +549,7 @@ public sealed class TurbineForm : Form
             {
                 _ = cbxWindTurbine.Items.Add((WindTurbine)w);
             }
+            cbxWindTurbine.SelectedIndex = saved;
         }
     }
 
