@@ -46,7 +46,7 @@ namespace Tests
         /// mostrada, da los pasos y se cierra. Las preguntas que abren los pasos las acepta un
         /// temporizador; una ventana que nadie cierra acaba la prueba.
         /// </summary>
-        private static void Arrancar(string[] args, Action<SensorChartForm> pasos)
+        internal static void Arrancar(string[] args, Action<SensorChartForm> pasos)
         {
             FicherosAsociados.InicializarFicheros(false);
             new GlobalsGeneral();

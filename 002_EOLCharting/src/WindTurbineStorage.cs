@@ -28,14 +28,15 @@ internal static class WindTurbineStorage
 
     /// <summary>
     /// The stored turbines. TurbineForm needs one to show and to copy its table size from, so with none
-    /// stored the list holds one blank turbine.
+    /// stored the list holds one blank turbine, its curve one point of no power: the power tab selects
+    /// it and interpolates in its curve.
     /// </summary>
     public static List<WindTurbine> LoadWindTurbines()
     {
         List<WindTurbine> turbinas = File.Exists(FicheroTurbinas) ? Leer<List<WindTurbine>>(FicheroTurbinas) : new List<WindTurbine>();
         if (turbinas.Count == 0)
         {
-            turbinas.Add(new WindTurbine());
+            turbinas.Add(new WindTurbine { Velocidades = new double[1], Potencia = new double[1] });
         }
         return turbinas;
     }

@@ -271,7 +271,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
                     {
                         graphics.DrawLines(pen, line);
                     }
-                    else
+                    else if (line.Length == 1)
                     {
                         graphics.DrawEllipse(pen, line[0].X - 2, line[0].Y - 2, 4, 4);
                     }
