@@ -48,7 +48,7 @@ namespace Tests
         /// mostrada, da los pasos y se cierra. Las preguntas que abren los pasos las acepta un
         /// temporizador; una ventana que nadie cierra acaba la prueba.
         /// </summary>
-        private static List<string> Arrancar(string[] args, Action<SensorChartForm> pasos)
+        internal static List<string> Arrancar(string[] args, Action<SensorChartForm> pasos)
         {
             var avisos = new List<string>();
             FicherosAsociados.InicializarFicheros(false);
