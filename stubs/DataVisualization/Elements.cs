@@ -199,7 +199,11 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public ChartValueType YValueType { get; set; }
         public AxisType XAxisType { get; set; }
         public AxisType YAxisType { get; set; }
-        public bool Enabled { get; set; } = true;
+        private bool enabled = true;
+        internal Chart Owner;
+
+        /// <summary>Showing or hiding a series repaints its chart.</summary>
+        public bool Enabled { get => enabled; set { enabled = value; Owner?.Invalidate(); } }
         public bool IsVisibleInLegend { get; set; } = true;
         public bool IsXValueIndexed { get; set; }
         public bool IsValueShownAsLabel { get; set; }
@@ -631,6 +635,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
         protected override void InsertItem(int index, Series item)
         {
             base.InsertItem(index, item);
+            item.Owner = chart;
             chart.Invalidate();
         }
 
