@@ -133,6 +133,18 @@ namespace Tests
         }
 
         [Fact]
+        public void TheDownloadStateCellReadsTheProgressTheLibraryKeeps()
+        {
+            DataGridViewColumn progreso = Campo<DataGridViewColumn>(principal, "textColumnThirty");
+            int fila = Enumerable.Range(0, 3).Single(f => IdDeLaFila(f) == ids[2]);
+            Assert.Equal(-1, principal.LoggerGrid.Rows[fila].Cells[progreso.Index].Value); // sin descarga: pendiente
+
+            GlobalsDataBaseLoggers.LoggerDownloadDataSet.ActualizeLoggerProgress(ids[2], 37);
+
+            Assert.Equal(37, principal.LoggerGrid.Rows[fila].Cells[progreso.Index].Value);
+        }
+
+        [Fact]
         public void AConfigurationDroppedAgainIsImportedUnderTheSixDigitSiteAndSerialTheUserGives()
         {
             string fichero = Path.Combine(carpeta, "sierra.zenith");
