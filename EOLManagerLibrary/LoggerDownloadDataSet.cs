@@ -56,7 +56,7 @@ namespace EOLManagerLibrary
             /// <summary>Sin descarga en curso.</summary>
             public bool StopDwnld { get => Get<bool>("StopDwnld"); set => Set("StopDwnld", value); }
             /// <summary>Progreso de la descarga, 0 a 100; los negativos son estados (-1, -2, -3).</summary>
-            public int Progress { get => Get<int>("Progress"); set => Set("Progress", value); }
+            public int Progress { get => Get<int>(LoggerListDataTable.ColumnaProgress); set => Set(LoggerListDataTable.ColumnaProgress, value); }
             public string VirtualSeriesName { get => Get<string>("VirtualSeriesName"); set => Set("VirtualSeriesName", value); }
             public string VirtualSeriesStatus { get => Get<string>("VirtualSeriesStatus"); set => Set("VirtualSeriesStatus", value); }
             public string IPAddress { get => Get<string>("IPAddress"); set => Set("IPAddress", value); }
@@ -69,16 +69,19 @@ namespace EOLManagerLibrary
             // La rejilla de la ventana principal nombra esta tabla por la cadena oculta -126219135 y pone
             // primero los favoritos ordenando por su columna -126221280: la de Favorite. La cabecera
             // del indicador de novedades ordena por la columna -126124901: la de HayNovedades. La casilla
-            // de descarga suspendida se enlaza a la columna -126221304: la de Suspended.
+            // de descarga suspendida se enlaza a la columna -126221304: la de Suspended. La celda del estado
+            // de descarga pinta el progreso que lee de la columna -126219148: la de Progress.
             internal static readonly string ColumnaFavorite = StringLookup.GetString(-126221280);
             internal static readonly string ColumnaHayNovedades = StringLookup.GetString(-126124901);
             internal static readonly string ColumnaSuspended = StringLookup.GetString(-126221304);
+            internal static readonly string ColumnaProgress = StringLookup.GetString(-126219148);
 
             public LoggerListDataTable() : base(StringLookup.GetString(-126219135), "LoggerID")
             {
                 Columns["Favorite"].ColumnName = ColumnaFavorite;
                 Columns["HayNovedades"].ColumnName = ColumnaHayNovedades;
                 Columns["Suspended"].ColumnName = ColumnaSuspended;
+                Columns["Progress"].ColumnName = ColumnaProgress;
             }
             public LoggerListRow NewLoggerListRow() => NewTypedRow();
             public LoggerListRow FindByLoggerID(int loggerId) => FindTypedByKey(loggerId);
@@ -102,7 +105,7 @@ namespace EOLManagerLibrary
             fila.HayNovedades = 0;
             fila.Downloading = fila.Communicating = fila.Decoding = false;
             fila.StopDwnld = true;
-            fila.Progress = 0;
+            fila.Progress = -1;
             Copiar(logger, configuracion, fila);
             LoggerList.Rows.Add(fila);
         }

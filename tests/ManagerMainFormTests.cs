@@ -213,5 +213,39 @@ namespace Tests
             using (ConnectionSettingsForm ventana = Application.OpenForms.OfType<ConnectionSettingsForm>().Single())
                 Assert.Equal(IdDeLaFila(1), Campo<ComboBox>(ventana, "loggerComboBox").SelectedValue);
         }
+    
+        [Fact]
+        public void AnAutomaticDownloadStartedWhenTheWindowShowsLeavesItsProgressInTheLoggersRow()
+        {
+            string memoria = Path.Combine(carpeta, "logger");
+            Directory.CreateDirectory(memoria);
+            ModuloUtilesGeneral.EscribirFicheroLog(Path.Combine(memoria, "memoria.xlog"), LibraryDownloadTests.Memoria(10));
+            var logger = new LoggerStub.ServidorLogger(memoria);
+            logger.Iniciar(0);
+            GlobalsGeneral.Configuration.UserDownloadPath = carpeta;
+            GlobalsGeneral.Configuration.DownloadSettings.DWLD_RETRASO_DESDE_00_EN_DESCARGAS_AUTOMATICAS = 0;
+            LoggersDataSet ds = GlobalsDataBaseLoggers.LoggersDataSet;
+            InformacionLogger info = null;
+            ds.GetLoggerWithCurrentConfiguration(ids[0], ref info);
+            info.Logger.Auto_Download = info.Logger.Static_IP_Address = true;
+            info.Logger.IPAddress = "127.0.0.1";
+            info.Logger.Download_Type = (int)ModelsDataSet.ConnectionType.Ip;
+            info.LoggerConfiguration.IP_Port = logger.Puerto;
+            info.LoggerConfiguration.SerialNumber = "8123";
+            ds.CambiarConfiguracionLoggerExistenteEnBaseDeDatos(info);
+
+            Llamar(typeof(MainForm), principal, "OnFormLoad2", null, EventArgs.Empty); // Shown
+            for (int i = 0; i < 300 && ds.DownloadInfo.Count == 0; i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(100);
+            }
+            logger.Detener();
+
+            Assert.False(ds.DownloadInfo.Single().Download_Error);
+            int fila = Enumerable.Range(0, 3).Single(f => IdDeLaFila(f) == ids[0]);
+            // la celda del estado de descarga pinta el progreso que lee de esta columna
+            Assert.Equal(100, principal.LoggerGrid.Rows[fila].Cells[Campo<DataGridViewColumn>(principal, "textColumnThirty").Index].Value);
+        }
     }
 }
