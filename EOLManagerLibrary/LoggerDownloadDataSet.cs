@@ -58,7 +58,7 @@ namespace EOLManagerLibrary
             /// <summary>Progreso de la descarga, 0 a 100; los negativos son estados (-1, -2, -3).</summary>
             public int Progress { get => Get<int>(LoggerListDataTable.ColumnaProgress); set => Set(LoggerListDataTable.ColumnaProgress, value); }
             public string VirtualSeriesName { get => Get<string>("VirtualSeriesName"); set => Set("VirtualSeriesName", value); }
-            public string VirtualSeriesStatus { get => Get<string>("VirtualSeriesStatus"); set => Set("VirtualSeriesStatus", value); }
+            public string VirtualSeriesStatus { get => Get<string>(LoggerListDataTable.ColumnaVirtualSeriesStatus); set => Set(LoggerListDataTable.ColumnaVirtualSeriesStatus, value); }
             public string IPAddress { get => Get<string>("IPAddress"); set => Set("IPAddress", value); }
             public string PublicIPAddress { get => Get<string>("PublicIPAddress"); set => Set("PublicIPAddress", value); }
             public DateTime LastIPInfoDate { get => Get<DateTime>("LastIPInfoDate"); set => Set("LastIPInfoDate", value); }
@@ -70,11 +70,13 @@ namespace EOLManagerLibrary
             // primero los favoritos ordenando por su columna -126221280: la de Favorite. La cabecera
             // del indicador de novedades ordena por la columna -126124901: la de HayNovedades. La casilla
             // de descarga suspendida se enlaza a la columna -126221304: la de Suspended. La celda del estado
-            // de descarga pinta el progreso que lee de la columna -126219148: la de Progress.
+            // de descarga pinta el progreso que lee de la columna -126219148: la de Progress. La de la serie
+            // virtual pinta el estado que lee de la columna -126219217: la de VirtualSeriesStatus.
             internal static readonly string ColumnaFavorite = StringLookup.GetString(-126221280);
             internal static readonly string ColumnaHayNovedades = StringLookup.GetString(-126124901);
             internal static readonly string ColumnaSuspended = StringLookup.GetString(-126221304);
             internal static readonly string ColumnaProgress = StringLookup.GetString(-126219148);
+            internal static readonly string ColumnaVirtualSeriesStatus = StringLookup.GetString(-126219217);
 
             public LoggerListDataTable() : base(StringLookup.GetString(-126219135), "LoggerID")
             {
@@ -82,6 +84,7 @@ namespace EOLManagerLibrary
                 Columns["HayNovedades"].ColumnName = ColumnaHayNovedades;
                 Columns["Suspended"].ColumnName = ColumnaSuspended;
                 Columns["Progress"].ColumnName = ColumnaProgress;
+                Columns["VirtualSeriesStatus"].ColumnName = ColumnaVirtualSeriesStatus;
             }
             public LoggerListRow NewLoggerListRow() => NewTypedRow();
             public LoggerListRow FindByLoggerID(int loggerId) => FindTypedByKey(loggerId);

@@ -247,5 +247,40 @@ namespace Tests
             // la celda del estado de descarga pinta el progreso que lee de esta columna
             Assert.Equal(100, principal.LoggerGrid.Rows[fila].Cells[Campo<DataGridViewColumn>(principal, "textColumnThirty").Index].Value);
         }
+    
+        [Fact]
+        public void TheVirtualSeriesWindowOfALoggerLeavesItsSeriesStateInTheLoggersRow()
+        {
+            const string Clave = "0123456789abcdef0123456789abcdef";
+            string antes = VortexAPI.Rest.APIURL;
+            int puerto = LibraryCoreTests.PuertoLibre();
+            var api = new VortexApiStub.ApiServer(puerto, new[] { Clave });
+            api.Start();
+            try
+            {
+                VortexAPI.Rest.APIURL = "http://127.0.0.1:" + puerto + "/";
+                GlobalsGeneral.Configuration.VirtualSeriesSettings.API_KEY = Clave;
+                new VortexAPI.Vortex(Clave).RegisterUser("eva@example.org", "secreto456");
+                GlobalsGeneral.VortexInterface.SetCredentials("eva@example.org", "secreto456"); // las de las opciones
+                var web = new VortexAPI.Vortex(Clave);
+                web.SetCredentials("eva@example.org", "secreto456");
+                GlobalsDataBaseLoggers.LoggersDataSet.Loggers.FindByID(ids[1]).VirtualSerieID = web.Series.Add(42.25f, -1.5f, "ERA5", "1y", "Sierra", DateTime.Today).Id.ToString();
+                int fila = Enumerable.Range(0, 3).Single(f => IdDeLaFila(f) == ids[1]);
+                Seleccionar(fila);
+
+                Llamar(typeof(MainForm), principal, "OpenItemFromMenu", null, EventArgs.Empty);
+                Application.OpenForms.OfType<ItemDetailForm>().Single().Dispose();
+
+                // la celda de la serie virtual pinta el estado que lee de esta columna
+                string estado = GlobalsGeneral.VortexInterface.Series.Single().Estado;
+                Assert.NotEmpty(estado);
+                Assert.Equal(estado, principal.LoggerGrid.Rows[fila].Cells[Campo<DataGridViewColumn>(principal, "hiddenTextColumnTwo").Index].Value);
+            }
+            finally
+            {
+                VortexAPI.Rest.APIURL = antes;
+                api.Stop();
+            }
+        }
     }
 }
