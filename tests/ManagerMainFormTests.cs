@@ -133,18 +133,6 @@ namespace Tests
         }
 
         [Fact]
-        public void TheDownloadStateCellReadsTheProgressTheLibraryKeeps()
-        {
-            DataGridViewColumn progreso = Campo<DataGridViewColumn>(principal, "textColumnThirty");
-            int fila = Enumerable.Range(0, 3).Single(f => IdDeLaFila(f) == ids[2]);
-            Assert.Equal(-1, principal.LoggerGrid.Rows[fila].Cells[progreso.Index].Value); // sin descarga: pendiente
-
-            GlobalsDataBaseLoggers.LoggerDownloadDataSet.ActualizeLoggerProgress(ids[2], 37);
-
-            Assert.Equal(37, principal.LoggerGrid.Rows[fila].Cells[progreso.Index].Value);
-        }
-
-        [Fact]
         public void AConfigurationDroppedAgainIsImportedUnderTheSixDigitSiteAndSerialTheUserGives()
         {
             string fichero = Path.Combine(carpeta, "sierra.zenith");
@@ -224,6 +212,75 @@ namespace Tests
             Llamar(typeof(MainForm), principal, "ShowLoggerHistoryClick", null, EventArgs.Empty);
             using (ConnectionSettingsForm ventana = Application.OpenForms.OfType<ConnectionSettingsForm>().Single())
                 Assert.Equal(IdDeLaFila(1), Campo<ComboBox>(ventana, "loggerComboBox").SelectedValue);
+        }
+
+        [Fact]
+        public void AnAutomaticDownloadStartedWhenTheWindowShowsLeavesItsProgressInTheLoggersRow()
+        {
+            string memoria = Path.Combine(carpeta, "logger");
+            Directory.CreateDirectory(memoria);
+            ModuloUtilesGeneral.EscribirFicheroLog(Path.Combine(memoria, "memoria.xlog"), LibraryDownloadTests.Memoria(10));
+            var logger = new LoggerStub.ServidorLogger(memoria);
+            logger.Iniciar(0);
+            GlobalsGeneral.Configuration.UserDownloadPath = carpeta;
+            GlobalsGeneral.Configuration.DownloadSettings.DWLD_RETRASO_DESDE_00_EN_DESCARGAS_AUTOMATICAS = 0;
+            LoggersDataSet ds = GlobalsDataBaseLoggers.LoggersDataSet;
+            InformacionLogger info = null;
+            ds.GetLoggerWithCurrentConfiguration(ids[0], ref info);
+            info.Logger.Auto_Download = info.Logger.Static_IP_Address = true;
+            info.Logger.IPAddress = "127.0.0.1";
+            info.Logger.Download_Type = (int)ModelsDataSet.ConnectionType.Ip;
+            info.LoggerConfiguration.IP_Port = logger.Puerto;
+            info.LoggerConfiguration.SerialNumber = "8123";
+            ds.CambiarConfiguracionLoggerExistenteEnBaseDeDatos(info);
+
+            Llamar(typeof(MainForm), principal, "OnFormLoad2", null, EventArgs.Empty); // Shown
+            for (int i = 0; i < 300 && ds.DownloadInfo.Count == 0; i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(100);
+            }
+            logger.Detener();
+
+            Assert.False(ds.DownloadInfo.Single().Download_Error);
+            int fila = Enumerable.Range(0, 3).Single(f => IdDeLaFila(f) == ids[0]);
+            // la celda del estado de descarga pinta el progreso que lee de esta columna
+            Assert.Equal(100, principal.LoggerGrid.Rows[fila].Cells[Campo<DataGridViewColumn>(principal, "textColumnThirty").Index].Value);
+        }
+
+        [Fact]
+        public void TheVirtualSeriesWindowOfALoggerLeavesItsSeriesStateInTheLoggersRow()
+        {
+            const string Clave = "0123456789abcdef0123456789abcdef";
+            string antes = VortexAPI.Rest.APIURL;
+            int puerto = LibraryCoreTests.PuertoLibre();
+            var api = new VortexApiStub.ApiServer(puerto, new[] { Clave });
+            api.Start();
+            try
+            {
+                VortexAPI.Rest.APIURL = "http://127.0.0.1:" + puerto + "/";
+                GlobalsGeneral.Configuration.VirtualSeriesSettings.API_KEY = Clave;
+                new VortexAPI.Vortex(Clave).RegisterUser("eva@example.org", "secreto456");
+                GlobalsGeneral.VortexInterface.SetCredentials("eva@example.org", "secreto456"); // las de las opciones
+                var web = new VortexAPI.Vortex(Clave);
+                web.SetCredentials("eva@example.org", "secreto456");
+                GlobalsDataBaseLoggers.LoggersDataSet.Loggers.FindByID(ids[1]).VirtualSerieID = web.Series.Add(42.25f, -1.5f, "ERA5", "1y", "Sierra", DateTime.Today).Id.ToString();
+                int fila = Enumerable.Range(0, 3).Single(f => IdDeLaFila(f) == ids[1]);
+                Seleccionar(fila);
+
+                Llamar(typeof(MainForm), principal, "OpenItemFromMenu", null, EventArgs.Empty);
+                Application.OpenForms.OfType<ItemDetailForm>().Single().Dispose();
+
+                // la celda de la serie virtual pinta el estado que lee de esta columna
+                string estado = GlobalsGeneral.VortexInterface.Series.Single().Estado;
+                Assert.NotEmpty(estado);
+                Assert.Equal(estado, principal.LoggerGrid.Rows[fila].Cells[Campo<DataGridViewColumn>(principal, "hiddenTextColumnTwo").Index].Value);
+            }
+            finally
+            {
+                VortexAPI.Rest.APIURL = antes;
+                api.Stop();
+            }
         }
     }
 }
