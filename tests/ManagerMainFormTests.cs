@@ -158,6 +158,36 @@ namespace Tests
         }
 
         [Fact]
+        public void AnInvalidSiteNumberGivenForADroppedConfigurationIsToldOnceAndAValidOneGivenAfterImports()
+        {
+            string fichero = Path.Combine(carpeta, "sierra.zenith");
+            ImportExport.ExportConfiguration(ids[0], fichero);
+            var caida = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { fichero }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy);
+            int vistos = 0;
+            List<string> Soltar(string codigo) => Respondiendo(() => Llamar(typeof(MainForm), principal, "OnDragDrop", principal, caida), ventana =>
+            {
+                if (ventana is CredentialEditForm)
+                {
+                    Campo<TextBox>(ventana, "nameTextBox").Text = "Otra";
+                    Campo<TextBox>(ventana, "codeTextBox").Text = codigo;
+                }
+                else if (ventana is TextEditDialog)
+                    Campo<TextBox>(ventana, "tbModelName").Text = "105";
+                else
+                {
+                    if (++vistos == 2)
+                        File.Delete(fichero); // el mismo aviso otra vez: el paso siguiente no encuentra el fichero y acaba
+                    return;
+                }
+                ((IButtonControl)ventana.AcceptButton).PerformClick();
+            });
+
+            Assert.Single(Soltar("12ab"));
+            Assert.Single(Soltar("104105"));
+            Assert.True(GlobalsDataBaseLoggers.LoggersDataSet.LoggerConfSiteNumberAndNameExists("104105", "Otra"));
+        }
+
+        [Fact]
         public void TheDataViewerTakesTheOneFileChosenInItsPickerAsItsDataFile()
         {
             string fichero = Path.Combine(carpeta, "d.xlog");

@@ -635,6 +635,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
 					this.Cursor = Cursors.Default;
 					EOLManagerLibrary.ModuloUtilesGeneral.NotificarError(ConstantLoader.ImportacionIDOutOfRangeMesage);
 					this.Cursor = Cursors.WaitCursor;
+					tryImportAgain = false;
 					break;
 				case EOLManagerLibrary.ImportExport.ImportExportErrorCodes.NotSuccessImport:
 					this.Cursor = Cursors.Default;
