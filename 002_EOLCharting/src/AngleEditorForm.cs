@@ -444,7 +444,7 @@ public sealed partial class AngleEditorForm : Form
         // The secondary master row is loaded the same way as the primary one, before its loop.
         secondaryChannel0Slider.Value = degreesright[0];
         secondaryChannel0Box.Text = degreesright[0].ToString();
-        primaryChannel0Check.Checked = axisSelectedParameter[0];
+        masterCheckBox.Checked = axisDefinedParameter[0];
 
         for (index = 0; index < ((axisright.Length) / 2); index++)
         {
