@@ -183,6 +183,7 @@ pointIndex = 0;
 for (filteredIndex = FilteredSeries.Points.Count - 1; filteredIndex >= 0; filteredIndex--) {
 FilteredSeries.Points.RemoveAt(filteredIndex);
 }
+MarkerSeriesBottom.Points.Clear();
 
 
 pointIndex = 0;
@@ -201,8 +202,8 @@ pointDate = pointDate.AddSeconds(SpareValueTwo);
 filteredPoint.XValue = pointDate.ToOADate();
 FilteredSeries.Points[pointIndex].Color = MarkerSeriesTop.Points[markerIndex].Color;
 FilteredSeries.Points[pointIndex].BackHatchStyle = MarkerSeriesTop.Points[markerIndex].BackHatchStyle;
-// The bottom marker series is filled but never cleared here, and it uses the same pointIndex as
-// FilteredSeries. Its new points only line up with that index while it starts out empty.
+// The bottom marker series is cleared before this loop, and it uses the same pointIndex as
+// FilteredSeries. Its new points line up with that index because it starts out empty.
 MarkerSeriesBottom.Points.AddXY(MarkerSeriesTop.Points[markerIndex].XValue, MarkerSeriesTop.Points[markerIndex].YValues[0]);
 DataPoint bottomPoint = MarkerSeriesBottom.Points[pointIndex];
 pointDate = DateTime.FromOADate(MarkerSeriesBottom.Points[pointIndex].XValue);
