@@ -191,8 +191,8 @@ internal sealed partial class ChartColorizer
             {
                 sum0 += valh0[k];
             }
-            // An hour with no readings gives 0/0, which is NaN in double arithmetic, and that NaN
-            // point is still added.
+            // An hour with no readings gives 0/0, which is NaN in double arithmetic, and that
+            // point is marked empty.
             sum0 = sum0 / ch0;
 
             double sum1 = 0;
@@ -358,35 +358,35 @@ internal sealed partial class ChartColorizer
 
             // ajout de chaque valeur moyenne par heure de la journée,
             // datée du 1er janvier 2000 à l'heure correspondante
-            DataPoint point01 = new DataPoint(new System.DateTime(2000, 1, 1, 0, 0, 0).ToOADate(), sum0);
-            DataPoint point02 = new DataPoint(new System.DateTime(2000, 1, 1, 1, 0, 0).ToOADate(), sum1);
-            DataPoint point03 = new DataPoint(new System.DateTime(2000, 1, 1, 2, 0, 0).ToOADate(), sum2);
-            DataPoint point04 = new DataPoint(new System.DateTime(2000, 1, 1, 3, 0, 0).ToOADate(), sum3);
+            DataPoint point01 = new DataPoint(new System.DateTime(2000, 1, 1, 0, 0, 0).ToOADate(), sum0) { IsEmpty = ch0 == 0 };
+            DataPoint point02 = new DataPoint(new System.DateTime(2000, 1, 1, 1, 0, 0).ToOADate(), sum1) { IsEmpty = ch1 == 0 };
+            DataPoint point03 = new DataPoint(new System.DateTime(2000, 1, 1, 2, 0, 0).ToOADate(), sum2) { IsEmpty = ch2 == 0 };
+            DataPoint point04 = new DataPoint(new System.DateTime(2000, 1, 1, 3, 0, 0).ToOADate(), sum3) { IsEmpty = ch3 == 0 };
 
-            DataPoint point05 = new DataPoint(new System.DateTime(2000, 1, 1, 4, 0, 0).ToOADate(), sum4);
-            DataPoint point06 = new DataPoint(new System.DateTime(2000, 1, 1, 5, 0, 0).ToOADate(), sum5);
-            DataPoint point07 = new DataPoint(new System.DateTime(2000, 1, 1, 6, 0, 0).ToOADate(), sum6);
-            DataPoint point08 = new DataPoint(new System.DateTime(2000, 1, 1, 7, 0, 0).ToOADate(), sum7);
+            DataPoint point05 = new DataPoint(new System.DateTime(2000, 1, 1, 4, 0, 0).ToOADate(), sum4) { IsEmpty = ch4 == 0 };
+            DataPoint point06 = new DataPoint(new System.DateTime(2000, 1, 1, 5, 0, 0).ToOADate(), sum5) { IsEmpty = ch5 == 0 };
+            DataPoint point07 = new DataPoint(new System.DateTime(2000, 1, 1, 6, 0, 0).ToOADate(), sum6) { IsEmpty = ch6 == 0 };
+            DataPoint point08 = new DataPoint(new System.DateTime(2000, 1, 1, 7, 0, 0).ToOADate(), sum7) { IsEmpty = ch7 == 0 };
 
-            DataPoint point09 = new DataPoint(new System.DateTime(2000, 1, 1, 8, 0, 0).ToOADate(), sum8);
-            DataPoint point10 = new DataPoint(new System.DateTime(2000, 1, 1, 9, 0, 0).ToOADate(), sum9);
-            DataPoint point11 = new DataPoint(new System.DateTime(2000, 1, 1, 10, 0, 0).ToOADate(), sum10);
-            DataPoint point12 = new DataPoint(new System.DateTime(2000, 1, 1, 11, 0, 0).ToOADate(), sum11);
+            DataPoint point09 = new DataPoint(new System.DateTime(2000, 1, 1, 8, 0, 0).ToOADate(), sum8) { IsEmpty = ch8 == 0 };
+            DataPoint point10 = new DataPoint(new System.DateTime(2000, 1, 1, 9, 0, 0).ToOADate(), sum9) { IsEmpty = ch9 == 0 };
+            DataPoint point11 = new DataPoint(new System.DateTime(2000, 1, 1, 10, 0, 0).ToOADate(), sum10) { IsEmpty = ch10 == 0 };
+            DataPoint point12 = new DataPoint(new System.DateTime(2000, 1, 1, 11, 0, 0).ToOADate(), sum11) { IsEmpty = ch11 == 0 };
 
-            DataPoint point13 = new DataPoint(new System.DateTime(2000, 1, 1, 12, 0, 0).ToOADate(), sum12);
-            DataPoint point14 = new DataPoint(new System.DateTime(2000, 1, 1, 13, 0, 0).ToOADate(), sum13);
-            DataPoint point15 = new DataPoint(new System.DateTime(2000, 1, 1, 14, 0, 0).ToOADate(), sum14);
-            DataPoint point16 = new DataPoint(new System.DateTime(2000, 1, 1, 15, 0, 0).ToOADate(), sum15);
+            DataPoint point13 = new DataPoint(new System.DateTime(2000, 1, 1, 12, 0, 0).ToOADate(), sum12) { IsEmpty = ch12 == 0 };
+            DataPoint point14 = new DataPoint(new System.DateTime(2000, 1, 1, 13, 0, 0).ToOADate(), sum13) { IsEmpty = ch13 == 0 };
+            DataPoint point15 = new DataPoint(new System.DateTime(2000, 1, 1, 14, 0, 0).ToOADate(), sum14) { IsEmpty = ch14 == 0 };
+            DataPoint point16 = new DataPoint(new System.DateTime(2000, 1, 1, 15, 0, 0).ToOADate(), sum15) { IsEmpty = ch15 == 0 };
 
-            DataPoint point17 = new DataPoint(new System.DateTime(2000, 1, 1, 16, 0, 0).ToOADate(), sum16);
-            DataPoint point18 = new DataPoint(new System.DateTime(2000, 1, 1, 17, 0, 0).ToOADate(), sum17);
-            DataPoint point19 = new DataPoint(new System.DateTime(2000, 1, 1, 18, 0, 0).ToOADate(), sum18);
-            DataPoint point20 = new DataPoint(new System.DateTime(2000, 1, 1, 19, 0, 0).ToOADate(), sum19);
+            DataPoint point17 = new DataPoint(new System.DateTime(2000, 1, 1, 16, 0, 0).ToOADate(), sum16) { IsEmpty = ch16 == 0 };
+            DataPoint point18 = new DataPoint(new System.DateTime(2000, 1, 1, 17, 0, 0).ToOADate(), sum17) { IsEmpty = ch17 == 0 };
+            DataPoint point19 = new DataPoint(new System.DateTime(2000, 1, 1, 18, 0, 0).ToOADate(), sum18) { IsEmpty = ch18 == 0 };
+            DataPoint point20 = new DataPoint(new System.DateTime(2000, 1, 1, 19, 0, 0).ToOADate(), sum19) { IsEmpty = ch19 == 0 };
 
-            DataPoint point21 = new DataPoint(new System.DateTime(2000, 1, 1, 20, 0, 0).ToOADate(), sum20);
-            DataPoint point22 = new DataPoint(new System.DateTime(2000, 1, 1, 21, 0, 0).ToOADate(), sum21);
-            DataPoint point23 = new DataPoint(new System.DateTime(2000, 1, 1, 22, 0, 0).ToOADate(), sum22);
-            DataPoint point24 = new DataPoint(new System.DateTime(2000, 1, 1, 23, 0, 0).ToOADate(), sum23);
+            DataPoint point21 = new DataPoint(new System.DateTime(2000, 1, 1, 20, 0, 0).ToOADate(), sum20) { IsEmpty = ch20 == 0 };
+            DataPoint point22 = new DataPoint(new System.DateTime(2000, 1, 1, 21, 0, 0).ToOADate(), sum21) { IsEmpty = ch21 == 0 };
+            DataPoint point23 = new DataPoint(new System.DateTime(2000, 1, 1, 22, 0, 0).ToOADate(), sum22) { IsEmpty = ch22 == 0 };
+            DataPoint point24 = new DataPoint(new System.DateTime(2000, 1, 1, 23, 0, 0).ToOADate(), sum23) { IsEmpty = ch23 == 0 };
 
             // Points are appended and never cleared, so a second call adds another 24 points to
             // ThirdSeries.
