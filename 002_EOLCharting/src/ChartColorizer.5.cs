@@ -72,7 +72,7 @@ internal sealed partial class ChartColorizer
 
                             if (Trades.CopiedSeries.Points[i].XValue < Alarms.CopiedSeries.Points[iAlarmCounter].XValue)
                             {
-                                while (Trades.CopiedSeries.Points[i].XValue != Alarms.CopiedSeries.Points[iAlarmCounter].XValue && Trades.CopiedSeries.Points.Count > i + 1)
+                                while (Trades.CopiedSeries.Points[i].XValue != Alarms.CopiedSeries.Points[iAlarmCounter].XValue && Trades.CopiedSeries.Points.Count > i + 1 && Capacities.CopiedSeries.Points.Count > iTradesCounter + 1)
                                 {
                                     // Moving Trades forward also moves the Capacities index, so
                                     // the pair matched in the step above stays in lockstep. This
@@ -95,7 +95,7 @@ internal sealed partial class ChartColorizer
 
                             if (Trades.CopiedSeries.Points[i].XValue < Transmission.CopiedSeries.Points[iCapacityCounter].XValue)
                             {
-                                while (Trades.CopiedSeries.Points[i].XValue != Transmission.CopiedSeries.Points[iCapacityCounter].XValue && Trades.CopiedSeries.Points.Count > i + 1)
+                                while (Trades.CopiedSeries.Points[i].XValue != Transmission.CopiedSeries.Points[iCapacityCounter].XValue && Trades.CopiedSeries.Points.Count > i + 1 && Capacities.CopiedSeries.Points.Count > iTradesCounter + 1 && Alarms.CopiedSeries.Points.Count > iAlarmCounter + 1)
                                 {
                                     // Moving Trades forward here also moves the Capacities and
                                     // Alarms indices by the same amount, to keep the pairs matched
@@ -211,7 +211,7 @@ internal sealed partial class ChartColorizer
 
                             if (Trades.FirstSeries.Points[i].XValue < Alarms.FirstSeries.Points[iAlarmCounter].XValue)
                             {
-                                while (Trades.FirstSeries.Points[i].XValue != Alarms.FirstSeries.Points[iAlarmCounter].XValue && Trades.FirstSeries.Points.Count > i + 1)
+                                while (Trades.FirstSeries.Points[i].XValue != Alarms.FirstSeries.Points[iAlarmCounter].XValue && Trades.FirstSeries.Points.Count > i + 1 && Capacities.FirstSeries.Points.Count > iTradesCounter + 1)
                                 {
                                     // Keeps Capacities in lockstep with Trades while Trades
                                     // catches up to Alarms.
@@ -233,7 +233,7 @@ internal sealed partial class ChartColorizer
 
                             if (Trades.FirstSeries.Points[i].XValue < Transmission.FirstSeries.Points[iCapacityCounter].XValue)
                             {
-                                while (Trades.FirstSeries.Points[i].XValue != Transmission.FirstSeries.Points[iCapacityCounter].XValue && Trades.FirstSeries.Points.Count > i + 1)
+                                while (Trades.FirstSeries.Points[i].XValue != Transmission.FirstSeries.Points[iCapacityCounter].XValue && Trades.FirstSeries.Points.Count > i + 1 && Capacities.FirstSeries.Points.Count > iTradesCounter + 1 && Alarms.FirstSeries.Points.Count > iAlarmCounter + 1)
                                 {
                                     // Keeps Capacities and Alarms in lockstep while Trades catches
                                     // up to Transmission.
@@ -334,7 +334,7 @@ internal sealed partial class ChartColorizer
 
                             if (Trades.SecondSeries.Points[i].XValue < Alarms.SecondSeries.Points[iAlarmCounter].XValue)
                             {
-                                while (Trades.SecondSeries.Points[i].XValue != Alarms.SecondSeries.Points[iAlarmCounter].XValue && Trades.SecondSeries.Points.Count > i + 1)
+                                while (Trades.SecondSeries.Points[i].XValue != Alarms.SecondSeries.Points[iAlarmCounter].XValue && Trades.SecondSeries.Points.Count > i + 1 && Capacities.SecondSeries.Points.Count > iTradesCounter + 1)
                                 {
                                     // Keeps Capacities in lockstep while Trades catches up to
                                     // Alarms.
@@ -356,7 +356,7 @@ internal sealed partial class ChartColorizer
 
                             if (Trades.SecondSeries.Points[i].XValue < Transmission.SecondSeries.Points[iCapacityCounter].XValue)
                             {
-                                while (Trades.SecondSeries.Points[i].XValue != Transmission.SecondSeries.Points[iCapacityCounter].XValue && Trades.SecondSeries.Points.Count > i + 1)
+                                while (Trades.SecondSeries.Points[i].XValue != Transmission.SecondSeries.Points[iCapacityCounter].XValue && Trades.SecondSeries.Points.Count > i + 1 && Capacities.SecondSeries.Points.Count > iTradesCounter + 1 && Alarms.SecondSeries.Points.Count > iAlarmCounter + 1)
                                 {
                                     // Keeps Capacities and Alarms in lockstep while Trades catches
                                     // up to Transmission.
@@ -457,7 +457,7 @@ internal sealed partial class ChartColorizer
 
                             if (Trades.ThirdSeries.Points[i].XValue < Alarms.ThirdSeries.Points[iAlarmCounter].XValue)
                             {
-                                while (Trades.ThirdSeries.Points[i].XValue != Alarms.ThirdSeries.Points[iAlarmCounter].XValue && Trades.ThirdSeries.Points.Count > i + 1)
+                                while (Trades.ThirdSeries.Points[i].XValue != Alarms.ThirdSeries.Points[iAlarmCounter].XValue && Trades.ThirdSeries.Points.Count > i + 1 && Capacities.ThirdSeries.Points.Count > iTradesCounter + 1)
                                 {
                                     // Keeps Capacities in lockstep while Trades catches up to
                                     // Alarms.
@@ -479,7 +479,7 @@ internal sealed partial class ChartColorizer
 
                             if (Trades.ThirdSeries.Points[i].XValue < Transmission.ThirdSeries.Points[iCapacityCounter].XValue)
                             {
-                                while (Trades.ThirdSeries.Points[i].XValue != Transmission.ThirdSeries.Points[iCapacityCounter].XValue && Trades.ThirdSeries.Points.Count > i + 1)
+                                while (Trades.ThirdSeries.Points[i].XValue != Transmission.ThirdSeries.Points[iCapacityCounter].XValue && Trades.ThirdSeries.Points.Count > i + 1 && Capacities.ThirdSeries.Points.Count > iTradesCounter + 1 && Alarms.ThirdSeries.Points.Count > iAlarmCounter + 1)
                                 {
                                     // Keeps Capacities and Alarms in lockstep while Trades catches
                                     // up to Transmission.
