@@ -41,7 +41,7 @@ internal sealed partial class ChartColorizer
                         {
                             if (a.CopiedSeries.Points[i].XValue > lal.CopiedSeries.Points[j].XValue)
                             {
-                                while (a.CopiedSeries.Points[i].XValue != lal.CopiedSeries.Points[j].XValue && lal.CopiedSeries.Points.Count > (j + 1))
+                                while (a.CopiedSeries.Points[i].XValue > lal.CopiedSeries.Points[j].XValue && lal.CopiedSeries.Points.Count > (j + 1))
                                     j += 1;
                             }
 
@@ -64,7 +64,7 @@ internal sealed partial class ChartColorizer
                             {
                                 // Advancing i here moves a past a point that lal was already
                                 // matched to. j moves with it so a and lal stay one-to-one.
-                                while (a.CopiedSeries.Points[i].XValue != lbl.CopiedSeries.Points[l].XValue && a.CopiedSeries.Points.Count > (i + 1))
+                                while (a.CopiedSeries.Points[i].XValue != lbl.CopiedSeries.Points[l].XValue && a.CopiedSeries.Points.Count > (i + 1) && lal.CopiedSeries.Points.Count > (j + 1))
                                 {
                                     i += 1;
                                     j += 1;
@@ -84,7 +84,7 @@ internal sealed partial class ChartColorizer
                             {
                                 // i moves forward here, so j and l move with it to keep their
                                 // earlier match with a.
-                                while (a.CopiedSeries.Points[i].XValue != vll.CopiedSeries.Points[v].XValue && a.CopiedSeries.Points.Count > (i + 1))
+                                while (a.CopiedSeries.Points[i].XValue != vll.CopiedSeries.Points[v].XValue && a.CopiedSeries.Points.Count > (i + 1) && lal.CopiedSeries.Points.Count > (j + 1) && lbl.CopiedSeries.Points.Count > (l + 1))
                                 {
                                     i += 1;
                                     j += 1;
@@ -105,7 +105,7 @@ internal sealed partial class ChartColorizer
                             {
                                 // Same as above: every index already matched to a moves in step
                                 // with i.
-                                while (a.CopiedSeries.Points[i].XValue != d1.CopiedSeries.Points[k].XValue && a.CopiedSeries.Points.Count > (i + 1))
+                                while (a.CopiedSeries.Points[i].XValue != d1.CopiedSeries.Points[k].XValue && a.CopiedSeries.Points.Count > (i + 1) && lal.CopiedSeries.Points.Count > (j + 1) && lbl.CopiedSeries.Points.Count > (l + 1) && vll.CopiedSeries.Points.Count > (v + 1))
                                 {
                                     i += 1;
                                     j += 1;
@@ -145,7 +145,7 @@ internal sealed partial class ChartColorizer
                                         // at maxa gives h equal to DefaultIntervalCount, so it is
                                         // moved down into the last band. Only that exact upper
                                         // edge is clamped here.
-                                        h = Convert.ToInt32(Math.Truncate((d1.CopiedSeries.Points[i].YValues[0] - mina) / d));
+                                        h = Convert.ToInt32(Math.Truncate((d1.CopiedSeries.Points[k].YValues[0] - mina) / d));
 
                                         if (h == DefaultIntervalCount)
                                             h--;
@@ -168,7 +168,7 @@ internal sealed partial class ChartColorizer
                                     int h;
                                     if (d != 0)
                                     {
-                                        h = Convert.ToInt32(Math.Truncate((d1.CopiedSeries.Points[i].YValues[0] - mina) / d));
+                                        h = Convert.ToInt32(Math.Truncate((d1.CopiedSeries.Points[k].YValues[0] - mina) / d));
 
                                         if (h == DefaultIntervalCount)
                                             h--;
@@ -201,13 +201,13 @@ internal sealed partial class ChartColorizer
             {
                 if (lal.FirstSeries.Points.Count > j && lbl.FirstSeries.Points.Count > l && vll.FirstSeries.Points.Count > v && d1.FirstSeries.Points.Count > k)
                 {
-                    while ((a.FirstSeries.Points[i].XValue != lal.FirstSeries.Points[j].XValue || a.FirstSeries.Points[i].XValue != lbl.FirstSeries.Points[l].XValue || a.FirstSeries.Points[i].XValue != vll.FirstSeries.Points[v].XValue) && (a.FirstSeries.Points.Count > (i + 1) && lal.FirstSeries.Points.Count > (j + 1) && lbl.FirstSeries.Points.Count > (l + 1) && vll.FirstSeries.Points.Count > (v + 1) && d1.CopiedSeries.Points.Count > (k + 1)))
+                    while ((a.FirstSeries.Points[i].XValue != lal.FirstSeries.Points[j].XValue || a.FirstSeries.Points[i].XValue != lbl.FirstSeries.Points[l].XValue || a.FirstSeries.Points[i].XValue != vll.FirstSeries.Points[v].XValue) && (a.FirstSeries.Points.Count > (i + 1) && lal.FirstSeries.Points.Count > (j + 1) && lbl.FirstSeries.Points.Count > (l + 1) && vll.FirstSeries.Points.Count > (v + 1) && d1.FirstSeries.Points.Count > (k + 1)))
                     {
                         if (a.FirstSeries.Points[i].XValue != lal.FirstSeries.Points[j].XValue)
                         {
                             if (a.FirstSeries.Points[i].XValue > lal.FirstSeries.Points[j].XValue)
                             {
-                                while (a.FirstSeries.Points[i].XValue != lal.FirstSeries.Points[j].XValue && lal.FirstSeries.Points.Count > (j + 1))
+                                while (a.FirstSeries.Points[i].XValue > lal.FirstSeries.Points[j].XValue && lal.FirstSeries.Points.Count > (j + 1))
                                     j += 1;
                             }
 
@@ -228,7 +228,7 @@ internal sealed partial class ChartColorizer
 
                             if (a.FirstSeries.Points[i].XValue < lbl.FirstSeries.Points[l].XValue)
                             {
-                                while (a.FirstSeries.Points[i].XValue != lbl.FirstSeries.Points[l].XValue && a.FirstSeries.Points.Count > (i + 1))
+                                while (a.FirstSeries.Points[i].XValue != lbl.FirstSeries.Points[l].XValue && a.FirstSeries.Points.Count > (i + 1) && lal.FirstSeries.Points.Count > (j + 1))
                                 {
                                     i += 1;
                                     j += 1;
@@ -246,7 +246,7 @@ internal sealed partial class ChartColorizer
 
                             if (a.FirstSeries.Points[i].XValue < vll.FirstSeries.Points[v].XValue)
                             {
-                                while (a.FirstSeries.Points[i].XValue != vll.FirstSeries.Points[v].XValue && a.FirstSeries.Points.Count > (i + 1))
+                                while (a.FirstSeries.Points[i].XValue != vll.FirstSeries.Points[v].XValue && a.FirstSeries.Points.Count > (i + 1) && lal.FirstSeries.Points.Count > (j + 1) && lbl.FirstSeries.Points.Count > (l + 1))
                                 {
                                     i += 1;
                                     j += 1;
@@ -265,7 +265,7 @@ internal sealed partial class ChartColorizer
 
                             if (a.FirstSeries.Points[i].XValue < d1.FirstSeries.Points[k].XValue)
                             {
-                                while (a.FirstSeries.Points[i].XValue != d1.FirstSeries.Points[k].XValue && a.FirstSeries.Points.Count > (i + 1))
+                                while (a.FirstSeries.Points[i].XValue != d1.FirstSeries.Points[k].XValue && a.FirstSeries.Points.Count > (i + 1) && lal.FirstSeries.Points.Count > (j + 1) && lbl.FirstSeries.Points.Count > (l + 1) && vll.FirstSeries.Points.Count > (v + 1))
                                 {
                                     i += 1;
                                     j += 1;
@@ -293,7 +293,7 @@ internal sealed partial class ChartColorizer
                                     int h;
                                     if (d != 0)
                                     {
-                                        h = Convert.ToInt32(Math.Truncate((d1.FirstSeries.Points[i].YValues[0] - mina) / d));
+                                        h = Convert.ToInt32(Math.Truncate((d1.FirstSeries.Points[k].YValues[0] - mina) / d));
 
                                         if (h == DefaultIntervalCount)
                                             h--;
@@ -313,7 +313,7 @@ internal sealed partial class ChartColorizer
                                     int h;
                                     if (d != 0)
                                     {
-                                        h = Convert.ToInt32(Math.Truncate((d1.FirstSeries.Points[i].YValues[0] - mina) / d));
+                                        h = Convert.ToInt32(Math.Truncate((d1.FirstSeries.Points[k].YValues[0] - mina) / d));
 
                                         if (h == DefaultIntervalCount)
                                             h--;
@@ -344,13 +344,13 @@ internal sealed partial class ChartColorizer
             {
                 if (lal.SecondSeries.Points.Count > j && lbl.SecondSeries.Points.Count > l && vll.SecondSeries.Points.Count > v && d1.SecondSeries.Points.Count > k)
                 {
-                    while ((a.SecondSeries.Points[i].XValue != lal.SecondSeries.Points[j].XValue || a.SecondSeries.Points[i].XValue != lbl.SecondSeries.Points[l].XValue || a.SecondSeries.Points[i].XValue != vll.SecondSeries.Points[v].XValue) && (a.SecondSeries.Points.Count > (i + 1) && lal.SecondSeries.Points.Count > (j + 1) && lbl.SecondSeries.Points.Count > (l + 1) && vll.SecondSeries.Points.Count > (v + 1) && d1.CopiedSeries.Points.Count > (k + 1)))
+                    while ((a.SecondSeries.Points[i].XValue != lal.SecondSeries.Points[j].XValue || a.SecondSeries.Points[i].XValue != lbl.SecondSeries.Points[l].XValue || a.SecondSeries.Points[i].XValue != vll.SecondSeries.Points[v].XValue) && (a.SecondSeries.Points.Count > (i + 1) && lal.SecondSeries.Points.Count > (j + 1) && lbl.SecondSeries.Points.Count > (l + 1) && vll.SecondSeries.Points.Count > (v + 1) && d1.SecondSeries.Points.Count > (k + 1)))
                     {
                         if (a.SecondSeries.Points[i].XValue != lal.SecondSeries.Points[j].XValue)
                         {
                             if (a.SecondSeries.Points[i].XValue > lal.SecondSeries.Points[j].XValue)
                             {
-                                while (a.SecondSeries.Points[i].XValue != lal.SecondSeries.Points[j].XValue && lal.SecondSeries.Points.Count > (j + 1))
+                                while (a.SecondSeries.Points[i].XValue > lal.SecondSeries.Points[j].XValue && lal.SecondSeries.Points.Count > (j + 1))
                                     j += 1;
                             }
 
@@ -371,7 +371,7 @@ internal sealed partial class ChartColorizer
 
                             if (a.SecondSeries.Points[i].XValue < lbl.SecondSeries.Points[l].XValue)
                             {
-                                while (a.SecondSeries.Points[i].XValue != lbl.SecondSeries.Points[l].XValue && a.SecondSeries.Points.Count > (i + 1))
+                                while (a.SecondSeries.Points[i].XValue != lbl.SecondSeries.Points[l].XValue && a.SecondSeries.Points.Count > (i + 1) && lal.SecondSeries.Points.Count > (j + 1))
                                 {
                                     i += 1;
                                     j += 1;
@@ -389,7 +389,7 @@ internal sealed partial class ChartColorizer
 
                             if (a.SecondSeries.Points[i].XValue < vll.SecondSeries.Points[v].XValue)
                             {
-                                while (a.SecondSeries.Points[i].XValue != vll.SecondSeries.Points[v].XValue && a.SecondSeries.Points.Count > (i + 1))
+                                while (a.SecondSeries.Points[i].XValue != vll.SecondSeries.Points[v].XValue && a.SecondSeries.Points.Count > (i + 1) && lal.SecondSeries.Points.Count > (j + 1) && lbl.SecondSeries.Points.Count > (l + 1))
                                 {
                                     i += 1;
                                     j += 1;
@@ -408,7 +408,7 @@ internal sealed partial class ChartColorizer
 
                             if (a.SecondSeries.Points[i].XValue < d1.SecondSeries.Points[k].XValue)
                             {
-                                while (a.SecondSeries.Points[i].XValue != d1.SecondSeries.Points[k].XValue && a.SecondSeries.Points.Count > (i + 1))
+                                while (a.SecondSeries.Points[i].XValue != d1.SecondSeries.Points[k].XValue && a.SecondSeries.Points.Count > (i + 1) && lal.SecondSeries.Points.Count > (j + 1) && lbl.SecondSeries.Points.Count > (l + 1) && vll.SecondSeries.Points.Count > (v + 1))
                                 {
                                     i += 1;
                                     j += 1;
@@ -436,7 +436,7 @@ internal sealed partial class ChartColorizer
                                     int h;
                                     if (d != 0)
                                     {
-                                        h = Convert.ToInt32(Math.Truncate((d1.SecondSeries.Points[i].YValues[0] - mina) / d));
+                                        h = Convert.ToInt32(Math.Truncate((d1.SecondSeries.Points[k].YValues[0] - mina) / d));
 
                                         if (h == DefaultIntervalCount)
                                             h--;
@@ -456,7 +456,7 @@ internal sealed partial class ChartColorizer
                                     int h;
                                     if (d != 0)
                                     {
-                                        h = Convert.ToInt32(Math.Truncate((d1.SecondSeries.Points[i].YValues[0] - mina) / d));
+                                        h = Convert.ToInt32(Math.Truncate((d1.SecondSeries.Points[k].YValues[0] - mina) / d));
 
                                         if (h == DefaultIntervalCount)
                                             h--;
@@ -487,13 +487,13 @@ internal sealed partial class ChartColorizer
             {
                 if (lal.ThirdSeries.Points.Count > j && lbl.ThirdSeries.Points.Count > l && vll.ThirdSeries.Points.Count > v && d1.ThirdSeries.Points.Count > k)
                 {
-                    while ((a.ThirdSeries.Points[i].XValue != lal.ThirdSeries.Points[j].XValue || a.ThirdSeries.Points[i].XValue != lbl.ThirdSeries.Points[l].XValue || a.ThirdSeries.Points[i].XValue != vll.ThirdSeries.Points[v].XValue) && (a.ThirdSeries.Points.Count > (i + 1) && lal.ThirdSeries.Points.Count > (j + 1) && lbl.ThirdSeries.Points.Count > (l + 1) && vll.ThirdSeries.Points.Count > (v + 1) && d1.CopiedSeries.Points.Count > (k + 1)))
+                    while ((a.ThirdSeries.Points[i].XValue != lal.ThirdSeries.Points[j].XValue || a.ThirdSeries.Points[i].XValue != lbl.ThirdSeries.Points[l].XValue || a.ThirdSeries.Points[i].XValue != vll.ThirdSeries.Points[v].XValue) && (a.ThirdSeries.Points.Count > (i + 1) && lal.ThirdSeries.Points.Count > (j + 1) && lbl.ThirdSeries.Points.Count > (l + 1) && vll.ThirdSeries.Points.Count > (v + 1) && d1.ThirdSeries.Points.Count > (k + 1)))
                     {
                         if (a.ThirdSeries.Points[i].XValue != lal.ThirdSeries.Points[j].XValue)
                         {
                             if (a.ThirdSeries.Points[i].XValue > lal.ThirdSeries.Points[j].XValue)
                             {
-                                while (a.ThirdSeries.Points[i].XValue != lal.ThirdSeries.Points[j].XValue && lal.ThirdSeries.Points.Count > (j + 1))
+                                while (a.ThirdSeries.Points[i].XValue > lal.ThirdSeries.Points[j].XValue && lal.ThirdSeries.Points.Count > (j + 1))
                                     j += 1;
                             }
 
@@ -514,7 +514,7 @@ internal sealed partial class ChartColorizer
 
                             if (a.ThirdSeries.Points[i].XValue < lbl.ThirdSeries.Points[l].XValue)
                             {
-                                while (a.ThirdSeries.Points[i].XValue != lbl.ThirdSeries.Points[l].XValue && a.ThirdSeries.Points.Count > (i + 1))
+                                while (a.ThirdSeries.Points[i].XValue != lbl.ThirdSeries.Points[l].XValue && a.ThirdSeries.Points.Count > (i + 1) && lal.ThirdSeries.Points.Count > (j + 1))
                                 {
                                     i += 1;
                                     j += 1;
@@ -532,7 +532,7 @@ internal sealed partial class ChartColorizer
 
                             if (a.ThirdSeries.Points[i].XValue < vll.ThirdSeries.Points[v].XValue)
                             {
-                                while (a.ThirdSeries.Points[i].XValue != vll.ThirdSeries.Points[v].XValue && a.ThirdSeries.Points.Count > (i + 1))
+                                while (a.ThirdSeries.Points[i].XValue != vll.ThirdSeries.Points[v].XValue && a.ThirdSeries.Points.Count > (i + 1) && lal.ThirdSeries.Points.Count > (j + 1) && lbl.ThirdSeries.Points.Count > (l + 1))
                                 {
                                     i += 1;
                                     j += 1;
@@ -551,7 +551,7 @@ internal sealed partial class ChartColorizer
 
                             if (a.ThirdSeries.Points[i].XValue < d1.ThirdSeries.Points[k].XValue)
                             {
-                                while (a.ThirdSeries.Points[i].XValue != d1.ThirdSeries.Points[k].XValue && a.ThirdSeries.Points.Count > (i + 1))
+                                while (a.ThirdSeries.Points[i].XValue != d1.ThirdSeries.Points[k].XValue && a.ThirdSeries.Points.Count > (i + 1) && lal.ThirdSeries.Points.Count > (j + 1) && lbl.ThirdSeries.Points.Count > (l + 1) && vll.ThirdSeries.Points.Count > (v + 1))
                                 {
                                     i += 1;
                                     j += 1;
@@ -580,7 +580,7 @@ internal sealed partial class ChartColorizer
                                     int h;
                                     if (d != 0)
                                     {
-                                        h = Convert.ToInt32(Math.Truncate((d1.ThirdSeries.Points[i].YValues[0] - mina) / d));
+                                        h = Convert.ToInt32(Math.Truncate((d1.ThirdSeries.Points[k].YValues[0] - mina) / d));
 
                                         if (h == DefaultIntervalCount)
                                             h--;
@@ -600,7 +600,7 @@ internal sealed partial class ChartColorizer
                                     int h;
                                     if (d != 0)
                                     {
-                                        h = Convert.ToInt32(Math.Truncate((d1.ThirdSeries.Points[i].YValues[0] - mina) / d));
+                                        h = Convert.ToInt32(Math.Truncate((d1.ThirdSeries.Points[k].YValues[0] - mina) / d));
 
                                         if (h == DefaultIntervalCount)
                                             h--;
@@ -769,9 +769,9 @@ internal sealed partial class ChartColorizer
                 }
                 else
                 {
-                    // The bin that reaches or passes max also takes a value equal to its upper
-                    // edge, so max itself is counted once.
-                    if (tmp >= max && x1.YValues[0] >= f && x1.YValues[0] <= tmp)
+                    // A bin whose upper edge passes max also takes values up to that edge, so
+                    // max itself is counted once.
+                    if (tmp > max && x1.YValues[0] >= f && x1.YValues[0] <= tmp)
                     {
                         if (planilha)
                             x = x + 6;
