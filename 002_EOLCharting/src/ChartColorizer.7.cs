@@ -418,7 +418,7 @@ internal sealed partial class ChartColorizer
     {
         bool swapped;
         int lastSwap = 0;
-        int limit = count;
+        int limit = count - 1;
         do
         {
             swapped = false;
@@ -438,9 +438,9 @@ internal sealed partial class ChartColorizer
             limit = lastSwap;
         }
         while (swapped);
-        // lastSwap is not reset between columns. The limit is restored to count instead, so every
+        // lastSwap is not reset between columns. The limit is restored to count - 1 instead, so every
         // column gets a full first pass.
-        limit = count;
+        limit = count - 1;
         do
         {
             swapped = false;
@@ -458,7 +458,7 @@ internal sealed partial class ChartColorizer
             limit = lastSwap;
         }
         while (swapped);
-        limit = count;
+        limit = count - 1;
         do
         {
             swapped = false;
