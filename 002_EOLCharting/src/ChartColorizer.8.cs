@@ -124,10 +124,13 @@ partial class ChartColorizer
         double Ys2 = 0;
         // The loop runs over the length of the selection array, so both data arrays must be at
         // least that long. quantityListDistribute must equal the number of true entries for the
-        // averages to match the sums.
+        // averages to match the sums; a selected entry whose distribute value is not positive (a
+        // sector with no records averages 0) is left out and taken off that count.
         for (int i = 0; i < addComboBoxCorrect.Length; i++)
         {
-            if (addComboBoxCorrect[i])
+            if (addComboBoxCorrect[i] && distribute[i] <= 0)
+                quantityListDistribute--;
+            else if (addComboBoxCorrect[i])
             {
                 // Math.Log10 of zero gives negative infinity and of a negative value gives NaN, so
                 // every selected entry in both arrays must be positive for the sums to stay
@@ -147,8 +150,11 @@ partial class ChartColorizer
 
     public void ComputeEnergyInRange(SeriesCopy Serie_inicial, Series sum, double valorAuxiliar, WindTurbine Turbines, DateTime inicio, DateTime final, out double sumaP_variable, out double potenciaPromedio_GR, out double potencia100)
     {
+        int registrosEnRango = 0;
         for (int position = 0; position < Serie_inicial.SourceSeries.Points.Count; position++)
         {
+            if (DateTime.FromOADate(Serie_inicial.SourceSeries.Points[position].XValue) >= inicio && DateTime.FromOADate(Serie_inicial.SourceSeries.Points[position].XValue) <= final)
+                registrosEnRango++;
             // Only non-empty points inside the inclusive date range are converted through the
             // power curve. The source timestamp is kept in the Tag.
             if (DateTime.FromOADate(Serie_inicial.SourceSeries.Points[position].XValue) >= inicio && DateTime.FromOADate(Serie_inicial.SourceSeries.Points[position].XValue) <= final && !Serie_inicial.SourceSeries.Points[position].IsEmpty)
@@ -163,7 +169,7 @@ partial class ChartColorizer
         //Calculo del promedio de la potencia
         potenciaPromedio_GR = SpareValueOne / (Turbines.RatedPower / 1000000);
         // Cantidad de años cubiertos por los datos (registros de 10 minutos)
-        double days = Serie_inicial.CopiedSeries.Points.Count / 52560.00;
+        double days = registrosEnRango / 52560.00;
         //Potencia entregada por cada turbina considerando los datos registrados
         potencia100 = potenciaPromedio_GR / days;
         sumaP_variable = SpareValueOne;
@@ -189,13 +195,13 @@ partial class ChartColorizer
         }
         for (int k = 0; k < Turbines.Velocidades.Length - 1; k++)
         {
-            if (Turbines.Velocidades[k] <= maxvelocity)
+            if (Turbines.Velocidades[k] < maxvelocity)
             {
                 a = k + 1;
             }
         }
         // b is the index just below the first curve speed that is at least maxvelocity. a is the
-        // index after the last speed at or below it. For example, with speeds {0,3,5,7} and
+        // index after the last speed below it. For example, with speeds {0,3,5,7} and
         // maxvelocity 4, b = 1 and a = 2, so rate = (4-3)/(5-3) = 0.5. If Velocidades[a] equals
         // Velocidades[b], the division is by zero.
         double rate = (maxvelocity - Turbines.Velocidades[b]) / (Turbines.Velocidades[a] - Turbines.Velocidades[b]);
