@@ -152,7 +152,7 @@ public sealed partial class ChartForm : Form
 
                             if (OBBS.CopiedSeries.Points[a].XValue < Rop_BS.CopiedSeries.Points[i].XValue)
                             {
-                                while (OBBS.CopiedSeries.Points[a].XValue != Rop_BS.CopiedSeries.Points[i].XValue && OBBS.CopiedSeries.Points.Count > a + 1)
+                                while (OBBS.CopiedSeries.Points[a].XValue != Rop_BS.CopiedSeries.Points[i].XValue && OBBS.CopiedSeries.Points.Count > a + 1 && Azimuth_BS.CopiedSeries.Points.Count > k + 1)
                                 {
                                     a++;
                                     k++;
@@ -171,7 +171,7 @@ public sealed partial class ChartForm : Form
 
                             if (OBBS.CopiedSeries.Points[a].XValue < Inclination_BS.CopiedSeries.Points[j].XValue)
                             {
-                                while (OBBS.CopiedSeries.Points[a].XValue != Inclination_BS.CopiedSeries.Points[j].XValue && OBBS.CopiedSeries.Points.Count > a + 1)
+                                while (OBBS.CopiedSeries.Points[a].XValue != Inclination_BS.CopiedSeries.Points[j].XValue && OBBS.CopiedSeries.Points.Count > a + 1 && Azimuth_BS.CopiedSeries.Points.Count > k + 1 && Rop_BS.CopiedSeries.Points.Count > i + 1)
                                 {
                                     a++;
                                     k++;
@@ -414,7 +414,7 @@ public sealed partial class ChartForm : Form
 
                             if (OBBS.CopiedSeries.Points[a].XValue < Rop_BS.CopiedSeries.Points[i].XValue)
                             {
-                                while (OBBS.CopiedSeries.Points[a].XValue != Rop_BS.CopiedSeries.Points[i].XValue && OBBS.CopiedSeries.Points.Count > a + 1)
+                                while (OBBS.CopiedSeries.Points[a].XValue != Rop_BS.CopiedSeries.Points[i].XValue && OBBS.CopiedSeries.Points.Count > a + 1 && Azimuth_BS.CopiedSeries.Points.Count > k + 1)
                                 {
                                     a++;
                                     k++;
@@ -433,7 +433,7 @@ public sealed partial class ChartForm : Form
 
                             if (OBBS.CopiedSeries.Points[a].XValue < Inclination_BS.CopiedSeries.Points[j].XValue)
                             {
-                                while (OBBS.CopiedSeries.Points[a].XValue != Inclination_BS.CopiedSeries.Points[j].XValue && OBBS.CopiedSeries.Points.Count > a + 1)
+                                while (OBBS.CopiedSeries.Points[a].XValue != Inclination_BS.CopiedSeries.Points[j].XValue && OBBS.CopiedSeries.Points.Count > a + 1 && Azimuth_BS.CopiedSeries.Points.Count > k + 1 && Rop_BS.CopiedSeries.Points.Count > i + 1)
                                 {
                                     a++;
                                     k++;
@@ -754,7 +754,7 @@ public sealed partial class ChartForm : Form
 
                             if (OBBS.CopiedSeries.Points[a].XValue < Rop_BS.CopiedSeries.Points[i].XValue)
                             {
-                                while (OBBS.CopiedSeries.Points[a].XValue != Rop_BS.CopiedSeries.Points[i].XValue && OBBS.CopiedSeries.Points.Count > a + 1)
+                                while (OBBS.CopiedSeries.Points[a].XValue != Rop_BS.CopiedSeries.Points[i].XValue && OBBS.CopiedSeries.Points.Count > a + 1 && Azimuth_BS.CopiedSeries.Points.Count > k + 1)
                                 {
                                     a++;
                                     k++;
@@ -773,7 +773,7 @@ public sealed partial class ChartForm : Form
 
                             if (OBBS.CopiedSeries.Points[a].XValue < Inclination_BS.CopiedSeries.Points[j].XValue)
                             {
-                                while (OBBS.CopiedSeries.Points[a].XValue != Inclination_BS.CopiedSeries.Points[j].XValue && OBBS.CopiedSeries.Points.Count > a + 1)
+                                while (OBBS.CopiedSeries.Points[a].XValue != Inclination_BS.CopiedSeries.Points[j].XValue && OBBS.CopiedSeries.Points.Count > a + 1 && Azimuth_BS.CopiedSeries.Points.Count > k + 1 && Rop_BS.CopiedSeries.Points.Count > i + 1)
                                 {
                                     a++;
                                     k++;
@@ -1183,7 +1183,7 @@ public sealed partial class ChartForm : Form
 
                             if (OBBS.CopiedSeries.Points[a].XValue < Rop_BS.CopiedSeries.Points[i].XValue)
                             {
-                                while (OBBS.CopiedSeries.Points[a].XValue != Rop_BS.CopiedSeries.Points[i].XValue && OBBS.CopiedSeries.Points.Count > a + 1)
+                                while (OBBS.CopiedSeries.Points[a].XValue != Rop_BS.CopiedSeries.Points[i].XValue && OBBS.CopiedSeries.Points.Count > a + 1 && Azimuth_BS.CopiedSeries.Points.Count > k + 1)
                                 {
                                     a++;
                                     k++;
@@ -1202,7 +1202,7 @@ public sealed partial class ChartForm : Form
 
                             if (OBBS.CopiedSeries.Points[a].XValue < Inclination_BS.CopiedSeries.Points[j].XValue)
                             {
-                                while (OBBS.CopiedSeries.Points[a].XValue != Inclination_BS.CopiedSeries.Points[j].XValue && OBBS.CopiedSeries.Points.Count > a + 1)
+                                while (OBBS.CopiedSeries.Points[a].XValue != Inclination_BS.CopiedSeries.Points[j].XValue && OBBS.CopiedSeries.Points.Count > a + 1 && Azimuth_BS.CopiedSeries.Points.Count > k + 1 && Rop_BS.CopiedSeries.Points.Count > i + 1)
                                 {
                                     a++;
                                     k++;
