@@ -18,6 +18,10 @@ public sealed partial class ChartForm : Form
      private void BuildSensorCharts(List<SeriesCopy> listadoRegistros, SeriesCopy registroInicial, DateTime fechaInicial, DateTime fechaFinal, double[] Valores, bool[] controles, double minPunto, int cantidadDeGraficos)
      {
 
+         // Record-order copies, put back before each later position so slots match their values.
+         double[] valoresOriginales = (double[])Valores.Clone();
+         bool[] controlesOriginales = (bool[])controles.Clone();
+
          // Two-chart layout: the two areas sit side by side, each 48% wide and 82% high, starting
          // 12% from the top.
          if (cantidadDeGraficos == 2)
@@ -235,8 +239,9 @@ public sealed partial class ChartForm : Form
 
 
                  // The array is reused for position 2, so the values from position 1 are cleared.
-                 // Valores and controles are not restored and keep the order from the position 1
-                 // sort.
+                 // Valores and controles are put back in record order before the slots are filled.
+                 Array.Copy(valoresOriginales, Valores, Valores.Length);
+                 Array.Copy(controlesOriginales, controles, controles.Length);
                  for (int g = 0; g < PuntodeOperacion1.Length; g++)
                  {
                      PuntodeOperacion1[g] = 0;
@@ -270,9 +275,8 @@ public sealed partial class ChartForm : Form
                  chart.Series.Add(seriesGrafico11);
 
 
-                 // Slots are filled in record order, but controles and Valores are now in sorted
-                 // order, so slot n is matched with whatever entry the previous sort left at index
-                 // n.
+                 // Slots are filled in record order, the same order controles and Valores are now
+                 // in, so slot n is matched with its own record's entry.
                  foreach (SeriesCopy registroEnCursor in listadoRegistros)
                  {
                      if (((EOLManagerLibrary.DatosEnColumna)registroEnCursor.CopiedSeries.Tag).TipoSensor == EOLManagerLibrary.DatosEnColumna.SensorType.PitotTubeConThermocupla && ((EOLManagerLibrary.DatosEnColumna)registroEnCursor.CopiedSeries.Tag).TipoDato == EOLManagerLibrary.DatosEnColumna.DataType.Medicion)    //leo un Pitot
@@ -307,8 +311,7 @@ public sealed partial class ChartForm : Form
 
 
 
-                 // The sort runs again because new operating points were written into the already
-                 // sorted Valores order.
+                 // The sort runs again because new operating points were written in record order.
                  for (int i = 0; i < PuntodeOperacion1.Length; i++)
                  {
                      for (int x = 0; x < PuntodeOperacion1.Length - 1; x++)
@@ -637,8 +640,10 @@ public sealed partial class ChartForm : Form
 
 
 
-             // The slots are cleared before position 2. Valores and controles stay in the order
-             // from the previous sort.
+             // The slots are cleared before position 2. Valores and controles are put back in
+             // record order.
+             Array.Copy(valoresOriginales, Valores, Valores.Length);
+             Array.Copy(controlesOriginales, controles, controles.Length);
              for (int l = 0; l < PuntodeOperacion1.Length; l++)
              {
                  PuntodeOperacion1[l] = 0;
@@ -795,6 +800,8 @@ public sealed partial class ChartForm : Form
 
 
              // The slots are cleared before position 3.
+             Array.Copy(valoresOriginales, Valores, Valores.Length);
+             Array.Copy(controlesOriginales, controles, controles.Length);
              for (int m = 0; m < PuntodeOperacion1.Length; m++)
              {
                  PuntodeOperacion1[m] = 0;
@@ -962,6 +969,8 @@ public sealed partial class ChartForm : Form
 
 
              // The slots are cleared before position 4.
+             Array.Copy(valoresOriginales, Valores, Valores.Length);
+             Array.Copy(controlesOriginales, controles, controles.Length);
              for (int n = 0; n < PuntodeOperacion1.Length; n++)
              {
                  PuntodeOperacion1[n] = 0;
