@@ -58,6 +58,10 @@ public sealed partial class ChartForm : Form
             chart.Titles[2].Position.X = 25f;
             chart.Titles[2].Position.Y = 90f;
 
+            double[] dblCotasLFDCOrig = (double[])dblCotasLFDC.Clone();
+            bool[] bolMarcasLFDCOrig = (bool[])bolMarcasLFDC.Clone();
+            double[] dblCotasFCOrig = (double[])dblCotasFC.Clone();
+            bool[] bolMarcasFCOrig = (bool[])bolMarcasFC.Clone();
             // There are ten slots, one per compression CY series of the first group in encounter
             // order. A slot that is never filled stays 0.
             double[] dblDataCY = new double[10];
@@ -187,8 +191,10 @@ public sealed partial class ChartForm : Form
 
             double dblMaxZona1 = 0, dblMaxZona1Aux = 0;
             bool bolLecturaZona1 = false;
-            // By this pass bolMarcasLFDC is already in height order, so count indexes the sorted
-            // marks.
+            // Heights and marks are put back in the caller's order, so count indexes the same
+            // sensors as in the first pass.
+            Array.Copy(dblCotasLFDCOrig, dblCotasLFDC, dblCotasLFDCOrig.Length);
+            Array.Copy(bolMarcasLFDCOrig, bolMarcasLFDC, bolMarcasLFDCOrig.Length);
             count = 0;
             iForMarca = 0;
 
@@ -351,6 +357,8 @@ public sealed partial class ChartForm : Form
             // dblSpeedCalculationCY is the second value in the left title.
             ChartCalculator.getValuesCurva(dblDataCYW, dblCotasFC, bolMarcasFC, lngMaxCont, out dblSpeedCalculationCY, out auxCalCY);
 
+            Array.Copy(dblCotasFCOrig, dblCotasFC, dblCotasFCOrig.Length);
+            Array.Copy(bolMarcasFCOrig, bolMarcasFC, bolMarcasFCOrig.Length);
             // This reset clears zone 1 results for the second group before zone 2 is computed.
             for (int k = 0; k < dblDataCYW.Length; k++)
             {
@@ -545,6 +553,10 @@ public sealed partial class ChartForm : Form
             chart.Titles[2].Position.X = 25f;
             chart.Titles[2].Position.Y = 49f;
 
+            double[] dblCotasLFDCOrig = (double[])dblCotasLFDC.Clone();
+            bool[] bolMarcasLFDCOrig = (bool[])bolMarcasLFDC.Clone();
+            double[] dblCotasFCOrig = (double[])dblCotasFC.Clone();
+            bool[] bolMarcasFCOrig = (bool[])bolMarcasFC.Clone();
             // This one array is reused for all four first-group zones and is cleared to 0 between
             // them.
             double[] dblDataCY1 = new double[10];
@@ -654,6 +666,8 @@ public sealed partial class ChartForm : Form
                 dblDataCY1[k] = 0;
             }
 
+            Array.Copy(dblCotasLFDCOrig, dblCotasLFDC, dblCotasLFDCOrig.Length);
+            Array.Copy(bolMarcasLFDCOrig, bolMarcasLFDC, bolMarcasLFDCOrig.Length);
             double dblMaxSOIIgnVWT = 0;
             double dblMinAuxIgnVWT = 0;
             bool bolLecturaIgnVWT = false;
@@ -758,6 +772,8 @@ public sealed partial class ChartForm : Form
                 dblDataCY1[k] = 0;
             }
 
+            Array.Copy(dblCotasLFDCOrig, dblCotasLFDC, dblCotasLFDCOrig.Length);
+            Array.Copy(bolMarcasLFDCOrig, bolMarcasLFDC, bolMarcasLFDCOrig.Length);
             double dblMaxXValueIng2 = 0;
             double dblMinAux2 = 0;
             bool bolLecturaI2 = false;
@@ -860,6 +876,8 @@ public sealed partial class ChartForm : Form
                 dblDataCY1[k] = 0;
             }
 
+            Array.Copy(dblCotasLFDCOrig, dblCotasLFDC, dblCotasLFDCOrig.Length);
+            Array.Copy(bolMarcasLFDCOrig, bolMarcasLFDC, bolMarcasLFDCOrig.Length);
             double dblMaxFCMnormalAux = 0;
             double dblMinFCMnormalAux = 0;
             bool bolLecturaFCMnormal = false;
@@ -1030,6 +1048,8 @@ public sealed partial class ChartForm : Form
                 dblDataCY[k] = 0;
             }
 
+            Array.Copy(dblCotasFCOrig, dblCotasFC, dblCotasFCOrig.Length);
+            Array.Copy(bolMarcasFCOrig, bolMarcasFC, bolMarcasFCOrig.Length);
             double dblMaxDataFCNCyf = 0, dblMaxDataFCNalgo = 0;
             bool bolLecturaFCN = false;
 
@@ -1114,6 +1134,8 @@ public sealed partial class ChartForm : Form
                 dblDataCY[k] = 0;
             }
 
+            Array.Copy(dblCotasFCOrig, dblCotasFC, dblCotasFCOrig.Length);
+            Array.Copy(bolMarcasFCOrig, bolMarcasFC, bolMarcasFCOrig.Length);
             double dblMaxDataFCpCyf = 0, dblMaxDataFCpAlgo = 0;
             bool bolLecturaFCp = false;
 
@@ -1199,6 +1221,8 @@ public sealed partial class ChartForm : Form
                 dblDataCY[k] = 0;
             }
 
+            Array.Copy(dblCotasFCOrig, dblCotasFC, dblCotasFCOrig.Length);
+            Array.Copy(bolMarcasFCOrig, bolMarcasFC, bolMarcasFCOrig.Length);
             double dblMaxDataVWTAux = 0, dblMaxDataSTPWinterAux = 0;
             bool bolLecturaFCmarcasB = false;
 
