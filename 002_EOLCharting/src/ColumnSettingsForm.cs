@@ -232,8 +232,8 @@ public sealed class ColumnSettingsForm : Form
             this.leftLimitTextBox9.Enabled = false;
         }
         this.xAxisTextBox.Text = StringLookup.GetString(1528187594);
-        // The divisions combo gets exactly two items. OkButton_Click parses the chosen text with
-        // int.Parse, so both items must be integer strings.
+        // The divisions combo gets exactly two items. OkButton_Click parses the chosen text as
+        // an integer, so both items must be integer strings.
         this.maxDivisionsComboBox.Items.Add(StringLookup.GetString(1528232225));
         this.maxDivisionsComboBox.Items.Add(StringLookup.GetString(1528187594));
         // When no series passes the PP/Y filter, nothing is selected and OkButton_Click hands a
@@ -374,26 +374,26 @@ public sealed class ColumnSettingsForm : Form
         // These assignments fire RightLimitCheckBox_CheckedChanged and the right TextChanged
         // handlers. The copy loop after them sets rightLimits and rightLimitEnabled from
         // rightLimitValues and rightEnabledValues.
-        this.rightLimitCheckBox0.Checked = limitEnabled[0];
-        this.rightLimitCheckBox1.Checked = limitEnabled[1];
-        this.rightLimitCheckBox2.Checked = limitEnabled[2];
-        this.rightLimitCheckBox3.Checked = limitEnabled[3];
-        this.rightLimitCheckBox4.Checked = limitEnabled[4];
-        this.rightLimitCheckBox5.Checked = limitEnabled[5];
-        this.rightLimitCheckBox6.Checked = limitEnabled[6];
-        this.rightLimitCheckBox7.Checked = limitEnabled[7];
-        this.rightLimitCheckBox8.Checked = limitEnabled[8];
-        this.rightLimitCheckBox9.Checked = limitEnabled[9];
-        this.rightLimitTextBox0.Text = limits[0].ToString();
-        this.rightLimitTextBox1.Text = limits[1].ToString();
-        this.rightLimitTextBox2.Text = limits[2].ToString();
-        this.rightLimitTextBox3.Text = limits[3].ToString();
-        this.rightLimitTextBox4.Text = limits[4].ToString();
-        this.rightLimitTextBox5.Text = limits[5].ToString();
-        this.rightLimitTextBox6.Text = limits[6].ToString();
-        this.rightLimitTextBox7.Text = limits[7].ToString();
-        this.rightLimitTextBox8.Text = limits[8].ToString();
-        this.rightLimitTextBox9.Text = limits[9].ToString();
+        this.rightLimitCheckBox0.Checked = rightEnabledValues[0];
+        this.rightLimitCheckBox1.Checked = rightEnabledValues[1];
+        this.rightLimitCheckBox2.Checked = rightEnabledValues[2];
+        this.rightLimitCheckBox3.Checked = rightEnabledValues[3];
+        this.rightLimitCheckBox4.Checked = rightEnabledValues[4];
+        this.rightLimitCheckBox5.Checked = rightEnabledValues[5];
+        this.rightLimitCheckBox6.Checked = rightEnabledValues[6];
+        this.rightLimitCheckBox7.Checked = rightEnabledValues[7];
+        this.rightLimitCheckBox8.Checked = rightEnabledValues[8];
+        this.rightLimitCheckBox9.Checked = rightEnabledValues[9];
+        this.rightLimitTextBox0.Text = rightLimitValues[0].ToString();
+        this.rightLimitTextBox1.Text = rightLimitValues[1].ToString();
+        this.rightLimitTextBox2.Text = rightLimitValues[2].ToString();
+        this.rightLimitTextBox3.Text = rightLimitValues[3].ToString();
+        this.rightLimitTextBox4.Text = rightLimitValues[4].ToString();
+        this.rightLimitTextBox5.Text = rightLimitValues[5].ToString();
+        this.rightLimitTextBox6.Text = rightLimitValues[6].ToString();
+        this.rightLimitTextBox7.Text = rightLimitValues[7].ToString();
+        this.rightLimitTextBox8.Text = rightLimitValues[8].ToString();
+        this.rightLimitTextBox9.Text = rightLimitValues[9].ToString();
         // rightLimitValues and rightEnabledValues need at least ten entries each.
         for (int i = 0; i < 10; i++)
         {
@@ -912,9 +912,13 @@ public sealed class ColumnSettingsForm : Form
     /// </summary>
     private void OkButton_Click(object sender, EventArgs e)
     {
-        // int.Parse throws FormatException on non-integer text. The combo only holds the two
-        // lookup entries, but FormattingEnabled does not stop it from being edited.
-        int maxDivisions = int.Parse(this.maxDivisionsComboBox.Text);
+        // Non-integer text leaves the form open without building a chart. The combo only holds
+        // the two lookup entries, but FormattingEnabled does not stop it from being edited.
+        int maxDivisions;
+        if (!int.TryParse(this.maxDivisionsComboBox.Text, out maxDivisions))
+        {
+            return;
+        }
         // SelectedItem is null when the filter list was empty. ChartForm then receives a null
         // filter series.
         SeriesCopy leftFilterSeries = (SeriesCopy)this.leftDataFilterComboBox.SelectedItem;
