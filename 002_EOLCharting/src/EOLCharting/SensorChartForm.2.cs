@@ -439,7 +439,7 @@ using EOLCharting;
         private void HandlePrimaryCellClick(object sender, DataGridViewCellEventArgs e)
         {
             // Only the check-box column toggles; clicks elsewhere leave the row unchanged.
-            if (e.ColumnIndex != 0)
+            if (e.ColumnIndex != 0 || e.RowIndex < 0)
             {
                 return;
             }
@@ -649,7 +649,7 @@ using EOLCharting;
         /// </summary>
         private void HandleSecondaryCellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.ColumnIndex != 0)
+            if (e.ColumnIndex != 0 || e.RowIndex < 0)
             {
                 return;
             }
