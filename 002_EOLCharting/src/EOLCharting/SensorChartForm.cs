@@ -409,10 +409,10 @@ using EOLCharting;
                     }
                 }
 
-                // The surviving paths are appended to secondaryFilePaths without clearing it
-                // first.
+                // The surviving paths replace the previous contents of secondaryFilePaths.
                 if (relativeFilePaths.Count > 0)
                 {
+                    secondaryFilePaths.Clear();
                     foreach (string path in relativeFilePaths)
                     {
                         if (GlobalsGeneral.VERIFICAR_HASHCODE_WND && !ProcesamientoFicherosDeDatos.CodigoHashFicheroEsValido(path))
