@@ -84,7 +84,7 @@ public sealed class LoggerFileSelectorForm : Form
         }
         else
         {
-            this.lblInfoSerieVirtual.Text = string.Format(global::EOLCharting.Properties.Resources.SerieVirtualUserControlLogger0000Latitude00Longitude01);
+            this.lblInfoSerieVirtual.Text = string.Format(global::EOLCharting.Properties.Resources.SerieVirtualUserControlLogger0000Latitude00Longitude01, string.Empty, string.Empty);
         }
 
         if (this.informacionLogger != null)
@@ -111,8 +111,7 @@ public sealed class LoggerFileSelectorForm : Form
         this.mLstFicherosPadre = new List<ReportFile>();
         this.mLstFicherosVinculados = new List<ReportFile>();
 
-        // With an empty path the grids keep their previous DataSource while the fields point to
-        // the new empty lists.
+        // With an empty path no files are read and the grids are bound to the new empty lists.
         if (!string.IsNullOrEmpty(rutaBase))
         {
             DirectoryInfo dirInfo = new DirectoryInfo(rutaBase);
@@ -129,11 +128,12 @@ public sealed class LoggerFileSelectorForm : Form
                     this.mLstFicherosVinculados.Add(new ReportFile(fileInfo));
                 }
             }
-
-            // Binding happens even when the folder does not exist, leaving both grids empty.
-            this.dgvFicherosPadre.DataSource = this.mLstFicherosPadre;
-            this.dgvFicherosVinculados.DataSource = this.mLstFicherosVinculados;
         }
+
+        // Binding happens even when the path is empty or the folder does not exist, leaving both
+        // grids empty.
+        this.dgvFicherosPadre.DataSource = this.mLstFicherosPadre;
+        this.dgvFicherosVinculados.DataSource = this.mLstFicherosVinculados;
     }
 
     /// <summary>
@@ -147,10 +147,11 @@ public sealed class LoggerFileSelectorForm : Form
         int contadorFrecuenciasVinculadasPreseleccionadas = 0;
         foreach (ReportFile ficheroWrapper in this.mLstFicherosVinculados)
         {
-            // A file matches when its start or end falls strictly inside the interval; a file that
-            // spans the whole interval, or touches it only at an edge, is not matched.
+            // A file matches when its start or end falls strictly inside the interval, or when it
+            // covers the whole interval; a file that touches it only at an edge is not matched.
             if (ficheroWrapper.FromDate > dateTime1 && ficheroWrapper.FromDate < dateTime2 ||
-                ficheroWrapper.ToDate > dateTime1 && ficheroWrapper.ToDate < dateTime2)
+                ficheroWrapper.ToDate > dateTime1 && ficheroWrapper.ToDate < dateTime2 ||
+                ficheroWrapper.FromDate <= dateTime1 && ficheroWrapper.ToDate >= dateTime2)
             {
                 ficheroWrapper.Selected = true;
                 contadorFrecuenciasVinculadasPreseleccionadas++;
@@ -485,7 +486,7 @@ public sealed class LoggerFileSelectorForm : Form
     {
         // Looked up by column name, while the unchecking loop below uses index 0; both rely on the
         // check column staying first.
-        if (e.ColumnIndex == ((DataGridView)sender).Columns["dgvColFicheroPadreCheck"].Index)
+        if (e.RowIndex >= 0 && e.ColumnIndex == ((DataGridView)sender).Columns["dgvColFicheroPadreCheck"].Index)
         {
             ReportFile ficheroWrapper = (ReportFile)((DataGridView)sender).Rows[e.RowIndex].DataBoundItem;
             // Selected already holds the new value here, because the dirty-state handler commits
