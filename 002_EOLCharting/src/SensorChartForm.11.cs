@@ -388,6 +388,8 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
 		altRangeEndTextBox.Text = altRangeEnd.ToString();
 		altRangeStep = 90;
 		altStepTextBox.Text = altRangeStep.ToString();
+		altPrimarySensorBox.Items.Clear();
+		altSecondarySensorBox.Items.Clear();
 		// The same tag cast and sensor-type rules as in ResetFirstChart apply here. Each series
 		// goes into at most one box.
 		foreach (SeriesCopy colPariSelec in secondarySeries.SeriesGroups)
