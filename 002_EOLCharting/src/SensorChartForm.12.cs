@@ -584,12 +584,16 @@ public sealed partial class SensorChartForm : Form, IPageGrid
 
         primarySeries.AddBandPercentilePoints(serieMarcador1, serieMarcador2, markerAngle);
 
-        // When the collection already holds 11 series, the last two entries are overwritten
-        // instead of appended, so repeated marker updates do not keep growing the collection.
-        if (chart2.Series.Count == 11)
+        // When the collection already holds a marker pair, that pair is overwritten instead of
+        // appended, so repeated marker updates do not keep growing the collection.
+        int indiceMarcador = -1;
+        for (int i = 0; i < chart2.Series.Count - 1; i++)
+            if (chart2.Series[i].ChartType == SeriesChartType.FastLine && chart2.Series[i].Color == Color.Black) { indiceMarcador = i; break; }
+
+        if (indiceMarcador >= 0)
         {
-            chart2.Series[chart2.Series.Count - 2] = serieMarcador1;
-            chart2.Series[chart2.Series.Count - 1] = serieMarcador2;
+            chart2.Series[indiceMarcador] = serieMarcador1;
+            chart2.Series[indiceMarcador + 1] = serieMarcador2;
         }
         else
         {
@@ -719,12 +723,16 @@ public sealed partial class SensorChartForm : Form, IPageGrid
 
         secondarySeries.AddBandPercentilePoints(serieMarcador1, serieMarcador2, altRangeStep);
 
-        // Same count rule as UpdatePrimaryMarker: at 11 series the last two are replaced,
-        // otherwise two are appended.
-        if (chart2.Series.Count == 11)
+        // Same rule as UpdatePrimaryMarker: a previous marker pair is replaced, otherwise two are
+        // appended.
+        int indiceMarcador = -1;
+        for (int i = 0; i < chart2.Series.Count - 1; i++)
+            if (chart2.Series[i].ChartType == SeriesChartType.FastLine && chart2.Series[i].Color == Color.DarkGray) { indiceMarcador = i; break; }
+
+        if (indiceMarcador >= 0)
         {
-            chart2.Series[chart2.Series.Count - 2] = serieMarcador1;
-            chart2.Series[chart2.Series.Count - 1] = serieMarcador2;
+            chart2.Series[indiceMarcador] = serieMarcador1;
+            chart2.Series[indiceMarcador + 1] = serieMarcador2;
         }
         else
         {
