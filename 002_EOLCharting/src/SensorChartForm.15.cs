@@ -158,7 +158,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
     {
         int scaleMaximum;
 
-        if (Int32.TryParse(primaryEndText.Text, out scaleMaximum))
+        if (Int32.TryParse(primaryEndText.Text, out scaleMaximum) && scaleMaximum >= 1)
         {
             // The number typed as the maximum is kept in primaryRangeStart, and that field is what
             // the text box falls back to when the next entry does not parse.
@@ -166,8 +166,8 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             primaryRangeBar.Maximum = scaleMaximum;
             primaryIntervalText.Text = StringLookup.GetString(1528218583);
             // The position is reset to 1 after the maximum changes so it can never sit above the
-            // new maximum. With Maximum below 1 (for example 0) this assignment throws, because
-            // Minimum is not changed here.
+            // new maximum. A maximum below 1 is rejected above, because this assignment would
+            // throw and Minimum is not changed here.
             primaryRangeBar.Value = 1;
             primaryRangeEnd = 1;
             UpdateCharts();
@@ -536,11 +536,11 @@ public sealed partial class SensorChartForm : Form, IPageGrid
     {
         int scaleMaximum;
 
-        if (Int32.TryParse(containerFooterTextB.Text, out scaleMaximum))
+        if (Int32.TryParse(containerFooterTextB.Text, out scaleMaximum) && scaleMaximum >= 1)
         {
             legendIndex = scaleMaximum;
             // Same order as ApplySliderMaximum: set the maximum, then move the bar and axisIndex
-            // back to 1, which throws if the new maximum is below 1.
+            // back to 1; a maximum below 1 is rejected above, since that assignment would throw.
             containerTrack.Maximum = scaleMaximum;
             containerFooterTextC.Text = StringLookup.GetString(1528218583);
             containerTrack.Value = 1;
