@@ -473,7 +473,9 @@ internal sealed partial class ChartColorizer
         int t_jb = 0, t_j = 0, t_jg = 0, t_rf = 0;
         // The step is the OA-date length of 10 minutes, measured from the first point. Point gaps
         // divided by it give a count of 10-minute steps. Example: a 30-minute gap gives 3. An
-        // empty FilteredSeries throws here.
+        // empty FilteredSeries has no first point, so the shares are left as they were.
+        if (this.FilteredSeries.Points.Count == 0)
+            return;
         DateTime dateTime15min = DateTime.FromOADate(this.FilteredSeries.Points[0].XValue);
         dateTime15min = dateTime15min.AddMinutes(10);
         minutesPerPixel = dateTime15min.ToOADate() - this.FilteredSeries.Points[0].XValue;

@@ -79,12 +79,13 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
             }
             else
             {
-                // r is declared outside the loop, so it keeps the last index found until a later
-                // description match changes it.
+                // r is reset for each series, so a description matching none of the checks below
+                // uses slot 0.
                 int r = 0;
 
                 foreach (SeriesCopy tempSeries in secondarySeries.SeriesGroups)
                 {
+                    r = 0;
                     if (((DatosEnColumna)tempSeries.CopiedSeries.Tag).DescripcionFija.ToUpper() == StringLookup.GetString(1528233924).ToUpper() + StringLookup.GetString(1528233933))
                         r = 1;
 

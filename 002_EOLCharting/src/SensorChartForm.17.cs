@@ -47,16 +47,19 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
 					// Order matters here. Both series are first cut to the range, and white points
 					// are removed. Only then is each one padded to the other's first and last
 					// timestamps, so the two curves share a time axis. Each pad reads Points[0]
-					// and the last point of the other filtered series, so an empty filtered series
-					// throws at this point.
+					// and the last point of the other filtered series, so padding is skipped when
+					// either filtered series is empty.
 					primarySeries.RemoveWhitePoints();
 					secondarySeries.RemoveWhitePoints();
 					// X values are OLE Automation dates, which is why FromOADate is needed to turn
 					// them back into DateTime.
-					primarySeries.PadStartWithGaps(System.DateTime.FromOADate(secondarySeries.FilteredSeries.Points[0].XValue));
-					secondarySeries.PadStartWithGaps(System.DateTime.FromOADate(primarySeries.FilteredSeries.Points[0].XValue));
-					primarySeries.PadEndWithGaps(System.DateTime.FromOADate(secondarySeries.FilteredSeries.Points[secondarySeries.FilteredSeries.Points.Count - 1].XValue));
-					secondarySeries.PadEndWithGaps(System.DateTime.FromOADate(primarySeries.FilteredSeries.Points[primarySeries.FilteredSeries.Points.Count - 1].XValue));
+					if (primarySeries.FilteredSeries.Points.Count > 0 && secondarySeries.FilteredSeries.Points.Count > 0)
+					{
+						primarySeries.PadStartWithGaps(System.DateTime.FromOADate(secondarySeries.FilteredSeries.Points[0].XValue));
+						secondarySeries.PadStartWithGaps(System.DateTime.FromOADate(primarySeries.FilteredSeries.Points[0].XValue));
+						primarySeries.PadEndWithGaps(System.DateTime.FromOADate(secondarySeries.FilteredSeries.Points[secondarySeries.FilteredSeries.Points.Count - 1].XValue));
+						secondarySeries.PadEndWithGaps(System.DateTime.FromOADate(primarySeries.FilteredSeries.Points[primarySeries.FilteredSeries.Points.Count - 1].XValue));
+					}
 				}
 				rangeChanged = false;
 			}
@@ -918,6 +921,7 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
 				int num3 = 0;
 				foreach (SeriesCopy rawdata5 in primarySeries.SeriesGroups)
 				{
+					num3 = 0;
 					if (((DatosEnColumna)rawdata5.CopiedSeries.Tag).DescripcionFija.ToUpper() == StringLookup.GetString(1528233924).ToUpper() + StringLookup.GetString(1528233933))
 					{
 						num3 = 1;

@@ -869,14 +869,17 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             secondarySeries.ApplyTimeRange(readVariable.dateTimeFrom, readVariable.dateTimeTo);
             // Each tower's start and end are set from the other tower's first and last points.
             // This limits both towers to the span where their data overlaps. Points[0] and
-            // Points[Count - 1] require each series to hold at least one point, or they throw
-            // ArgumentOutOfRangeException.
+            // Points[Count - 1] need a point in each series, so padding is skipped when either
+            // filtered series is empty.
             primarySeries.RemoveWhitePoints();
             secondarySeries.RemoveWhitePoints();
-            primarySeries.PadStartWithGaps(DateTime.FromOADate(secondarySeries.FilteredSeries.Points[0].XValue));
-            secondarySeries.PadStartWithGaps(DateTime.FromOADate(primarySeries.FilteredSeries.Points[0].XValue));
-            primarySeries.PadEndWithGaps(DateTime.FromOADate(secondarySeries.FilteredSeries.Points[secondarySeries.FilteredSeries.Points.Count - 1].XValue));
-            secondarySeries.PadEndWithGaps(DateTime.FromOADate(primarySeries.FilteredSeries.Points[primarySeries.FilteredSeries.Points.Count - 1].XValue));
+            if (primarySeries.FilteredSeries.Points.Count > 0 && secondarySeries.FilteredSeries.Points.Count > 0)
+            {
+                primarySeries.PadStartWithGaps(DateTime.FromOADate(secondarySeries.FilteredSeries.Points[0].XValue));
+                secondarySeries.PadStartWithGaps(DateTime.FromOADate(primarySeries.FilteredSeries.Points[0].XValue));
+                primarySeries.PadEndWithGaps(DateTime.FromOADate(secondarySeries.FilteredSeries.Points[secondarySeries.FilteredSeries.Points.Count - 1].XValue));
+                secondarySeries.PadEndWithGaps(DateTime.FromOADate(primarySeries.FilteredSeries.Points[primarySeries.FilteredSeries.Points.Count - 1].XValue));
+            }
         }
 
         // The last refresh runs on every restore, even when the full redraw above was skipped.

@@ -470,10 +470,10 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         }
 
         // Values are averaged only when the second logger has data and at least one group.
-        if (secondarySeries.SeriesGroups.Count > 0 && hasSecondaryData)
+        if (secondarySeries.SeriesGroups.Count > 0 && hasSecondaryData && secondarySeries.SeriesGroups[0].CopiedSeries.Points.Count > 0)
         {
             // This takes the first and last X of the first group as the range, so that group must
-            // hold at least one point, or the index throws.
+            // hold at least one point, which the test above makes sure of.
             secondarySeries.AverageValuesInRange(
                 secondarySeries.SeriesGroups[0].CopiedSeries.Points[0].XValue,
                 secondarySeries.SeriesGroups[0].CopiedSeries.Points[

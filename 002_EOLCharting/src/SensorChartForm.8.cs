@@ -125,13 +125,17 @@ public sealed partial class SensorChartForm : Form, IPageGrid
                 this.primarySeries.RemoveWhitePoints();
                 this.secondarySeries.RemoveWhitePoints();
 
-                //Pad each series so that both begin and end at the same instant.
-                this.primarySeries.PadStartWithGaps(DateTime.FromOADate(this.secondarySeries.FilteredSeries.Points[0].XValue));
-                // This runs after the primary start has already been padded, so it reads the
-                // primary first point as it stands after that padding.
-                this.secondarySeries.PadStartWithGaps(DateTime.FromOADate(this.primarySeries.FilteredSeries.Points[0].XValue));
-                this.primarySeries.PadEndWithGaps(DateTime.FromOADate(this.secondarySeries.FilteredSeries.Points[this.secondarySeries.FilteredSeries.Points.Count - 1].XValue));
-                this.secondarySeries.PadEndWithGaps(DateTime.FromOADate(this.primarySeries.FilteredSeries.Points[this.primarySeries.FilteredSeries.Points.Count - 1].XValue));
+                //Pad each series so that both begin and end at the same instant; an empty series has
+                //no first or last point, so padding is skipped then.
+                if (this.primarySeries.FilteredSeries.Points.Count > 0 && this.secondarySeries.FilteredSeries.Points.Count > 0)
+                {
+                    this.primarySeries.PadStartWithGaps(DateTime.FromOADate(this.secondarySeries.FilteredSeries.Points[0].XValue));
+                    // This runs after the primary start has already been padded, so it reads the
+                    // primary first point as it stands after that padding.
+                    this.secondarySeries.PadStartWithGaps(DateTime.FromOADate(this.primarySeries.FilteredSeries.Points[0].XValue));
+                    this.primarySeries.PadEndWithGaps(DateTime.FromOADate(this.secondarySeries.FilteredSeries.Points[this.secondarySeries.FilteredSeries.Points.Count - 1].XValue));
+                    this.secondarySeries.PadEndWithGaps(DateTime.FromOADate(this.primarySeries.FilteredSeries.Points[this.primarySeries.FilteredSeries.Points.Count - 1].XValue));
+                }
             }
 
             RefreshChart();
