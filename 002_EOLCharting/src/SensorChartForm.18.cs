@@ -97,7 +97,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         this.SummaryChart.ChartAreas[StringLookup.GetString(1528232078)].BorderWidth = 0;
         this.SummaryChart.ChartAreas[StringLookup.GetString(1528232078)].BorderDashStyle = ChartDashStyle.NotSet;
         // Positions are percentages of the chart. The Y values stack the areas without overlap:
-        // 4+34=38, 38+29=67 and 67+28=95, with the 8% strip starting at 97. The 4% above the first
+        // 4+34=38, 38+29=67 and 67+28=95, with the 3% strip starting at 97 and ending at 100. The 4% above the first
         // area leaves room for the title.
         this.SummaryChart.ChartAreas[StringLookup.GetString(1528232000)].Position.Height = 34f;
         this.SummaryChart.ChartAreas[StringLookup.GetString(1528232000)].Position.Width = 100f;
@@ -111,7 +111,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         this.SummaryChart.ChartAreas[StringLookup.GetString(1528232052)].Position.Width = 100f;
         this.SummaryChart.ChartAreas[StringLookup.GetString(1528232052)].Position.X = 0f;
         this.SummaryChart.ChartAreas[StringLookup.GetString(1528232052)].Position.Y = 67f;
-        this.SummaryChart.ChartAreas[StringLookup.GetString(1528232078)].Position.Height = 8f;
+        this.SummaryChart.ChartAreas[StringLookup.GetString(1528232078)].Position.Height = 3f;
         this.SummaryChart.ChartAreas[StringLookup.GetString(1528232078)].Position.Width = 100f;
         this.SummaryChart.ChartAreas[StringLookup.GetString(1528232078)].Position.X = 0f;
         this.SummaryChart.ChartAreas[StringLookup.GetString(1528232078)].Position.Y = 97f;
