@@ -34,7 +34,10 @@ public sealed partial class SensorChartForm : Form, IPageGrid
                 listColumns.Add((SeriesCopy)primaryGrid.Rows[i].Cells[0].Value);
 
                 if ((bool)primaryGrid.Rows[i].Cells[2].Value)
+                {
                     count--;
+                    listColumns.RemoveAt(listColumns.Count - 1);
+                }
             }
             if ((bool)primaryGrid.Rows[i].Cells[2].Value)
             {
@@ -516,16 +519,16 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             double newMax = RoundUpToStep(maxprimary);
             double newMin = RoundDownToStep(minprimary);
 
-            SummaryChart.ChartAreas[StringLookup.GetString(1528232052)].AxisY.Maximum = newMax;
-            SummaryChart.ChartAreas[StringLookup.GetString(1528232052)].AxisY.Minimum = newMin;
+            SummaryChart.ChartAreas[series].AxisY.Maximum = newMax;
+            SummaryChart.ChartAreas[series].AxisY.Minimum = newMin;
         }
         if (maxsecondary != double.MinValue && minsecondary != double.MaxValue)
         {
             double newMax = RoundUpToStep(maxsecondary);
             double newMin = RoundDownToStep(minsecondary);
 
-            SummaryChart.ChartAreas[StringLookup.GetString(1528232052)].AxisY2.Maximum = newMax;
-            SummaryChart.ChartAreas[StringLookup.GetString(1528232052)].AxisY2.Minimum = newMin;
+            SummaryChart.ChartAreas[series].AxisY2.Maximum = newMax;
+            SummaryChart.ChartAreas[series].AxisY2.Minimum = newMin;
         }
 
         #endregion
