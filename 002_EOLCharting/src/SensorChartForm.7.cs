@@ -179,9 +179,8 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             {
             }
         }
-        // A header click (row -1) on columns 2 or 3 would index Rows[-1] and throw here, since no
-        // row check is made before the flip.
-        if (e.ColumnIndex != 2 && e.ColumnIndex != 3)
+        // A header click (row -1) is ignored, so only data rows of columns 2 or 3 reach the flip.
+        if (e.RowIndex < 0 || (e.ColumnIndex != 2 && e.ColumnIndex != 3))
             return;
         // The value is flipped by hand so the bound cell holds the new state before the cell-click
         // handler reads it.
