@@ -213,10 +213,10 @@ public sealed partial class SensorChartForm : Form, IPageGrid
                 foreach (SeriesCopy series in this.primarySeries.SeriesGroups)
                 {
                     DatosEnColumna column = (DatosEnColumna)series.CopiedSeries.Tag;
-                    if (column.TipoSensor == DatosEnColumna.SensorType.Anemometro && column.NumeroCanal < this.channelCount)
+                    if (column.TipoSensor == DatosEnColumna.SensorType.Anemometro && column.NumeroCanal == channel)
                     {
-                        // Every matching anemometer column writes into the same slot, so the slot
-                        // ends up holding the height of the last such column in SeriesGroups.
+                        // Each anemometer column writes into the slot of its own channel; when a
+                        // channel has several such columns the last one in SeriesGroups wins.
                         sensorHeights[channel] = column.AlturaSensor;
                     }
                 }
