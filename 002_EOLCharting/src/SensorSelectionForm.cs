@@ -52,8 +52,8 @@ public sealed class SensorSelectionForm : System.Windows.Forms.Form
     }
 
     /// <summary>
-    /// Single-source variant: secondaryColumns stays null, so choosing the second source item would
-    /// pass null to LoadColumns and fail in its foreach.
+    /// Single-source variant: secondaryColumns stays null, so choosing the second source item leaves
+    /// the primary columns loaded.
     /// </summary>
     public SensorSelectionForm(List<SeriesCopy> columns, bool enableSourceSelection, string info1, string info2, string info3, DateTime from, DateTime to)
     {
@@ -351,7 +351,7 @@ public sealed class SensorSelectionForm : System.Windows.Forms.Form
                 currentTo = primaryTo;
                 LoadColumns(primaryColumns);
             }
-            if (sourceComboBox.SelectedIndex != 1)
+            if (sourceComboBox.SelectedIndex != 1 || secondaryColumns == null)
                 return;
             currentInfo1 = secondaryInfo1;
             currentInfo2 = secondaryInfo2;
