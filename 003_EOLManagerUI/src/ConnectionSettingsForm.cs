@@ -118,8 +118,8 @@ public sealed class ConnectionSettingsForm : Form
 			else if (this.bganStandardRadioButton.Checked || this.bganHnsRadioButton.Checked)
 			{
 				// For BGAN the relay server alone is enough, even for a static-IP logger.
-				// Otherwise the logger must be non-static and both IP fields must be filled.
-				if ((!this.loggerRow.Static_IP_Address && (this.ipAddressTextBox.Text != string.Empty && this.ipPortTextBox.Text != string.Empty)) || this.loggerRow.Use_SIL_Server)
+				// Otherwise both IP fields must be filled.
+				if ((this.ipAddressTextBox.Text != string.Empty && this.ipPortTextBox.Text != string.Empty) || this.loggerRow.Use_SIL_Server)
 				{
 					flag = true;
 				}
@@ -332,6 +332,7 @@ public sealed class ConnectionSettingsForm : Form
 			this.minutesRadioButton.Visible = false;
 		}
 		this.connectButton.Enabled = false;
+		this.connectionTypeTableLayoutPanel.Enabled = false;
 		// Sorted is set before the items are added, so the ports list in order whatever
 		// SerialPort.GetPortNames returns.
 		this.activePortComboBox.Sorted = true;
