@@ -182,7 +182,7 @@ namespace Tests
                 ((IButtonControl)ventana.AcceptButton).PerformClick();
             });
 
-            Assert.Single(Soltar("12ab"));
+            Assert.Single(Soltar("-12345"));
             Assert.Single(Soltar("104105"));
             Assert.True(GlobalsDataBaseLoggers.LoggersDataSet.LoggerConfSiteNumberAndNameExists("104105", "Otra"));
         }

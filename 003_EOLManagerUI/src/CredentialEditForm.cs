@@ -166,7 +166,7 @@ public sealed class CredentialEditForm : Form
             int num;
             if (this.loading)
               return;
-            this.codeValid = this.nameTextBox.Text != this.originalName || this.codeTextBox.Text != this.originalCode && this.codeTextBox.Text.Length == 6 && int.TryParse(this.codeTextBox.Text, out num);
+            this.codeValid = (this.nameTextBox.Text != this.originalName || this.codeTextBox.Text != this.originalCode) && (this.codeTextBox.Text == this.originalCode || this.codeTextBox.Text.Length == 6 && int.TryParse(this.codeTextBox.Text, out num));
             this.okButton.Enabled = this.nameValid && this.codeValid;
           };
     this.AcceptButton = this.okButton;
