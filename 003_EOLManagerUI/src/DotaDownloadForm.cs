@@ -92,6 +92,7 @@ public sealed partial class DotaDownloadForm : Form, IFormDOTA
         _timer.Tick += new EventHandler(timer_Tick);
         _uploadButton.Enabled = false;
         _cancelDownLoadButton.Enabled = false;
+        _modelsTableLayoutPanel.Enabled = false;
         _commandLabel.Text = string.Empty;
         _informationMessagesLabel.Text = string.Empty;
         _lastDowloadValueLabel.Text = string.Empty;
@@ -231,9 +232,9 @@ public sealed partial class DotaDownloadForm : Form, IFormDOTA
                 return;
             }
             // Highest block index to reprogram, counting from 0. With 256-byte blocks, a 1000-byte
-            // file needs 4 blocks, so the last index is 3. The count is capped at 511 before
-            // subtracting, so the index never goes above 510 and always fits in the Int16.
-            _dotaParams.DireccionBloqueFinalReprogramacion = Convert.ToInt16(Math.Min(511, neededBlocks) - 1);
+            // file needs 4 blocks, so the last index is 3. The count is capped at 512 before
+            // subtracting, so the index never goes above 511 and always fits in the Int16.
+            _dotaParams.DireccionBloqueFinalReprogramacion = Convert.ToInt16(Math.Min(512, neededBlocks) - 1);
 
             if (_usingComPortRadioButton.Checked)
             {
@@ -662,9 +663,8 @@ public sealed partial class DotaDownloadForm : Form, IFormDOTA
             }
             else if (_directWifiRadioButton.Checked == true || _directLTERadioButton.Checked == true)
             {
-                // Wi-Fi and LTE need an IP and a port for a logger without a static IP, or the SIL
-                // setting.
-                if (((_logger.Static_IP_Address == false) && (_serversIpTextBox.Text != string.Empty) && (_ipPortTextBox.Text != string.Empty)) || (_logger.Use_SIL_Server == true))
+                // Wi-Fi and LTE need an IP and a port, or the SIL setting.
+                if (((_serversIpTextBox.Text != string.Empty) && (_ipPortTextBox.Text != string.Empty)) || (_logger.Use_SIL_Server == true))
                     enableUploadButton = true;
             }
             else
@@ -682,7 +682,7 @@ public sealed partial class DotaDownloadForm : Form, IFormDOTA
         LoggersDataSet.InformacionLogger informacionLogger = null;
         // A negative result means the logger was not found. The previously loaded logger and
         // config are kept and nothing below runs.
-        if (GlobalsDataBaseLoggers.LoggersDataSet.GetLoggerWithCurrentConfiguration((int)_loggerModelsComboBox.SelectedValue, ref informacionLogger) >= 0)
+        if (_loggerModelsComboBox.SelectedValue != null && GlobalsDataBaseLoggers.LoggersDataSet.GetLoggerWithCurrentConfiguration((int)_loggerModelsComboBox.SelectedValue, ref informacionLogger) >= 0)
         {
             _informacionLogger = informacionLogger;
             _logger = _informacionLogger.Logger;
