@@ -319,7 +319,7 @@ public sealed class DownloadForm : Form, IFormDescarga
 						canStart = true;
 					}
 				}
-				else if ((iridiumRadioButton.Checked || satComRadioButton.Checked) ? ((!loggerRow.Static_IP_Address && ipAddressTextBox.Text != string.Empty && ipPortTextBox.Text != string.Empty) || loggerRow.Use_SIL_Server) : true)
+				else if ((iridiumRadioButton.Checked || satComRadioButton.Checked) ? ((ipAddressTextBox.Text != string.Empty && ipPortTextBox.Text != string.Empty) || loggerRow.Use_SIL_Server) : true)
 				{
 					canStart = true;
 				}
@@ -333,7 +333,7 @@ public sealed class DownloadForm : Form, IFormDescarga
 		LoggersDataSet.InformacionLogger information = default(LoggersDataSet.InformacionLogger);
 		// A negative result leaves the earlier logger's rows in place and returns before any
 		// control is touched. In that case the title and the Start button are not refreshed.
-		if (GlobalsDataBaseLoggers.LoggersDataSet.GetLoggerWithCurrentConfiguration((int)loggerComboBox.SelectedValue, ref information) >= 0)
+		if (loggerComboBox.SelectedValue != null && GlobalsDataBaseLoggers.LoggersDataSet.GetLoggerWithCurrentConfiguration((int)loggerComboBox.SelectedValue, ref information) >= 0)
 		{
 			loggerInfo = information;
 			loggerRow = loggerInfo.Logger;
@@ -839,6 +839,7 @@ public sealed class DownloadForm : Form, IFormDescarga
 		};
 		startButton.Enabled = false;
 		cancelButton.Enabled = false;
+		connectionTypeLayout.Enabled = false;
 		statusLabel.Text = string.Empty;
 		blockTimeLabel.Text = string.Empty;
 		elapsedValueLabel.Text = string.Empty;
