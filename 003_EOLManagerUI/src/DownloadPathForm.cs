@@ -23,8 +23,9 @@ public sealed class DownloadPathForm : Form {
 	private void btnBrowseButton_Click(object sender, EventArgs e) {
 		if (FolderBrowserDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK) {
 			// The trailing separator is trimmed so paths have one form, for example "D:\Data\"
-			// becomes "D:\Data".
-			this.PathTextBox.Text = FolderBrowserDialog.SelectedPath.TrimEnd(System.IO.Path.DirectorySeparatorChar);
+			// becomes "D:\Data". A drive root keeps its separator.
+			String SelectedPath = FolderBrowserDialog.SelectedPath;
+			this.PathTextBox.Text = SelectedPath == Path.GetPathRoot(SelectedPath) ? SelectedPath : SelectedPath.TrimEnd(System.IO.Path.DirectorySeparatorChar);
 		}
 	}
 
@@ -49,6 +50,7 @@ public sealed class DownloadPathForm : Form {
 						ModuloUtilesGeneral.CopyDirectory(new DirectoryInfo(GlobalsGeneral.Configuration.UserDownloadPath), new DirectoryInfo(NewPath));
 					}
 				} catch(Exception Ex) {
+					this.Cursor = System.Windows.Forms.Cursors.Default;
 					MessageBox.Show(Ex.Message, ConstantLoader.fyj, MessageBoxButtons.OK, MessageBoxIcon.Error);
 					return;
 				}
