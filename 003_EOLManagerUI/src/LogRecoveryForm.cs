@@ -166,6 +166,11 @@ public sealed class LogRecoveryForm : Form
                             }
                             searchPosition++;
                         }
+                        if (index == -1)
+                        {
+                            MessageBox.Show(StringLookup.GetString(-126151777));
+                            return;
+                        }
                         // offset is the marker's position within its record. The body is cut at
                         // that point so records line up on record boundaries again.
                         offset = index % recordSize;
@@ -672,9 +677,8 @@ public sealed class LogRecoveryForm : Form
                                                        select item)
                             {
                                 // A group is written out whenever pe() changes. While currentPage
-                                // is still -1 or 0 no flush happens, so blocks that return 0 are
-                                // joined onto the group that follows them.
-                                if ((currentPage > 0) && (currentPage != block.pe()))
+                                // is still -1 no flush happens.
+                                if ((currentPage >= 0) && (currentPage != block.pe()))
                                 {
                                     plainFiles.Add(BuildRecordFile(pageZero, pageData, currentPage, false));
                                     encryptedFiles.Add(BuildRecordFile(pageZero, pageData, currentPage, true));
@@ -690,8 +694,8 @@ public sealed class LogRecoveryForm : Form
                                     {
                                         Array.Copy(pageData, 0, joined, 0, pageData.Length);
                                     }
-                                    Array.Copy(block.pj(), joined, block.pn());
-                                    Array.Copy(block.pi(), block.oy(), joined, block.pn(), block.pl());
+                                    Array.Copy(block.pj(), 0, joined, pageData.Length, block.pn());
+                                    Array.Copy(block.pi(), block.oy(), joined, pageData.Length + block.pn(), block.pl());
                                     pageData = joined;
                                 }
                                 else
@@ -802,7 +806,7 @@ public sealed class LogRecoveryForm : Form
                                                        orderby item.pe()
                                                        select item)
                             {
-                                if ((currentPage > 0) && (currentPage != block.pe()))
+                                if ((currentPage >= 0) && (currentPage != block.pe()))
                                 {
                                     plainFiles.Add(BuildRecordFile(pageZero, pageData, currentPage, false));
                                     encryptedFiles.Add(BuildRecordFile(pageZero, pageData, currentPage, true));
