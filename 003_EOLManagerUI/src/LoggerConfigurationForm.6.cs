@@ -166,13 +166,12 @@ public sealed partial class LoggerConfigurationForm : Form, IFormLoggerConfigura
         if (row < 3)
         {
             grid = channelsGrid;
-            column = this.previewEnabledColumn.Index;
+            column = this.previewFlagColumn.Index;
         }
         else
         {
             grid = analogSensorGrid;
-            // Both branches use previewEnabledColumn, so the same column index is unlocked in
-            // whichever grid the row maps to.
+            // Each branch unlocks the flag column of the grid the row maps to.
             column = this.previewEnabledColumn.Index;
             row = row - 1 - 2;
         }
