@@ -61,10 +61,10 @@ public sealed partial class LoggerConfigurationForm : Form, IFormLoggerConfigura
         if (e.ColumnIndex == resultVisibleColumn.Index) {
             dataGridViewTemp.Columns[e.ColumnIndex].ReadOnly = true;
         } else if (e.ColumnIndex == resultLockedColumn.Index || e.ColumnIndex == resultHiddenColumn.Index) {
-            if (e.RowIndex < 2) {
+            if (e.RowIndex >= 0 && e.RowIndex < 2) {
                 dataGridViewTemp[e.ColumnIndex, e.RowIndex].ReadOnly = true;
             }
-        } else if (dataGridViewTemp.Columns[e.ColumnIndex] is DataGridViewComboBoxColumn && e.RowIndex != -1 && e.ColumnIndex != -1) {
+        } else if (e.RowIndex != -1 && e.ColumnIndex != -1 && dataGridViewTemp.Columns[e.ColumnIndex] is DataGridViewComboBoxColumn) {
             // BeginEdit creates the editing control. The control is checked before use because it
             // may still be missing.
             dataGridViewTemp.BeginEdit(true);
@@ -77,10 +77,10 @@ public sealed partial class LoggerConfigurationForm : Form, IFormLoggerConfigura
             }
         }
 
-        if (dataGridViewTemp.Columns[e.ColumnIndex] is DataGridViewTextBoxColumn) {
-            // CurrentCell.Value is turned into a string with no null check, so a null cell value
-            // throws here.
-            if (!string.IsNullOrEmpty(dataGridViewTemp.CurrentCell.Value.ToString())) {
+        if (e.ColumnIndex != -1 && dataGridViewTemp.Columns[e.ColumnIndex] is DataGridViewTextBoxColumn) {
+            // CurrentCell.Value is turned into a string, and a null cell value gives an empty
+            // string.
+            if (!string.IsNullOrEmpty(Convert.ToString(dataGridViewTemp.CurrentCell.Value))) {
                 System.Windows.Forms.SendKeys.Send(StringLookup.GetString(-126103192));
             }
         }
@@ -95,8 +95,10 @@ public sealed partial class LoggerConfigurationForm : Form, IFormLoggerConfigura
         DataGridView dataGridViewTemp = sender as DataGridView;
 
         if (e.ColumnIndex == previewStartColumn.Index || e.ColumnIndex == previewPriorityColumn.Index) {
-            dataGridViewTemp[e.ColumnIndex, e.RowIndex].ReadOnly = true;
-        } else if (dataGridViewTemp.Columns[e.ColumnIndex] is DataGridViewComboBoxColumn && e.RowIndex != -1 && e.ColumnIndex != -1) {
+            if (e.RowIndex >= 0) {
+                dataGridViewTemp[e.ColumnIndex, e.RowIndex].ReadOnly = true;
+            }
+        } else if (e.RowIndex != -1 && e.ColumnIndex != -1 && dataGridViewTemp.Columns[e.ColumnIndex] is DataGridViewComboBoxColumn) {
             dataGridViewTemp.BeginEdit(true);
 
             if (dataGridViewTemp.EditingControl != null) {
@@ -107,8 +109,8 @@ public sealed partial class LoggerConfigurationForm : Form, IFormLoggerConfigura
             }
         }
 
-        if (dataGridViewTemp.Columns[e.ColumnIndex] is DataGridViewTextBoxColumn) {
-            if (!string.IsNullOrEmpty(dataGridViewTemp.CurrentCell.Value.ToString())) {
+        if (e.ColumnIndex != -1 && dataGridViewTemp.Columns[e.ColumnIndex] is DataGridViewTextBoxColumn) {
+            if (!string.IsNullOrEmpty(Convert.ToString(dataGridViewTemp.CurrentCell.Value))) {
                 System.Windows.Forms.SendKeys.Send(StringLookup.GetString(-126103192));
             }
         }
@@ -125,7 +127,7 @@ public sealed partial class LoggerConfigurationForm : Form, IFormLoggerConfigura
             if (e.RowIndex >= 5) {
                 dataGridViewTemp[e.ColumnIndex, e.RowIndex].ReadOnly = true;
             }
-        } else if (e.ColumnIndex == previewLabelColumn.Index) {
+        } else if (e.ColumnIndex == previewLabelColumn.Index && e.RowIndex >= 0) {
             // The grid row is offset by 3 into the binding source. For example, grid row 0 maps to
             // analog sensor row 3.
             LoggersDataSet.AnalogSensorsRow analogSensor = (LoggersDataSet.AnalogSensorsRow)((DataRowView)analogSensorBindingSource[e.RowIndex + 1 + 2]).Row;
@@ -137,7 +139,7 @@ public sealed partial class LoggerConfigurationForm : Form, IFormLoggerConfigura
             } else if (analogSensor.Active) {
                 dataGridViewTemp[e.ColumnIndex, e.RowIndex].ReadOnly = false;
             }
-        } else if (dataGridViewTemp.Columns[e.ColumnIndex] is DataGridViewComboBoxColumn && e.RowIndex != -1 && e.ColumnIndex != -1) {
+        } else if (e.RowIndex != -1 && e.ColumnIndex != -1 && dataGridViewTemp.Columns[e.ColumnIndex] is DataGridViewComboBoxColumn) {
             dataGridViewTemp.BeginEdit(true);
 
             if (dataGridViewTemp.EditingControl != null) {
@@ -148,8 +150,8 @@ public sealed partial class LoggerConfigurationForm : Form, IFormLoggerConfigura
             }
         }
 
-        if (dataGridViewTemp.Columns[e.ColumnIndex] is DataGridViewTextBoxColumn) {
-            if (!string.IsNullOrEmpty(dataGridViewTemp.CurrentCell.Value.ToString())) {
+        if (e.ColumnIndex != -1 && dataGridViewTemp.Columns[e.ColumnIndex] is DataGridViewTextBoxColumn) {
+            if (!string.IsNullOrEmpty(Convert.ToString(dataGridViewTemp.CurrentCell.Value))) {
                 System.Windows.Forms.SendKeys.Send(StringLookup.GetString(-126103192));
             }
         }
