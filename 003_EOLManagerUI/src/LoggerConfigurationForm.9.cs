@@ -389,7 +389,7 @@ public sealed partial class LoggerConfigurationForm : Form, IFormLoggerConfigura
 
 		// Generamos el reporte de memoria llena si se requiere
 		int timeRangeLength;
-		if (channelEnabledCheckBox.Checked && channelMinTextBox.Text != null && Int32.TryParse(channelMinTextBox.Text, out timeRangeLength))
+		if (channelEnabledCheckBox.Checked && channelMinTextBox.Text != null && Int32.TryParse(channelMinTextBox.Text, out timeRangeLength) && timeRangeLength >= 0 && timeRangeLength <= 23)
 		{
 			LogItem lleno = new LogItem();
 			lleno.Timestamp = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, timeRangeLength, 0, 0, DateTimeKind.Utc);
@@ -850,8 +850,8 @@ public sealed partial class LoggerConfigurationForm : Form, IFormLoggerConfigura
 			double latitud;
 
 			// A null coordinate is shown as 0.
-			longitud = currentLoggerRow.Logger.IsLatitudeNull() ? 0 : currentLoggerRow.Logger.Latitude;
-			latitud = currentLoggerRow.Logger.IsLongitudeNull() ? 0 : currentLoggerRow.Logger.Longitude;
+			longitud = currentLoggerRow.Logger.IsLongitudeNull() ? 0 : currentLoggerRow.Logger.Longitude;
+			latitud = currentLoggerRow.Logger.IsLatitudeNull() ? 0 : currentLoggerRow.Logger.Latitude;
 
 			UtilesGPS.CoordenadasGPS coords = new UtilesGPS.CoordenadasGPS();
 			coords.Longitud = longitud;
