@@ -3094,7 +3094,6 @@ public sealed class LoggerConfigurationForm3 : System.Windows.Forms.Form, EOLMan
         analog1SlopeColumn.DefaultCellStyle = analog1SlopeCellStyle;
         analog1SlopeColumn.HeaderText = StringLookup.GetString(-126141701);
         analog1SlopeColumn.Name = StringLookup.GetString(-126146641);
-        analog1SlopeColumn.ReadOnly = true;
         analog1SlopeColumn.Width = 75;
         analog1OffsetColumn.DataPropertyName = StringLookup.GetString(-126152802);
         analog1OffsetCellStyle.Format = StringLookup.GetString(-126141721);
