@@ -170,7 +170,7 @@ public sealed class LoggerConfigurationForm4 : Form, IFormConfigurationOperation
 
         if (cmbModem.SelectedItem != null)
         {
-            port = cmbModem.SelectedItem.ToString().Substring(0, cmbModem.SelectedItem.ToString().IndexOf(":"));
+            port = cmbModem.SelectedItem.ToString().Substring(0, cmbModem.SelectedItem.ToString().IndexOf(" - "));
         }
         else
         {
@@ -213,8 +213,8 @@ public sealed class LoggerConfigurationForm4 : Form, IFormConfigurationOperation
             else if (radLan.Checked || radIridiumEthernet.Checked)
             {
                 // Because && binds tighter than ||, Use_SIL_Server alone enables the button, even
-                // when the address is static or the fields are empty.
-                if (!logger.Static_IP_Address && txtIp.Text != string.Empty && txtIpPort.Text != string.Empty || logger.Use_SIL_Server)
+                // when the fields are empty.
+                if (txtIp.Text != string.Empty && txtIpPort.Text != string.Empty || logger.Use_SIL_Server)
                 {
                     // Ethernet.
 
@@ -247,6 +247,11 @@ public sealed class LoggerConfigurationForm4 : Form, IFormConfigurationOperation
     public void LoadSelectedLogger()
     {
         LoggersDataSet.InformacionLogger info = null;
+
+        if (cmbLogger.SelectedValue == null)
+        {
+            return;
+        }
 
         // A negative result returns early. The previous logger, configuration and controls then
         // stay as they were.
@@ -957,7 +962,7 @@ public sealed class LoggerConfigurationForm4 : Form, IFormConfigurationOperation
 
             if (radPhoneModem.Checked)
             {
-                var modem = GlobalsGestores.Modems.GetModemAtPort(cmbModem.Text.Substring(0, cmbModem.Text.IndexOf(":")));
+                var modem = GlobalsGestores.Modems.GetModemAtPort(cmbModem.Text.Substring(0, cmbModem.Text.IndexOf(" - ")));
                 portInUse = GlobalsGestores.GestorDescargasAutomaticas.CheckPortInUse(modem.PortName);
             }
             else if (radSerial.Checked)
@@ -1007,7 +1012,7 @@ public sealed class LoggerConfigurationForm4 : Form, IFormConfigurationOperation
             {
                 parameters.TipoComunicacion = ConfigurationOperationParams.ComunicationType.Serial;
                 parameters.ConnectionType = ModelsDataSet.ConnectionType.Telephone;
-                Modem modem = GlobalsGestores.Modems.GetModemAtPort(cmbModem.Text.Substring(0, cmbModem.Text.IndexOf(":")));
+                Modem modem = GlobalsGestores.Modems.GetModemAtPort(cmbModem.Text.Substring(0, cmbModem.Text.IndexOf(" - ")));
                 parameters.Modem = (Modem)modem.Clone();
                 parameters.Phone = txtPhone.Text;
                 parameters.Port = modem.PortName;
@@ -1016,7 +1021,7 @@ public sealed class LoggerConfigurationForm4 : Form, IFormConfigurationOperation
             {
                 parameters.TipoComunicacion = ConfigurationOperationParams.ComunicationType.Serial;
                 parameters.ConnectionType = ModelsDataSet.ConnectionType.GSM_CSD;
-                var modem = GlobalsGestores.Modems.GetModemAtPort(cmbModem.Text.Substring(0, cmbModem.Text.IndexOf(":")));
+                var modem = GlobalsGestores.Modems.GetModemAtPort(cmbModem.Text.Substring(0, cmbModem.Text.IndexOf(" - ")));
                 parameters.Modem = (Modem)modem.Clone();
 
                 if (txtIp.Text.Length > 0 && !IPAddress.TryParse(txtIp.Text, out parameters.IPAddress))
@@ -1271,7 +1276,7 @@ public sealed class LoggerConfigurationForm4 : Form, IFormConfigurationOperation
         this.cmbModem.TabIndex = 7;
         this.cmbModem.SelectionChangeCommitted += new System.EventHandler((sender, e) =>
         {
-            var port = this.cmbModem.SelectedItem.ToString().Substring(0, this.cmbModem.SelectedItem.ToString().IndexOf(":"));
+            var port = this.cmbModem.SelectedItem.ToString().Substring(0, this.cmbModem.SelectedItem.ToString().IndexOf(" - "));
             this.cmbPort.SelectedItem = port;
 
             if (this.cmbPort.SelectedItem == null || this.cmbPort.SelectedItem.ToString() != port)
@@ -1546,6 +1551,7 @@ public sealed class LoggerConfigurationForm4 : Form, IFormConfigurationOperation
             });
             btnDownload.Enabled = false;
             btnCancel.Enabled = false;
+            tableLayoutPanelConnection.Enabled = false;
             toolStripStatusLabelLog.Text = string.Empty;
             toolStripStatusLabelStatus.Text = string.Empty;
             labelElapsedTime.Text = string.Empty;
