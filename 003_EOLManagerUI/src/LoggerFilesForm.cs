@@ -89,7 +89,7 @@ public sealed partial class LoggerFilesForm : Form
     {
         // Only the selection check box column reacts; the edit is already committed by
         // CurrentCellDirtyStateChanged, so entry.Selected holds the new value here.
-        if (e.ColumnIndex == ((DataGridView)(sender)).Columns[StringLookup.GetString(-126212242)].Index)
+        if ((e.RowIndex >= 0) && (e.ColumnIndex == ((DataGridView)(sender)).Columns[StringLookup.GetString(-126212242)].Index))
         {
             LogFileEntry entry = ((LogFileEntry)(((DataGridView)(sender)).Rows[e.RowIndex].DataBoundItem));
 
