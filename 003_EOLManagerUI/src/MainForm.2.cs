@@ -185,7 +185,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
 		if (isBusy)
 			return;
 
-		if (IsSelectedLoggerBusy())
+		if (LoggerIsAlreadyInUse(loggerID))
 		{
 			EOLManagerLibrary.ModuloUtilesGeneral.NotificarInfo(ConstantLoader.LoggerIsBusyMessage);
 			return;
@@ -530,6 +530,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
 					model == EOLManagerLibrary.ModelsDataSet.ModelosLogger.EO_1)
 				{
 					isBusy = true;
+					activeLoggerId = fsel.GetSelectedIds()[0];
 
 					LoggerConfigurationForm f = new LoggerConfigurationForm(EOLManagerLibrary.LoadOptions.modificarConfConScumBoot, loggerInformation);
 					f.Show();
@@ -625,6 +626,8 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
 			errorImport = EOLManagerLibrary.ImportExport.ImportConfiguration(
 							MSRPath, out sourceFilename, out sourceFileExt, flagSiteName,
 							newImportSiteNumber, newImportSiteName, out sourceFileDir, flagConflict, conflictInformation);
+			tryImportAgain = errorImport == EOLManagerLibrary.ImportExport.ImportExportErrorCodes.ConfExists ||
+							errorImport == EOLManagerLibrary.ImportExport.ImportExportErrorCodes.ConflictConfExportID;
 
 			switch (errorImport)
 			{
@@ -900,9 +903,8 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
 
 			if (fsel.ShowDialog() == DialogResult.OK)
 			{
-				// This check uses the grid's current row, while the deletion below uses the id
-				// picked in the dialog.
-				if (IsSelectedLoggerBusy())
+				// This check uses the id picked in the dialog, the same id the deletion below uses.
+				if (LoggerIsAlreadyInUse(fsel.GetSelectedIds()[0]))
 				{
 					EOLManagerLibrary.ModuloUtilesGeneral.NotificarInfo(ConstantLoader.TheLoggerIsBusyYouCantDeleteIt);
 					return;
