@@ -641,9 +641,8 @@ public sealed partial class MainForm : System.Windows.Forms.Form, IFormPrincipal
     }
 
     /// <summary>
-    /// Converts each file and writes the result next to it. extPattern is appended to the full file
-    /// name, and the original extension is kept. Example with a source a.xlog: the output is
-    /// "a.xlog" followed by the upper-cased XLOG extension value.
+    /// Converts each file and writes the result next to it, with the same name and the log
+    /// extension. Example: a.xlog becomes a.log.
     /// </summary>
     private void ConvertXlogToLogFiles(object sender, System.EventArgs e)
     {
@@ -667,12 +666,11 @@ public sealed partial class MainForm : System.Windows.Forms.Form, IFormPrincipal
                 {
                     string ficheroSeleccionadoPorUsuario = fichero;
 
-                    // Path.GetFileName is used here, not GetFileNameWithoutExtension as in the
-                    // other handlers. That is why the source extension stays inside the output
-                    // name.
+                    // GetFileNameWithoutExtension is used, as in the other handlers, and the log
+                    // extension replaces the source extension.
                     EOLManagerLibrary.ModuloUtilesGeneral.XlogToLogConverter(
                         ficheroSeleccionadoPorUsuario,
-                        Path.GetDirectoryName(fichero) + Path.DirectorySeparatorChar + Path.GetFileName(fichero) + extPattern);
+                        Path.GetDirectoryName(fichero) + Path.DirectorySeparatorChar + Path.GetFileNameWithoutExtension(fichero) + "." + FicherosLogsExtensions.LOG);
                 }
                 this.Cursor = Cursors.Default;
                 Console.Beep();
@@ -695,7 +693,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form, IFormPrincipal
 
                     EOLManagerLibrary.ModuloUtilesGeneral.XlogToLogConverter(
                         ficheroSeleccionadoPorUsuario,
-                        Path.GetDirectoryName(fichero) + Path.DirectorySeparatorChar + Path.GetFileName(fichero) + extPattern);
+                        Path.GetDirectoryName(fichero) + Path.DirectorySeparatorChar + Path.GetFileNameWithoutExtension(fichero) + "." + FicherosLogsExtensions.LOG);
                 }
                 this.Cursor = Cursors.Default;
                 Console.Beep();
