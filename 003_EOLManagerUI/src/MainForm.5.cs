@@ -337,9 +337,9 @@ public sealed partial class MainForm : Form, IFormPrincipal, IFormDescarga
     ///
     private void ApplyFilter()
     {
-        // Empty text shows every logger and resets the yellow highlight that marks an active
-        // filter.
-        if (string.IsNullOrEmpty(searchTextBox.Text)) // Si no hay texto para filtrar
+        // Empty text or the gray hint shows every logger and resets the yellow highlight that
+        // marks an active filter.
+        if (string.IsNullOrEmpty(searchTextBox.Text) || searchTextBox.ForeColor == Color.Gray) // Si no hay texto para filtrar
         {
             loggerBindingSource.RemoveFilter(); // Quitamos el filtro.
             searchTextBox.BackColor = System.Drawing.Color.White;
@@ -452,8 +452,8 @@ public sealed partial class MainForm : Form, IFormPrincipal, IFormDescarga
         {
             // An empty box gets the hint back in gray, and OnSearchEnter recognises it by that
             // color.
-            searchTextBox.Text = ConstantLoader.TextoInfoFiltroGrid;
             searchTextBox.ForeColor = Color.Gray;
+            searchTextBox.Text = ConstantLoader.TextoInfoFiltroGrid;
         }
     }
 
@@ -526,7 +526,7 @@ public sealed partial class MainForm : Form, IFormPrincipal, IFormDescarga
 
     private bool IsModelosLoggerName (string p)
     {
-        if (p.ToUpper() == ModelosLogger.LoggerSOLISiHSenda4.ToString())
+        if (p.ToUpper() == ModelosLogger.LoggerSOLISiHSenda4.ToString().ToUpper())
         {
             return true;
         }
