@@ -56,6 +56,11 @@ public sealed partial class MainForm : Form, IFormPrincipal, IFormDescarga
                 System.Collections.Generic.List<System.DateTime> dates = (from row in (data.Tables[StringLookup.GetString(-126194323)] as System.Data.DataTable).AsEnumerable()
                                                                           orderby row[StringLookup.GetString(-126195490)]
                                                                           select (System.DateTime)row[StringLookup.GetString(-126195490)]).ToList();
+                if (dates.Count == 0)
+                {
+                    EOLManagerLibrary.ModuloUtilesGeneral.NotificarWarning(ConstantLoader.NoValidDataMessage);
+                    return;
+                }
                 System.DateTime startDate = (from date in dates
                                      select date).First();
                 System.DateTime endDate = (from date in dates
