@@ -274,8 +274,8 @@ public sealed class ModemConfigForm : Form {
 			
 			// SelectedItem is cast straight to the enum types, so an empty combo throws and the
 			// empty catch below swallows it with no message. The baud rate combo can be edited, so
-			// a typed value leaves SelectedItem null, and Convert.ToInt32(null) gives 0.
-			Modem modem = EOLManagerLibrary.GlobalsGestores.Modems.TryPort(this.txtPort.Text, Convert.ToInt32(this.cmbBaudRate.SelectedItem), Convert.ToInt32(this.cmbDataBits.SelectedItem), (StopBits)this.cmbStopBits.SelectedItem, (Parity)this.cmbParity.SelectedItem, (Handshake)this.cmbHandshake.SelectedItem);
+			// its text is read, which holds either the chosen item or the typed value.
+			Modem modem = EOLManagerLibrary.GlobalsGestores.Modems.TryPort(this.txtPort.Text, Convert.ToInt32(this.cmbBaudRate.Text), Convert.ToInt32(this.cmbDataBits.SelectedItem), (StopBits)this.cmbStopBits.SelectedItem, (Parity)this.cmbParity.SelectedItem, (Handshake)this.cmbHandshake.SelectedItem);
 			// A port that answers becomes a known modem; one that does not is dropped from the
 			// list, so a failed test forgets any modem saved earlier on that port.
 			if (modem != null) {
@@ -322,11 +322,17 @@ public sealed class ModemConfigForm : Form {
 		// Only a port that already has a modem can be edited; for other ports the edits are
 		// ignored with no message. Nothing is written to storage until Accept calls Save.
 		if (modem != null) {
-			modem.BaudRate = Convert.ToInt32(this.cmbBaudRate.SelectedItem);
-			modem.DataBits = Convert.ToInt32(this.cmbDataBits.SelectedItem);
-			modem.StopBits = (StopBits)this.cmbStopBits.SelectedItem;
-			modem.Parity = (Parity)this.cmbParity.SelectedItem;
-			modem.Handshake = (Handshake)this.cmbHandshake.SelectedItem;
+			int baudRate;
+			if (int.TryParse(this.cmbBaudRate.Text, out baudRate))
+				modem.BaudRate = baudRate;
+			if (this.cmbDataBits.SelectedItem != null)
+				modem.DataBits = Convert.ToInt32(this.cmbDataBits.SelectedItem);
+			if (this.cmbStopBits.SelectedItem != null)
+				modem.StopBits = (StopBits)this.cmbStopBits.SelectedItem;
+			if (this.cmbParity.SelectedItem != null)
+				modem.Parity = (Parity)this.cmbParity.SelectedItem;
+			if (this.cmbHandshake.SelectedItem != null)
+				modem.Handshake = (Handshake)this.cmbHandshake.SelectedItem;
 			
 			modem.DialCommand = this.txtDialCmd.Text;
 			modem.HangupCommand = this.txtHangupCmd.Text;
