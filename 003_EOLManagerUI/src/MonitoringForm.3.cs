@@ -64,11 +64,15 @@ public sealed partial class MonitoringForm : Form, IFormMonitorizacion
         {
             this.firstRecipientTextBox.Text = strArray[0];
         }
-        // With a single recipient, recipientTwoBox is not cleared and can keep the text from an
-        // earlier call.
+        // With a single recipient, recipientTwoBox is cleared so that text from an earlier call
+        // does not remain.
         if (strArray.Length >= 2)
         {
             this.recipientTwoBox.Text = strArray[1];
+        }
+        else
+        {
+            this.recipientTwoBox.Text = string.Empty;
         }
         this.hwModbusCheck.Checked = c.HWFeatures_Modbus;
         this.hwSonicCheck.Checked = c.HWFeatures_Sonic;
