@@ -486,7 +486,7 @@ public sealed partial class MonitoringForm : Form, IFormMonitorizacion
                     Directory.CreateDirectory(Path.GetDirectoryName(fichero));
                 }
             }
-            catch (IOException)
+            catch (Exception)
             {
                 MessageBox.Show(ConstantLoader.MsnTituloFotoNoGuardada + "\n\n" + ConstantLoader.MsnTituloFotoNoGuardadaPorPermisos);
                 ModuloUtilesGeneral.PublicarEnLogFile(ConstantLoader.MsnTituloFotoNoGuardada + ": " + Path.GetDirectoryName(fichero));
@@ -510,7 +510,7 @@ public sealed partial class MonitoringForm : Form, IFormMonitorizacion
                 }
 
             }
-            catch (IOException)
+            catch (Exception)
             {
                 ModuloUtilesGeneral.PublicarEnLogFile(ConstantLoader.MontyLog_ErrGuardarFoto + ": " + fichero);
 
