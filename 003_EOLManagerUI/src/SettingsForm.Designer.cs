@@ -458,7 +458,7 @@ public sealed partial class SettingsForm : Form {
       EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Report_Include_SerialNumber = this.statusPrintCheck.Checked;
       EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Report_Partial_SerialNumber = this.timestampCheck.Checked;
       EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Report_Include_GPSInfo = this.headerPrintCheck.Checked;
-      if (this.loginDirectRadio.Checked) {
+      if (this.loginDirectRadio.Checked && this.loginModeCombo.SelectedIndex >= 0) {
         EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Deco_SensorDiagnosticsPythonScript = System.IO.Directory.GetFiles(EOLManagerLibrary.FicherosAsociados.Path_DirectorioPythonScripts)[this.loginModeCombo.SelectedIndex];
         EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Deco_UseCustomSensorDiagnosticsPythonScript = true;
       } else if (this.tokenPlainRadio.Checked && this.tokenTextBox.Text != string.Empty) {
