@@ -169,6 +169,7 @@ public sealed partial class SettingsForm : Form
         protocolCombo.Items.Add(ConstantLoader.fye);
         protocolCombo.Items.Add(ConstantLoader.fyf);
         protocolCombo.Items.Add(ConstantLoader.fyg);
+        protocolCombo.Items.Add(ConstantLoader.fyh);
         protocolCombo.Items.Add(ConstantLoader.fyi);
 
         baudRateCombo.Items.Add(ConstantLoader.fzq);
@@ -199,6 +200,10 @@ public sealed partial class SettingsForm : Form
 
             case UIConfigurableSettings.IdiomaUI.Francais:
                 protocolCombo.SelectedItem = ConstantLoader.fyg;
+                break;
+
+            case UIConfigurableSettings.IdiomaUI.ChinoSimplificado:
+                protocolCombo.SelectedItem = ConstantLoader.fyi;
                 break;
 
             default:
@@ -624,8 +629,10 @@ public sealed partial class SettingsForm : Form
         if (selectedBindingSource.Count >= 2)
         {
             object move = selectedBindingSource.Current;
+            int pos = selectedBindingSource.Position;
             selectedBindingSource.RemoveCurrent();
-            selectedBindingSource.MovePrevious();
+            if (selectedBindingSource.Position == pos)
+                selectedBindingSource.MovePrevious();
             selectedBindingSource.Insert(selectedBindingSource.Position, move);
             selectedBindingSource.MovePrevious();
         }
