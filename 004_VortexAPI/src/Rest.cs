@@ -91,10 +91,12 @@ namespace VortexAPI
 			// Add Basic AUTH if required and supported
 			if (Credentials!=null)
 			{
-				// Basic credentials are added once per URI; later calls to SetCredentials do not
-				// replace an entry already cached.
-				if (ccache.GetCredential(uri, "Basic")==null)
+				// Basic credentials are cached per URI; an entry is replaced when SetCredentials
+				// has set different credentials since it was cached.
+				NetworkCredential cached = ccache.GetCredential(uri, "Basic");
+				if (cached!=Credentials)
 				{
+					if (cached!=null) ccache.Remove(uri, "Basic");
 					ccache.Add(uri, "Basic", Credentials);
 				}
 			}
