@@ -221,6 +221,41 @@ namespace Tests
             Assert.Equal((5.0, 2), (media, cuenta)); // 2 y 8: 1 bajo el mínimo, 4 en otro sector, 16 fuera del periodo
         }
 
+        /// <summary>Elige la pestaña que lleva la gráfica y la devuelve.</summary>
+        private static Chart MostrarGrafica(SensorChartForm ventana, string grafica)
+        {
+            Chart chart = Campo<Chart>(ventana, grafica);
+            Control pagina = chart;
+            while (!(pagina is TabPage))
+                pagina = pagina.Parent;
+            Campo<TabControl>(ventana, "ChartTabs").SelectedTab = (TabPage)pagina;
+            return chart;
+        }
+
+        [Fact]
+        public void HistogramCountsEachRecordOnceWhenTheMaximumIsOnABinEdge()
+        {
+            Arrancar(new[] { FicheroDeDatos("a.wnd", new DateTime(2024, 1, 1)) }, ventana =>
+            {
+                Assert.Equal(6, MostrarGrafica(ventana, "FrequencyChart").Series[0].Points.Sum(p => p.YValues[0])); // 5 a 10: el 10, en el borde de dos barras, una vez
+            });
+        }
+
+        [Fact]
+        public void PowerTabTakesTheCurveValueAtASpeedOnTheCurve()
+        {
+            WindTurbineStorage.SaveWindTurbines(new List<WindTurbine> { new WindTurbine { WindTurbineName = "T1", RatedPower = 2000, Density = 1, VelocidadMAX = 10, Velocidades = new double[] { 3, 5, 10 }, Potencia = new double[] { 100, 500, 2000 } } });
+            DataSet datos = ProcesamientoFicherosDeDatos.CrearDataSetDeDatos(new[] { Col("AW", DatosEnColumna.SensorType.AnalogSensorWindSpeed, DatosEnColumna.DataType.Avg) });
+            for (int i = 0; i < 6; i++)
+                datos.Tables[ProcesamientoFicherosDeDatos.TablaDatos].Rows.Add(new DateTime(2024, 1, 1).AddMinutes(10 * i), 5.0 + i);
+            string fichero = Path.Combine(carpeta, "aw.wnd");
+            ProcesamientoFicherosDeDatos.GenerarFicheroDeDatos(datos, fichero, "UTC+01:00", "EOLZ12345", "Monte", "0042", DateTime.MinValue, DateTime.MaxValue, false);
+            Arrancar(new[] { fichero }, ventana =>
+            {
+                Assert.Equal(new double[] { 500, 800, 1100, 1400, 1700, 2000 }, MostrarGrafica(ventana, "PowerChart").Series[0].Points.Select(p => p.YValues[0]));
+            });
+        }
+
         [Fact]
         public void VaneTypeSwitchHashIsFnv1a() => Assert.Equal(0xE40C292Cu, Fnv1aHash.ComputeHash("a"));
 
