@@ -13,6 +13,8 @@ using charting::EOLCharting;
 using EOLManagerLibrary;
 using Xunit;
 using ChartCalculator = charting::ChartCalculator;
+using ChartForm = charting::ChartForm;
+using ColumnSettingsForm = charting::ColumnSettingsForm;
 using ConfirmationDialog = charting::ConfirmationDialog;
 using Fnv1aHash = charting::Fnv1aHash;
 using SensorChartForm = charting::SensorChartForm;
@@ -311,6 +313,64 @@ namespace Tests
                     Assert.NotEmpty(chart.Series[0].Points);
                 }
                 Assert.Equal(144, Campo<Chart>(ventana, "mainChart").Series["V40"].Points.Count);
+            });
+        }
+
+        /// <summary>Una serie de registros de 10 minutos desde el 1-1-2024, en los minutos pedidos (x) con valores y.</summary>
+        private static SeriesCopy Serie(DatosEnColumna tag, double[] minutos, params double[] valores)
+        {
+            var serie = new Series();
+            for (int i = 0; i < minutos.Length; i++)
+                serie.Points.AddXY(new DateTime(2024, 1, 1).AddMinutes(minutos[i]).ToOADate(), valores.Length > i ? valores[i] : 100);
+            var copia = new SeriesCopy(serie);
+            copia.CopiedSeries.Tag = tag;
+            return copia;
+        }
+
+        [Theory, InlineData(2), InlineData(4), InlineData(6), InlineData(8)]
+        public void PlotChartsAlignSeriesWhenTheSecondOneEndsEarly(int paneles)
+        {
+            DatosEnColumna dato = Col("x", DatosEnColumna.SensorType.Anemometro, DatosEnColumna.DataType.Media);
+            double[] todos = { 0, 10, 20, 30, 40 };
+            Arrancar(new string[0], ventana =>
+            {
+                // la segunda serie acaba en el minuto 10 y la cuarta empieza en el 20
+                new ChartForm(Serie(dato, todos), Serie(dato, new double[] { 0, 10 }), Serie(dato, todos), Serie(dato, new double[] { 20, 30, 40 }),
+                    0, "u", "m", "p", paneles, new DateTime(2024, 1, 1), new DateTime(2024, 1, 2));
+                Assert.Single(Application.OpenForms.OfType<ChartForm>());
+            });
+        }
+
+        [Fact]
+        public void PitotSecondChartPairsEachRecordWithItsOwnLimit()
+        {
+            DatosEnColumna pitot = Col("P", DatosEnColumna.SensorType.PitotTubeConThermocupla, DatosEnColumna.DataType.Medicion);
+            pitot.HayDatos = true;
+            double[] minutos = { 0, 10 };
+            var registros = new List<SeriesCopy> { Serie(pitot, minutos, 10, 20), Serie(pitot, minutos, 30, 40),
+                Serie(Col("D", DatosEnColumna.SensorType.PP, DatosEnColumna.DataType.Y), minutos, 90, 270) };
+            Arrancar(new string[0], ventana =>
+            {
+                // límites en orden ascendente: el primer registro tiene 1 y el segundo 2
+                var ajustes = new ColumnSettingsForm(registros, false, "a", "b", "c", new DateTime(2024, 1, 1), new DateTime(2024, 1, 2),
+                    new[] { true, true, false, false, false, false, false, false, false, false }, new double[] { 1, 2, 0, 0, 0, 0, 0, 0, 0, 0 });
+                Campo<ComboBox>(ajustes, "maxDivisionsComboBox").Text = "2";
+                Campo<Button>(ajustes, "okButton").PerformClick();
+                Series segunda = Campo<Chart>(Application.OpenForms.OfType<ChartForm>().Single(), "chart").Series[2];
+                Assert.Equal(new[] { (20.0, 1.0), (40.0, 2.0) }, segunda.Points.Select(p => (p.XValue, p.YValues[0])));
+            });
+        }
+
+        [Fact]
+        public void ColumnSettingsShowTheSecondGroupsOwnLimits()
+        {
+            var vacia = new List<SeriesCopy>();
+            Arrancar(new string[0], ventana =>
+            {
+                var ajustes = new ColumnSettingsForm(vacia, true, "a", "b", "c", new DateTime(2024, 1, 1), new DateTime(2024, 1, 2), new bool[10], new double[10],
+                    vacia, "d", "e", "f", Enumerable.Repeat(true, 10).ToArray(), Enumerable.Repeat(5.0, 10).ToArray());
+                Assert.True(Campo<CheckBox>(ajustes, "rightLimitCheckBox0").Checked);
+                Assert.Equal("5", Campo<TextBox>(ajustes, "rightLimitTextBox0").Text);
             });
         }
     }
