@@ -373,5 +373,42 @@ namespace Tests
                 Assert.Equal("5", Campo<TextBox>(ajustes, "rightLimitTextBox0").Text);
             });
         }
+
+        /// <summary>
+        /// Con dos torres, un periodo en que una no tiene datos, elegido en la primera pestaña o en otra antes de
+        /// volver a la primera, deja dibujada la otra torre.
+        /// </summary>
+        [Theory]
+        [InlineData(1)]
+        [InlineData(2)]
+        public void RangeWithoutDataOfOneTowerStillChartsTheOther(int dia)
+        {
+            string torre2 = FicheroDeDatos("b.wnd", new DateTime(2024, 1, 2));
+            Arrancar(new[] { FicheroDeDatos("a.wnd", new DateTime(2024, 1, 1)), "-LOGUI", torre2 }, ventana =>
+            {
+                TabControl pestañas = Campo<TabControl>(ventana, "ChartTabs");
+                TabPage primera = pestañas.SelectedTab;
+                Campo<DateTimePicker>(ventana, "dateEndPicker").Value = new DateTime(2024, 1, dia);
+                Campo<DateTimePicker>(ventana, "dateStartPicker").Value = new DateTime(2024, 1, dia, 23, 0, 0);
+                Campo<Button>(ventana, "dateRangeButtonB").PerformClick();
+                pestañas.SelectedTab = (TabPage)Campo<Chart>(ventana, "CurrentChart").Parent.Parent;
+                Campo<DateTimePicker>(ventana, "StartDatePicker").Value = new DateTime(2024, 1, dia);
+                Campo<DateTimePicker>(ventana, "EndDatePicker").Value = new DateTime(2024, 1, dia, 22, 0, 0);
+                Campo<Button>(ventana, "dateRangeApplyButton").PerformClick();
+                pestañas.SelectedTab = primera;
+                Assert.Equal(18, Campo<Chart>(ventana, "mainChart").Series.Sum(x => x.Points.Count)); // 3 series de 6 registros
+            });
+        }
+
+        /// <summary>Un clic en la cabecera (fila -1) de una columna de casillas no cambia nada.</summary>
+        [Fact]
+        public void ClickOnTheHeaderOfACheckColumnIsIgnored()
+        {
+            Arrancar(new[] { FicheroDeTorre() }, ventana =>
+            {
+                foreach (var (manejador, columna) in new[] { ("HandlePrimaryCellClick", 0), ("HandleSecondaryCellClick", 0), ("HandleChannelCellContentClick", 2) })
+                    typeof(SensorChartForm).GetMethod(manejador, Any).Invoke(ventana, new object[] { null, new DataGridViewCellEventArgs(columna, -1) });
+            });
+        }
     }
 }
