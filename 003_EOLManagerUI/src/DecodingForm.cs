@@ -214,6 +214,10 @@ public sealed class DecodingForm : Form, IFormDecodificacion
     private void UpdateInfo()
     {
         LoggersDataSet.InformacionLogger resultado = null;
+        if (comboBoxLoggers.SelectedValue == null)
+        {
+            return;
+        }
         // A negative result leaves the previous logger and configuration in place and skips the
         // refresh.
         int result = GlobalsDataBaseLoggers.LoggersDataSet.GetLoggerWithCurrentConfiguration((int)comboBoxLoggers.SelectedValue, ref resultado);

@@ -581,7 +581,7 @@ public sealed class DownloadForm2 : Form, IFormDescarga
 
         // A negative return means the logger was not found. The method then leaves the form
         // untouched and does not call UpdateStartButton.
-        if (EOLManagerLibrary.GlobalsDataBaseLoggers.LoggersDataSet.GetLoggerWithCurrentConfiguration((int)this.loggerComboBox.SelectedValue, ref info) >= 0)
+        if (this.loggerComboBox.SelectedValue != null && EOLManagerLibrary.GlobalsDataBaseLoggers.LoggersDataSet.GetLoggerWithCurrentConfiguration((int)this.loggerComboBox.SelectedValue, ref info) >= 0)
         {
             this.loggerInfo = info;
             this.loggerRow = this.loggerInfo.Logger;
