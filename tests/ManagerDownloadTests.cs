@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using EOLManagerLibrary;
 using Xunit;
@@ -66,6 +67,20 @@ namespace Tests
             string datos = File.ReadAllText(resultado);
             Assert.Contains("Dos Avg", datos);
             Assert.DoesNotContain("Uno", datos);
+        }
+
+        [Fact]
+        public void ConnectionWindowWithNoLoggerListedTakesAClickOnASatelliteLink()
+        {
+            GlobalsGestores.Modems = new GestorModems();
+            using (var ventana = new ConnectionSettingsForm(false, -1))
+            {
+                ventana.Show();
+                var satelite = (RadioButton)typeof(ConnectionSettingsForm).GetField("bganStandardRadioButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(ventana);
+                if (satelite.CanSelect) // como PerformClick en .NET; el de Mono no mira si se puede pulsar
+                    satelite.PerformClick();
+                Assert.False(satelite.Checked);
+            }
         }
 
         [Fact]
