@@ -188,6 +188,28 @@ namespace Tests
         }
 
         [Fact]
+        public void ADroppedConfigurationWhoseRetryFailsIsToldOnce()
+        {
+            string fichero = Path.Combine(carpeta, "sierra.zenith");
+            ImportExport.ExportConfiguration(ids[0], fichero);
+            var caida = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { fichero }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy);
+
+            List<string> avisos = Respondiendo(() => Llamar(typeof(MainForm), principal, "OnDragDrop", principal, caida), ventana =>
+            {
+                if (ventana is CredentialEditForm)
+                {
+                    Campo<TextBox>(ventana, "codeTextBox").Text = "104104";
+                    File.WriteAllText(fichero, "x"); // el fichero cambia mientras: el paso siguiente da formato incorrecto
+                    ((IButtonControl)ventana.AcceptButton).PerformClick();
+                }
+                else
+                    File.Delete(fichero); // tras el aviso no hay otro paso: si lo hubiera, no encontraría el fichero
+            });
+
+            Assert.Equal(new[] { ConstantLoader.ImportacionFormatoIncorrecto }, avisos);
+        }
+
+        [Fact]
         public void TheDataViewerTakesTheOneFileChosenInItsPickerAsItsDataFile()
         {
             string fichero = Path.Combine(carpeta, "d.xlog");

@@ -65,6 +65,25 @@ namespace Tests
         }
 
         [Fact]
+        public void TheEncryptionOffTickOfTheDeveloperOptionsTurnsOffEncryptionOnly()
+        {
+            var opciones = new SettingsForm2();
+            opciones.Show();
+            Campo<CheckBox>(opciones, "m_cbEncriptarFicheros").Checked = true;
+            try
+            {
+                Campo<Button>(opciones, "mc_btnOk").PerformClick();
+
+                Assert.False(GlobalsGeneral.ENCRIPTAR_DATOS);
+                Assert.True(GlobalsGeneral.VERIFICAR_HASHCODE_LOG && GlobalsGeneral.VERIFICAR_HASHCODE_WND);
+            }
+            finally
+            {
+                GlobalsGeneral.ENCRIPTAR_DATOS = GlobalsGeneral.VERIFICAR_HASHCODE_LOG = GlobalsGeneral.VERIFICAR_HASHCODE_WND = true;
+            }
+        }
+
+        [Fact]
         public void VirtualSeriesButtonOfTheOptionsTakesTheTypedCredentialsOnlyIfTheServiceAcceptsThem()
         {
             const string Clave = "0123456789abcdef0123456789abcdef";

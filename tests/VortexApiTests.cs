@@ -86,6 +86,16 @@ public class VortexApiTests
 	}
 
 	[Fact]
+	public void CorrectedCredentialsAreSentOnTheSameConnection()
+	{
+		var api = new Vortex(Key);
+		api.SetCredentials(Email, "wrongpassword");
+		Assert.False(api.TestAPI().Success);
+		api.SetCredentials(Email, Password);
+		Assert.True(api.TestAPI().Success);
+	}
+
+	[Fact]
 	public void RegisterUserChecksEmailAndPassword()
 	{
 		var api = new Vortex(Key);
