@@ -13,6 +13,8 @@ using charting::EOLCharting;
 using EOLManagerLibrary;
 using Xunit;
 using ChartCalculator = charting::ChartCalculator;
+using ChartForm = charting::ChartForm;
+using ColumnSettingsForm = charting::ColumnSettingsForm;
 using ConfirmationDialog = charting::ConfirmationDialog;
 using Fnv1aHash = charting::Fnv1aHash;
 using SensorChartForm = charting::SensorChartForm;
@@ -221,6 +223,41 @@ namespace Tests
             Assert.Equal((5.0, 2), (media, cuenta)); // 2 y 8: 1 bajo el mínimo, 4 en otro sector, 16 fuera del periodo
         }
 
+        /// <summary>Elige la pestaña que lleva la gráfica y la devuelve.</summary>
+        private static Chart MostrarGrafica(SensorChartForm ventana, string grafica)
+        {
+            Chart chart = Campo<Chart>(ventana, grafica);
+            Control pagina = chart;
+            while (!(pagina is TabPage))
+                pagina = pagina.Parent;
+            Campo<TabControl>(ventana, "ChartTabs").SelectedTab = (TabPage)pagina;
+            return chart;
+        }
+
+        [Fact]
+        public void HistogramCountsEachRecordOnceWhenTheMaximumIsOnABinEdge()
+        {
+            Arrancar(new[] { FicheroDeDatos("a.wnd", new DateTime(2024, 1, 1)) }, ventana =>
+            {
+                Assert.Equal(6, MostrarGrafica(ventana, "FrequencyChart").Series[0].Points.Sum(p => p.YValues[0])); // 5 a 10: el 10, en el borde de dos barras, una vez
+            });
+        }
+
+        [Fact]
+        public void PowerTabTakesTheCurveValueAtASpeedOnTheCurve()
+        {
+            WindTurbineStorage.SaveWindTurbines(new List<WindTurbine> { new WindTurbine { WindTurbineName = "T1", RatedPower = 2000, Density = 1, VelocidadMAX = 10, Velocidades = new double[] { 3, 5, 10 }, Potencia = new double[] { 100, 500, 2000 } } });
+            DataSet datos = ProcesamientoFicherosDeDatos.CrearDataSetDeDatos(new[] { Col("AW", DatosEnColumna.SensorType.AnalogSensorWindSpeed, DatosEnColumna.DataType.Avg) });
+            for (int i = 0; i < 6; i++)
+                datos.Tables[ProcesamientoFicherosDeDatos.TablaDatos].Rows.Add(new DateTime(2024, 1, 1).AddMinutes(10 * i), 5.0 + i);
+            string fichero = Path.Combine(carpeta, "aw.wnd");
+            ProcesamientoFicherosDeDatos.GenerarFicheroDeDatos(datos, fichero, "UTC+01:00", "EOLZ12345", "Monte", "0042", DateTime.MinValue, DateTime.MaxValue, false);
+            Arrancar(new[] { fichero }, ventana =>
+            {
+                Assert.Equal(new double[] { 500, 800, 1100, 1400, 1700, 2000 }, MostrarGrafica(ventana, "PowerChart").Series[0].Points.Select(p => p.YValues[0]));
+            });
+        }
+
         [Fact]
         public void VaneTypeSwitchHashIsFnv1a() => Assert.Equal(0xE40C292Cu, Fnv1aHash.ComputeHash("a"));
 
@@ -276,6 +313,101 @@ namespace Tests
                     Assert.NotEmpty(chart.Series[0].Points);
                 }
                 Assert.Equal(144, Campo<Chart>(ventana, "mainChart").Series["V40"].Points.Count);
+            });
+        }
+
+        /// <summary>Una serie de registros de 10 minutos desde el 1-1-2024, en los minutos pedidos (x) con valores y.</summary>
+        private static SeriesCopy Serie(DatosEnColumna tag, double[] minutos, params double[] valores)
+        {
+            var serie = new Series();
+            for (int i = 0; i < minutos.Length; i++)
+                serie.Points.AddXY(new DateTime(2024, 1, 1).AddMinutes(minutos[i]).ToOADate(), valores.Length > i ? valores[i] : 100);
+            var copia = new SeriesCopy(serie);
+            copia.CopiedSeries.Tag = tag;
+            return copia;
+        }
+
+        [Theory, InlineData(2), InlineData(4), InlineData(6), InlineData(8)]
+        public void PlotChartsAlignSeriesWhenTheSecondOneEndsEarly(int paneles)
+        {
+            DatosEnColumna dato = Col("x", DatosEnColumna.SensorType.Anemometro, DatosEnColumna.DataType.Media);
+            double[] todos = { 0, 10, 20, 30, 40 };
+            Arrancar(new string[0], ventana =>
+            {
+                // la segunda serie acaba en el minuto 10 y la cuarta empieza en el 20
+                new ChartForm(Serie(dato, todos), Serie(dato, new double[] { 0, 10 }), Serie(dato, todos), Serie(dato, new double[] { 20, 30, 40 }),
+                    0, "u", "m", "p", paneles, new DateTime(2024, 1, 1), new DateTime(2024, 1, 2));
+                Assert.Single(Application.OpenForms.OfType<ChartForm>());
+            });
+        }
+
+        [Fact]
+        public void PitotSecondChartPairsEachRecordWithItsOwnLimit()
+        {
+            DatosEnColumna pitot = Col("P", DatosEnColumna.SensorType.PitotTubeConThermocupla, DatosEnColumna.DataType.Medicion);
+            pitot.HayDatos = true;
+            double[] minutos = { 0, 10 };
+            var registros = new List<SeriesCopy> { Serie(pitot, minutos, 10, 20), Serie(pitot, minutos, 30, 40),
+                Serie(Col("D", DatosEnColumna.SensorType.PP, DatosEnColumna.DataType.Y), minutos, 90, 270) };
+            Arrancar(new string[0], ventana =>
+            {
+                // límites en orden ascendente: el primer registro tiene 1 y el segundo 2
+                var ajustes = new ColumnSettingsForm(registros, false, "a", "b", "c", new DateTime(2024, 1, 1), new DateTime(2024, 1, 2),
+                    new[] { true, true, false, false, false, false, false, false, false, false }, new double[] { 1, 2, 0, 0, 0, 0, 0, 0, 0, 0 });
+                Campo<ComboBox>(ajustes, "maxDivisionsComboBox").Text = "2";
+                Campo<Button>(ajustes, "okButton").PerformClick();
+                Series segunda = Campo<Chart>(Application.OpenForms.OfType<ChartForm>().Single(), "chart").Series[2];
+                Assert.Equal(new[] { (20.0, 1.0), (40.0, 2.0) }, segunda.Points.Select(p => (p.XValue, p.YValues[0])));
+            });
+        }
+
+        [Fact]
+        public void ColumnSettingsShowTheSecondGroupsOwnLimits()
+        {
+            var vacia = new List<SeriesCopy>();
+            Arrancar(new string[0], ventana =>
+            {
+                var ajustes = new ColumnSettingsForm(vacia, true, "a", "b", "c", new DateTime(2024, 1, 1), new DateTime(2024, 1, 2), new bool[10], new double[10],
+                    vacia, "d", "e", "f", Enumerable.Repeat(true, 10).ToArray(), Enumerable.Repeat(5.0, 10).ToArray());
+                Assert.True(Campo<CheckBox>(ajustes, "rightLimitCheckBox0").Checked);
+                Assert.Equal("5", Campo<TextBox>(ajustes, "rightLimitTextBox0").Text);
+            });
+        }
+
+        /// <summary>
+        /// Con dos torres, un periodo en que una no tiene datos, elegido en la primera pestaña o en otra antes de
+        /// volver a la primera, deja dibujada la otra torre.
+        /// </summary>
+        [Theory]
+        [InlineData(1)]
+        [InlineData(2)]
+        public void RangeWithoutDataOfOneTowerStillChartsTheOther(int dia)
+        {
+            string torre2 = FicheroDeDatos("b.wnd", new DateTime(2024, 1, 2));
+            Arrancar(new[] { FicheroDeDatos("a.wnd", new DateTime(2024, 1, 1)), "-LOGUI", torre2 }, ventana =>
+            {
+                TabControl pestañas = Campo<TabControl>(ventana, "ChartTabs");
+                TabPage primera = pestañas.SelectedTab;
+                Campo<DateTimePicker>(ventana, "dateEndPicker").Value = new DateTime(2024, 1, dia);
+                Campo<DateTimePicker>(ventana, "dateStartPicker").Value = new DateTime(2024, 1, dia, 23, 0, 0);
+                Campo<Button>(ventana, "dateRangeButtonB").PerformClick();
+                pestañas.SelectedTab = (TabPage)Campo<Chart>(ventana, "CurrentChart").Parent.Parent;
+                Campo<DateTimePicker>(ventana, "StartDatePicker").Value = new DateTime(2024, 1, dia);
+                Campo<DateTimePicker>(ventana, "EndDatePicker").Value = new DateTime(2024, 1, dia, 22, 0, 0);
+                Campo<Button>(ventana, "dateRangeApplyButton").PerformClick();
+                pestañas.SelectedTab = primera;
+                Assert.Equal(18, Campo<Chart>(ventana, "mainChart").Series.Sum(x => x.Points.Count)); // 3 series de 6 registros
+            });
+        }
+
+        /// <summary>Un clic en la cabecera (fila -1) de una columna de casillas no cambia nada.</summary>
+        [Fact]
+        public void ClickOnTheHeaderOfACheckColumnIsIgnored()
+        {
+            Arrancar(new[] { FicheroDeTorre() }, ventana =>
+            {
+                foreach (var (manejador, columna) in new[] { ("HandlePrimaryCellClick", 0), ("HandleSecondaryCellClick", 0), ("HandleChannelCellContentClick", 2) })
+                    typeof(SensorChartForm).GetMethod(manejador, Any).Invoke(ventana, new object[] { null, new DataGridViewCellEventArgs(columna, -1) });
             });
         }
     }

@@ -182,9 +182,31 @@ namespace Tests
                 ((IButtonControl)ventana.AcceptButton).PerformClick();
             });
 
-            Assert.Single(Soltar("12ab"));
+            Assert.Single(Soltar("-12345"));
             Assert.Single(Soltar("104105"));
             Assert.True(GlobalsDataBaseLoggers.LoggersDataSet.LoggerConfSiteNumberAndNameExists("104105", "Otra"));
+        }
+
+        [Fact]
+        public void ADroppedConfigurationWhoseRetryFailsIsToldOnce()
+        {
+            string fichero = Path.Combine(carpeta, "sierra.zenith");
+            ImportExport.ExportConfiguration(ids[0], fichero);
+            var caida = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { fichero }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy);
+
+            List<string> avisos = Respondiendo(() => Llamar(typeof(MainForm), principal, "OnDragDrop", principal, caida), ventana =>
+            {
+                if (ventana is CredentialEditForm)
+                {
+                    Campo<TextBox>(ventana, "codeTextBox").Text = "104104";
+                    File.WriteAllText(fichero, "x"); // el fichero cambia mientras: el paso siguiente da formato incorrecto
+                    ((IButtonControl)ventana.AcceptButton).PerformClick();
+                }
+                else
+                    File.Delete(fichero); // tras el aviso no hay otro paso: si lo hubiera, no encontraría el fichero
+            });
+
+            Assert.Equal(new[] { ConstantLoader.ImportacionFormatoIncorrecto }, avisos);
         }
 
         [Fact]
