@@ -1,1049 +1,1182 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
+using System.Drawing;
+using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using EOLManagerLibrary;
 
-public sealed partial class SensorChartForm : Form, IPageGrid
-{
-    #region Variables Privadas
+using EOLCharting;
 
-    /// <summary>
-    /// This id is not initialized here, so it starts at 0 until it is assigned, and 0 cannot be
-    /// told apart from a real id of 0.
-    /// </summary>
-    private int selectedLoggerId;
-    private bool hasFirstLogger;
-    /// <summary>
-    /// Row and data references declared here start as null, so any read before they are assigned
-    /// must allow for null.
-    /// </summary>
-    private EOLManagerLibrary.LoggersDataSet.LoggersRow currentLogger;
-    private EOLManagerLibrary.LoggersDataSet.LoggerConfigurationsRow loggerConfigRow;
-    private EOLManagerLibrary.LoggersDataSet.InformacionLogger loggerData;
-    private bool isDirty;
-    private bool configChanged;
-    private bool hasSelection;
-    /// <summary>
-    /// This list is not created here, so it starts as null rather than as an empty list.
-    /// </summary>
-    private List<string> fileList;
-    private string explicitFilePath;
-    private string loggerPath;
-    private string PrimaryLabel;
-    private string PrimaryFolder;
-    private string PrimaryBatchId;
-    private int pageIndex;
-    private bool hasSecondLogger;
-    private EOLManagerLibrary.LoggersDataSet.LoggersRow currentLoggerRow;
-    private EOLManagerLibrary.LoggersDataSet.LoggerConfigurationsRow currentConfigurationRow;
-    private EOLManagerLibrary.LoggersDataSet.InformacionLogger secondaryLoggerInfo;
-    private string startupMessage;
-    private string SecondaryLabel;
-    private string SecondaryFolder;
-    private string SecondaryBatchId;
-    private int argumentCount;
-    /// <summary>
-    /// These DateTime fields start at DateTime.MinValue until assigned, which is an earlier date
-    /// than any real sample time.
-    /// </summary>
-    private DateTime rangeStart;
-    private DateTime rangeEnd;
-    private DateTime lastRefreshTime;
-    private DateTime lastSampleTime;
-    private DateTime savedStartDate;
-    private DateTime savedEndDate;
-    private ProgressDialog logReader;
-    private bool hasSecondaryData;
-    private bool isBusy;
-    private bool alertShown;
-    private bool ChartScaleReady;
-    private bool RefreshOnChange;
-    private bool primaryStage3Done;
-    private bool frequencyCurvesBuilt;
-    private bool isZoomed;
-    private bool autoScroll;
-    private bool currentCurvesBuilt;
-    private bool isRecording;
-    private bool isAlarmActive;
-    private bool hasUnsavedChanges;
-    private bool PrimaryAngleLinked;
-    private bool ChartPlotted;
-    private bool isVisibleLog;
-    private bool chartReady;
-    private bool columnChartDrawn;
-    private bool polarChartDrawn;
-    private bool currentNeedsRedraw;
-    private bool firstChartRendered;
-    private bool firstChartReady;
-    private bool primaryStage20Done;
-    private bool ignoreErrors;
-    private bool isAscending;
-    private bool frequencyDualBuilt;
-    private bool isHighlighted;
-    private bool isMuted;
-    private bool currentDualBuilt;
-    private bool isEditing;
-    private bool isValid;
-    private bool SecondaryAngleLinked;
-    private bool secondaryDualPending;
-    private bool reactiveDualPending;
-    private bool frequencyDualPending;
-    private bool histogramDrawn;
-    private bool autoExport;
-    private bool currentDualPending;
-    private bool compressLogs;
-    private bool isBusy2;
-    private int maxRows;
-    private int pageSize;
-    private int pressureChartCount;
-    private int columnCount;
-    private int rowCount;
-    private int bufferSize;
-    private int energyChartCount;
-    private int errorCount;
-    private int densityChartCount;
-    private bool isLoadingTwoFileSets;
-    private bool dailyModeActive;
-    private bool isGridVisible;
-    private bool ShowFullTimestamps;
-    private bool rangeChanged;
-    private bool isTitleVisible;
-    private bool isAxisLabeled;
-    private int channelCount;
-    private bool anyPrimarySeriesEnabled;
-    private bool anySecondarySeriesEnabled;
-    private int SpokeCount;
-    private int chartHeight;
-    /// <summary>
-    /// These int range bounds all start at 0, so a range that was never set reads as empty (0 to 0)
-    /// rather than as missing.
-    /// </summary>
-    private int rangeStart2;
-    private int rangeEnd2;
-    /// <summary>
-    /// These doubles start at 0.0 until assigned, and double arithmetic on 0 gives Infinity or NaN
-    /// instead of throwing.
-    /// </summary>
-    private double minValue;
-    private double binWidth;
-    private double averageValue;
-    private double secondaryPolarOffset;
-    private int firstVisibleRow;
-    private int lastVisibleRow;
-    private int markerAngle;
-    private int altRangeStart;
-    private int altRangeEnd;
-    private int altRangeStep;
-    private int primaryRangeStart;
-    private int primaryRangeEnd;
-    private int markerCount;
-    private int pointEnd;
-    private double baseValue;
-    private int legendIndex;
-    private int axisIndex;
-    private double scaleFactor;
-    private double minXValue;
-    private double firstDensity;
-    private double baselineValue;
-    private double deltaValue;
-    private double firstAltitude;
-    private double firstEnergy;
-    private double secondDensity;
-    private double secondPower;
-    private double minRange;
-    private double maxRange;
-    private double secondEnergy;
-    private bool filterDialogOpen;
-    private bool buildWindowCreated;
-    private bool IsLoading;
-    /// <summary>
-    /// The window references start as null, and the flags beside them start as false; nothing in
-    /// this declaration ties a flag's value to its reference.
-    /// </summary>
-    private AngleEditorForm buildWindow;
-    private bool isSettingsOpen;
-    private TurbineForm turbineWindow;
+    public sealed partial class SensorChartForm : Form, IPageGrid
+    {
+        #region Fields
+        private ChartColorizer primarySeries = new ChartColorizer();
+        private string ConfigurationName = string.Empty;
+        private ChartColorizer secondarySeries = new ChartColorizer();
+        private int legendItemCount = 15;
+        private Color firstLegendColor = Color.LimeGreen;
+        private Color legendColorTwo = Color.Yellow;
+        private Color legendColorThree = Color.Red;
+        private Color fourthLegendColor = Color.Blue;
+        private List<string> primaryFilePaths = new List<string>();
+        private List<string> secondaryFilePaths = new List<string>();
+        private List<string> ReportComments = new List<string>();
+        private List<string> secondaryFileStatus = new List<string>();
+        private BindingSource chartBindingSource = new BindingSource();
+        private DateTime startDate = DateTime.MinValue;
+        private DateTime endDate = DateTime.MinValue;
+        private string applicationTitle = "BrinovanReportes";
+        private int[] primaryAngles = new int[8];
+        private int[] primaryCounts = new int[8];
+        private int[] ColumnValues = new int[8];
+        private int[] ColumnLimits = new int[8];
+        private bool[] SelectedPrimarySensors = new bool[8];
+        private bool[] SelectedSecondarySensors = new bool[8];
+        private bool primaryVisible = true;
+        private bool exportPending = true;
+        private bool hourlyModeActive = true;
+        private int chartMargin = 36;
+        private int chartLineWidth = 4;
+        private int chartPointSize = 16;
+        private double ReferenceRatio01 = 2.099;
+        private double ReferenceRatio02 = 2.007;
+        private double ReferenceRatio03 = 1.942;
+        private double ReferenceRatio04 = 1.866;
+        private double ReferenceRatio05 = 1.812;
+        private double ReferenceRatio06 = 1.765;
+        private double ReferenceRatio07 = 1.72;
+        private double ReferenceRatio08 = 1.689;
+        private double ReferenceRatio09 = 1.661;
+        private double ReferenceRatio10 = 1.646;
+        private double ReferenceRatio11 = 1.646;
+        private double ReferenceRatio12 = 1.646;
+        private double ReferenceRatio13 = 1.614;
+        private double chartScale = 10;
+        private double[] primaryValues = new double[10];
+        private bool[] firstSeriesFlags = new bool[10];
+        private double[] secondaryValues = new double[10];
+        private bool[] secondSeriesFlags = new bool[10];
+        #endregion
 
-    #endregion
 
-    private IContainer components;
-    private Chart mainChart;
-    private OpenFileDialog FileOpenDialog;
-    private MenuStrip mainMenu;
-    private ToolStripMenuItem fileMenuItem;
-    private ToolStripMenuItem editMenuItem;
-    private ToolStripMenuItem helpMenuItem;
-    private ToolStripSeparator fileMenuSeparator;
-    private TableLayoutPanel chartLayout;
-    private TabControl ChartTabs;
-    private TabPage loggerTab;
-    private TabPage chartTab;
-    private TabPage tableTab;
-    private TableLayoutPanel chartTabLayout;
-    private Chart ReactivePowerChart;
-    private TabPage summaryTab;
-    private TabPage detailsTab;
-    private TabPage settingsTab;
-    private TableLayoutPanel detailsLayout;
-    private Chart FrequencyChart;
-    private TableLayoutPanel histogramLayout;
-    private Chart VoltageChart;
-    private TableLayoutPanel trendLayout;
-    private Chart trendChart;
-    private TableLayoutPanel filterLayout2;
-    private TableLayoutPanel optionsLayout;
-    private TextBox binWidthTextBox;
-    private Label searchLabel;
-    private ComboBox columnSensorBox;
-    private Label fieldLabel;
-    private TableLayoutPanel sortLayout;
-    private Label sortByLabel;
-    private Label sortOrderLabel;
-    private ComboBox sortByCombo;
-    private ComboBox sortOrderCombo;
-    /// <summary>
-    /// Internal controls can be reached from other types in the same assembly, so renaming or
-    /// retyping them can break code outside this form.
-    /// </summary>
-    internal TableLayoutPanel mainLayout2;
-    internal TableLayoutPanel footerLayout;
-    internal ComboBox levelCombo;
-    internal ComboBox primaryPolarAngleBox;
-    internal ComboBox categoryCombo;
-    internal ComboBox machineCombo;
-    internal Label machineLabel;
-    internal TableLayoutPanel statusLayout;
-    internal Label statusLabel;
-    internal TextBox primaryPolarOffsetBox;
-    private Label dateLabel;
-    private TableLayoutPanel MainLayout;
-    private Chart CurrentChart;
-    private TableLayoutPanel timeLayout;
-    private ToolStripContainer toolStripContainer;
-    private MenuStrip toolsMenu;
-    private ToolStripMenuItem toolsMenuItem;
-    private Chart chart;
-    private MenuStrip contextMenuBar;
-    private ToolStripMenuItem contextMenuItem;
-    private ToolStripContainer SidebarContainer;
-    private MenuStrip exportMenu;
-    private ToolStripMenuItem exportMenuItem;
-    private MenuStrip printMenu;
-    private ToolStripMenuItem printMenuItem;
-    private TableLayoutPanel printLayout;
-    private TableLayoutPanel previewLayout;
-    private Chart previewChart;
-    private ToolStripContainer previewContainer;
-    private MenuStrip previewMenu;
-    private ToolStripMenuItem previewMenuItem;
-    private MenuStrip viewMenu;
-    private ToolStripMenuItem viewMenuItem;
-    private ToolStripContainer primaryToolContainer;
-    private MenuStrip windowMenu;
-    private MenuStrip helpMenu;
-    private ToolStripMenuItem aboutMenuItem;
-    private ToolStripContainer aboutContainer;
-    private MenuStrip logMenu;
-    private ToolStripMenuItem logMenuItem;
-    private MenuStrip alarmMenu;
-    private ToolStripMenuItem alarmMenuItem;
-    private CheckBox autoRefreshCheck;
-    private TableLayoutPanel refreshLayout;
-    private Label refreshLabel;
-    private Label intervalLabel;
-    private ComboBox PrimarySensorBox;
-    private SaveFileDialog saveFileDialog;
-    private PrintDialog printDialog;
-    private ToolStripMenuItem saveMenuItem;
-    private ToolStripMenuItem openMenuItem;
-    private ToolStripSeparator saveSeparator;
-    private ToolStripMenuItem printPreviewMenuItem;
-    private ToolStripMenuItem exitMenuItem;
-    private CheckBox columnLabelsCheck;
-    private TabPage filtersTab;
-    private MenuStrip filterMenu;
-    private ToolStripMenuItem filterMenuItem;
-    private TableLayoutPanel columnLayout;
-    private ToolStripContainer filtersContainer;
-    private TabPage columnsTab;
-    private TabPage colorsTab;
-    private MenuStrip colorMenu;
-    private ToolStripMenuItem colorMenuItem;
-    private TableLayoutPanel colorsLayout;
-    private Chart chart2;
-    private ToolStripContainer colorsContainer;
-    private Chart SpeedChart;
-    private TableLayoutPanel legendLayout;
-    private ToolStripContainer legendContainer;
-    private MenuStrip legendMenu;
-    private ToolStripMenuItem legendMenuItem;
-    private TableLayoutPanel axisLayout2;
-    private Chart PowerChart;
-    private Label axisLabel;
-    private Label axisTitleLabel;
-    private ComboBox TurbineSelector;
-    private ComboBox axisTypeCombo;
-    private TableLayoutPanel zoomLayout;
-    private MenuStrip zoomMenu;
-    private ToolStripMenuItem zoomMenuItem;
-    private MenuStrip scrollMenu;
-    private ToolStripMenuItem scrollMenuItem;
-    private MenuStrip markerMenu;
-    private ToolStripMenuItem markerMenuItem;
-    private MenuStrip gridMenu;
-    private ToolStripMenuItem gridMenuItem;
-    private MenuStrip legendToolMenu;
-    private ToolStripMenuItem legendToolMenuItem;
-    private ContextMenuStrip rowContextMenu;
-    private ToolStripMenuItem copyRowMenuItem;
-    private ToolStripSeparator rowMenuSeparator;
-    private ToolStripMenuItem deleteRowMenuItem;
-    private ToolStripMenuItem editRowMenuItem;
-    private ToolStripMenuItem viewRowMenuItem;
-    private ToolStripMenuItem licenseMenuItem;
-    private ToolStripMenuItem selectRowMenuItem;
-    private TableLayoutPanel selectionLayout;
-    private TableLayoutPanel footerInfoLayout;
-    private Label durationLabel;
-    private Label primaryLabel2;
-    private Label endLabel;
-    private Label countLabel;
-    private Label averageLabel;
-    private Label maxLabel;
-    private Label minLabel;
-    private Label primaryLabel8;
-    private Label medianLabel;
-    private TextBox durationTextBox;
-    private Label primaryLabel10;
-    private TextBox primaryValueBox2;
-    private TextBox endTextBox;
-    private TextBox countTextBox;
-    private TextBox averageTextBox;
-    private TextBox maxTextBox;
-    private TextBox minTextBox;
-    private TextBox primaryValueBox8;
-    private TextBox medianTextBox;
-    private TextBox primaryValueBox10;
-    private Label baseFontLabel;
-    private Label rangeLabel;
-    private CheckBox includeErrorsCheck;
-    private CheckBox includeWarningsCheck;
-    private CheckBox includeInfoCheck;
-    private CheckBox includeDebugCheck;
-    private CheckBox includeTraceCheck;
-    private CheckBox includeFatalCheck;
-    private CheckBox includeAlarmsCheck;
-    private CheckBox includeEventsCheck;
-    private CheckBox includeMetricsCheck;
-    private CheckBox includeSummaryCheck;
-    private Label thresholdLabel;
-    private ComboBox primaryChartSelector;
-    private TrackBar primaryRangeBar;
-    private TableLayoutPanel thresholdLayout;
-    private TextBox lowerTextBox;
-    private TextBox primaryEndText;
-    private TextBox primaryIntervalText;
-    private Label lowerLabel;
-    private Label upperLabel;
-    private Label stepLabel;
-    private Panel optionPanel;
-    private RadioButton linearRadio;
-    private RadioButton logRadio;
-    private ToolStripMenuItem optionMenuItem;
-    private ComboBox firstTypeSensorBox;
-    private ComboBox aggregateCombo;
-    private CheckBox firstNoSensorCheck;
-    private CheckBox firstTypeSensorCheck;
-    private CheckBox firstUnitsSensorCheck;
-    private TableLayoutPanel metricLayout;
-    private Label metricLabel;
-    private TextBox metricMinTextBox;
-    private TextBox firstDensityBox;
-    private Label metricUnitLabel;
-    private TableLayoutPanel bottomLayout;
-    private ToolStripMenuItem bottomMenuItem;
-    private ToolStripContainer bottomContainer;
-    private TableLayoutPanel gridLayout;
-    private TableLayoutPanel gridContainerLayout;
-    private CheckBox ZoomYCheckBox;
-    private Button ResetYButton;
-    private DataGridView secondaryGrid;
-    private TableLayoutPanel buttonLayout;
-    private Button startButton;
-    private Button stopButton;
-    private Button pauseButton;
-    private Button resumeButton;
-    private Button clearButton;
-    private Button closeButton;
-    private Label gridLabel;
-    private Label gridCaptionLabel;
-    private MenuStrip gridMenuStrip;
-    private MenuStrip gridToolMenu;
-    private ToolStripMenuItem gridToolItem;
-    private ToolStripMenuItem gridAddItem;
-    private ToolStripMenuItem gridRemoveItem;
-    private TableLayoutPanel bottomLayout2;
-    private TableLayoutPanel logsFooterLayout;
-    private TableLayoutPanel logsButtonLayout;
-    private CheckBox logsEnabledCheck;
-    private CheckBox legendToggle;
-    private Button logsStartButton;
-    private Button logsStopButton;
-    private Panel logsPanel;
-    private RadioButton LinearScaleRadio;
-    private RadioButton LogScaleRadio;
-    private RadioButton RawScaleRadio;
-    private Label logsLabel;
-    private CheckBox logsCompressCheck;
-    private CheckBox logsArchiveCheck;
-    private DataGridView PrimaryRowsGrid;
-    private ToolStripContainer bottomToolStripContainer;
-    private MenuStrip logsMenu;
-    private ToolStripMenuItem logsMenuItem;
-    private MenuStrip logsToolMenu;
-    private ToolStripMenuItem logsToolMenuItem;
-    private TableLayoutPanel reportLayout;
-    private Panel reportPanel;
-    private TableLayoutPanel ListLayout;
-    private ToolStripContainer ListContainer;
-    private TableLayoutPanel reportGridLayout;
-    private TableLayoutPanel reportChartLayout;
-    private TableLayoutPanel reportOptionsLayout;
-    private CheckBox reportIncludeCheck;
-    private Panel reportOptionsPanel;
-    private MenuStrip reportMenu;
-    private ToolStripMenuItem reportMenuItem;
-    private MenuStrip reportToolMenu;
-    private ToolStripMenuItem reportToolMenuItem;
-    private TableLayoutPanel mainLayout;
-    private ToolStripContainer reportFilterContainer;
-    private MenuStrip reportFilterMenu;
-    private ToolStripMenuItem reportFilterMenuItem;
-    private MenuStrip reportExportMenu;
-    private ToolStripMenuItem reportExportMenuItem;
-    private TableLayoutPanel exportLayout;
-    private ToolStripContainer exportContainer;
-    private TableLayoutPanel exportGridLayout;
-    private TableLayoutPanel exportChartLayout;
-    private TableLayoutPanel exportOptionsLayout;
-    private CheckBox exportIncludeCheck;
-    private Panel exportOptionsPanel;
-    private MenuStrip exportFormatMenu;
-    private ToolStripMenuItem exportFormatMenuItem;
-    private MenuStrip exportSaveMenu;
-    private ToolStripMenuItem exportSaveMenuItem;
-    private TableLayoutPanel secondToolbarLayout;
-    private TableLayoutPanel chartOptionsLayout;
-    private TableLayoutPanel polarLayoutPanel;
-    private TableLayoutPanel headerLayout;
-    private TableLayoutPanel bodyLayout;
-    private ToolStripContainer bodyContainer;
-    private TableLayoutPanel detailLayoutA;
-    private TableLayoutPanel detailLayoutB;
-    private TableLayoutPanel detailLayoutC;
-    private CheckBox detailIncludeCheck;
-    private Panel detailPanel;
-    private MenuStrip detailMenu;
-    private ToolStripMenuItem detailMenuItem;
-    private MenuStrip detailToolMenu;
-    private ToolStripMenuItem detailToolMenuItem;
-    private ToolStripContainer detailContainer;
-    private TableLayoutPanel detailGridLayout;
-    private TableLayoutPanel detailChartLayout;
-    private TableLayoutPanel detailOptionsLayout;
-    private CheckBox detailOptionCheck;
-    private Panel detailOptionPanel;
-    private MenuStrip detailOptionMenu;
-    private ToolStripMenuItem detailOptionMenuItem;
-    private MenuStrip detailExportMenu;
-    private ToolStripMenuItem detailExportMenuItem;
-    private ToolStripContainer detailExportContainer;
-    private TableLayoutPanel detailExportGrid;
-    private TableLayoutPanel detailExportChart;
-    private TableLayoutPanel detailExportOptions;
-    private CheckBox detailExportCheck;
-    private Panel detailExportPanel;
-    private MenuStrip detailExportToolMenu;
-    private ToolStripMenuItem detailExportToolItem;
-    private MenuStrip detailExportSaveMenu;
-    private ToolStripMenuItem detailExportSaveItem;
-    private ToolStripContainer firstToolbarContainer;
-    private TableLayoutPanel historyGridLayout;
-    private TableLayoutPanel historyChartLayout;
-    private TableLayoutPanel historyOptionsLayout;
-    private CheckBox historyCheck;
-    private Panel historyPanel;
-    private MenuStrip historyMenu;
-    private ToolStripMenuItem historyMenuItem;
-    private MenuStrip historyToolMenu;
-    private ToolStripMenuItem historyToolMenuItem;
-    private ToolStripContainer historyOuterContainer;
-    private TableLayoutPanel historyOuterGrid;
-    private TableLayoutPanel historyOuterChart;
-    private TableLayoutPanel historyOuterOptions;
-    private CheckBox historyOuterCheck;
-    private Panel historyOuterPanel;
-    private MenuStrip historyOuterMenu;
-    private ToolStripMenuItem historyOuterMenuItem;
-    private MenuStrip historyOuterToolMenu;
-    private ToolStripMenuItem historyOuterToolItem;
-    private Panel searchPanel;
-    private TableLayoutPanel searchLayout;
-    private TableLayoutPanel searchOptionsLayout;
-    private TextBox PrimaryAngleInput;
-    private Label searchQueryLabel;
-    private TrackBar PrimaryAngleTrack;
-    private Panel searchOptionsPanel;
-    private TableLayoutPanel searchGridLayout;
-    private TableLayoutPanel searchChartLayout;
-    private TextBox SecondaryAngleDisplay;
-    private Label searchLimitLabel;
-    private TrackBar SecondaryLinkedAngleTrack;
-    private ToolStripContainer searchContainer;
-    private TableLayoutPanel searchTableLayout;
-    private DataGridView searchResultsGrid;
-    private DataGridViewCheckBoxColumn selectColumn;
-    private DataGridViewTextBoxColumn messageColumn;
-    private Label resultsLabel;
-    private Label resultsCountLabel;
-    private ComboBox resultsCombo;
-    private RadioButton resultsAllRadio;
-    private RadioButton resultsSelectedRadio;
-    private CheckBox resultsIncludeCheck;
-    private Panel resultsPanel;
-    private TableLayoutPanel resultsGridLayout;
-    private TableLayoutPanel resultsChartLayout;
-    private Label resultsFilterLabel;
-    private ComboBox resultsFilterCombo;
-    private TableLayoutPanel resultsOptionsLayout;
-    private TextBox resultsTextBox;
-    private Label resultsTextLabel;
-    private TrackBar resultsTrack;
-    private Panel resultsOptionsPanel;
-    private TableLayoutPanel resultsOuterLayout;
-    private TrackBar resultsOuterTrack;
-    private TableLayoutPanel resultsOuterOptions;
-    private TextBox resultsOuterTextBox;
-    private Label resultsOuterLabel;
-    private ToolStripContainer resultsContainer;
-    private TableLayoutPanel resultsTableLayout;
-    private DataGridView resultsTableGrid;
-    private DataGridViewCheckBoxColumn resultsSelectColumn;
-    private DataGridViewTextBoxColumn resultsMessageColumn;
-    private Label resultsStatusLabel;
-    private Label resultsTotalLabel;
-    private ComboBox resultsSourceCombo;
-    private RadioButton resultsYesRadio;
-    private RadioButton resultsNoRadio;
-    private CheckBox resultsActiveCheck;
-    private Panel resultsSidePanel;
-    private TableLayoutPanel resultsSideLayout;
-    private TableLayoutPanel resultsSideChart;
-    private Label resultsSideLabel;
-    private ComboBox resultsSideCombo;
-    private TableLayoutPanel resultsSideOptions;
-    private TextBox resultsSideText;
-    private Label resultsSideCaption;
-    private TrackBar resultsSideTrack;
-    private Panel resultsSideSubPanel;
-    private TableLayoutPanel resultsSideGrid;
-    private TrackBar resultsSideTrack2;
-    private TableLayoutPanel resultsSideOptions2;
-    private TextBox resultsSideText2;
-    private Label resultsSideLabel2;
-    private ToolStripContainer SecondaryContainer;
-    private TableLayoutPanel resultsSideTable;
-    private DataGridView SecondaryRowsGrid;
-    private Label summaryTitleLabel;
-    private Label summarySubtitleLabel;
-    private ComboBox SecondarySensorBox;
-    private Panel summaryPanel;
-    private TableLayoutPanel summaryLayoutA;
-    private TableLayoutPanel summaryLayoutB;
-    private TextBox SecondaryAngleInput;
-    private Label summaryValueLabel;
-    private TrackBar SecondaryAngleTrack;
-    private MenuStrip summaryMenu;
-    private ToolStripMenuItem summaryMenuItem;
-    private MenuStrip summaryToolMenu;
-    private ToolStripMenuItem summaryToolMenuItem;
-    private TableLayoutPanel filterLayout;
-    private Label summaryHeaderLabel;
-    private Label summaryFooterLabel;
-    private ComboBox sensorCombo;
-    private TableLayoutPanel summaryFilterLayout;
-    private TextBox rangeStartBox;
-    private Label summaryFilterLabel;
-    private TableLayoutPanel summaryStatsLayout;
-    private TextBox rangeEndBox;
-    private Label summaryStatsLabel;
-    private TrackBar rangeStartTrack;
-    private TrackBar rangeEndTrack;
-    private TableLayoutPanel axisLayout;
-    private Panel summaryRangePanel;
-    private RadioButton sensorOtherRadio;
-    private RadioButton sensorDefaultRadio;
-    private ToolStripContainer summaryContainer;
-    private MenuStrip summaryExportMenu;
-    private ToolStripMenuItem summaryExportMenuItem;
-    private MenuStrip summaryPrintMenu;
-    private ToolStripMenuItem summaryPrintMenuItem;
-    private ToolStripContainer histogramToolContainer;
-    private TableLayoutPanel summaryBodyLayout;
-    private ComboBox histogramSensorBox;
-    private Label summaryBodyLabel;
-    private MenuStrip bodyMenu;
-    private ToolStripMenuItem bodyMenuItem;
-    private MenuStrip bodyToolMenu;
-    private MenuStrip bodyExportMenu;
-    private ToolStripMenuItem bodyExportMenuItem;
-    private CheckBox bodyIncludeCheck;
-    private Panel bodyPanel;
-    private TableLayoutPanel bodyGridLayout;
-    private ComboBox bodyCombo;
-    private Label bodyTitleLabel;
-    private Panel bodySidePanel;
-    private RadioButton bodyYesRadio;
-    private RadioButton bodyNoRadio;
-    private TableLayoutPanel bodyOptionsLayout;
-    private Label bodyOptionLabel;
-    private TextBox bodyOptionTextBox;
-    private ComboBox bodyOptionCombo;
-    private Panel bodyOptionPanel;
-    private RadioButton bodyOptionYesRadio;
-    private RadioButton bodyOptionNoRadio;
-    private Label bodyFooterLabel;
-    private TableLayoutPanel bodyFooterLayout;
-    private Panel bodyLeftPanel;
-    private Panel bodyRightPanel;
-    private TableLayoutPanel bodyBottomLayout;
-    private Panel bodyBottomPanel;
-    private RadioButton bodyAscRadio;
-    private RadioButton bodyDescRadio;
-    private ComboBox bodySortCombo;
-    private Label bodySortLabel;
-    private Panel bodySortPanel;
-    private CheckBox bodySortCheck;
-    private Button bodyApplyButton;
-    private Button bodyResetButton;
-    private Button bodyCancelButton;
-    private Button bodyOkButton;
-    private Button bodyHelpButton;
-    private Button bodyPrintButton;
-    private Button bodyPreviewButton;
-    private ToolStripMenuItem bodyPrintMenuItem;
-    private ToolStripMenuItem bodyPreviewMenuItem;
-    private Button bodyCloseButton;
-    private Panel bodyScrollPanel;
-    private TableLayoutPanel bodyScrollLayout;
-    private CheckBox bodyScrollCheck;
-    private Panel bodyZoomPanel;
-    private TableLayoutPanel bodyZoomLayout;
-    private Button bodyZoomInButton;
-    private Button bodyZoomOutButton;
-    private CheckBox bodyZoomCheck;
-    private ToolStripContainer bodyZoomContainer;
-    private TableLayoutPanel bodyZoomTable;
-    /// <summary>
-    /// These controls are internal, not private, so other types in the assembly may depend on them.
-    /// </summary>
-    internal TableLayoutPanel mainTable;
-    internal ComboBox primaryCombo;
-    internal ComboBox secondaryCombo;
-    internal ComboBox tertiaryCombo;
-    internal ComboBox quaternaryCombo;
-    internal Label mainCaptionLabel;
-    private Label mainTitleLabel;
-    internal TableLayoutPanel mainFooterLayout;
-    internal Label mainFooterLabel;
-    internal TextBox mainFooterTextBox;
-    private CheckBox mainEnabledCheck;
-    private TableLayoutPanel mainOptionsLayout;
-    private Label mainOptionLabel;
-    private TrackBar mainTrack;
-    private TrackBar mainSecondaryTrack;
-    private ComboBox mainOptionCombo;
-    private TableLayoutPanel mainSideLayout;
-    private Label mainSideLabel;
-    private TextBox mainSideTextBox;
-    private TableLayoutPanel mainBottomLayout;
-    private Label mainBottomLabel;
-    private TextBox mainBottomTextBox;
-    private ComboBox mainBottomCombo;
-    private Label mainBottomCaption;
-    private Label mainBottomNote;
-    private TableLayoutPanel mainLowerLayout;
-    private Label mainLowerLabel;
-    private TextBox mainLowerTextBox;
-    private Label mainLowerNote;
-    private ToolStripContainer chartToolStripContainer;
-    private TableLayoutPanel mainLowerTable;
-    private Label mainLowerTitle;
-    private TrackBar altRangeStartTrackBar;
-    private TrackBar altRangeEndTrackBar;
-    private ComboBox altPrimarySensorBox;
-    private TableLayoutPanel mainLowerOptionsLayout;
-    private Label mainLowerOptionLabel;
-    private TextBox altRangeEndTextBox;
-    private TableLayoutPanel mainLowerSideLayout;
-    private Label mainLowerSideLabel;
-    private TextBox altRangeStartTextBox;
-    private ComboBox altSecondarySensorBox;
-    private Label mainLowerSideCaption;
-    private Label mainLowerSideNote;
-    private TableLayoutPanel mainLowerFooter;
-    private Label mainLowerFooterLabel;
-    private TextBox altStepTextBox;
-    private Label mainLowerFooterNote;
-    private MenuStrip mainLowerMenu;
-    private ToolStripMenuItem mainLowerMenuItem;
-    private MenuStrip mainLowerToolMenu;
-    private ToolStripMenuItem mainLowerToolItem;
-    private ToolStripContainer mainContainer;
-    private TableLayoutPanel mainContainerLayout;
-    private TableLayoutPanel mainContainerTable;
-    private Label containerLabelA;
-    private Label containerLabelB;
-    private Label containerLabelC;
-    private Label containerLabelD;
-    private Label containerLabelE;
-    private Label containerLabelF;
-    private Label containerLabelG;
-    private Label containerLabelH;
-    private Label containerLabelI;
-    private TextBox containerTextA;
-    private Label containerLabelJ;
-    private TextBox containerTextB;
-    private TextBox containerTextC;
-    private TextBox containerTextD;
-    private TextBox containerTextE;
-    private TextBox containerTextF;
-    private TextBox containerTextG;
-    private TextBox containerTextH;
-    private TextBox containerTextI;
-    private TextBox containerTextJ;
-    private Label containerLabelK;
-    private Label containerLabelL;
-    private CheckBox containerCheckA;
-    private CheckBox containerCheckB;
-    private CheckBox containerCheckC;
-    private CheckBox containerCheckD;
-    private CheckBox containerCheckE;
-    private CheckBox containerCheckF;
-    private CheckBox containerCheckG;
-    private CheckBox containerCheckH;
-    private CheckBox containerCheckI;
-    private CheckBox containerCheckJ;
-    private Label containerLabelM;
-    private ComboBox containerCombo;
-    private TrackBar containerTrack;
-    private TableLayoutPanel containerFooter;
-    private TextBox containerFooterTextA;
-    private TextBox containerFooterTextB;
-    private TextBox containerFooterTextC;
-    private Label containerFooterLabelA;
-    private Label containerFooterLabelB;
-    private Label containerFooterLabelC;
-    private Panel containerPanel;
-    private RadioButton containerRadioA;
-    private RadioButton containerRadioB;
-    private MenuStrip containerMenu;
-    private ToolStripMenuItem containerMenuItem;
-    private MenuStrip containerToolMenu;
-    private ToolStripMenuItem containerToolItem;
-    private MenuStrip containerExportMenu;
-    private ToolStripMenuItem containerExportItem;
-    private TableLayoutPanel containerBodyLayout;
-    private Label containerBodyLabelA;
-    private Label containerBodyLabelB;
-    private ComboBox containerBodyComboA;
-    private ComboBox SecondaryTurbineSelector;
-    private TableLayoutPanel containerBodyOptions;
-    private CheckBox containerBodyCheckA;
-    private TextBox containerBodyText;
-    private ComboBox containerBodyComboC;
-    private ComboBox containerBodyComboD;
-    private CheckBox containerBodyCheckB;
-    private CheckBox containerBodyCheckC;
-    private Label containerBodyLabelC;
-    private TableLayoutPanel containerTail;
-    private ToolStripContainer containerTailContainer;
-    /// <summary>
-    /// These are also internal and visible across the assembly, like the other internal controls.
-    /// </summary>
-    internal TableLayoutPanel exportTableLayout;
-    internal TableLayoutPanel exportFooter;
-    internal ComboBox exportComboA;
-    internal ComboBox exportComboB;
-    internal ComboBox exportComboC;
-    internal ComboBox exportComboD;
-    internal Label exportLabelA;
-    private Label exportLabelB;
-    internal TableLayoutPanel exportOptions;
-    internal Label exportOptionLabel;
-    internal TextBox exportOptionText;
-    private MenuStrip exportToolsMenu;
-    private ToolStripMenuItem exportToolsMenuItem;
-    private MenuStrip exportOutputMenu;
-    private ToolStripMenuItem exportOutputMenuItem;
-    private TableLayoutPanel exportBodyLayout;
-    private Label exportBodyLabel;
-    private TextBox exportBodyText;
-    private TableLayoutPanel exportSideLayout;
-    private Label exportSideLabel;
-    private TextBox exportSideText;
-    private ToolStripContainer exportSideContainer;
-    private MenuStrip exportSideMenu;
-    private ToolStripMenuItem exportSideMenuItem;
-    private MenuStrip exportSideToolMenu;
-    private ToolStripMenuItem exportSideToolItem;
-    private Panel exportPanel;
-    private RadioButton DailyIntervalRadio;
-    private RadioButton WeeklyIntervalRadio;
-    private RadioButton MonthlyIntervalRadio;
-    private Label exportPanelLabel;
-    private Panel exportPanelTwo;
-    private RadioButton YearlyIntervalRadio;
-    private RadioButton CustomIntervalRadio;
-    private RadioButton AllIntervalRadio;
-    private Label exportPanelLabel2;
-    private Panel exportPanelThree;
-    private RadioButton exportRadioG;
-    private RadioButton exportRadioH;
-    private RadioButton exportRadioI;
-    private Label exportPanelLabel3;
-    private RadioButton exportRadioJ;
-    private RadioButton exportRadioK;
-    private RadioButton exportRadioL;
-    private Label exportPanelLabel4;
-    private CheckBox ShowSecondaryCheck;
-    private CheckBox PrimaryEnabledCheck;
-    private CheckBox SecondaryEnabledCheck;
-    private CheckBox ShowSpeedCheck;
-    private CheckBox ShowPowerCheck;
-    private CheckBox ShowCurrentCheck;
-    private CheckBox ShowFrequencyCheck;
-    private CheckBox ShowVoltageCheck;
-    private CheckBox ShowTemperatureCheck;
-    private CheckBox ShowReactiveCheck;
-    private CheckBox ShowSummaryCheck;
-    private CheckBox ShowAverageCheck;
-    private CheckBox ShowMinimumCheck;
-    private CheckBox ShowMaximumCheck;
-    private TableLayoutPanel exportFooterLayout;
-    private Label exportFooterLabelA;
-    private Label exportFooterLabelB;
-    private ComboBox exportFooterComboA;
-    private ComboBox exportFooterComboB;
-    private CheckBox ShowDeviationCheck;
-    private CheckBox SwapAxesCheck;
-    private TableLayoutPanel exportGridA;
-    private TableLayoutPanel exportGridB;
-    private TableLayoutPanel exportGridC;
-    private TableLayoutPanel exportGridD;
-    private TableLayoutPanel exportGridE;
-    private TableLayoutPanel exportGridF;
-    private TableLayoutPanel exportGridG;
-    private TableLayoutPanel exportGridH;
-    private ToolStripMenuItem exportGridMenuItem;
-    /// <summary>
-    /// The report data set and both binding sources are form fields, so they live as long as the
-    /// form.
-    /// </summary>
-    private EOLCharting.DataSetReporte reportDataSet;
-    private BindingSource reportBindingSource;
-    private BindingSource reportDetailBindingSource;
-    private Button reportRunButton;
-    private Button reportStopButton;
-    private Button reportSaveButton;
-    private Button reportPrintButton;
-    private Button reportPreviewButton;
-    private Button reportEmailButton;
-    private Button reportCloseButton;
-    private Button reportHelpButton;
-    private ToolStripContainer reportOuterContainer;
-    private TableLayoutPanel reportOuterLayout;
-    private TableLayoutPanel reportOuterTable;
-    private CheckBox ZoomXCheckBox;
-    private Button ResetXButton;
-    private DataGridView primaryGrid;
-    private TableLayoutPanel reportGridFooterLayout;
-    private Button reportFooterButtonA;
-    private Button reportFooterButtonB;
-    private Button reportFooterButtonC;
-    private Button reportFooterButtonD;
-    private Button reportFooterButtonE;
-    private Button reportFooterButtonF;
-    private Label reportCaptionLabel;
-    private Label reportNoteLabel;
-    private Panel reportSidePanel;
-    private TableLayoutPanel reportSideLayout;
-    private TableLayoutPanel reportSideTable;
-    private TextBox PrimaryAngleDisplay;
-    private Label reportSideLabel;
-    private TrackBar PrimaryLinkedAngleTrack;
-    private Button reportSideButton;
-    private CheckBox ShowPrimaryCheck;
-    private MenuStrip reportSideMenu;
-    private ToolStripMenuItem reportSideMenuItem;
-    private MenuStrip reportSideToolMenu;
-    private ToolStripMenuItem reportSideToolItem;
-    private ToolStripMenuItem reportSideExtraItem;
-    private ToolStripSeparator reportSideSeparator;
-    private ContextMenuStrip TabContextMenu;
-    private ToolStripMenuItem reportContextItemA;
-    private Button reportContextButton;
-    private ToolStripMenuItem reportContextItemB;
-    private ToolStripMenuItem reportContextItemC;
-    private ToolStripSeparator reportContextSeparator;
-    private TableLayoutPanel dateRangeLayout;
-    private Label dateStartLabel;
-    private Label dateEndLabel;
-    private DateTimePicker dateStartPicker;
-    private Label dateMidLabel;
-    private DateTimePicker dateEndPicker;
-    private TableLayoutPanel dateRangeTable;
-    private Button dateRangeButtonA;
-    private Button dateRangeButtonB;
-    private TableLayoutPanel dateRangeOptionsLayout;
-    private TableLayoutPanel dateRangeSideLayout;
-    private Button dateRangeApplyButton;
-    private Button dateRangeClearButton;
-    private Label dateRangeLabelA;
-    private Label dateRangeLabelB;
-    private DateTimePicker StartDatePicker;
-    private DateTimePicker EndDatePicker;
-    private Label dateRangeCaption;
-    private TableLayoutPanel dateRangeFooter;
-    private TableLayoutPanel dateRangeFooterTable;
-    private Button dateRangeFooterButtonA;
-    private Button dateRangeFooterButtonB;
-    private Label dateRangeFooterLabelA;
-    private Label dateRangeFooterLabelB;
-    private DateTimePicker dateRangeFooterPickerA;
-    private DateTimePicker dateRangeFooterPickerB;
-    private Label dateRangeFooterLabelC;
-    private TableLayoutPanel dateRangeBottomLayout;
-    private TableLayoutPanel dateRangeBottomTable;
-    private Button dateRangeBottomButtonA;
-    private Button dateRangeBottomButtonB;
-    private Label dateRangeBottomLabelA;
-    private Label dateRangeBottomLabelB;
-    private DateTimePicker dateRangeBottomPickerA;
-    private DateTimePicker dateRangeBottomPickerB;
-    private Label dateRangeBottomLabelC;
-    private TableLayoutPanel dateRangeExtraLayout;
-    private TableLayoutPanel dateRangeExtraTable;
-    private Button dateRangeExtraButtonA;
-    private Button dateRangeExtraButtonB;
-    private Label dateRangeExtraLabelA;
-    private Label dateRangeExtraLabelB;
-    private DateTimePicker dateRangeExtraPickerA;
-    private DateTimePicker dateRangeExtraPickerB;
-    private Label dateRangeExtraLabelC;
-    private TableLayoutPanel dateRangeTailLayout;
-    private TableLayoutPanel dateRangeTailTable;
-    private Button dateRangeTailButtonA;
-    private Button dateRangeTailButtonB;
-    private Label dateRangeTailLabelA;
-    private Label dateRangeTailLabelB;
-    private Label dateRangeTailLabelC;
-    private DateTimePicker dateRangeTailPickerA;
-    private DateTimePicker dateRangeTailPickerB;
-    private TableLayoutPanel dateRangeLastLayout;
-    private TableLayoutPanel dateRangeLastTable;
-    private Button dateRangeLastButtonA;
-    private Button dateRangeLastButtonB;
-    private DateTimePicker dateRangeLastPickerA;
-    private DateTimePicker dateRangeLastPickerB;
-    private Label dateRangeLastLabelA;
-    private Label dateRangeLastLabelB;
-    private Label dateRangeLastLabelC;
-    private TableLayoutPanel dateRangeEndLayout;
-    private TableLayoutPanel dateRangeEndTable;
-    private Button dateRangeEndButtonA;
-    private Button dateRangeEndButtonB;
-    private Label dateRangeEndLabelA;
-    private Label dateRangeEndLabelB;
-    private Label dateRangeEndLabelC;
-    private DateTimePicker dateRangeEndPickerA;
-    private DateTimePicker dateRangeEndPickerB;
-    private ErrorProvider validationErrors;
-    private TableLayoutPanel validationLayout;
-    private Panel validationPanel;
-    private TableLayoutPanel validationTable;
-    private Panel validationPanelTwo;
-    private Label validationLabel;
-    private RadioButton overlaySecondRadio;
-    private RadioButton overlayFirstRadio;
-    private CheckBox showLegendCheck;
-    private ComboBox overlayCombo;
-    private TableLayoutPanel validationOptionsLayout;
-    private TableLayoutPanel validationOptionsTable;
-    private CheckBox validationCheckB;
-    private Panel validationOptionsPanel;
-    private RadioButton PrimaryUnitRadio;
-    private RadioButton SecondaryUnitRadio;
-    private RadioButton TertiaryUnitRadio;
-    private Label validationOptionLabel;
-    private Panel validationSidePanel;
-    private TableLayoutPanel validationSideLayout;
-    private TableLayoutPanel validationSideTable;
-    private Button validationSideButtonA;
-    private Button validationSideButtonB;
-    private Label validationSideLabelA;
-    private Label validationSideLabelB;
-    private DateTimePicker validationSidePickerA;
-    private DateTimePicker validationSidePickerB;
-    private Label validationSideLabelC;
-    private TableLayoutPanel validationFooterLayout;
-    private Button validationFooterButtonA;
-    private Button validationFooterButtonB;
-    private CheckBox showRegressionCheck;
-    private RadioButton PrimaryAxisRadio;
-    private RadioButton SecondaryAxisRadio;
-    private RadioButton TertiaryAxisRadio;
-    private RadioButton QuaternaryAxisRadio;
-    private Button validationFooterButtonC;
-    private CheckBox validationFooterCheckB;
-    private Button validationFooterButtonD;
-    private Button validationFooterButtonE;
-    private Button validationFooterButtonF;
-    private ToolStripMenuItem validationMenuItem;
-    private ToolStripMenuItem validationMenuItemB;
-    private Panel validationTailPanel;
-    private TableLayoutPanel validationTailLayout;
-    private CheckBox ShowBaselineCheck;
-    private RadioButton CumulativeRadio;
-    private RadioButton RelativeRadio;
-    private Panel validationTailPanelB;
-    private TableLayoutPanel validationTailGrid;
-    private TrackBar SpokeCountTrack;
-    private TableLayoutPanel validationTailTable;
-    private TextBox SpokeCountInput;
-    private Label validationTailLabel;
-    private TabPage historyTab;
-    private Chart SummaryChart;
-    private PictureBox logoPictureBox;
-    private ToolTip mainToolTip;
-    private DataGridViewTextBoxColumn textColumnA;
-    private DataGridViewImageColumn imageColumn;
-    private DataGridViewCheckBoxColumn checkColumnA;
-    private DataGridViewCheckBoxColumn checkColumnB;
-    private DataGridViewTextBoxColumn textColumnB;
-    private DataGridViewImageColumn imageColumnB;
-    private DataGridViewCheckBoxColumn checkColumnC;
-    private DataGridViewCheckBoxColumn checkColumnD;
-    private PictureBox logoPictureBox2;
-    private DataGridViewCheckBoxColumn checkColumnE;
-    private DataGridViewTextBoxColumn textColumnC;
-    private DataGridViewCheckBoxColumn checkColumnF;
-    private DataGridViewTextBoxColumn textColumnD;
-    private ToolStripMenuItem viewHelpMenuItem;
-    private ToolStripSeparator helpSeparator;
-    private ToolStripMenuItem aboutMenuEntry;
-    private ColorDialog colorDialog;
-    private Button colorButton;
-}
+        #region Constructors
+        public SensorChartForm(String[] pkt)
+        {
+            this.InitializeComponent();
+
+            // Arguments are parsed before the licence check and before argumentCount is stored, so
+            // the flags and paths they set are in place when the form later decides which files to
+            // load.
+            this.ParseArguments(pkt);
+
+            // When the licence user ID is "Oculto", integrity-hash checks are switched off for
+            // every later load in this window, and the licence menu is hidden.
+            if (GlobalsGeneral.Licencia.UserID == "Oculto")
+            {
+                GlobalsGeneral.VERIFICAR_HASHCODE_WND = false;
+                this.licenseMenuItem.Visible = false;
+            }
+
+            argumentCount = pkt.Length;
+        }
+        #endregion
+
+        #region Methods
+        public static String ChartBackgroundImage = FicherosAsociados.Path_CyrinexLogo_gif;
+
+        /// <summary>
+        /// Builds a horizontal colour-scale legend of legendItemCount + 2 custom items: a min
+        /// label, one swatch per palette colour, then a max label. With the default of 15 there are
+        /// 17 items, and the swatches use palette indexes 0 to 14.
+        /// </summary>
+        private Legend CreateLegend(string name)
+        {
+            Legend legend = new Legend(name);
+            legend.Docking = Docking.Bottom;
+            legend.ItemColumnSpacing = 0;
+
+            for (int index = 0; index < legendItemCount + 2; index++)
+            {
+                LegendItem item = new LegendItem();
+                if (index == 0)
+                {
+                    LegendCell firstCell = new LegendCell();
+                    firstCell.Text = UiText.LegendMinLabel;
+                    item.Cells.Add(firstCell);
+                }
+                else if (index == legendItemCount + 1)
+                {
+                    LegendCell lastCell = new LegendCell();
+                    lastCell.Text = UiText.LegendMaxLabel;
+                    item.Cells.Add(lastCell);
+                }
+                else
+                {
+                    // The index is shifted by one because item 0 is the min label, so the first
+                    // swatch gets palette colour 0.
+                    item.Color = primarySeries.GetPaletteColor(index - 1);
+                    LegendCell symbolCell = new LegendCell();
+                    symbolCell.Margins.Right = 0;
+                    symbolCell.Margins.Left = 0;
+                    symbolCell.CellType = LegendCellType.SeriesSymbol;
+                    // The symbol is made wide and the margins zero so that adjacent swatches touch
+                    // and read as one continuous scale.
+                    symbolCell.SeriesSymbolSize = new Size(300, 100);
+                    item.Cells.Add(symbolCell);
+                }
+                legend.CustomItems.Add(item);
+            }
+
+            return legend;
+        }
+
+        private void ParseArguments(String[] pkt)
+        {
+            for (int i = 0; i < pkt.Length; i++)
+            {
+                // Recognised switches are matched exactly and are case-sensitive. Any other
+                // argument is taken as a file path.
+                switch (pkt[i])
+                {
+                    case "-DEVID":
+                        int deviceID;
+                        // The pre-increment consumes the next argument as the device ID. If that
+                        // value is not an integer, the loop moves on without setting
+                        // hasFirstLogger, so later loads must identify the logger from the data
+                        // files instead.
+                        if (!int.TryParse(pkt[++i], out deviceID))
+                            continue;
+
+                        selectedLoggerId = deviceID;
+                        // A negative result means the device has no current configuration. In that
+                        // case hasFirstLogger stays false, but selectedLoggerId keeps the parsed
+                        // value.
+                        if (GlobalsDataBaseLoggers.LoggersDataSet.GetLoggerWithCurrentConfiguration(selectedLoggerId, ref loggerData) < 0)
+                            continue;
+
+                        hasFirstLogger = true;
+
+                        currentLogger = loggerData.Logger;
+                        loggerConfigRow = loggerData.LoggerConfiguration;
+
+                        break;
+                    case "-DLGUI":
+                        // -DLGUI takes no value. It makes LoadSelectedLoggerFiles pick the
+                        // logger's own download records ahead of any file paths given on the
+                        // command line.
+                        isDirty = true;
+                        break;
+                    case "-LOGUI":
+                        configChanged = true;
+                        // The path after -LOGUI is optional. Without it, configChanged is still
+                        // set and the second tower falls back to the first .DAT file in the
+                        // logger's default folder.
+                        if (pkt.Length > i + 1)
+                            explicitFilePath = pkt[++i].Replace(StringConstants.Quote, string.Empty).Replace(StringConstants.DoubleQuote, string.Empty);
+                        break;
+                    default:
+                        // Quote characters are stripped so that paths passed with surrounding
+                        // quotes still match files on disk.
+                        hasSelection = true;
+                        if (fileList == null)
+                            fileList = new List<string>();
+
+                        fileList.Add(pkt[i].Replace(StringConstants.Quote, string.Empty).Replace(StringConstants.DoubleQuote, string.Empty));
+                        break;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Chooses the first-tower files from exactly one source, in this priority: the logger's
+        /// download records (-DLGUI), then paths from the command line or a session file, then a
+        /// download-selection dialog. The second-tower load from -LOGUI runs afterwards, whichever
+        /// source was used, unless the dialog was cancelled.
+        /// </summary>
+        private void LoadSelectedLoggerFiles()
+        {
+            LoggersDataSet.DownloadInfoRow dr;
+
+            GuardarVariables certificateExtraFilesMedidas = new GuardarVariables();
+            List<String> paths = new List<string>();
+            List<string> relativeFilePaths = new List<string>();
+            string filepath2;
+
+            if (isDirty)
+            {
+                bool found = false;
+                // Download IDs are scanned in the order returned, and only the first usable record
+                // is taken, because of the break below.
+                foreach (int id in GlobalsDataBaseLoggers.LoggersDataSet.GetDownloadInfoIDList(selectedLoggerId))
+                {
+                    dr = GlobalsDataBaseLoggers.LoggersDataSet.GetDownloadInfo(id);
+                    if (!dr.IsDecodedDataFileNameNull() && !dr.IsNumberOfRegistersNull() && dr.NumberOfRegisters > 0)
+                    {
+                        // A failed download still counts once it has used the maximum number of
+                        // attempts, so a logger whose retries are exhausted can still be charted.
+                        if (!dr.Download_Error || dr.Attempt_Number == GlobalsGeneral.Configuration.DownloadSettings.DWLD_MAXDOWNLOADATTEMPTS)
+                        {
+                            filepath2 = LoggersDataSet.BuildAbsolutePathFromRelativePath(loggerData, dr.DecodedDataFileName);
+                            if (File.Exists(filepath2))
+                            {
+                                paths.Add(filepath2);
+                            }
+                            else
+                            {
+                                MessageBox.Show(UiText.WarningMessage + " " + StringConstants.FileDoesNotExist + ": " + filepath2 + "!");
+                            }
+                            // found is set even when the file is missing. In that case the user
+                            // sees the missing-file message instead of the "no data file" warning.
+                            found = true;
+                            break;
+                        }
+                    }
+                }
+
+                if (!found)
+                    ModuloUtilesGeneral.NotificarWarning(UiText.WarningMessageLoadNoDataFile);
+            }
+            else if (hasSelection)
+            {
+                if (fileList != null && fileList.Count > 0)
+                {
+
+                    foreach (string path in fileList)
+                    {
+                        if (File.Exists(path))
+                        {
+                            // Session files of this extension are loaded on the spot through their
+                            // own path, which includes the second tower when it has files. They
+                            // are never added to paths, so they do not go through the hash check
+                            // and load below.
+                            if (Path.GetExtension(path) == FileFormatConstants.CERTIFICATEExtension)
+                            {
+                                certificateExtraFilesMedidas = new GuardarVariables();
+                                certificateExtraFilesMedidas = WindTurbineStorage.LoadSessionFromFile(path);
+                                if (certificateExtraFilesMedidas.FicherosEnGraficas_Tower2.Count > 0)
+                                {
+                                    this.LoadTwoFileSets(certificateExtraFilesMedidas.FicherosEnGraficas, certificateExtraFilesMedidas.FicherosEnGraficas_Tower2);
+                                }
+                                else
+                                {
+                                    this.LoadFilesWithoutLogger(certificateExtraFilesMedidas.FicherosEnGraficas);
+                                }
+                                // The saved state is restored after the files are loaded, so that
+                                // the restored settings are applied to charts that already exist.
+                                this.RestoreSavedState(certificateExtraFilesMedidas);
+                            }
+                            else
+                            {
+                                paths.Add(path);
+                            }
+                        }
+                        else
+                        {
+                            MessageBox.Show(UiText.WarningMessage + " " + StringConstants.FileDoesNotExist + ": " + path + "!");
+                        }
+                    }
+                }
+            }
+            else
+            {
+                DownloadSelectionForm dwidsForm = new DownloadSelectionForm(selectedLoggerId);
+                if (dwidsForm.ShowDialog() == DialogResult.OK)
+                {
+                    foreach (int id in dwidsForm.SelectedIds)
+                    {
+                        dr = GlobalsDataBaseLoggers.LoggersDataSet.GetDownloadInfo(id);
+                        if (!dr.IsDecodedDataFileNameNull())
+                        {
+                            filepath2 = LoggersDataSet.BuildAbsolutePathFromRelativePath(loggerData, dr.DecodedDataFileName);
+                            if (File.Exists(filepath2))
+                            {
+                                paths.Add(filepath2);
+                            }
+                            else
+                            {
+                                MessageBox.Show(UiText.WarningMessage + " " + StringConstants.FileDoesNotExist + ": " + filepath2 + "!");
+                            }
+                        }
+                    }
+                }
+                else
+                {
+                    // A cancelled dialog returns here, so the -LOGUI second-tower load is skipped
+                    // as well.
+                    return;
+                }
+            }
+
+            // The list is cleared only here, after a source has been chosen. A cancelled dialog
+            // therefore leaves the previous first-tower list unchanged.
+            primaryFilePaths.Clear();
+            foreach (string path in paths)
+            {
+                // Files that fail the hash check are dropped one by one, with one error per file.
+                // When the check is disabled, every collected path is accepted.
+                if (GlobalsGeneral.VERIFICAR_HASHCODE_WND && !ProcesamientoFicherosDeDatos.CodigoHashFicheroEsValido(path))
+                {
+                    ModuloUtilesGeneral.NotificarError(UiText.WarningMessageInvalidFileHashCode);
+                }
+                else
+                {
+                    primaryFilePaths.Add(path);
+                }
+            }
+
+            // If nothing survives the check, the chart and the file list in ReportComments keep
+            // their previous contents.
+            if (primaryFilePaths.Count > 0)
+            {
+                this.Cursor = Cursors.WaitCursor;
+                this.Refresh();
+
+                ReportComments.Clear();
+
+                foreach (string path in primaryFilePaths)
+                {
+                    ReportComments.Add(path);
+                }
+
+                this.isBusy = true;
+                this.logReader = new ProgressDialog();
+                this.logReader.Show();
+                // The bar is set to a fixed 80 and does not move with the actual loading progress.
+                // The explicit Refresh calls repaint the dialog and bar because the load below
+                // runs on the UI thread.
+                this.logReader.progressBar.Value = 80;
+                this.logReader.progressBar.Refresh();
+                this.logReader.statusLabel.Text = UiText.PleaseWait;
+                this.logReader.Refresh();
+                primarySeries.LoadFiles(primaryFilePaths);
+                this.logReader.statusLabel.Text = UiText.ReadingInfoFromTheFirstDataFile;
+                primarySeries.RebuildChart(UiText.WindowTitle + " " + StringConstants.Measurements, this);
+                // The label, folder and batch ID come from the loaded data. The folder and batch
+                // ID are what the site-number-and-name lookup uses to find a logger.
+                PrimaryLabel = primarySeries.GetSecondaryCode();
+                PrimaryFolder = primarySeries.GetTertiaryCode();
+                PrimaryBatchId = primarySeries.GetQuaternaryCode();
+                // A logger already chosen by ID (from -DEVID or the menu) is kept, and the lookup
+                // from the file contents is only a fallback.
+                if (!hasFirstLogger)
+                {
+                    if (GlobalsDataBaseLoggers.LoggersDataSet.GetLoggerWithSiteNumberAndSiteName(PrimaryBatchId, PrimaryFolder, ref loggerData) >= 0)
+                    {
+                        hasFirstLogger = true;
+                        currentLogger = loggerData.Logger;
+                        loggerConfigRow = loggerData.LoggerConfiguration;
+                    }
+                }
+                this.ResetChartState();
+                this.Cursor = Cursors.Default;
+                this.logReader.Close();
+                this.isBusy = false;
+            }
+
+            string loggerDefaultDataFolder = null;
+            if (configChanged)
+            {
+                GlobalsDataBaseLoggers.LoggersDataSet.GetLoggerDefaultPath(selectedLoggerId, ref loggerDefaultDataFolder);
+
+                // The empty relative part makes this resolve to the logger's default data folder
+                // itself.
+                string dataLoggerDownloadDataFilesFolder = LoggersDataSet.BuildAbsolutePathFromRelativePath(loggerDefaultDataFolder, string.Empty);
+
+                if (explicitFilePath != null)
+                {
+                    if (!File.Exists(explicitFilePath))
+                    {
+                        MessageBox.Show(UiText.WarningMessage + " " + StringConstants.FileDoesNotExist + ": " + explicitFilePath + "!");
+                    }
+                    else
+                    {
+                        relativeFilePaths.Add(explicitFilePath);
+                    }
+                }
+                else
+                {
+                    // Only the first .DAT file listed in the folder is used, because of the break.
+                    // The order depends on what Directory.GetFiles returns.
+                    foreach (string path in Directory.GetFiles(dataLoggerDownloadDataFilesFolder, StringConstants.DATFilter))
+                    {
+                        if (File.Exists(path))
+                        {
+                            relativeFilePaths.Add(path);
+                            break;
+                        }
+                    }
+                }
+
+                // The surviving paths replace the previous contents of secondaryFilePaths.
+                if (relativeFilePaths.Count > 0)
+                {
+                    secondaryFilePaths.Clear();
+                    foreach (string path in relativeFilePaths)
+                    {
+                        if (GlobalsGeneral.VERIFICAR_HASHCODE_WND && !ProcesamientoFicherosDeDatos.CodigoHashFicheroEsValido(path))
+                        {
+                            ModuloUtilesGeneral.NotificarError(UiText.WarningMessageInvalidFileHashCode);
+                        }
+                        else
+                        {
+                            secondaryFilePaths.Add(path);
+                        }
+                    }
+
+                    if (secondaryFilePaths.Count > 0)
+                    {
+                        this.Cursor = Cursors.WaitCursor;
+                        this.Refresh();
+
+                        secondaryFileStatus.Clear();
+
+                        foreach (string path in secondaryFilePaths)
+                        {
+                            secondaryFileStatus.Add(path);
+                        }
+
+                        this.isBusy = true;
+                        this.logReader = new ProgressDialog();
+                        this.logReader.Show();
+                        this.logReader.progressBar.Value = 80;
+                        this.logReader.progressBar.Refresh();
+                        this.logReader.statusLabel.Text = UiText.PleaseWait;
+                        this.logReader.Refresh();
+                        secondarySeries.LoadFiles(secondaryFilePaths);
+                        this.logReader.statusLabel.Text = UiText.ReadingInfoFromTheFirstDataFile;
+                        secondarySeries.RebuildChart(UiText.WindowTitle + " " + StringConstants.Certificate, this);
+                        this.hasSecondaryData = true;
+
+                        SecondaryLabel = secondarySeries.GetSecondaryCode();
+                        SecondaryFolder = secondarySeries.GetTertiaryCode();
+                        SecondaryBatchId = secondarySeries.GetQuaternaryCode();
+
+                        if (GlobalsDataBaseLoggers.LoggersDataSet.GetLoggerWithSiteNumberAndSiteName(SecondaryBatchId, SecondaryFolder, ref secondaryLoggerInfo) >= 0)
+                        {
+                            hasSecondLogger = true;
+
+                            currentLoggerRow = secondaryLoggerInfo.Logger;
+                            currentConfigurationRow = secondaryLoggerInfo.LoggerConfiguration;
+                        }
+
+                        // This is the only caller that passes true. Every other second-tower load
+                        // passes false.
+                        this.ApplyTwoTowerLayout(true);
+                        this.Cursor = Cursors.Default;
+
+                        this.ChartTabs.SelectedTab = this.loggerTab;
+
+                        // All eight toggle captions get the same tower-2 text, so they can be told
+                        // apart only by their position in the layout.
+                        this.ShowSecondaryCheck.Text = UiText.Tower2 + " (+ " + UiText.TowerHeightSuffix;
+                        this.SecondaryEnabledCheck.Text = UiText.Tower2 + " (+ " + UiText.TowerHeightSuffix;
+                        this.ShowDeviationCheck.Text = UiText.Tower2 + " (+ " + UiText.TowerHeightSuffix;
+                        this.ShowCurrentCheck.Text = UiText.Tower2 + " (+ " + UiText.TowerHeightSuffix;
+                        this.ShowVoltageCheck.Text = UiText.Tower2 + " (+ " + UiText.TowerHeightSuffix;
+                        this.ShowReactiveCheck.Text = UiText.Tower2 + " (+ " + UiText.TowerHeightSuffix;
+                        this.ShowAverageCheck.Text = UiText.Tower2 + " (+ " + UiText.TowerHeightSuffix;
+                        this.ShowMinimumCheck.Text = UiText.Tower2 + " (+ " + UiText.TowerHeightSuffix;
+
+                        this.logReader.Close();
+                        this.isBusy = false;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Loads second-tower files from download records. It relies on pageIndex and
+        /// secondaryLoggerInfo having been set by SelectSecondaryLoggerMenu_Click, which supply the
+        /// logger ID and the base for the absolute paths.
+        /// </summary>
+        private void LoadFilesFromDownloadDialog()
+        {
+            String filePath;
+            List<String> filePaths = new List<string>();
+
+            DownloadSelectionForm dwidsForm = new DownloadSelectionForm(pageIndex);
+            if (dwidsForm.ShowDialog() == DialogResult.OK)
+            {
+                LoggersDataSet.DownloadInfoRow dr;
+                foreach (int id in dwidsForm.SelectedIds)
+                {
+                    dr = GlobalsDataBaseLoggers.LoggersDataSet.GetDownloadInfo(id);
+                    if (!dr.IsDecodedDataFileNameNull())
+                    {
+                        filePath = LoggersDataSet.BuildAbsolutePathFromRelativePath(secondaryLoggerInfo, dr.DecodedDataFileName);
+                        if (File.Exists(filePath))
+                        {
+                            filePaths.Add(filePath);
+                        }
+                        else
+                        {
+                            MessageBox.Show(UiText.WarningMessage + " " + StringConstants.FileDoesNotExist + ": " + filePath + "!");
+                        }
+                    }
+                }
+
+                // Missing files have already been reported and left out, so LoadFileList only sees
+                // paths that existed at selection time.
+                this.LoadFileList(filePaths);
+            }
+            else
+            {
+                return;
+            }
+        }
+
+        /// <summary>
+        /// Replaces the second-tower file list with the paths that pass the hash check. If none
+        /// pass, the previous second-tower chart stays as it was, although the list is now empty.
+        /// </summary>
+        private void LoadFileList(List<String> filePaths)
+        {
+            this.secondaryFilePaths.Clear();
+            foreach (string path in filePaths)
+            {
+                if (GlobalsGeneral.VERIFICAR_HASHCODE_WND && !ProcesamientoFicherosDeDatos.CodigoHashFicheroEsValido(path))
+                {
+                    ModuloUtilesGeneral.NotificarError(UiText.WarningMessageInvalidFileHashCode);
+                }
+                else
+                {
+                    secondaryFilePaths.Add(path);
+                }
+            }
+
+            if (secondaryFilePaths.Count > 0)
+            {
+                this.Cursor = Cursors.WaitCursor;
+                this.Refresh();
+
+                this.secondaryFileStatus.Clear();
+
+                foreach (string path in secondaryFilePaths)
+                {
+                    this.secondaryFileStatus.Add(path);
+                }
+
+                this.isBusy = true;
+                this.logReader = new ProgressDialog();
+                this.logReader.Show();
+                this.logReader.progressBar.Value = 80;
+                this.logReader.progressBar.Refresh();
+                this.logReader.statusLabel.Text = UiText.PleaseWait;
+                this.logReader.Refresh();
+                secondarySeries.LoadFiles(secondaryFilePaths);
+                this.logReader.statusLabel.Text = UiText.ReadingInfoFromTheFirstDataFile;
+                secondarySeries.RebuildChart(UiText.WindowTitle + " " + StringConstants.Certificate, this);
+                this.hasSecondaryData = true;
+
+                SecondaryLabel = secondarySeries.GetSecondaryCode();
+                SecondaryFolder = secondarySeries.GetTertiaryCode();
+                SecondaryBatchId = secondarySeries.GetQuaternaryCode();
+
+                // Unlike the other second-tower loads, this one does not look up the logger from
+                // the file's site number and name. hasSecondLogger keeps whatever the logger menu
+                // set.
+                this.ApplyTwoTowerLayout(false);
+                this.Cursor = Cursors.Default;
+                this.logReader.Close();
+                this.isBusy = false;
+            }
+        }
+
+        private String BuildTitle()
+        {
+            // A label containing '?' is shown as "not available". A null label passes through and
+            // simply adds nothing to the string.
+            var primaryText = PrimaryLabel != null && PrimaryLabel.Contains('?') ? UiText.NotAvailable : PrimaryLabel;
+
+            return UiText.SiteLabel + PrimaryFolder + " (Nº. de serie: " + PrimaryBatchId + ") -> " + UiText.DataLabel + primaryText;
+        }
+
+        private String BuildCombinedTitle()
+        {
+            // Unlike BuildTitle, this requires PrimaryLabel to be non-null, so it must only be
+            // called after a first-tower load has set it.
+            var primaryText = PrimaryLabel.Contains('?') ? UiText.NotAvailable : PrimaryLabel;
+            var secondaryText = !String.IsNullOrEmpty(SecondaryLabel) && SecondaryLabel.Contains('?') ? UiText.NotAvailable : SecondaryLabel;
+
+            return UiText.SiteLabel + PrimaryFolder + " (Nº. de serie: " + PrimaryBatchId + ") -> " + UiText.DataLabel + primaryText + UiText.CombinedWithLabel + SecondaryFolder + " (Nº. de serie: " + SecondaryBatchId + ") -> " + UiText.DataLabel + secondaryText;
+        }
+
+        public void FocusChart(Object sender, EventArgs e)
+        {
+            Chart chart = (Chart)sender;
+            chart.Focus();
+        }
+
+        /// <summary>
+        /// Loads a first-tower file set from a session, without a preselected logger. The logger is
+        /// resolved afterwards from the file contents, and all first-tower views are then rebuilt.
+        /// </summary>
+        private void LoadFilesWithoutLogger(List<string> filePaths)
+        {
+            this.primaryFilePaths.Clear();
+            this.hasFirstLogger = false;
+            this.ReportComments.Clear();
+            foreach (string path in filePaths)
+            {
+                if (File.Exists(path))
+                {
+                    if (GlobalsGeneral.VERIFICAR_HASHCODE_WND && !ProcesamientoFicherosDeDatos.CodigoHashFicheroEsValido(path))
+                    {
+                        ModuloUtilesGeneral.NotificarError(UiText.WarningMessageInvalidFileHashCode);
+                    }
+                    else
+                    {
+                        primaryFilePaths.Add(path);
+                    }
+
+                }
+                else
+                {
+                    MessageBox.Show(UiText.WarningMessage + " " + StringConstants.FileDoesNotExist + ": " + path + "!");
+                    // Missing files are recorded in ReportComments before the valid ones. Files
+                    // that fail the hash check are not recorded at all.
+                    this.ReportComments.Add(path);
+                }
+            }
+
+            if (primaryFilePaths.Count > 0)
+            {
+                this.Cursor = Cursors.WaitCursor;
+                this.Refresh();
+
+                foreach (string path in this.primaryFilePaths)
+                {
+                    this.ReportComments.Add(path);
+                }
+
+                this.isBusy = true;
+                this.logReader = new ProgressDialog();
+                this.logReader.Show();
+                this.logReader.progressBar.Value = 80;
+                this.logReader.progressBar.Refresh();
+                this.logReader.statusLabel.Text = UiText.PleaseWait;
+                this.logReader.Refresh();
+                primarySeries.LoadFiles(primaryFilePaths);
+                this.logReader.statusLabel.Text = UiText.ReadingInfoFromTheFirstDataFile;
+                primarySeries.RebuildChart(UiText.WindowTitle + " " + StringConstants.Measurements, this);
+                PrimaryLabel = primarySeries.GetSecondaryCode();
+                PrimaryFolder = primarySeries.GetTertiaryCode();
+                PrimaryBatchId = primarySeries.GetQuaternaryCode();
+                if (GlobalsDataBaseLoggers.LoggersDataSet.GetLoggerWithSiteNumberAndSiteName(PrimaryBatchId, PrimaryFolder, ref loggerData) >= 0)
+                {
+                    hasFirstLogger = true;
+
+                    currentLogger = loggerData.Logger;
+                    loggerConfigRow = loggerData.LoggerConfiguration;
+                }
+                this.ResetChartState();
+                this.Cursor = Cursors.Default;
+                this.logReader.Close();
+                this.isBusy = false;
+                // Marks the window as single-tower, so second-tower data from an earlier load is
+                // no longer treated as present.
+                this.hasSecondaryData = false;
+
+                // Each flag is set before the reset or load call that follows it, and the order is
+                // kept as a fixed sequence. Changing the order changes which flags those calls
+                // see.
+                this.ChartScaleReady = true;
+                this.ResetChartView();
+                this.PrimaryAngleLinked = true;
+
+                this.RefreshOnChange = true;
+                this.PopulatePrimarySensors();
+                this.ChartPlotted = true;
+
+                this.frequencyCurvesBuilt = true;
+                this.ResetControls();
+                this.chartReady = true;
+
+                this.primaryStage3Done = true;
+                this.LoadPrimaryChartData();
+                this.isVisibleLog = true;
+
+                this.isZoomed = true;
+                this.LoadSimpleSeriesList();
+                this.columnChartDrawn = true;
+
+                this.autoScroll = true;
+                this.ResetPrimaryPolarOptions();
+                this.polarChartDrawn = true;
+
+                this.currentCurvesBuilt = true;
+                this.ResetFirstChart();
+                this.currentNeedsRedraw = true;
+
+                this.isRecording = true;
+                this.ResetPrimaryPanel();
+                this.firstChartRendered = true;
+
+                this.isAlarmActive = true;
+                this.LoadFirstChartOptions();
+                this.firstChartReady = true;
+
+                this.hasUnsavedChanges = true;
+                this.ResetChartAreas();
+                this.primaryStage20Done = true;
+
+                // The redraws run only after all the flags and resets above, so each chart is
+                // drawn from fully reset state.
+                this.RefreshChart();
+                this.RedrawChart();
+                this.RedrawChart2();
+                this.RenderChartSeries();
+                this.RedrawColumnCharts();
+                this.RedrawPolarCharts();
+                this.RebuildCharts();
+                this.UpdateCharts();
+                this.RedrawCharts();
+                this.RebuildSeriesAndLegends();
+            }
+        }
+
+        /// <summary>
+        /// Loads both towers from a session. The charts are built only if each tower keeps at least
+        /// one existing file that passes the hash check. Otherwise the progress dialog opens and
+        /// closes and nothing is charted. isLoadingTwoFileSets is true for the whole call.
+        /// </summary>
+        private void LoadTwoFileSets(List<string> filePaths, List<string> secondaryPaths)
+        {
+            this.isLoadingTwoFileSets = true;
+
+            this.primaryFilePaths.Clear();
+            this.hasFirstLogger = false;
+            this.ReportComments.Clear();
+            foreach (string path in filePaths)
+            {
+                if (File.Exists(path))
+                {
+                    if (GlobalsGeneral.VERIFICAR_HASHCODE_WND && !ProcesamientoFicherosDeDatos.CodigoHashFicheroEsValido(path))
+                    {
+                        ModuloUtilesGeneral.NotificarError(UiText.WarningMessageInvalidFileHashCode);
+                    }
+                    else
+                    {
+                        primaryFilePaths.Add(path);
+                    }
+
+                }
+                else
+                {
+                    MessageBox.Show(UiText.WarningMessage + " " + StringConstants.FileDoesNotExist + ": " + path + "!");
+                    this.ReportComments.Add(path);
+                }
+            }
+
+            this.secondaryFilePaths.Clear();
+            this.hasSecondLogger = false;
+            this.secondaryFileStatus.Clear();
+            foreach (string path in secondaryPaths)
+            {
+                if (File.Exists(path))
+                {
+                    if (GlobalsGeneral.VERIFICAR_HASHCODE_WND && !ProcesamientoFicherosDeDatos.CodigoHashFicheroEsValido(path))
+                    {
+                        ModuloUtilesGeneral.NotificarError(UiText.WarningMessageInvalidFileHashCode);
+                    }
+                    else
+                    {
+                        secondaryFilePaths.Add(path);
+                    }
+                }
+                else
+                {
+                    MessageBox.Show(UiText.WarningMessage + " " + StringConstants.FileDoesNotExist + ": " + path + "!");
+                    // Missing second-tower files are recorded in secondaryFileStatus, the same way
+                    // missing first-tower files go into ReportComments.
+                    this.secondaryFileStatus.Add(path);
+                }
+            }
+
+            // The progress dialog is shown before the check on both lists, so it appears, and is
+            // closed below, even when no charts are built.
+            this.isBusy = true;
+            this.logReader = new ProgressDialog();
+            this.logReader.Show();
+            this.logReader.progressBar.Value = 80;
+            this.logReader.progressBar.Refresh();
+            this.logReader.statusLabel.Text = UiText.PleaseWait;
+            this.logReader.Refresh();
+
+            if (primaryFilePaths.Count > 0 && secondaryFilePaths.Count > 0)
+            {
+                this.Cursor = Cursors.WaitCursor;
+                this.Refresh();
+
+                foreach (string path in this.primaryFilePaths)
+                {
+                    this.ReportComments.Add(path);
+                }
+
+                foreach (string path in this.secondaryFilePaths)
+                {
+                    this.secondaryFileStatus.Add(path);
+                }
+
+
+                // The first tower is loaded and rebuilt before the second one. The titles and
+                // logger lookups below read from both series.
+                primarySeries.LoadFiles(primaryFilePaths);
+                this.logReader.statusLabel.Text = UiText.ReadingInfoFromTheFirstDataFile;
+                primarySeries.RebuildChart(UiText.WindowTitle + " " + StringConstants.Measurements, this);
+                secondarySeries.LoadFiles(secondaryFilePaths);
+                this.logReader.statusLabel.Text = UiText.ReadingInfoFromTheFirstDataFile;
+                secondarySeries.RebuildChart(UiText.WindowTitle + " " + StringConstants.Certificate, this);
+
+                PrimaryLabel = primarySeries.GetSecondaryCode();
+                PrimaryFolder = primarySeries.GetTertiaryCode();
+                PrimaryBatchId = primarySeries.GetQuaternaryCode();
+                if (GlobalsDataBaseLoggers.LoggersDataSet.GetLoggerWithSiteNumberAndSiteName(PrimaryBatchId, PrimaryFolder, ref loggerData) >= 0)
+                {
+                    hasFirstLogger = true;
+
+                    currentLogger = loggerData.Logger;
+                    loggerConfigRow = loggerData.LoggerConfiguration;
+                }
+                SecondaryLabel = secondarySeries.GetSecondaryCode();
+                SecondaryFolder = secondarySeries.GetTertiaryCode();
+                SecondaryBatchId = secondarySeries.GetQuaternaryCode();
+
+                if (GlobalsDataBaseLoggers.LoggersDataSet.GetLoggerWithSiteNumberAndSiteName(SecondaryBatchId, SecondaryFolder, ref secondaryLoggerInfo) >= 0)
+                {
+                    hasSecondLogger = true;
+
+                    currentLoggerRow = secondaryLoggerInfo.Logger;
+                    currentConfigurationRow = secondaryLoggerInfo.LoggerConfiguration;
+                }
+                // The shared chart state is reset before the two-tower layout is applied and
+                // hasSecondaryData is set, so the reset runs while the flag still has its old
+                // value.
+                this.ResetChartState();
+                this.ApplyTwoTowerLayout(false);
+
+                this.hasSecondaryData = true;
+
+                this.ChartScaleReady = true;
+                this.ResetChartView();
+                this.PrimaryAngleLinked = true;
+                this.SecondaryAngleLinked = true;
+
+                this.RefreshOnChange = true;
+                this.PopulatePrimarySensors();
+                this.ChartPlotted = true;
+                this.ignoreErrors = true;
+                this.PopulateSecondarySensors();
+                this.secondaryDualPending = true;
+
+                this.frequencyCurvesBuilt = true;
+                this.ResetControls();
+                this.chartReady = true;
+                this.RedrawChart2();
+                this.frequencyDualBuilt = true;
+                this.RefreshTitles();
+                this.frequencyDualPending = true;
+
+                this.primaryStage3Done = true;
+                this.LoadPrimaryChartData();
+                this.isVisibleLog = true;
+                this.isAscending = true;
+                this.LoadSecondaryChartData();
+                this.reactiveDualPending = true;
+
+                this.isZoomed = true;
+                this.LoadSimpleSeriesList();
+                this.columnChartDrawn = true;
+                this.isHighlighted = true;
+                this.ResetHistogramSources();
+                this.histogramDrawn = true;
+
+                this.autoScroll = true;
+                this.ResetPrimaryPolarOptions();
+                this.polarChartDrawn = true;
+                this.isMuted = true;
+                this.ResetSecondaryPolarOptions();
+                this.autoExport = true;
+
+                this.currentCurvesBuilt = true;
+                this.ResetFirstChart();
+                this.currentNeedsRedraw = true;
+                this.currentDualBuilt = true;
+                this.ResetSecondChart();
+                this.currentDualPending = true;
+
+                this.isRecording = true;
+                this.ResetPrimaryPanel();
+                this.firstChartRendered = true;
+                this.isEditing = true;
+                this.ResetSecondaryPanel();
+                // firstChartRendered is set a second time here, after the second-tower panel
+                // reset.
+                this.firstChartRendered = true;
+
+                this.isAlarmActive = true;
+                this.LoadFirstChartOptions();
+                this.firstChartReady = true;
+                this.isValid = true;
+                this.LoadSecondChartOptions();
+                this.isBusy2 = true;
+
+                this.hasUnsavedChanges = true;
+                this.ResetChartAreas();
+                this.primaryStage20Done = true;
+
+                // The layout is applied once, before the redraw sequence, so that every redraw
+                // uses the final two-tower arrangement.
+                this.ApplyChartLayout();
+                this.RefreshChart();
+                this.RedrawChart();
+                this.RedrawChart2();
+                this.RenderChartSeries();
+                this.RedrawColumnCharts();
+                this.RedrawPolarCharts();
+                this.RebuildCharts();
+                this.UpdateCharts();
+                this.RedrawCharts();
+                this.RebuildSeriesAndLegends();
+
+            }
+            // This runs whether or not any charts were built, so the cursor, busy flag and loading
+            // flag are always restored.
+            this.Cursor = Cursors.Default;
+            this.logReader.Close();
+            this.isBusy = false;
+            this.isLoadingTwoFileSets = false;
+        }
+
+        private void CloseForm(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+
+        private void OpenFilesMenu_Click(Object sender, EventArgs e)
+        {
+            String filter = UiText.AllFiles + "|" + StringConstants.AllFilesFilter + "|" + UiText.UncompressedFiles + "|" + StringConstants.DATFilter + ";" + StringConstants.MDIFilter + "|" + StringConstants.CompressedFiles + "|" + StringConstants.EOLZFilter + ";" + StringConstants.Z7Filter + ";" + StringConstants.ZIPFilter;
+            List<string> filePaths = new List<string>();
+
+            // The external file picker and the built-in dialog both return full paths. The
+            // external one may return null, which the check below handles.
+            if (GlobalsGeneral.Configuration.OtherSettings.USAR_APLICACION_EXTERNA_PARA_ABRIR_ARCHIVOS)
+            {
+                filePaths = EOLManagerLibrary.EOLFileDialog.GetFiles(true, true, filter, string.Empty, string.Empty);
+            }
+            else
+            {
+                this.FileOpenDialog.Filter = filter;
+                this.FileOpenDialog.FileName = String.Empty;
+                this.FileOpenDialog.Multiselect = true;
+                if (this.FileOpenDialog.ShowDialog() == DialogResult.OK)
+                {
+                    filePaths = this.FileOpenDialog.FileNames.ToList();
+                }
+            }
+
+            if (filePaths != null && filePaths.Count > 0)
+            {
+                this.LoadFiles(filePaths);
+            }
+        }
+
+        /// <summary>
+        /// Loads first-tower files chosen in a file dialog. Unlike the session loaders, it does not
+        /// check that each file exists before hashing it.
+        /// </summary>
+        private void LoadFiles(List<String> filePaths)
+        {
+            this.primaryFilePaths.Clear();
+            // Any previous logger association is dropped, and the logger is identified again from
+            // the new files' site number and name.
+            this.hasFirstLogger = false;
+
+            foreach (string path in filePaths)
+            {
+                if (GlobalsGeneral.VERIFICAR_HASHCODE_WND && !ProcesamientoFicherosDeDatos.CodigoHashFicheroEsValido(path))
+                {
+                    ModuloUtilesGeneral.NotificarError(UiText.WarningMessageInvalidFileHashCode);
+                }
+                else
+                {
+                    primaryFilePaths.Add(path);
+                }
+
+            }
+
+            // If no file passes the check, the first-tower list is left empty but the existing
+            // charts and ReportComments are kept.
+            if (primaryFilePaths.Count > 0)
+            {
+                this.Cursor = Cursors.WaitCursor;
+                this.Refresh();
+
+                this.ReportComments.Clear();
+
+                foreach (string path in this.primaryFilePaths)
+                {
+                    this.ReportComments.Add(path);
+                }
+
+                this.isBusy = true;
+                this.logReader = new ProgressDialog();
+                this.logReader.Show();
+                this.logReader.progressBar.Value = 80;
+                this.logReader.progressBar.Refresh();
+                this.logReader.statusLabel.Text = UiText.PleaseWait;
+                this.logReader.Refresh();
+                primarySeries.LoadFiles(primaryFilePaths);
+                this.logReader.statusLabel.Text = UiText.ReadingInfoFromTheFirstDataFile;
+                primarySeries.RebuildChart(UiText.WindowTitle + " " + StringConstants.Measurements, this);
+                PrimaryLabel = primarySeries.GetSecondaryCode();
+                PrimaryFolder = primarySeries.GetTertiaryCode();
+                PrimaryBatchId = primarySeries.GetQuaternaryCode();
+
+                if (GlobalsDataBaseLoggers.LoggersDataSet.GetLoggerWithSiteNumberAndSiteName(PrimaryBatchId, PrimaryFolder, ref loggerData) >= 0)
+                {
+                    hasFirstLogger = true;
+                    currentLogger = loggerData.Logger;
+                    loggerConfigRow = loggerData.LoggerConfiguration;
+                }
+
+                this.ResetChartState();
+
+                this.Cursor = Cursors.Default;
+                this.logReader.Close();
+                this.isBusy = false;
+            }
+        }
+
+        private void SelectLoggerMenu_Click(Object sender, EventArgs e)
+        {
+            LoggerSelectionForm s = new LoggerSelectionForm(false);
+            if (s.ShowDialog() == DialogResult.OK)
+            {
+                // Only the first selected logger is used.
+                selectedLoggerId = s.GetSelectedIds()[0];
+                if (GlobalsDataBaseLoggers.LoggersDataSet.GetLoggerWithCurrentConfiguration(selectedLoggerId, ref loggerData) >= 0)
+                {
+                    // hasFirstLogger is set before loading, so LoadSelectedLoggerFiles keeps this
+                    // logger and skips the lookup from the file contents.
+                    hasFirstLogger = true;
+
+                    currentLogger = loggerData.Logger;
+                    loggerConfigRow = loggerData.LoggerConfiguration;
+                }
+                this.LoadSelectedLoggerFiles();
+            }
+        }
+
+        private void SelectSecondaryLoggerMenu_Click(Object sender, EventArgs e)
+        {
+            LoggerSelectionForm s = new LoggerSelectionForm(false);
+            if (s.ShowDialog() == DialogResult.OK)
+            {
+                // pageIndex holds the second logger's ID, and LoadFilesFromDownloadDialog reads it
+                // from there.
+                pageIndex = s.GetSelectedIds()[0];
+                if (GlobalsDataBaseLoggers.LoggersDataSet.GetLoggerWithCurrentConfiguration(pageIndex, ref secondaryLoggerInfo) >= 0)
+                {
+                    hasSecondLogger = true;
+
+                    currentLoggerRow = secondaryLoggerInfo.Logger;
+                    currentConfigurationRow = secondaryLoggerInfo.LoggerConfiguration;
+                }
+                this.LoadFilesFromDownloadDialog();
+            }
+        }
+
+        private void OpenSecondaryFilesMenu_Click(Object sender, EventArgs e)
+        {
+            String filter = UiText.AllFiles + "|" + StringConstants.AllFilesFilter + "|" + UiText.UncompressedFiles + "|" + StringConstants.DATFilter + ";" + StringConstants.MDIFilter + "|" + StringConstants.CompressedFiles + "|" + StringConstants.EOLZFilter + ";" + StringConstants.Z7Filter + ";" + StringConstants.ZIPFilter;
+            List<string> filePaths = new List<string>();
+            // The list is cleared before the dialog opens, so cancelling still leaves the
+            // second-tower list empty.
+            secondaryFilePaths.Clear();
+
+            if (GlobalsGeneral.Configuration.OtherSettings.USAR_APLICACION_EXTERNA_PARA_ABRIR_ARCHIVOS)
+            {
+                filePaths = EOLManagerLibrary.EOLFileDialog.GetFiles(true, true, filter, string.Empty, string.Empty);
+            }
+            else
+            {
+                this.FileOpenDialog.Filter = filter;
+                this.FileOpenDialog.FileName = String.Empty;
+                this.FileOpenDialog.Multiselect = true;
+                secondaryFilePaths.Clear();
+
+                if (this.FileOpenDialog.ShowDialog() == DialogResult.OK)
+                {
+                    filePaths = this.FileOpenDialog.FileNames.ToList();
+                }
+            }
+
+
+            if (filePaths != null && filePaths.Count > 0)
+            {
+                // The second logger is cleared and then found again from the new files. If the
+                // lookup fails, it stays cleared.
+                this.hasSecondLogger = false;
+
+                foreach (string path in filePaths)
+                {
+                    if (GlobalsGeneral.VERIFICAR_HASHCODE_WND && !ProcesamientoFicherosDeDatos.CodigoHashFicheroEsValido(path))
+                    {
+                        ModuloUtilesGeneral.NotificarError(UiText.WarningMessageInvalidFileHashCode);
+                    }
+                    else
+                    {
+                        secondaryFilePaths.Add(path);
+                    }
+                }
+
+                // If no file passes the check, the existing second-tower chart and status list are
+                // left unchanged.
+                if (secondaryFilePaths.Count > 0)
+                {
+                    this.Cursor = Cursors.WaitCursor;
+                    this.Refresh();
+
+                    this.secondaryFileStatus.Clear();
+
+                    foreach (string path in this.secondaryFilePaths)
+                    {
+                        this.secondaryFileStatus.Add(path);
+                    }
+
+                    this.isBusy = true;
+                    this.logReader = new ProgressDialog();
+                    this.logReader.Show();
+                    this.logReader.progressBar.Value = 80;
+                    this.logReader.progressBar.Refresh();
+                    this.logReader.statusLabel.Text = UiText.PleaseWait;
+                    this.logReader.Refresh();
+                    secondarySeries.LoadFiles(secondaryFilePaths);
+                    this.logReader.statusLabel.Text = UiText.ReadingInfoFromTheFirstDataFile;
+                    secondarySeries.RebuildChart(UiText.WindowTitle + " " + StringConstants.Certificate, this);
+                    this.hasSecondaryData = true;
+
+                    SecondaryLabel = secondarySeries.GetSecondaryCode();
+                    SecondaryFolder = secondarySeries.GetTertiaryCode();
+                    SecondaryBatchId = secondarySeries.GetQuaternaryCode();
+
+                    if (GlobalsDataBaseLoggers.LoggersDataSet.GetLoggerWithSiteNumberAndSiteName(SecondaryBatchId, SecondaryFolder, ref secondaryLoggerInfo) >= 0)
+                    {
+                        hasSecondLogger = true;
+
+                        currentLoggerRow = secondaryLoggerInfo.Logger;
+                        currentConfigurationRow = secondaryLoggerInfo.LoggerConfiguration;
+                    }
+                    this.ApplyTwoTowerLayout(false);
+
+                    this.Cursor = Cursors.Default;
+                    this.logReader.Close();
+                    this.isBusy = false;
+                }
+            }
+        }
+        #endregion
+    }
