@@ -1,906 +1,3283 @@
 using EOLManagerLibrary;
 using System;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Data;
-using System.Drawing;
-using System.IO;
-using System.Linq;
-using System.Net;
-using System.Windows.Forms;
 
-public sealed partial class MainForm : Form, IFormPrincipal, IFormDescarga
+public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibrary.IFormPrincipal, EOLManagerLibrary.IFormDescarga
 {
-    private void ExportDataByPeriod(object sender, System.EventArgs e)
-    {
-        String filter = ConstantLoader.DataFileFilterText + StringLookup.GetString(-126195047) + ConstantLoader.AllFilesFilterText + StringLookup.GetString(-126134192);
-        System.Collections.Generic.List<System.String> selectedFiles = new List<System.String>();
-        if (EOLManagerLibrary.GlobalsGeneral.Configuration.OtherSettings.USAR_APLICACION_EXTERNA_PARA_ABRIR_ARCHIVOS)
-        {
-            selectedFiles = EOLManagerLibrary.EOLFileDialog.GetFiles(true, true, filter, String.Empty, String.Empty);
-        }
-        else
-        {
-            openFileDialog.Filter = filter;
-            openFileDialog.FileName = String.Empty;
-            openFileDialog.Multiselect = true;
-            if (openFileDialog.ShowDialog () == System.Windows.Forms.DialogResult.OK)
-            {
-                selectedFiles = (from fileName in openFileDialog.FileNames
-                         select fileName).ToList ();
-            }
-            openFileDialog.Multiselect = false;
-        }
-        if (selectedFiles != null && selectedFiles.Count > 0)
-        {
-            System.Collections.Generic.List<System.String> validFiles = new List<System.String>();
-            foreach (String file in selectedFiles)
-            {
-                if (EOLManagerLibrary.GlobalsGeneral.VERIFICAR_HASHCODE_WND && (!EOLManagerLibrary.ProcesamientoFicherosDeDatos.CodigoHashFicheroEsValido(file)))
-                {
-                    EOLManagerLibrary.ModuloUtilesGeneral.NotificarError(ConstantLoader.InvalidFileHashMessage);
-                    continue;
-                }
-                validFiles.Add (file);
-            }
-            if (validFiles.Count > 0)
-            {
-                this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
-                System.Data.DataSet data = new System.Data.DataSet();
-                System.String fileInfo1 = default(System.String);
-                System.String fileInfo2 = default(System.String);
-                System.String fileInfo3 = default(System.String);
-                System.String fileInfo4 = default(System.String);
-                data = EOLManagerLibrary.ProcesamientoFicherosDeDatos.ProcesarFicheros(validFiles, ref fileInfo1, ref fileInfo2, ref fileInfo3, ref fileInfo4);
-                this.Cursor = System.Windows.Forms.Cursors.Default;
-                System.Collections.Generic.List<System.DateTime> dates = (from row in (data.Tables[StringLookup.GetString(-126194323)] as System.Data.DataTable).AsEnumerable()
-                                                                          orderby row[StringLookup.GetString(-126195490)]
-                                                                          select (System.DateTime)row[StringLookup.GetString(-126195490)]).ToList();
-                if (dates.Count == 0)
-                {
-                    EOLManagerLibrary.ModuloUtilesGeneral.NotificarWarning(ConstantLoader.NoValidDataMessage);
-                    return;
-                }
-                System.DateTime startDate = (from date in dates
-                                     select date).First();
-                System.DateTime endDate = (from date in dates
-                                     select date).Last();
-                DateRangeDialog dateRangeDialog = new DateRangeDialog(startDate, endDate);
-                if (dateRangeDialog.ShowDialog () == System.Windows.Forms.DialogResult.OK)
-                {
-                    startDate = dateRangeDialog.StartDate;
-                    endDate = dateRangeDialog.EndDate;
-                    saveDialog.DefaultExt = StringLookup.GetString(-126122553);
-                    if (saveDialog.ShowDialog () == System.Windows.Forms.DialogResult.OK)
-                    {
-                        this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
-                        System.Collections.Generic.List<System.DateTime> periodEnds = new List<System.DateTime>();
-                        periodEnds.Add (startDate);
-                        if (dateRangeDialog.SecondChoiceSelected)
-                        {
-                            System.Int32 dayOffset = 1;
-                            System.DateTime dayEnd;
-                            do
-                            {
-                                System.DateTime dayStart = new DateTime(startDate.Year, startDate.Month, startDate.Day, default(System.Int32), default(System.Int32), default(System.Int32));
-                                dayEnd = dayStart.AddDays(dayOffset) - new TimeSpan (default(System.Int32), default(System.Int32), 1);
-                                periodEnds.Add (dayEnd);
-                                dayOffset++;
-                            } while (dayEnd < endDate);
-                        }
-                        else if (dateRangeDialog.ThirdChoiceSelected)
-                        {
-                            System.DateTime firstDayEnd = new DateTime(startDate.Year, startDate.Month, startDate.Day, 23, 59, 59);
-                            System.DateTime weekEnd = firstDayEnd.AddDays(6 - (Int32)startDate.DayOfWeek);
-                            periodEnds.Add (weekEnd);
-                            while (weekEnd < endDate)
-                            {
-                                weekEnd = weekEnd.AddDays (7);
-                                periodEnds.Add (weekEnd);
-                            }
-                        }
-                        else if (dateRangeDialog.FourthChoiceSelected)
-                        {
-                            System.Int32 monthOffset = 1;
-                            System.DateTime monthEnd;
-                            do
-                            {
-                                System.DateTime monthStart = new DateTime(startDate.Year, startDate.Month, 1, default(System.Int32), default(System.Int32), default(System.Int32));
-                                monthEnd = monthStart.AddMonths(monthOffset) - new TimeSpan (default(System.Int32), default(System.Int32), 1);
-                                periodEnds.Add (monthEnd);
-                                monthOffset++;
-                            } while (monthEnd < endDate);
-                        }
-                        else
-                        {
-                            periodEnds.Add (endDate);
-                        }
-                        System.Int32 index;
-                        for (index = 0; index < periodEnds.Count - 1;index = index + 1)
-                        {
-                            System.String outputFileName = Path.GetDirectoryName (saveDialog.FileName) + Path.DirectorySeparatorChar.ToString () + Path.GetFileNameWithoutExtension (saveDialog.FileName) + periodEnds[index + 1].ToString (StringLookup.GetString(-126194367)) + Path.GetExtension (saveDialog.FileName);
-                            EOLManagerLibrary.ProcesamientoFicherosDeDatos.GenerarFicheroDeDatos(data, outputFileName, fileInfo1, fileInfo2, fileInfo3, fileInfo4, periodEnds[index], periodEnds[index + 1], dateRangeDialog.CheckOptionChosen);
-                        }
-                        this.Cursor = System.Windows.Forms.Cursors.Default;
-                    }
-                }
-            }
-        }
-    }
+	#region Load
+	private void InitializeComponent()
+	{
+		this.components = new System.ComponentModel.Container();
+		System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
+		System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
+		System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
+		System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
+		System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle4 = new System.Windows.Forms.DataGridViewCellStyle();
+		System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle5 = new System.Windows.Forms.DataGridViewCellStyle();
+		System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle6 = new System.Windows.Forms.DataGridViewCellStyle();
+		System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle7 = new System.Windows.Forms.DataGridViewCellStyle();
+		System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle8 = new System.Windows.Forms.DataGridViewCellStyle();
+		System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle9 = new System.Windows.Forms.DataGridViewCellStyle();
+		System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle10 = new System.Windows.Forms.DataGridViewCellStyle();
+		System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle11 = new System.Windows.Forms.DataGridViewCellStyle();
+		System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle12 = new System.Windows.Forms.DataGridViewCellStyle();
+		System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle13 = new System.Windows.Forms.DataGridViewCellStyle();
+		System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle14 = new System.Windows.Forms.DataGridViewCellStyle();
+		System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle15 = new System.Windows.Forms.DataGridViewCellStyle();
+		System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle16 = new System.Windows.Forms.DataGridViewCellStyle();
+		System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle17 = new System.Windows.Forms.DataGridViewCellStyle();
+		System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle18 = new System.Windows.Forms.DataGridViewCellStyle();
+		System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle19 = new System.Windows.Forms.DataGridViewCellStyle();
+		System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle20 = new System.Windows.Forms.DataGridViewCellStyle();
+		System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle21 = new System.Windows.Forms.DataGridViewCellStyle();
+		System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle22 = new System.Windows.Forms.DataGridViewCellStyle();
+		System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle23 = new System.Windows.Forms.DataGridViewCellStyle();
+		System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle24 = new System.Windows.Forms.DataGridViewCellStyle();
+		System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle25 = new System.Windows.Forms.DataGridViewCellStyle();
+		System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle26 = new System.Windows.Forms.DataGridViewCellStyle();
+		System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle27 = new System.Windows.Forms.DataGridViewCellStyle();
+		System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle28 = new System.Windows.Forms.DataGridViewCellStyle();
+		System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle29 = new System.Windows.Forms.DataGridViewCellStyle();
+		System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle30 = new System.Windows.Forms.DataGridViewCellStyle();
+		System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle31 = new System.Windows.Forms.DataGridViewCellStyle();
+		System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle32 = new System.Windows.Forms.DataGridViewCellStyle();
+		System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle33 = new System.Windows.Forms.DataGridViewCellStyle();
+		this.mainMenu = new System.Windows.Forms.MenuStrip();
+		this.fileMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.downloadMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.languageEnglishMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.exportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.fileSeparator = new System.Windows.Forms.ToolStripSeparator();
+		this.alarmEnableMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.alarmDisableMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.alarmTestMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.permitEolMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.logsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.logsSeparator = new System.Windows.Forms.ToolStripSeparator();
+		this.helpSupportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.columnsShowMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.helpSeparatorThree = new System.Windows.Forms.ToolStripSeparator();
+		this.logMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.logOpenMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.logCloseMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.intervalMenuComboBox = new System.Windows.Forms.ToolStripComboBox();
+		this.logSeparator = new System.Windows.Forms.ToolStripSeparator();
+		this.refreshMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.deleteMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.editMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.copyMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.pasteMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.copyIdMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.printMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.viewSeparatorTwo = new System.Windows.Forms.ToolStripSeparator();
+		this.toolsImportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.viewChartMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.helpAboutMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.columnsHideMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.printSeparator = new System.Windows.Forms.ToolStripSeparator();
+		this.toolsCheckMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.toolsSeparator = new System.Windows.Forms.ToolStripSeparator();
+		this.settingsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.separatorSeven = new System.Windows.Forms.ToolStripSeparator();
+		this.reportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.developerOptionsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.exitMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.viewSummaryMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.viewMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.toolsCleanMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.viewSeparator = new System.Windows.Forms.ToolStripSeparator();
+		this.mapMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.exportAllMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.viewListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.developerMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.toolsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.filterApplyMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.toolsRestoreMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.helpSeparator = new System.Windows.Forms.ToolStripSeparator();
+		this.toolsOptionsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.helpSeparatorTwo = new System.Windows.Forms.ToolStripSeparator();
+		this.helpUpdateMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.languageMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.helpLicenseMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.languageSpanishMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.helpMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.columnsResetMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.alarmSetMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.filterMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.filterClearMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.separatorFive = new System.Windows.Forms.ToolStripSeparator();
+		this.columnsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.helpContentsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.helpLanguageMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.helpHelpMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.novelty2MenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.statusBar = new System.Windows.Forms.StatusStrip();
+		this.folderDialog = new System.Windows.Forms.FolderBrowserDialog();
+		this.saveDialog = new System.Windows.Forms.SaveFileDialog();
+		this.trayIcon = new System.Windows.Forms.NotifyIcon(this.components);
+		this.trayMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
+		this.trayOpenMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.traySeparator = new System.Windows.Forms.ToolStripSeparator();
+		this.trayExitMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.openFileDialog = new System.Windows.Forms.OpenFileDialog();
+		this.gridContextMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
+		this.gridCopyMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.gridExportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.viewTableMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.separatorFour = new System.Windows.Forms.ToolStripSeparator();
+		this.sortMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.alarmMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.alarmSeparator = new System.Windows.Forms.ToolStripSeparator();
+		this.alarmEditMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.alarmRemoveMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.editLoggerMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.gridSeparator = new System.Windows.Forms.ToolStripSeparator();
+		this.deleteLoggerMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.cancelDownloadMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.gridHideMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.gridShowMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.gridSelectMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.logClearMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.gridSeparatorTwo = new System.Windows.Forms.ToolStripSeparator();
+		this.viewOptionMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.gridDetailsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.gridHistoryMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.gridNotesMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.gridLogMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.gridRemoveMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.toolsBackupMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.LoggerGrid = new System.Windows.Forms.DataGridView();
+		this.columnImageEightySeven = new System.Windows.Forms.DataGridViewImageColumn();
+		this.selectedCheckColumn = new System.Windows.Forms.DataGridViewCheckBoxColumn();
+		this.columnImageEightyEight = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageEightyNine = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageNinety = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageNinetyOne = new System.Windows.Forms.DataGridViewImageColumn();
+		this.textColumnOne = new System.Windows.Forms.DataGridViewTextBoxColumn();
+		this.textColumnTwo = new System.Windows.Forms.DataGridViewTextBoxColumn();
+		this.textColumnThree = new System.Windows.Forms.DataGridViewTextBoxColumn();
+		this.textColumnFour = new System.Windows.Forms.DataGridViewTextBoxColumn();
+		this.textColumnFive = new System.Windows.Forms.DataGridViewTextBoxColumn();
+		this.textColumnSix = new System.Windows.Forms.DataGridViewTextBoxColumn();
+		this.textColumnSeven = new System.Windows.Forms.DataGridViewTextBoxColumn();
+		this.textColumnEight = new System.Windows.Forms.DataGridViewTextBoxColumn();
+		this.textColumnNine = new System.Windows.Forms.DataGridViewTextBoxColumn();
+		this.textColumnTen = new System.Windows.Forms.DataGridViewTextBoxColumn();
+		this.textColumnEleven = new System.Windows.Forms.DataGridViewTextBoxColumn();
+		this.textColumnTwelve = new System.Windows.Forms.DataGridViewTextBoxColumn();
+		this.textColumnThirteen = new System.Windows.Forms.DataGridViewTextBoxColumn();
+		this.textColumnFourteen = new System.Windows.Forms.DataGridViewTextBoxColumn();
+		this.textColumnFifteen = new System.Windows.Forms.DataGridViewTextBoxColumn();
+		this.textColumnSixteen = new System.Windows.Forms.DataGridViewTextBoxColumn();
+		this.textColumnSeventeen = new System.Windows.Forms.DataGridViewTextBoxColumn();
+		this.textColumnEighteen = new System.Windows.Forms.DataGridViewTextBoxColumn();
+		this.textColumnNineteen = new System.Windows.Forms.DataGridViewTextBoxColumn();
+		this.textColumnTwenty = new System.Windows.Forms.DataGridViewTextBoxColumn();
+		this.textColumnTwentyOne = new System.Windows.Forms.DataGridViewTextBoxColumn();
+		this.textColumnTwentyTwo = new System.Windows.Forms.DataGridViewTextBoxColumn();
+		this.textColumnTwentyThree = new System.Windows.Forms.DataGridViewTextBoxColumn();
+		this.textColumnTwentyFour = new System.Windows.Forms.DataGridViewTextBoxColumn();
+		this.textColumnTwentyFive = new System.Windows.Forms.DataGridViewTextBoxColumn();
+		this.textColumnTwentySix = new System.Windows.Forms.DataGridViewTextBoxColumn();
+		this.textColumnTwentySeven = new System.Windows.Forms.DataGridViewTextBoxColumn();
+		this.textColumnTwentyEight = new System.Windows.Forms.DataGridViewTextBoxColumn();
+		this.textColumnTwentyNine = new System.Windows.Forms.DataGridViewTextBoxColumn();
+		this.textColumnThirty = new System.Windows.Forms.DataGridViewTextBoxColumn();
+		this.textColumnThirtyOne = new System.Windows.Forms.DataGridViewTextBoxColumn();
+		this.textColumnThirtyTwo = new System.Windows.Forms.DataGridViewTextBoxColumn();
+		this.textColumnThirtyThree = new System.Windows.Forms.DataGridViewTextBoxColumn();
+		this.textColumnThirtyFour = new System.Windows.Forms.DataGridViewTextBoxColumn();
+		this.textColumnThirtyFive = new System.Windows.Forms.DataGridViewTextBoxColumn();
+		this.textColumnThirtySix = new System.Windows.Forms.DataGridViewTextBoxColumn();
+		this.hiddenCheckColumnOne = new System.Windows.Forms.DataGridViewCheckBoxColumn();
+		this.hiddenCheckColumnTwo = new System.Windows.Forms.DataGridViewCheckBoxColumn();
+		this.hiddenTextColumnOne = new System.Windows.Forms.DataGridViewTextBoxColumn();
+		this.hiddenTextColumnTwo = new System.Windows.Forms.DataGridViewTextBoxColumn();
+		this.hiddenTextColumnThree = new System.Windows.Forms.DataGridViewTextBoxColumn();
+		this.noveltyImageColumn = new System.Windows.Forms.DataGridViewImageColumn();
+		this.sortKeyCheckColumn = new System.Windows.Forms.DataGridViewCheckBoxColumn();
+		this.loggerBindingSource = new System.Windows.Forms.BindingSource(this.components);
+		this.loggerDownloadData = new EOLManagerLibrary.LoggerDownloadDataSet();
+		this.toolContainer = new System.Windows.Forms.ToolStripContainer();
+		this.toolBar = new System.Windows.Forms.ToolStrip();
+		this.resumeAutomaticButton = new System.Windows.Forms.ToolStripButton();
+		this.pauseAutomaticButton = new System.Windows.Forms.ToolStripButton();
+		this.addLoggerButton = new System.Windows.Forms.ToolStripButton();
+		this.editButton = new System.Windows.Forms.ToolStripButton();
+		this.deleteButton = new System.Windows.Forms.ToolStripButton();
+		this.toolSettingsButton = new System.Windows.Forms.ToolStripButton();
+		this.toolHelpButton = new System.Windows.Forms.ToolStripButton();
+		this.toolSecondButton = new System.Windows.Forms.ToolStripButton();
+		this.playButton = new System.Windows.Forms.ToolStripButton();
+		this.pauseButton = new System.Windows.Forms.ToolStripButton();
+		this.intervalComboBox = new System.Windows.Forms.ToolStripComboBox();
+		this.toolClearButton = new System.Windows.Forms.ToolStripButton();
+		this.searchTextBox = new System.Windows.Forms.ToolStripTextBox();
+		this.toolLogButton = new System.Windows.Forms.ToolStripButton();
+		this.separatorSix = new System.Windows.Forms.ToolStripSeparator();
+		this.lockLayoutButton = new System.Windows.Forms.ToolStripButton();
+		this.stateImageColumn = new System.Windows.Forms.DataGridViewImageColumn();
+		this.alertImageColumn = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageOne = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageTwo = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageThree = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageFour = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageFive = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageSix = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageSeven = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageEight = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageNine = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageTen = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageEleven = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageTwelve = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageThirteen = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageTwenty = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageTwentyOne = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageFourteen = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageFifteen = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageSixteen = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageSeventeen = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageEighteen = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageNineteen = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageTwentyTwo = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageTwentyThree = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageTwentyFour = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageTwentyFive = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageTwentySix = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageTwentySeven = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageTwentyEight = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageThirtyThree = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageTwentyNine = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageThirty = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageThirtyOne = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageThirtyTwo = new System.Windows.Forms.DataGridViewImageColumn();
+		this.favoriteCheckColumn = new System.Windows.Forms.DataGridViewCheckBoxColumn();
+		this.columnImageThirtyFour = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageThirtyFive = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageThirtySix = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageThirtySeven = new System.Windows.Forms.DataGridViewImageColumn();
+		this.suspendedCheckColumn = new System.Windows.Forms.DataGridViewCheckBoxColumn();
+		this.columnImageThirtyEight = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageThirtyNine = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageForty = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageFortyOne = new System.Windows.Forms.DataGridViewImageColumn();
+		this.autoDownloadCheckColumn = new System.Windows.Forms.DataGridViewCheckBoxColumn();
+		this.columnImageFortySix = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageFortyTwo = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageFortyThree = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageFortyFour = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageFortyFive = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageFortySeven = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageFortyEight = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageFortyNine = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageFifty = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageFiftyOne = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageFiftyTwo = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageFiftyThree = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageFiftyFour = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageFiftyFive = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageFiftySix = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageFiftySeven = new System.Windows.Forms.DataGridViewImageColumn();
+		this.autoRefreshTimer = new System.Windows.Forms.Timer(this.components);
+		this.columnImageFiftyEight = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageFiftyNine = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageSixty = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageSixtyOne = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageSixtyTwo = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageSixtyThree = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageSixtyFour = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageSixtyFive = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageSixtySix = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageSixtySeven = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageSixtyEight = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageSixtyNine = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageSeventy = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageSeventyOne = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageSeventyTwo = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageSeventyThree = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageSeventyFour = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageSeventyFive = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageSeventySix = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageSeventySeven = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageSeventyEight = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageSeventyNine = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageEighty = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageEightyOne = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageEightyTwo = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageEightyThree = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageEightyFour = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageEightyFive = new System.Windows.Forms.DataGridViewImageColumn();
+		this.columnImageEightySix = new System.Windows.Forms.DataGridViewImageColumn();
+		this.mainMenu.SuspendLayout();
+		this.trayMenu.SuspendLayout();
+		this.gridContextMenu.SuspendLayout();
+		((System.ComponentModel.ISupportInitialize)(this.LoggerGrid)).BeginInit();
+		((System.ComponentModel.ISupportInitialize)(this.loggerBindingSource)).BeginInit();
+		((System.ComponentModel.ISupportInitialize)(this.loggerDownloadData)).BeginInit();
+		this.toolContainer.ContentPanel.SuspendLayout();
+		this.toolContainer.TopToolStripPanel.SuspendLayout();
+		this.toolContainer.SuspendLayout();
+		this.toolBar.SuspendLayout();
+		this.SuspendLayout();
+		// 
+		// mainMenu
+		// 
+		this.mainMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.fileMenuItem,
+            this.deleteMenuItem,
+            this.exitMenuItem,
+            this.developerMenuItem});
+		this.mainMenu.Location = new System.Drawing.Point(0, 0);
+		this.mainMenu.Name = StringLookup.GetString(-126194627);
+		this.mainMenu.Size = new System.Drawing.Size(1450, 24);
+		this.mainMenu.TabIndex = 1;
+		this.mainMenu.Text = StringLookup.GetString(-126194661);
+		// 
+		// fileMenuItem
+		// 
+		this.fileMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.downloadMenuItem,
+            this.languageEnglishMenuItem,
+            this.exportMenuItem,
+            this.fileSeparator,
+            this.alarmEnableMenuItem,
+            this.logsMenuItem,
+            this.logsSeparator,
+            this.helpSupportMenuItem,
+            this.columnsShowMenuItem,
+            this.helpSeparatorThree,
+            this.logMenuItem,
+            this.logSeparator,
+            this.refreshMenuItem});
+		this.fileMenuItem.Name = StringLookup.GetString(-126194678);
+		this.fileMenuItem.Size = new System.Drawing.Size(37, 20);
+		this.fileMenuItem.Text = StringLookup.GetString(-126121951);
+		this.fileMenuItem.DropDownOpening += new System.EventHandler(UpdateDownloadButtons);
+		// 
+		// downloadMenuItem
+		// 
+		this.downloadMenuItem.Name = StringLookup.GetString(-126194458);
+		this.downloadMenuItem.Size = new System.Drawing.Size(285, 22);
+		this.downloadMenuItem.Text = StringLookup.GetString(-126194487);
+		this.downloadMenuItem.Click += new System.EventHandler(NewLoggerClick);
+		// 
+		// languageEnglishMenuItem
+		// 
+		this.languageEnglishMenuItem.Name = StringLookup.GetString(-126194504);
+		this.languageEnglishMenuItem.Size = new System.Drawing.Size(285, 22);
+		this.languageEnglishMenuItem.Text = StringLookup.GetString(-126194545);
+		this.languageEnglishMenuItem.Click += new System.EventHandler(SelectAndEditLoggerClick);
+		// 
+		// exportMenuItem
+		// 
+		this.exportMenuItem.Image = (System.Drawing.Image)(resources.GetObject(StringLookup.GetString(-126193832)));
+		this.exportMenuItem.Name = StringLookup.GetString(-126193888);
+		this.exportMenuItem.Size = new System.Drawing.Size(285, 22);
+		this.exportMenuItem.Text = StringLookup.GetString(-126193918);
+		this.exportMenuItem.Click += new System.EventHandler(StartLoggerDownloadClick);
+		// 
+		// fileSeparator
+		// 
+		this.fileSeparator.Name = StringLookup.GetString(-126193676);
+		this.fileSeparator.Size = new System.Drawing.Size(282, 6);
+		// 
+		// alarmEnableMenuItem
+		// 
+		this.alarmEnableMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.alarmDisableMenuItem,
+            this.alarmTestMenuItem,
+            this.permitEolMenuItem});
+		this.alarmEnableMenuItem.Name = StringLookup.GetString(-126193682);
+		this.alarmEnableMenuItem.Size = new System.Drawing.Size(285, 22);
+		this.alarmEnableMenuItem.Text = StringLookup.GetString(-126193715);
+		// 
+		// alarmDisableMenuItem
+		// 
+		this.alarmDisableMenuItem.Name = StringLookup.GetString(-126193735);
+		this.alarmDisableMenuItem.Size = new System.Drawing.Size(270, 22);
+		this.alarmDisableMenuItem.Text = StringLookup.GetString(-126193779);
+		this.alarmDisableMenuItem.Click += new System.EventHandler(ImportConfigurationFilesClick);
+		// 
+		// alarmTestMenuItem
+		// 
+		this.alarmTestMenuItem.Name = StringLookup.GetString(-126194094);
+		this.alarmTestMenuItem.Size = new System.Drawing.Size(270, 22);
+		this.alarmTestMenuItem.Text = StringLookup.GetString(-126194140);
+		this.alarmTestMenuItem.Click += new System.EventHandler(ExportConfigurationClick);
+		// 
+		// permitEolMenuItem
+		// 
+		this.permitEolMenuItem.Name = StringLookup.GetString(-126194165);
+		this.permitEolMenuItem.Size = new System.Drawing.Size(270, 22);
+		this.permitEolMenuItem.Text = StringLookup.GetString(-126193984);
+		this.permitEolMenuItem.Click += new System.EventHandler(ImportOldDataFilesClick);
+		// 
+		// logsMenuItem
+		// 
+		this.logsMenuItem.Name = StringLookup.GetString(-126194003);
+		this.logsMenuItem.Size = new System.Drawing.Size(285, 22);
+		this.logsMenuItem.Text = StringLookup.GetString(-126217859);
+		this.logsMenuItem.Click += new System.EventHandler(DeleteLoggerClick);
+		// 
+		// logsSeparator
+		// 
+		this.logsSeparator.Name = StringLookup.GetString(-126217889);
+		this.logsSeparator.Size = new System.Drawing.Size(282, 6);
+		// 
+		// helpSupportMenuItem
+		// 
+		this.helpSupportMenuItem.Name = StringLookup.GetString(-126217927);
+		this.helpSupportMenuItem.Size = new System.Drawing.Size(285, 22);
+		this.helpSupportMenuItem.Text = StringLookup.GetString(-126217956);
+		this.helpSupportMenuItem.Click += new System.EventHandler(ExportDataByPeriod);
+		// 
+		// columnsShowMenuItem
+		// 
+		this.columnsShowMenuItem.Name = StringLookup.GetString(-126217742);
+		this.columnsShowMenuItem.Size = new System.Drawing.Size(285, 22);
+		this.columnsShowMenuItem.Text = StringLookup.GetString(-126217790);
+		this.columnsShowMenuItem.Click += new System.EventHandler(ExportToExcel);
+		// 
+		// helpSeparatorThree
+		// 
+		this.helpSeparatorThree.Name = StringLookup.GetString(-126217818);
+		this.helpSeparatorThree.Size = new System.Drawing.Size(282, 6);
+		// 
+		// logMenuItem
+		// 
+		this.logMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.logOpenMenuItem,
+            this.logCloseMenuItem,
+            this.intervalMenuComboBox});
+		this.logMenuItem.Name = StringLookup.GetString(-126217853);
+		this.logMenuItem.Size = new System.Drawing.Size(285, 22);
+		this.logMenuItem.Text = StringLookup.GetString(-126218139);
+		// 
+		// logOpenMenuItem
+		// 
+		this.logOpenMenuItem.Name = StringLookup.GetString(-126218153);
+		this.logOpenMenuItem.Size = new System.Drawing.Size(181, 22);
+		this.logOpenMenuItem.Text = StringLookup.GetString(-126218181);
+		this.logOpenMenuItem.Click += new System.EventHandler(EnableAutoRefreshMenu);
+		// 
+		// logCloseMenuItem
+		// 
+		this.logCloseMenuItem.Enabled = false;
+		this.logCloseMenuItem.Name = StringLookup.GetString(-126218194);
+		this.logCloseMenuItem.Size = new System.Drawing.Size(181, 22);
+		this.logCloseMenuItem.Text = StringLookup.GetString(-126217995);
+		this.logCloseMenuItem.Click += new System.EventHandler(DisableAutoRefreshMenu);
+		// 
+		// intervalMenuComboBox
+		// 
+		this.intervalMenuComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+		this.intervalMenuComboBox.Items.AddRange(new object[] {
+            StringLookup.GetString(-126218005),
+            StringLookup.GetString(-126218022),
+            StringLookup.GetString(-126218035),
+            StringLookup.GetString(-126218054),
+            StringLookup.GetString(-126218070),
+            StringLookup.GetString(-126218086)});
+		this.intervalMenuComboBox.Name = StringLookup.GetString(-126218099);
+		this.intervalMenuComboBox.Size = new System.Drawing.Size(121, 23);
+		this.intervalMenuComboBox.SelectedIndexChanged += new System.EventHandler(OnMenuIntervalChanged);
+		// 
+		// logSeparator
+		// 
+		this.logSeparator.Name = StringLookup.GetString(-126217372);
+		this.logSeparator.Size = new System.Drawing.Size(282, 6);
+		// 
+		// refreshMenuItem
+		// 
+		this.refreshMenuItem.Name = StringLookup.GetString(-126217407);
+		this.refreshMenuItem.Size = new System.Drawing.Size(285, 22);
+		this.refreshMenuItem.Text = StringLookup.GetString(-126120878);
+		this.refreshMenuItem.Click += new System.EventHandler(CloseFormClick);
+		// 
+		// deleteMenuItem
+		// 
+		this.deleteMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.editMenuItem,
+            this.copyMenuItem,
+            this.pasteMenuItem,
+            this.copyIdMenuItem,
+            this.printMenuItem,
+            this.viewSeparatorTwo,
+            this.toolsImportMenuItem,
+            this.viewChartMenuItem,
+            this.helpAboutMenuItem,
+            this.columnsHideMenuItem,
+            this.printSeparator,
+            this.toolsCheckMenuItem,
+            this.toolsSeparator,
+            this.settingsMenuItem,
+            this.separatorSeven,
+            this.reportMenuItem,
+            this.developerOptionsMenuItem});
+		this.deleteMenuItem.Name = StringLookup.GetString(-126217411);
+		this.deleteMenuItem.Size = new System.Drawing.Size(47, 20);
+		this.deleteMenuItem.Text = StringLookup.GetString(-126217448);
+		// 
+		// editMenuItem
+		// 
+		this.editMenuItem.Image = (System.Drawing.Image)(resources.GetObject(StringLookup.GetString(-126217468)));
+		this.editMenuItem.Name = StringLookup.GetString(-126217234);
+		this.editMenuItem.Size = new System.Drawing.Size(260, 22);
+		this.editMenuItem.Text = StringLookup.GetString(-126120601);
+		this.editMenuItem.Click += new System.EventHandler(ShowLoggerDetailsClick);
+		// 
+		// copyMenuItem
+		// 
+		this.copyMenuItem.Name = StringLookup.GetString(-126217294);
+		this.copyMenuItem.Size = new System.Drawing.Size(260, 22);
+		this.copyMenuItem.Text = StringLookup.GetString(-126122373);
+		this.copyMenuItem.Click += new System.EventHandler(ShowLoggerDataClick);
+		// 
+		// pasteMenuItem
+		// 
+		this.pasteMenuItem.Image = (System.Drawing.Image)(resources.GetObject(StringLookup.GetString(-126217316)));
+		this.pasteMenuItem.Name = StringLookup.GetString(-126217620);
+		this.pasteMenuItem.Size = new System.Drawing.Size(260, 22);
+		this.pasteMenuItem.Text = StringLookup.GetString(-126195585);
+		this.pasteMenuItem.Click += new System.EventHandler(ShowLoggerHistoryClick);
+		// 
+		// copyIdMenuItem
+		// 
+		this.copyIdMenuItem.Name = StringLookup.GetString(-126217674);
+		this.copyIdMenuItem.Size = new System.Drawing.Size(260, 22);
+		this.copyIdMenuItem.Text = StringLookup.GetString(-126217721);
+		this.copyIdMenuItem.Click += new System.EventHandler(OpenDefaultOperationForm);
+		// 
+		// printMenuItem
+		// 
+		this.printMenuItem.Image = (System.Drawing.Image)(resources.GetObject(StringLookup.GetString(-126217504)));
+		this.printMenuItem.Name = StringLookup.GetString(-126217528);
+		this.printMenuItem.Size = new System.Drawing.Size(260, 22);
+		this.printMenuItem.Text = StringLookup.GetString(-126217558);
+		this.printMenuItem.Click += new System.EventHandler(OpenLoggerChartClick);
+		// 
+		// viewSeparatorTwo
+		// 
+		this.viewSeparatorTwo.Name = StringLookup.GetString(-126217572);
+		this.viewSeparatorTwo.Size = new System.Drawing.Size(257, 6);
+		// 
+		// toolsImportMenuItem
+		// 
+		this.toolsImportMenuItem.Name = StringLookup.GetString(-126216842);
+		this.toolsImportMenuItem.Size = new System.Drawing.Size(260, 22);
+		this.toolsImportMenuItem.Text = StringLookup.GetString(-126216894);
+		this.toolsImportMenuItem.Click += new System.EventHandler(OpenSelectedOperationForm);
+		// 
+		// viewChartMenuItem
+		// 
+		this.viewChartMenuItem.Name = StringLookup.GetString(-126216928);
+		this.viewChartMenuItem.Size = new System.Drawing.Size(260, 22);
+		this.viewChartMenuItem.Text = StringLookup.GetString(-126123832);
+		this.viewChartMenuItem.Click += new System.EventHandler(OpenConfigurationListForm);
+		// 
+		// helpAboutMenuItem
+		// 
+		this.helpAboutMenuItem.Name = StringLookup.GetString(-126216950);
+		this.helpAboutMenuItem.Size = new System.Drawing.Size(260, 22);
+		this.helpAboutMenuItem.Text = StringLookup.GetString(-126216764);
+		this.helpAboutMenuItem.Click += new System.EventHandler(OpenItemForm);
+		// 
+		// columnsHideMenuItem
+		// 
+		this.columnsHideMenuItem.Name = StringLookup.GetString(-126216795);
+		this.columnsHideMenuItem.Size = new System.Drawing.Size(260, 22);
+		this.columnsHideMenuItem.Text = StringLookup.GetString(-126216818);
+		this.columnsHideMenuItem.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+		this.columnsHideMenuItem.Click += new System.EventHandler(OpenProfileForm);
+		// 
+		// printSeparator
+		// 
+		this.printSeparator.Name = StringLookup.GetString(-126217136);
+		this.printSeparator.Size = new System.Drawing.Size(257, 6);
+		// 
+		// toolsCheckMenuItem
+		// 
+		this.toolsCheckMenuItem.Name = StringLookup.GetString(-126217142);
+		this.toolsCheckMenuItem.Size = new System.Drawing.Size(260, 22);
+		this.toolsCheckMenuItem.Text = StringLookup.GetString(-126123420);
+		this.toolsCheckMenuItem.Click += new System.EventHandler(OpenGroupForm);
+		// 
+		// toolsSeparator
+		// 
+		this.toolsSeparator.Name = StringLookup.GetString(-126217189);
+		this.toolsSeparator.Size = new System.Drawing.Size(257, 6);
+		// 
+		// settingsMenuItem
+		// 
+		this.settingsMenuItem.Name = StringLookup.GetString(-126216972);
+		this.settingsMenuItem.Size = new System.Drawing.Size(260, 22);
+		this.settingsMenuItem.Text = StringLookup.GetString(-126217002);
+		this.settingsMenuItem.Click += new System.EventHandler(OpenInfoForm);
+		// 
+		// separatorSeven
+		// 
+		this.separatorSeven.Name = StringLookup.GetString(-126217016);
+		this.separatorSeven.Size = new System.Drawing.Size(257, 6);
+		// 
+		// reportMenuItem
+		// 
+		this.reportMenuItem.Name = StringLookup.GetString(-126217051);
+		this.reportMenuItem.Size = new System.Drawing.Size(260, 22);
+		this.reportMenuItem.Text = StringLookup.GetString(-126216336);
+		this.reportMenuItem.Click += new System.EventHandler(OnOpenFilesClick);
+		// 
+		// developerOptionsMenuItem
+		// 
+		this.developerOptionsMenuItem.Name = StringLookup.GetString(-126216365);
+		this.developerOptionsMenuItem.Size = new System.Drawing.Size(260, 22);
+		this.developerOptionsMenuItem.Text = StringLookup.GetString(-126216390);
+		this.developerOptionsMenuItem.Visible = false;
+		this.developerOptionsMenuItem.Click += new System.EventHandler(OpenReportForm);
+		// 
+		// exitMenuItem
+		// 
+		this.exitMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.viewSummaryMenuItem,
+            this.viewMenuItem,
+            this.toolsCleanMenuItem,
+            this.viewSeparator,
+            this.mapMenuItem,
+            this.exportAllMenuItem,
+            this.viewListMenuItem});
+		this.exitMenuItem.Name = StringLookup.GetString(-126216425);
+		this.exitMenuItem.Size = new System.Drawing.Size(61, 20);
+		this.exitMenuItem.Text = StringLookup.GetString(-126134031);
+		// 
+		// viewSummaryMenuItem
+		// 
+		this.viewSummaryMenuItem.Name = StringLookup.GetString(-126216200);
+		this.viewSummaryMenuItem.Size = new System.Drawing.Size(254, 22);
+		this.viewSummaryMenuItem.Text = StringLookup.GetString(-126135756);
+		this.viewSummaryMenuItem.Click += new System.EventHandler(ShowSettingsDialog);
+		// 
+		// viewMenuItem
+		// 
+		this.viewMenuItem.Name = StringLookup.GetString(-126216247);
+		this.viewMenuItem.Size = new System.Drawing.Size(254, 22);
+		this.viewMenuItem.Text = StringLookup.GetString(-126128415);
+		this.viewMenuItem.Click += new System.EventHandler(ShowHelpDialog);
+		// 
+		// toolsCleanMenuItem
+		// 
+		this.toolsCleanMenuItem.Name = StringLookup.GetString(-126216279);
+		this.toolsCleanMenuItem.Size = new System.Drawing.Size(254, 22);
+		this.toolsCleanMenuItem.Text = StringLookup.GetString(-126134238);
+		this.toolsCleanMenuItem.Click += new System.EventHandler(ShowFilterDialog);
+		// 
+		// viewSeparator
+		// 
+		this.viewSeparator.Name = StringLookup.GetString(-126216314);
+		this.viewSeparator.Size = new System.Drawing.Size(251, 6);
+		// 
+		// mapMenuItem
+		// 
+		this.mapMenuItem.Image = (System.Drawing.Image)(resources.GetObject(StringLookup.GetString(-126216608)));
+		this.mapMenuItem.Name = StringLookup.GetString(-126216656);
+		this.mapMenuItem.Size = new System.Drawing.Size(254, 22);
+		this.mapMenuItem.Text = StringLookup.GetString(-126216678);
+		this.mapMenuItem.Click += new System.EventHandler(OnHelpButtonClick);
+		// 
+		// exportAllMenuItem
+		// 
+		this.exportAllMenuItem.Name = StringLookup.GetString(-126216458);
+		this.exportAllMenuItem.Size = new System.Drawing.Size(254, 22);
+		this.exportAllMenuItem.Text = StringLookup.GetString(-126216503);
+		this.exportAllMenuItem.Click += new System.EventHandler(OpenWhatIsNew);
+		// 
+		// viewListMenuItem
+		// 
+		this.viewListMenuItem.Name = StringLookup.GetString(-126216529);
+		this.viewListMenuItem.Size = new System.Drawing.Size(254, 22);
+		this.viewListMenuItem.Text = StringLookup.GetString(-126216566);
+		this.viewListMenuItem.Click += new System.EventHandler(ShowOptionsDialog);
+		// 
+		// developerMenuItem
+		// 
+		this.developerMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolsMenuItem,
+            this.filterApplyMenuItem,
+            this.toolsRestoreMenuItem,
+            this.helpSeparator,
+            this.toolsOptionsMenuItem,
+            this.helpSeparatorTwo,
+            this.helpUpdateMenuItem,
+            this.languageMenuItem,
+            this.helpLicenseMenuItem,
+            this.languageSpanishMenuItem,
+            this.helpMenuItem,
+            this.columnsResetMenuItem,
+            this.alarmSetMenuItem,
+            this.filterMenuItem,
+            this.filterClearMenuItem,
+            this.separatorFive,
+            this.columnsMenuItem,
+            this.helpContentsMenuItem,
+            this.helpLanguageMenuItem,
+            this.helpHelpMenuItem,
+            this.novelty2MenuItem});
+		this.developerMenuItem.Name = StringLookup.GetString(-126215838);
+		this.developerMenuItem.Size = new System.Drawing.Size(72, 20);
+		this.developerMenuItem.Text = StringLookup.GetString(-126215867);
+		// 
+		// toolsMenuItem
+		// 
+		this.toolsMenuItem.Name = StringLookup.GetString(-126215883);
+		this.toolsMenuItem.Size = new System.Drawing.Size(348, 22);
+		this.toolsMenuItem.Text = StringLookup.GetString(-126134031);
+		this.toolsMenuItem.Click += new System.EventHandler(ShowReportDialog);
+		// 
+		// filterApplyMenuItem
+		// 
+		this.filterApplyMenuItem.Name = StringLookup.GetString(-126215918);
+		this.filterApplyMenuItem.Size = new System.Drawing.Size(348, 22);
+		this.filterApplyMenuItem.Text = StringLookup.GetString(-126215708);
+		this.filterApplyMenuItem.Click += new System.EventHandler(OpenConfiguration);
+		// 
+		// toolsRestoreMenuItem
+		// 
+		this.toolsRestoreMenuItem.Name = StringLookup.GetString(-126215736);
+		this.toolsRestoreMenuItem.Size = new System.Drawing.Size(348, 22);
+		this.toolsRestoreMenuItem.Text = StringLookup.GetString(-126215789);
+		this.toolsRestoreMenuItem.Click += new System.EventHandler(OpenRemoveOperationForm);
+		// 
+		// helpSeparator
+		// 
+		this.helpSeparator.Name = StringLookup.GetString(-126215804);
+		this.helpSeparator.Size = new System.Drawing.Size(345, 6);
+		// 
+		// toolsOptionsMenuItem
+		// 
+		this.toolsOptionsMenuItem.Name = StringLookup.GetString(-126216095);
+		this.toolsOptionsMenuItem.Size = new System.Drawing.Size(348, 22);
+		this.toolsOptionsMenuItem.Text = StringLookup.GetString(-126216121);
+		this.toolsOptionsMenuItem.Click += new System.EventHandler(ShowEventsFile);
+		// 
+		// helpSeparatorTwo
+		// 
+		this.helpSeparatorTwo.Name = StringLookup.GetString(-126216132);
+		this.helpSeparatorTwo.Size = new System.Drawing.Size(345, 6);
+		// 
+		// helpUpdateMenuItem
+		// 
+		this.helpUpdateMenuItem.Name = StringLookup.GetString(-126216167);
+		this.helpUpdateMenuItem.Size = new System.Drawing.Size(348, 22);
+		this.helpUpdateMenuItem.Text = StringLookup.GetString(-126215966);
+		this.helpUpdateMenuItem.Click += new System.EventHandler(RepairDigitalSignatureInLogFiles);
+		// 
+		// languageMenuItem
+		// 
+		this.languageMenuItem.Name = StringLookup.GetString(-126215986);
+		this.languageMenuItem.Size = new System.Drawing.Size(348, 22);
+		this.languageMenuItem.Text = StringLookup.GetString(-126216063);
+		this.languageMenuItem.Click += new System.EventHandler(RepairDigitalSignatureInWndFiles);
+		// 
+		// helpLicenseMenuItem
+		// 
+		this.helpLicenseMenuItem.Name = StringLookup.GetString(-126215321);
+		this.helpLicenseMenuItem.Size = new System.Drawing.Size(348, 22);
+		this.helpLicenseMenuItem.Text = StringLookup.GetString(-126215375);
+		this.helpLicenseMenuItem.Click += new System.EventHandler(AddDigitalSignatureToLogFiles);
+		// 
+		// languageSpanishMenuItem
+		// 
+		this.languageSpanishMenuItem.Name = StringLookup.GetString(-126215400);
+		this.languageSpanishMenuItem.Size = new System.Drawing.Size(348, 22);
+		this.languageSpanishMenuItem.Text = StringLookup.GetString(-126215194);
+		this.languageSpanishMenuItem.Click += new System.EventHandler(AddDigitalSignatureToWndFiles);
+		// 
+		// helpMenuItem
+		// 
+		this.helpMenuItem.Name = StringLookup.GetString(-126215221);
+		this.helpMenuItem.Size = new System.Drawing.Size(348, 22);
+		this.helpMenuItem.Text = StringLookup.GetString(-126215288);
+		this.helpMenuItem.Click += new System.EventHandler(RemoveSignatureAndDecryptLogFiles);
+		// 
+		// columnsResetMenuItem
+		// 
+		this.columnsResetMenuItem.Name = StringLookup.GetString(-126215613);
+		this.columnsResetMenuItem.Size = new System.Drawing.Size(348, 22);
+		this.columnsResetMenuItem.Text = StringLookup.GetString(-126215649);
+		this.columnsResetMenuItem.Click += new System.EventHandler(EncryptAndSignLogFiles);
+		// 
+		// alarmSetMenuItem
+		// 
+		this.alarmSetMenuItem.Name = StringLookup.GetString(-126215467);
+		this.alarmSetMenuItem.Size = new System.Drawing.Size(348, 22);
+		this.alarmSetMenuItem.Text = StringLookup.GetString(-126215517);
+		this.alarmSetMenuItem.Click += new System.EventHandler(RemovePasswordFromLogFiles);
+		// 
+		// filterMenuItem
+		// 
+		this.filterMenuItem.Name = StringLookup.GetString(-126215539);
+		this.filterMenuItem.Size = new System.Drawing.Size(348, 22);
+		this.filterMenuItem.Text = StringLookup.GetString(-126214847);
+		this.filterMenuItem.Click += new System.EventHandler(ExportKtInfoToFile);
+		// 
+		// filterClearMenuItem
+		// 
+		this.filterClearMenuItem.Name = StringLookup.GetString(-126214871);
+		this.filterClearMenuItem.Size = new System.Drawing.Size(348, 22);
+		this.filterClearMenuItem.Text = StringLookup.GetString(-126214669);
+		this.filterClearMenuItem.Click += new System.EventHandler(ConvertXlogToLogFiles);
+		// 
+		// separatorFive
+		// 
+		this.separatorFive.Name = StringLookup.GetString(-126214674);
+		this.separatorFive.Size = new System.Drawing.Size(345, 6);
+		// 
+		// columnsMenuItem
+		// 
+		this.columnsMenuItem.Name = StringLookup.GetString(-126214712);
+		this.columnsMenuItem.Size = new System.Drawing.Size(348, 22);
+		this.columnsMenuItem.Text = StringLookup.GetString(-126214783);
+		this.columnsMenuItem.Click += new System.EventHandler(OpenViewerForm);
+		// 
+		// helpContentsMenuItem
+		// 
+		this.helpContentsMenuItem.Name = StringLookup.GetString(-126215059);
+		this.helpContentsMenuItem.Size = new System.Drawing.Size(348, 22);
+		this.helpContentsMenuItem.Text = StringLookup.GetString(-126215090);
+		this.helpContentsMenuItem.Visible = false;
+		this.helpContentsMenuItem.Click += new System.EventHandler(OnPlaceholderEvent);
+		// 
+		// helpLanguageMenuItem
+		// 
+		this.helpLanguageMenuItem.Name = StringLookup.GetString(-126215133);
+		this.helpLanguageMenuItem.Size = new System.Drawing.Size(348, 22);
+		this.helpLanguageMenuItem.Text = StringLookup.GetString(-126155468);
+		this.helpLanguageMenuItem.Click += new System.EventHandler(OpenRecordForm);
+		// 
+		// helpHelpMenuItem
+		// 
+		this.helpHelpMenuItem.Name = StringLookup.GetString(-126214915);
+		this.helpHelpMenuItem.Size = new System.Drawing.Size(348, 22);
+		this.helpHelpMenuItem.Text = StringLookup.GetString(-126214950);
+		this.helpHelpMenuItem.Click += new System.EventHandler(OpenListForm);
+		// 
+		// novelty2MenuItem
+		// 
+		this.novelty2MenuItem.Name = StringLookup.GetString(-126214965);
+		this.novelty2MenuItem.Size = new System.Drawing.Size(348, 22);
+		this.novelty2MenuItem.Text = StringLookup.GetString(-126215030);
+		this.novelty2MenuItem.Click += new System.EventHandler(OpenImportForm);
+		// 
+		// statusBar
+		// 
+		this.statusBar.Location = new System.Drawing.Point(0, 720);
+		this.statusBar.Name = StringLookup.GetString(-126214329);
+		this.statusBar.Size = new System.Drawing.Size(1450, 22);
+		this.statusBar.TabIndex = 2;
+		this.statusBar.Text = StringLookup.GetString(-126156267);
+		// 
+		// folderDialog
+		// 
+		this.folderDialog.ShowNewFolderButton = false;
+		// 
+		// saveDialog
+		// 
+		this.saveDialog.RestoreDirectory = true;
+		// 
+		// trayIcon
+		// 
+		this.trayIcon.ContextMenuStrip = this.trayMenu;
+		this.trayIcon.Icon = ((System.Drawing.Icon)(resources.GetObject(StringLookup.GetString(-126214361))));
+		this.trayIcon.Text = StringLookup.GetString(-126128422);
+		this.trayIcon.Visible = true;
+		this.trayIcon.DoubleClick += new System.EventHandler(RestoreOpenForms);
+		// 
+		// trayMenu
+		// 
+		this.trayMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.trayOpenMenuItem,
+            this.traySeparator,
+            this.trayExitMenuItem});
+		this.trayMenu.Name = StringLookup.GetString(-126214371);
+		this.trayMenu.Size = new System.Drawing.Size(104, 54);
+		// 
+		// trayOpenMenuItem
+		// 
+		this.trayOpenMenuItem.Name = StringLookup.GetString(-126214148);
+		this.trayOpenMenuItem.Size = new System.Drawing.Size(103, 22);
+		this.trayOpenMenuItem.Text = StringLookup.GetString(-126214184);
+		this.trayOpenMenuItem.Click += new System.EventHandler(ShowAllOpenForms);
+		// 
+		// traySeparator
+		// 
+		this.traySeparator.Name = StringLookup.GetString(-126214203);
+		this.traySeparator.Size = new System.Drawing.Size(100, 6);
+		// 
+		// trayExitMenuItem
+		// 
+		this.trayExitMenuItem.Name = StringLookup.GetString(-126214209);
+		this.trayExitMenuItem.Size = new System.Drawing.Size(103, 22);
+		this.trayExitMenuItem.Text = StringLookup.GetString(-126120878);
+		this.trayExitMenuItem.Click += new System.EventHandler(ExitApplication);
+		// 
+		// openFileDialog
+		// 
+		this.openFileDialog.RestoreDirectory = true;
+		// 
+		// gridContextMenu
+		// 
+		this.gridContextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.gridCopyMenuItem,
+            this.gridExportMenuItem,
+            this.viewTableMenuItem,
+            this.separatorFour,
+            this.sortMenuItem,
+            this.alarmMenuItem,
+            this.alarmSeparator,
+            this.alarmEditMenuItem,
+            this.editLoggerMenuItem,
+            this.gridSeparator,
+            this.deleteLoggerMenuItem,
+            this.cancelDownloadMenuItem,
+            this.gridHideMenuItem,
+            this.gridShowMenuItem,
+            this.gridSelectMenuItem,
+            this.logClearMenuItem,
+            this.gridSeparatorTwo,
+            this.viewOptionMenuItem,
+            this.gridDetailsMenuItem,
+            this.gridHistoryMenuItem,
+            this.gridNotesMenuItem,
+            this.gridLogMenuItem,
+            this.gridRemoveMenuItem,
+            this.toolsBackupMenuItem});
+		this.gridContextMenu.Name = StringLookup.GetString(-126214246);
+		this.gridContextMenu.Size = new System.Drawing.Size(212, 468);
+		this.gridContextMenu.Opening += new System.ComponentModel.CancelEventHandler(ConfirmClosing);
+		// 
+		// gridCopyMenuItem
+		// 
+		this.gridCopyMenuItem.Image = (System.Drawing.Image)(resources.GetObject(StringLookup.GetString(-126214541)));
+		this.gridCopyMenuItem.Name = StringLookup.GetString(-126214592);
+		this.gridCopyMenuItem.Size = new System.Drawing.Size(211, 22);
+		this.gridCopyMenuItem.Text = StringLookup.GetString(-126214613);
+		this.gridCopyMenuItem.Click += new System.EventHandler(ShowLoggerStatus);
+		// 
+		// gridExportMenuItem
+		// 
+		this.gridExportMenuItem.Name = StringLookup.GetString(-126214625);
+		this.gridExportMenuItem.Size = new System.Drawing.Size(211, 22);
+		this.gridExportMenuItem.Text = StringLookup.GetString(-126214422);
+		this.gridExportMenuItem.Click += new System.EventHandler(ApplyScheduleParameters);
+		// 
+		// viewTableMenuItem
+		// 
+		this.viewTableMenuItem.Name = StringLookup.GetString(-126214462);
+		this.viewTableMenuItem.Size = new System.Drawing.Size(211, 22);
+		this.viewTableMenuItem.Text = StringLookup.GetString(-126214481);
+		this.viewTableMenuItem.Click += new System.EventHandler(OpenConfigurationOperation);
+		// 
+		// separatorFour
+		// 
+		this.separatorFour.Name = StringLookup.GetString(-126214523);
+		this.separatorFour.Size = new System.Drawing.Size(208, 6);
+		// 
+		// sortMenuItem
+		// 
+		this.sortMenuItem.Name = StringLookup.GetString(-126221954);
+		this.sortMenuItem.Size = new System.Drawing.Size(211, 22);
+		this.sortMenuItem.Text = StringLookup.GetString(-126222005);
+		this.sortMenuItem.Click += new System.EventHandler(UpdateIpFromServer);
+		// 
+		// alarmMenuItem
+		// 
+		this.alarmMenuItem.Name = StringLookup.GetString(-126222041);
+		this.alarmMenuItem.Size = new System.Drawing.Size(211, 22);
+		this.alarmMenuItem.Text = StringLookup.GetString(-126221840);
+		this.alarmMenuItem.Click += new System.EventHandler(PingLogger);
+		// 
+		// alarmSeparator
+		// 
+		this.alarmSeparator.Name = StringLookup.GetString(-126221871);
+		this.alarmSeparator.Size = new System.Drawing.Size(208, 6);
+		// 
+		// alarmEditMenuItem
+		// 
+		this.alarmEditMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.alarmRemoveMenuItem});
+		this.alarmEditMenuItem.Name = StringLookup.GetString(-126221878);
+		this.alarmEditMenuItem.Size = new System.Drawing.Size(211, 22);
+		this.alarmEditMenuItem.Text = StringLookup.GetString(-126193715);
+		// 
+		// alarmRemoveMenuItem
+		// 
+		this.alarmRemoveMenuItem.Name = StringLookup.GetString(-126221912);
+		this.alarmRemoveMenuItem.Size = new System.Drawing.Size(229, 22);
+		this.alarmRemoveMenuItem.Text = StringLookup.GetString(-126194140);
+		this.alarmRemoveMenuItem.Click += new System.EventHandler(ExportConfiguration);
+		// 
+		// editLoggerMenuItem
+		// 
+		this.editLoggerMenuItem.Name = StringLookup.GetString(-126222211);
+		this.editLoggerMenuItem.Size = new System.Drawing.Size(211, 22);
+		this.editLoggerMenuItem.Text = StringLookup.GetString(-126222265);
+		this.editLoggerMenuItem.Click += new System.EventHandler(RemoveLogger);
+		// 
+		// gridSeparator
+		// 
+		this.gridSeparator.Name = StringLookup.GetString(-126222304);
+		this.gridSeparator.Size = new System.Drawing.Size(208, 6);
+		// 
+		// deleteLoggerMenuItem
+		// 
+		this.deleteLoggerMenuItem.Image = (System.Drawing.Image)(resources.GetObject(StringLookup.GetString(-126222310)));
+		this.deleteLoggerMenuItem.Name = StringLookup.GetString(-126222106);
+		this.deleteLoggerMenuItem.Size = new System.Drawing.Size(211, 22);
+		this.deleteLoggerMenuItem.Text = StringLookup.GetString(-126222132);
+		this.deleteLoggerMenuItem.Click += new System.EventHandler(OpenDownloadForm);
+		// 
+		// cancelDownloadMenuItem
+		// 
+		this.cancelDownloadMenuItem.Name = StringLookup.GetString(-126222175);
+		this.cancelDownloadMenuItem.Size = new System.Drawing.Size(211, 22);
+		this.cancelDownloadMenuItem.Text = StringLookup.GetString(-126222201);
+		this.cancelDownloadMenuItem.Click += new System.EventHandler(CancelLoggerDownload);
+		// 
+		// gridHideMenuItem
+		// 
+		this.gridHideMenuItem.Name = StringLookup.GetString(-126221443);
+		this.gridHideMenuItem.Size = new System.Drawing.Size(211, 22);
+		this.gridHideMenuItem.Text = StringLookup.GetString(-126221497);
+		this.gridHideMenuItem.Click += new System.EventHandler(OpenLoggerDetail);
+		// 
+		// gridShowMenuItem
+		// 
+		this.gridShowMenuItem.Image = (System.Drawing.Image)(resources.GetObject(StringLookup.GetString(-126221535)));
+		this.gridShowMenuItem.Name = StringLookup.GetString(-126221559);
+		this.gridShowMenuItem.Size = new System.Drawing.Size(211, 22);
+		this.gridShowMenuItem.Text = StringLookup.GetString(-126113752);
+		this.gridShowMenuItem.Click += new System.EventHandler(OpenLoggerSettings);
+		// 
+		// gridSelectMenuItem
+		// 
+		this.gridSelectMenuItem.Image = (System.Drawing.Image)(resources.GetObject(StringLookup.GetString(-126221333)));
+		this.gridSelectMenuItem.Name = StringLookup.GetString(-126221361);
+		this.gridSelectMenuItem.Size = new System.Drawing.Size(211, 22);
+		this.gridSelectMenuItem.Text = StringLookup.GetString(-126221395);
+		this.gridSelectMenuItem.Click += new System.EventHandler(CopyLoggerId);
+		// 
+		// logClearMenuItem
+		// 
+		this.logClearMenuItem.Image = (System.Drawing.Image)(resources.GetObject(StringLookup.GetString(-126221416)));
+		this.logClearMenuItem.Name = StringLookup.GetString(-126221723);
+		this.logClearMenuItem.Size = new System.Drawing.Size(211, 22);
+		this.logClearMenuItem.Text = StringLookup.GetString(-126129261);
+		this.logClearMenuItem.Click += new System.EventHandler(OpenItemFromButton);
+		// 
+		// gridSeparatorTwo
+		// 
+		this.gridSeparatorTwo.Name = StringLookup.GetString(-126221752);
+		this.gridSeparatorTwo.Size = new System.Drawing.Size(208, 6);
+		// 
+		// viewOptionMenuItem
+		// 
+		this.viewOptionMenuItem.Name = StringLookup.GetString(-126221790);
+		this.viewOptionMenuItem.Size = new System.Drawing.Size(211, 22);
+		this.viewOptionMenuItem.Text = StringLookup.GetString(-126221580);
+		this.viewOptionMenuItem.Click += new System.EventHandler(CopyLoggerIdWithSuffix);
+		// 
+		// gridDetailsMenuItem
+		// 
+		this.gridDetailsMenuItem.Name = StringLookup.GetString(-126221587);
+		this.gridDetailsMenuItem.Size = new System.Drawing.Size(211, 22);
+		this.gridDetailsMenuItem.Text = StringLookup.GetString(-126221637);
+		this.gridDetailsMenuItem.Click += new System.EventHandler(OpenDataFile);
+		// 
+		// gridHistoryMenuItem
+		// 
+		this.gridHistoryMenuItem.Name = StringLookup.GetString(-126221653);
+		this.gridHistoryMenuItem.Size = new System.Drawing.Size(211, 22);
+		this.gridHistoryMenuItem.Text = StringLookup.GetString(-126220935);
+		this.gridHistoryMenuItem.Click += new System.EventHandler(OpenReportFile);
+		// 
+		// gridNotesMenuItem
+		// 
+		this.gridNotesMenuItem.Name = StringLookup.GetString(-126220949);
+		this.gridNotesMenuItem.Size = new System.Drawing.Size(211, 22);
+		this.gridNotesMenuItem.Text = StringLookup.GetString(-126221003);
+		this.gridNotesMenuItem.Click += new System.EventHandler(OpenDataFileFromList);
+		// 
+		// gridLogMenuItem
+		// 
+		this.gridLogMenuItem.Name = StringLookup.GetString(-126221017);
+		this.gridLogMenuItem.Size = new System.Drawing.Size(211, 22);
+		this.gridLogMenuItem.Text = StringLookup.GetString(-126220815);
+		this.gridLogMenuItem.Click += new System.EventHandler(OpenReportFileFromList);
+		// 
+		// gridRemoveMenuItem
+		// 
+		this.gridRemoveMenuItem.Name = StringLookup.GetString(-126220827);
+		this.gridRemoveMenuItem.Size = new System.Drawing.Size(211, 22);
+		this.gridRemoveMenuItem.Text = StringLookup.GetString(-126220850);
+		this.gridRemoveMenuItem.Visible = false;
+		this.gridRemoveMenuItem.Click += new System.EventHandler(ShowInfoMessage);
+		// 
+		// toolsBackupMenuItem
+		// 
+		this.toolsBackupMenuItem.Name = StringLookup.GetString(-126220889);
+		this.toolsBackupMenuItem.Size = new System.Drawing.Size(211, 22);
+		this.toolsBackupMenuItem.Text = StringLookup.GetString(-126221198);
+		this.toolsBackupMenuItem.Click += new System.EventHandler(OpenLoggerFolder);
+		// 
+		// LoggerGrid
+		// 
+		this.LoggerGrid.AllowUserToAddRows = false;
+		this.LoggerGrid.AllowUserToDeleteRows = false;
+		this.LoggerGrid.AllowUserToOrderColumns = true;
+		dataGridViewCellStyle1.BackColor = System.Drawing.Color.WhiteSmoke;
+		this.LoggerGrid.AlternatingRowsDefaultCellStyle = dataGridViewCellStyle1;
+		this.LoggerGrid.AutoGenerateColumns = false;
+		dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+		dataGridViewCellStyle2.BackColor = System.Drawing.SystemColors.Control;
+		dataGridViewCellStyle2.Font = new System.Drawing.Font(StringLookup.GetString(-126129477), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+		dataGridViewCellStyle2.ForeColor = System.Drawing.SystemColors.WindowText;
+		dataGridViewCellStyle2.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+		dataGridViewCellStyle2.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+		dataGridViewCellStyle2.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
+		this.LoggerGrid.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle2;
+		this.LoggerGrid.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+		this.LoggerGrid.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.columnImageEightySeven,
+            this.selectedCheckColumn,
+            this.columnImageEightyEight,
+            this.columnImageEightyNine,
+            this.columnImageNinety,
+            this.columnImageNinetyOne,
+            this.textColumnOne,
+            this.textColumnTwo,
+            this.textColumnThree,
+            this.textColumnFour,
+            this.textColumnFive,
+            this.textColumnSix,
+            this.textColumnSeven,
+            this.textColumnEight,
+            this.textColumnNine,
+            this.textColumnTen,
+            this.textColumnEleven,
+            this.textColumnTwelve,
+            this.textColumnThirteen,
+            this.textColumnFourteen,
+            this.textColumnFifteen,
+            this.textColumnSixteen,
+            this.textColumnSeventeen,
+            this.textColumnEighteen,
+            this.textColumnNineteen,
+            this.textColumnTwenty,
+            this.textColumnTwentyOne,
+            this.textColumnTwentyTwo,
+            this.textColumnTwentyThree,
+            this.textColumnTwentyFour,
+            this.textColumnTwentyFive,
+            this.textColumnTwentySix,
+            this.textColumnTwentySeven,
+            this.textColumnTwentyEight,
+            this.textColumnTwentyNine,
+            this.textColumnThirty,
+            this.textColumnThirtyOne,
+            this.textColumnThirtyTwo,
+            this.textColumnThirtyThree,
+            this.textColumnThirtyFour,
+            this.textColumnThirtyFive,
+            this.textColumnThirtySix,
+            this.hiddenCheckColumnOne,
+            this.hiddenCheckColumnTwo,
+            this.hiddenTextColumnOne,
+            this.hiddenTextColumnTwo,
+            this.hiddenTextColumnThree,
+            this.noveltyImageColumn,
+            this.sortKeyCheckColumn});
+		this.LoggerGrid.ContextMenuStrip = this.gridContextMenu;
+		this.LoggerGrid.DataSource = this.loggerBindingSource;
+		dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+		dataGridViewCellStyle3.BackColor = System.Drawing.SystemColors.Window;
+		dataGridViewCellStyle3.Font = new System.Drawing.Font(StringLookup.GetString(-126129477), 8.25F);
+		dataGridViewCellStyle3.ForeColor = System.Drawing.SystemColors.ControlText;
+		dataGridViewCellStyle3.SelectionBackColor = System.Drawing.SystemColors.GradientActiveCaption;
+		dataGridViewCellStyle3.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+		dataGridViewCellStyle3.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
+		this.LoggerGrid.DefaultCellStyle = dataGridViewCellStyle3;
+		this.LoggerGrid.Dock = System.Windows.Forms.DockStyle.Fill;
+		this.LoggerGrid.EditMode = System.Windows.Forms.DataGridViewEditMode.EditOnEnter;
+		this.LoggerGrid.Location = new System.Drawing.Point(0, 0);
+		this.LoggerGrid.MultiSelect = false;
+		this.LoggerGrid.Name = StringLookup.GetString(-126221232);
+		this.LoggerGrid.RowHeadersVisible = false;
+		this.LoggerGrid.RowTemplate.Height = 30;
+		this.LoggerGrid.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+		this.LoggerGrid.Size = new System.Drawing.Size(1450, 664);
+		this.LoggerGrid.TabIndex = 8;
+		this.LoggerGrid.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(OnCellClick2);
+		this.LoggerGrid.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(LoggerGrid_CellContentClick);
+		this.LoggerGrid.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(LoggerGrid_CellDoubleClick);
+		this.LoggerGrid.CellEnter += new System.Windows.Forms.DataGridViewCellEventHandler(LoggerGrid_CellEnter);
+		this.LoggerGrid.CellMouseMove += new System.Windows.Forms.DataGridViewCellMouseEventHandler(OnCellHover);
+		this.LoggerGrid.CellPainting += new System.Windows.Forms.DataGridViewCellPaintingEventHandler(HandleCellPainting);
+		this.LoggerGrid.ColumnHeaderMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(LoggerGrid_ColumnHeaderMouseClick);
+		this.LoggerGrid.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(OnGridDataError);
+		this.LoggerGrid.RowHeightChanged += new System.Windows.Forms.DataGridViewRowEventHandler(OnRowTemplateHeightChanged);
+		this.LoggerGrid.SelectionChanged += new System.EventHandler(UpdateRowActions);
+		this.LoggerGrid.KeyDown += new System.Windows.Forms.KeyEventHandler(OnGridKeyDown);
+		this.LoggerGrid.MouseDown += new System.Windows.Forms.MouseEventHandler(OnGridMouseDown);
+		// 
+		// columnImageEightySeven
+		// 
+		this.columnImageEightySeven.DataPropertyName = StringLookup.GetString(-126221233);
+		this.columnImageEightySeven.HeaderText = StringLookup.GetString(-126221280);
+		this.columnImageEightySeven.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageEightySeven.Name = StringLookup.GetString(-126221295);
+		this.columnImageEightySeven.ReadOnly = true;
+		this.columnImageEightySeven.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic; // sorted by LoggerGrid_ColumnHeaderMouseClick through favoriteValueColumn
+		this.columnImageEightySeven.Width = 30;
+		// 
+		// selectedCheckColumn
+		// 
+		this.selectedCheckColumn.DataPropertyName = StringLookup.GetString(-126221304);
+		this.selectedCheckColumn.HeaderText = StringLookup.GetString(-126221064);
+		this.selectedCheckColumn.Name = StringLookup.GetString(-126194817);
+		this.selectedCheckColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.selectedCheckColumn.Width = 30;
+		// 
+		// columnImageEightyEight
+		// 
+		this.columnImageEightyEight.DataPropertyName = StringLookup.GetString(-126221083);
+		dataGridViewCellStyle4.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+		dataGridViewCellStyle4.NullValue = resources.GetObject(StringLookup.GetString(-126221095));
+		this.columnImageEightyEight.DefaultCellStyle = dataGridViewCellStyle4;
+		this.columnImageEightyEight.HeaderText = StringLookup.GetString(-126221122);
+		this.columnImageEightyEight.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageEightyEight.Name = StringLookup.GetString(-126221137);
+		this.columnImageEightyEight.ReadOnly = true;
+		this.columnImageEightyEight.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.columnImageEightyEight.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageEightyEight.Width = 30;
+		// 
+		// columnImageEightyNine
+		// 
+		this.columnImageEightyNine.DataPropertyName = StringLookup.GetString(-126221184);
+		this.columnImageEightyNine.HeaderText = StringLookup.GetString(-126221184);
+		this.columnImageEightyNine.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageEightyNine.Name = StringLookup.GetString(-126221184);
+		this.columnImageEightyNine.ReadOnly = true;
+		this.columnImageEightyNine.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.columnImageEightyNine.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageEightyNine.Width = 30;
+		// 
+		// columnImageNinety
+		// 
+		this.columnImageNinety.DataPropertyName = StringLookup.GetString(-126220425);
+		this.columnImageNinety.HeaderText = StringLookup.GetString(-126220436);
+		this.columnImageNinety.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageNinety.Name = StringLookup.GetString(-126220425);
+		this.columnImageNinety.ReadOnly = true;
+		this.columnImageNinety.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.columnImageNinety.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageNinety.Width = 30;
+		// 
+		// columnImageNinetyOne
+		// 
+		this.columnImageNinetyOne.DataPropertyName = StringLookup.GetString(-126220476);
+		this.columnImageNinetyOne.HeaderText = StringLookup.GetString(-126220505);
+		this.columnImageNinetyOne.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageNinetyOne.Name = StringLookup.GetString(-126220476);
+		this.columnImageNinetyOne.ReadOnly = true;
+		this.columnImageNinetyOne.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.columnImageNinetyOne.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageNinetyOne.Width = 30;
+		// 
+		// textColumnOne
+		// 
+		this.textColumnOne.DataPropertyName = StringLookup.GetString(-126220537);
+		this.textColumnOne.HeaderText = StringLookup.GetString(-126220295);
+		this.textColumnOne.Name = StringLookup.GetString(-126220335);
+		this.textColumnOne.ReadOnly = true;
+		this.textColumnOne.ToolTipText = StringLookup.GetString(-126220383);
+		this.textColumnOne.Width = 30;
+		// 
+		// textColumnTwo
+		// 
+		this.textColumnTwo.DataPropertyName = StringLookup.GetString(-126155810);
+		this.textColumnTwo.HeaderText = StringLookup.GetString(-126139571);
+		this.textColumnTwo.Name = StringLookup.GetString(-126220688);
+		this.textColumnTwo.ReadOnly = true;
+		this.textColumnTwo.Width = 60;
+		// 
+		// textColumnThree
+		// 
+		this.textColumnThree.DataPropertyName = StringLookup.GetString(-126149488);
+		this.textColumnThree.HeaderText = StringLookup.GetString(-126139628);
+		this.textColumnThree.Name = StringLookup.GetString(-126220710);
+		this.textColumnThree.ReadOnly = true;
+		// 
+		// textColumnFour
+		// 
+		this.textColumnFour.DataPropertyName = StringLookup.GetString(-126220766);
+		dataGridViewCellStyle5.NullValue = null;
+		this.textColumnFour.DefaultCellStyle = dataGridViewCellStyle5;
+		this.textColumnFour.HeaderText = StringLookup.GetString(-126220766);
+		this.textColumnFour.Name = StringLookup.GetString(-126220771);
+		this.textColumnFour.ReadOnly = true;
+		// 
+		// textColumnFive
+		// 
+		this.textColumnFive.DataPropertyName = StringLookup.GetString(-126220563);
+		dataGridViewCellStyle6.Format = StringLookup.GetString(-126220607);
+		dataGridViewCellStyle6.NullValue = null;
+		this.textColumnFive.DefaultCellStyle = dataGridViewCellStyle6;
+		this.textColumnFive.HeaderText = StringLookup.GetString(-126220599);
+		this.textColumnFive.Name = StringLookup.GetString(-126220635);
+		this.textColumnFive.ReadOnly = true;
+		// 
+		// textColumnSix
+		// 
+		this.textColumnSix.DataPropertyName = StringLookup.GetString(-126219919);
+		dataGridViewCellStyle7.Format = StringLookup.GetString(-126220607);
+		dataGridViewCellStyle7.NullValue = null;
+		this.textColumnSix.DefaultCellStyle = dataGridViewCellStyle7;
+		this.textColumnSix.HeaderText = StringLookup.GetString(-126219926);
+		this.textColumnSix.Name = StringLookup.GetString(-126219919);
+		this.textColumnSix.ReadOnly = true;
+		// 
+		// textColumnSeven
+		// 
+		this.textColumnSeven.DataPropertyName = StringLookup.GetString(-126219963);
+		this.textColumnSeven.HeaderText = StringLookup.GetString(-126219977);
+		this.textColumnSeven.Name = StringLookup.GetString(-126219991);
+		this.textColumnSeven.ReadOnly = true;
+		this.textColumnSeven.Width = 30;
+		// 
+		// textColumnEight
+		// 
+		this.textColumnEight.DataPropertyName = StringLookup.GetString(-126219785);
+		this.textColumnEight.HeaderText = StringLookup.GetString(-126219963);
+		this.textColumnEight.Name = StringLookup.GetString(-126219798);
+		this.textColumnEight.ReadOnly = true;
+		this.textColumnEight.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.textColumnEight.Width = 30;
+		// 
+		// textColumnNine
+		// 
+		this.textColumnNine.DataPropertyName = StringLookup.GetString(-126220537);
+		this.textColumnNine.HeaderText = StringLookup.GetString(-126219853);
+		this.textColumnNine.Name = StringLookup.GetString(-126219860);
+		this.textColumnNine.ReadOnly = true;
+		this.textColumnNine.Width = 30;
+		// 
+		// textColumnTen
+		// 
+		this.textColumnTen.DataPropertyName = StringLookup.GetString(-126109263);
+		this.textColumnTen.HeaderText = StringLookup.GetString(-126109263);
+		this.textColumnTen.Name = StringLookup.GetString(-126220191);
+		this.textColumnTen.ReadOnly = true;
+		this.textColumnTen.ToolTipText = StringLookup.GetString(-126220211);
+		this.textColumnTen.Width = 240;
+		// 
+		// textColumnEleven
+		// 
+		this.textColumnEleven.DataPropertyName = StringLookup.GetString(-126220142);
+		this.textColumnEleven.HeaderText = StringLookup.GetString(-126118829);
+		this.textColumnEleven.Name = StringLookup.GetString(-126219404);
+		this.textColumnEleven.ReadOnly = true;
+		this.textColumnEleven.Width = 180;
+		// 
+		// textColumnTwelve
+		// 
+		this.textColumnTwelve.DataPropertyName = StringLookup.GetString(-126219452);
+		this.textColumnTwelve.HeaderText = StringLookup.GetString(-126106784);
+		this.textColumnTwelve.Name = StringLookup.GetString(-126219483);
+		this.textColumnTwelve.ReadOnly = true;
+		this.textColumnTwelve.Width = 40;
+		// 
+		// textColumnThirteen
+		// 
+		this.textColumnThirteen.DataPropertyName = StringLookup.GetString(-126219452);
+		this.textColumnThirteen.HeaderText = StringLookup.GetString(-126219276);
+		this.textColumnThirteen.Name = StringLookup.GetString(-126219294);
+		this.textColumnThirteen.ReadOnly = true;
+		this.textColumnThirteen.Width = 120;
+		// 
+		// textColumnFourteen
+		// 
+		this.textColumnFourteen.DataPropertyName = StringLookup.GetString(-126132309);
+		this.textColumnFourteen.HeaderText = StringLookup.GetString(-126132309);
+		this.textColumnFourteen.Name = StringLookup.GetString(-126148463);
+		this.textColumnFourteen.ReadOnly = true;
+		this.textColumnFourteen.Visible = false;
+		this.textColumnFourteen.Width = 50;
+		// 
+		// textColumnFifteen
+		// 
+		this.textColumnFifteen.DataPropertyName = StringLookup.GetString(-126144132);
+		this.textColumnFifteen.HeaderText = StringLookup.GetString(-126144132);
+		this.textColumnFifteen.Name = StringLookup.GetString(-126219338);
+		this.textColumnFifteen.ReadOnly = true;
+		this.textColumnFifteen.Visible = false;
+		this.textColumnFifteen.Width = 50;
+		// 
+		// textColumnSixteen
+		// 
+		this.textColumnSixteen.DataPropertyName = StringLookup.GetString(-126219362);
+		this.textColumnSixteen.HeaderText = StringLookup.GetString(-126219659);
+		this.textColumnSixteen.Name = StringLookup.GetString(-126219362);
+		this.textColumnSixteen.ReadOnly = true;
+		this.textColumnSixteen.Visible = false;
+		this.textColumnSixteen.Width = 30;
+		// 
+		// textColumnSeventeen
+		// 
+		this.textColumnSeventeen.DataPropertyName = StringLookup.GetString(-126219452);
+		this.textColumnSeventeen.HeaderText = StringLookup.GetString(-126219669);
+		this.textColumnSeventeen.Name = StringLookup.GetString(-126219682);
+		this.textColumnSeventeen.ReadOnly = true;
+		this.textColumnSeventeen.Visible = false;
+		this.textColumnSeventeen.Width = 30;
+		// 
+		// textColumnEighteen
+		// 
+		this.textColumnEighteen.DataPropertyName = StringLookup.GetString(-126219731);
+		dataGridViewCellStyle8.Format = StringLookup.GetString(-126220607);
+		dataGridViewCellStyle8.NullValue = null;
+		this.textColumnEighteen.DefaultCellStyle = dataGridViewCellStyle8;
+		this.textColumnEighteen.HeaderText = StringLookup.GetString(-126219767);
+		this.textColumnEighteen.Name = StringLookup.GetString(-126219731);
+		this.textColumnEighteen.ReadOnly = true;
+		this.textColumnEighteen.Visible = false;
+		// 
+		// textColumnNineteen
+		// 
+		this.textColumnNineteen.DataPropertyName = StringLookup.GetString(-126130377);
+		this.textColumnNineteen.HeaderText = StringLookup.GetString(-126130377);
+		this.textColumnNineteen.Name = StringLookup.GetString(-126219549);
+		this.textColumnNineteen.ReadOnly = true;
+		this.textColumnNineteen.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.textColumnNineteen.Visible = false;
+		this.textColumnNineteen.Width = 50;
+		// 
+		// textColumnTwenty
+		// 
+		this.textColumnTwenty.DataPropertyName = StringLookup.GetString(-126155964);
+		this.textColumnTwenty.HeaderText = StringLookup.GetString(-126155964);
+		this.textColumnTwenty.Name = StringLookup.GetString(-126219575);
+		this.textColumnTwenty.ReadOnly = true;
+		this.textColumnTwenty.Visible = false;
+		this.textColumnTwenty.Width = 50;
+		// 
+		// textColumnTwentyOne
+		// 
+		this.textColumnTwentyOne.DataPropertyName = StringLookup.GetString(-126145933);
+		this.textColumnTwentyOne.HeaderText = StringLookup.GetString(-126145933);
+		this.textColumnTwentyOne.Name = StringLookup.GetString(-126145933);
+		this.textColumnTwentyOne.ReadOnly = true;
+		this.textColumnTwentyOne.Visible = false;
+		this.textColumnTwentyOne.Width = 50;
+		// 
+		// textColumnTwentyTwo
+		// 
+		this.textColumnTwentyTwo.DataPropertyName = StringLookup.GetString(-126146028);
+		this.textColumnTwentyTwo.HeaderText = StringLookup.GetString(-126146028);
+		this.textColumnTwentyTwo.Name = StringLookup.GetString(-126219626);
+		this.textColumnTwentyTwo.ReadOnly = true;
+		this.textColumnTwentyTwo.Visible = false;
+		this.textColumnTwentyTwo.Width = 50;
+		// 
+		// textColumnTwentyThree
+		// 
+		this.textColumnTwentyThree.DataPropertyName = StringLookup.GetString(-126102773);
+		this.textColumnTwentyThree.HeaderText = StringLookup.GetString(-126102773);
+		this.textColumnTwentyThree.Name = StringLookup.GetString(-126218886);
+		this.textColumnTwentyThree.ReadOnly = true;
+		this.textColumnTwentyThree.Visible = false;
+		this.textColumnTwentyThree.Width = 50;
+		// 
+		// textColumnTwentyFour
+		// 
+		this.textColumnTwentyFour.DataPropertyName = StringLookup.GetString(-126145951);
+		this.textColumnTwentyFour.HeaderText = StringLookup.GetString(-126145951);
+		this.textColumnTwentyFour.Name = StringLookup.GetString(-126218935);
+		this.textColumnTwentyFour.ReadOnly = true;
+		this.textColumnTwentyFour.Visible = false;
+		this.textColumnTwentyFour.Width = 50;
+		// 
+		// textColumnTwentyFive
+		// 
+		this.textColumnTwentyFive.DataPropertyName = StringLookup.GetString(-126146237);
+		this.textColumnTwentyFive.HeaderText = StringLookup.GetString(-126146237);
+		this.textColumnTwentyFive.Name = StringLookup.GetString(-126218962);
+		this.textColumnTwentyFive.ReadOnly = true;
+		this.textColumnTwentyFive.Visible = false;
+		this.textColumnTwentyFive.Width = 50;
+		// 
+		// textColumnTwentySix
+		// 
+		this.textColumnTwentySix.DataPropertyName = StringLookup.GetString(-126146266);
+		this.textColumnTwentySix.HeaderText = StringLookup.GetString(-126146266);
+		this.textColumnTwentySix.Name = StringLookup.GetString(-126218762);
+		this.textColumnTwentySix.ReadOnly = true;
+		this.textColumnTwentySix.Visible = false;
+		this.textColumnTwentySix.Width = 50;
+		// 
+		// textColumnTwentySeven
+		// 
+		this.textColumnTwentySeven.DataPropertyName = StringLookup.GetString(-126142831);
+		dataGridViewCellStyle9.Format = StringLookup.GetString(-126220607);
+		dataGridViewCellStyle9.NullValue = null;
+		this.textColumnTwentySeven.DefaultCellStyle = dataGridViewCellStyle9;
+		this.textColumnTwentySeven.HeaderText = StringLookup.GetString(-126142831);
+		this.textColumnTwentySeven.Name = StringLookup.GetString(-126218815);
+		this.textColumnTwentySeven.ReadOnly = true;
+		this.textColumnTwentySeven.Visible = false;
+		// 
+		// textColumnTwentyEight
+		// 
+		this.textColumnTwentyEight.DataPropertyName = StringLookup.GetString(-126146103);
+		this.textColumnTwentyEight.HeaderText = StringLookup.GetString(-126146103);
+		this.textColumnTwentyEight.Name = StringLookup.GetString(-126218863);
+		this.textColumnTwentyEight.ReadOnly = true;
+		this.textColumnTwentyEight.Visible = false;
+		// 
+		// textColumnTwentyNine
+		// 
+		this.textColumnTwentyNine.DataPropertyName = StringLookup.GetString(-126139556);
+		this.textColumnTwentyNine.HeaderText = StringLookup.GetString(-126139556);
+		this.textColumnTwentyNine.Name = StringLookup.GetString(-126139228);
+		this.textColumnTwentyNine.ReadOnly = true;
+		this.textColumnTwentyNine.Visible = false;
+		// 
+		// textColumnThirty
+		// 
+		this.textColumnThirty.DataPropertyName = StringLookup.GetString(-126219148);
+		this.textColumnThirty.HeaderText = StringLookup.GetString(-126219148);
+		this.textColumnThirty.Name = StringLookup.GetString(-126139252);
+		this.textColumnThirty.ReadOnly = true;
+		this.textColumnThirty.Visible = false;
+		// 
+		// textColumnThirtyOne
+		// 
+		this.textColumnThirtyOne.DataPropertyName = StringLookup.GetString(-126219163);
+		this.textColumnThirtyOne.HeaderText = StringLookup.GetString(-126219163);
+		this.textColumnThirtyOne.Name = StringLookup.GetString(-126138382);
+		this.textColumnThirtyOne.ReadOnly = true;
+		this.textColumnThirtyOne.Visible = false;
+		// 
+		// textColumnThirtyTwo
+		// 
+		this.textColumnThirtyTwo.DataPropertyName = StringLookup.GetString(-126124901);
+		this.textColumnThirtyTwo.HeaderText = StringLookup.GetString(-126124901);
+		this.textColumnThirtyTwo.Name = StringLookup.GetString(-126138540);
+		this.textColumnThirtyTwo.ReadOnly = true;
+		this.textColumnThirtyTwo.Visible = false;
+		// 
+		// textColumnThirtyThree
+		// 
+		this.textColumnThirtyThree.DataPropertyName = StringLookup.GetString(-126220142);
+		this.textColumnThirtyThree.HeaderText = StringLookup.GetString(-126220142);
+		this.textColumnThirtyThree.Name = StringLookup.GetString(-126138493);
+		this.textColumnThirtyThree.ReadOnly = true;
+		this.textColumnThirtyThree.Visible = false;
+		// 
+		// textColumnThirtyFour
+		// 
+		this.textColumnThirtyFour.DataPropertyName = StringLookup.GetString(-126219452);
+		this.textColumnThirtyFour.HeaderText = StringLookup.GetString(-126219452);
+		this.textColumnThirtyFour.Name = StringLookup.GetString(-126138790);
+		this.textColumnThirtyFour.ReadOnly = true;
+		this.textColumnThirtyFour.Visible = false;
+		// 
+		// textColumnThirtyFive
+		// 
+		this.textColumnThirtyFive.DataPropertyName = StringLookup.GetString(-126219153);
+		this.textColumnThirtyFive.HeaderText = StringLookup.GetString(-126219153);
+		this.textColumnThirtyFive.Name = StringLookup.GetString(-126138864);
+		this.textColumnThirtyFive.ReadOnly = true;
+		this.textColumnThirtyFive.Visible = false;
+		// 
+		// textColumnThirtySix
+		// 
+		this.textColumnThirtySix.DataPropertyName = StringLookup.GetString(-126219452);
+		this.textColumnThirtySix.HeaderText = StringLookup.GetString(-126219185);
+		this.textColumnThirtySix.Name = StringLookup.GetString(-126138562);
+		this.textColumnThirtySix.ReadOnly = true;
+		this.textColumnThirtySix.Visible = false;
+		// 
+		// hiddenCheckColumnOne
+		// 
+		this.hiddenCheckColumnOne.DataPropertyName = StringLookup.GetString(-126138458);
+		this.hiddenCheckColumnOne.HeaderText = StringLookup.GetString(-126138458);
+		this.hiddenCheckColumnOne.Name = StringLookup.GetString(-126138458);
+		this.hiddenCheckColumnOne.ReadOnly = true;
+		this.hiddenCheckColumnOne.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.hiddenCheckColumnOne.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.hiddenCheckColumnOne.Visible = false;
+		this.hiddenCheckColumnOne.Width = 30;
+		// 
+		// hiddenCheckColumnTwo
+		// 
+		this.hiddenCheckColumnTwo.DataPropertyName = StringLookup.GetString(-126138474);
+		this.hiddenCheckColumnTwo.HeaderText = StringLookup.GetString(-126138474);
+		this.hiddenCheckColumnTwo.Name = StringLookup.GetString(-126138474);
+		this.hiddenCheckColumnTwo.ReadOnly = true;
+		this.hiddenCheckColumnTwo.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.hiddenCheckColumnTwo.Visible = false;
+		// 
+		// hiddenTextColumnOne
+		// 
+		this.hiddenTextColumnOne.DataPropertyName = StringLookup.GetString(-126219208);
+		this.hiddenTextColumnOne.HeaderText = StringLookup.GetString(-126219208);
+		this.hiddenTextColumnOne.Name = StringLookup.GetString(-126138405);
+		this.hiddenTextColumnOne.ReadOnly = true;
+		this.hiddenTextColumnOne.Visible = false;
+		this.hiddenTextColumnOne.Width = 30;
+		// 
+		// hiddenTextColumnTwo
+		// 
+		this.hiddenTextColumnTwo.DataPropertyName = StringLookup.GetString(-126219217);
+		this.hiddenTextColumnTwo.HeaderText = StringLookup.GetString(-126219258);
+		this.hiddenTextColumnTwo.Name = StringLookup.GetString(-126219217);
+		this.hiddenTextColumnTwo.ReadOnly = true;
+		this.hiddenTextColumnTwo.Width = 40;
+		// 
+		// hiddenTextColumnThree
+		// 
+		this.hiddenTextColumnThree.DataPropertyName = StringLookup.GetString(-126130377);
+		this.hiddenTextColumnThree.HeaderText = StringLookup.GetString(-126130377);
+		this.hiddenTextColumnThree.Name = StringLookup.GetString(-126130377);
+		this.hiddenTextColumnThree.Visible = false;
+		// 
+		// noveltyImageColumn
+		// 
+		this.noveltyImageColumn.DataPropertyName = StringLookup.GetString(-126219037);
+		dataGridViewCellStyle10.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+		dataGridViewCellStyle10.NullValue = resources.GetObject(StringLookup.GetString(-126219051));
+		this.noveltyImageColumn.DefaultCellStyle = dataGridViewCellStyle10;
+		this.noveltyImageColumn.HeaderText = StringLookup.GetString(-126219078);
+		this.noveltyImageColumn.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.noveltyImageColumn.Name = StringLookup.GetString(-126219097);
+		this.noveltyImageColumn.ReadOnly = true;
+		this.noveltyImageColumn.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.noveltyImageColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic; // sorted through newsFlagValueColumn
+		this.noveltyImageColumn.Visible = false;
+		this.noveltyImageColumn.Width = 30;
+		// 
+		// sortKeyCheckColumn
+		// 
+		this.sortKeyCheckColumn.DataPropertyName = StringLookup.GetString(-126221280);
+		this.sortKeyCheckColumn.HeaderText = StringLookup.GetString(-126221280);
+		this.sortKeyCheckColumn.Name = StringLookup.GetString(-126138549);
+		this.sortKeyCheckColumn.ReadOnly = true;
+		this.sortKeyCheckColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.sortKeyCheckColumn.Visible = false;
+		// 
+		// loggerBindingSource
+		// 
+		this.loggerBindingSource.DataMember = StringLookup.GetString(-126219135);
+		this.loggerBindingSource.DataSource = this.loggerDownloadData;
+		// 
+		// loggerDownloadData
+		// 
+		this.loggerDownloadData.DataSetName = StringLookup.GetString(-126218384);
+		this.loggerDownloadData.SchemaSerializationMode = System.Data.SchemaSerializationMode.IncludeSchema;
+		// 
+		// toolContainer.ContentPanel
+		// 
+		this.toolContainer.ContentPanel.Controls.Add(this.LoggerGrid);
+		this.toolContainer.ContentPanel.Size = new System.Drawing.Size(1450, 664);
+		this.toolContainer.Dock = System.Windows.Forms.DockStyle.Fill;
+		this.toolContainer.Location = new System.Drawing.Point(0, 24);
+		this.toolContainer.Name = StringLookup.GetString(-126218391);
+		this.toolContainer.Size = new System.Drawing.Size(1450, 696);
+		this.toolContainer.TabIndex = 9;
+		this.toolContainer.Text = StringLookup.GetString(-126218391);
+		// 
+		// toolContainer.TopToolStripPanel
+		// 
+		this.toolContainer.TopToolStripPanel.Controls.Add(this.toolBar);
+		// 
+		// toolBar
+		// 
+		this.toolBar.Dock = System.Windows.Forms.DockStyle.None;
+		this.toolBar.ImageScalingSize = new System.Drawing.Size(25, 25);
+		this.toolBar.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.resumeAutomaticButton,
+            this.pauseAutomaticButton,
+            this.addLoggerButton,
+            this.editButton,
+            this.deleteButton,
+            this.toolSettingsButton,
+            this.toolHelpButton,
+            this.toolSecondButton,
+            this.playButton,
+            this.pauseButton,
+            this.intervalComboBox,
+            this.toolClearButton,
+            this.searchTextBox,
+            this.toolLogButton,
+            this.separatorSix,
+            this.lockLayoutButton});
+		this.toolBar.LayoutStyle = System.Windows.Forms.ToolStripLayoutStyle.HorizontalStackWithOverflow;
+		this.toolBar.Location = new System.Drawing.Point(0, 0);
+		this.toolBar.Name = StringLookup.GetString(-126218429);
+		this.toolBar.Size = new System.Drawing.Size(1450, 32);
+		this.toolBar.Stretch = true;
+		this.toolBar.TabIndex = 0;
+		// 
+		// resumeAutomaticButton
+		// 
+		this.resumeAutomaticButton.Image = (System.Drawing.Image)(resources.GetObject(StringLookup.GetString(-126218446)));
+		this.resumeAutomaticButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+		this.resumeAutomaticButton.Name = StringLookup.GetString(-126218471);
+		this.resumeAutomaticButton.Size = new System.Drawing.Size(95, 29);
+		this.resumeAutomaticButton.Text = StringLookup.GetString(-126218250);
+		this.resumeAutomaticButton.ToolTipText = StringLookup.GetString(-126218263);
+		this.resumeAutomaticButton.Click += new System.EventHandler(ResumeAutomaticDownloads);
+		// 
+		// pauseAutomaticButton
+		// 
+		this.pauseAutomaticButton.Image = (System.Drawing.Image)(resources.GetObject(StringLookup.GetString(-126218299)));
+		this.pauseAutomaticButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+		this.pauseAutomaticButton.Name = StringLookup.GetString(-126218330);
+		this.pauseAutomaticButton.Size = new System.Drawing.Size(98, 29);
+		this.pauseAutomaticButton.Text = StringLookup.GetString(-126218363);
+		this.pauseAutomaticButton.ToolTipText = StringLookup.GetString(-126218633);
+		this.pauseAutomaticButton.Click += new System.EventHandler(ToggleAutomaticDownloads);
+		// 
+		// addLoggerButton
+		// 
+		this.addLoggerButton.Image = (System.Drawing.Image)(resources.GetObject(StringLookup.GetString(-126218670)));
+		this.addLoggerButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+		this.addLoggerButton.Name = StringLookup.GetString(-126218698);
+		this.addLoggerButton.Size = new System.Drawing.Size(78, 29);
+		this.addLoggerButton.Text = StringLookup.GetString(-126218732);
+		this.addLoggerButton.Click += new System.EventHandler(RefreshSelectedStatus);
+		// 
+		// editButton
+		// 
+		this.editButton.Image = (System.Drawing.Image)(resources.GetObject(StringLookup.GetString(-126218747)));
+		this.editButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+		this.editButton.Name = StringLookup.GetString(-126218519);
+		this.editButton.Size = new System.Drawing.Size(90, 29);
+		this.editButton.Text = StringLookup.GetString(-126095352);
+		this.editButton.Click += new System.EventHandler(OpenDownloadFormFromGrid);
+		// 
+		// deleteButton
+		// 
+		this.deleteButton.Image = (System.Drawing.Image)(resources.GetObject(StringLookup.GetString(-126218553)));
+		this.deleteButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+		this.deleteButton.Name = StringLookup.GetString(-126218577);
+		this.deleteButton.Size = new System.Drawing.Size(115, 29);
+		this.deleteButton.Text = StringLookup.GetString(-126113752);
+		this.deleteButton.Click += new System.EventHandler(OpenLoggerSettingsFromGrid);
+		// 
+		// toolSettingsButton
+		// 
+		this.toolSettingsButton.Image = (System.Drawing.Image)(resources.GetObject(StringLookup.GetString(-126209679)));
+		this.toolSettingsButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+		this.toolSettingsButton.Name = StringLookup.GetString(-126209709);
+		this.toolSettingsButton.Size = new System.Drawing.Size(70, 29);
+		this.toolSettingsButton.Text = StringLookup.GetString(-126221395);
+		this.toolSettingsButton.Click += new System.EventHandler(CopyLoggerIdFromGrid);
+		// 
+		// toolHelpButton
+		// 
+		this.toolHelpButton.Image = (System.Drawing.Image)(resources.GetObject(StringLookup.GetString(-126209713)));
+		this.toolHelpButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+		this.toolHelpButton.Name = StringLookup.GetString(-126209772);
+		this.toolHelpButton.Size = new System.Drawing.Size(104, 29);
+		this.toolHelpButton.Text = StringLookup.GetString(-126146076);
+		this.toolHelpButton.Click += new System.EventHandler(ShowLoggerLocation);
+		// 
+		// toolSecondButton
+		// 
+		this.toolSecondButton.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
+		this.toolSecondButton.Image = (System.Drawing.Image)(resources.GetObject(StringLookup.GetString(-126209545)));
+		this.toolSecondButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+		this.toolSecondButton.Name = StringLookup.GetString(-126209595);
+		this.toolSecondButton.Size = new System.Drawing.Size(154, 29);
+		this.toolSecondButton.Text = StringLookup.GetString(-126216678);
+		this.toolSecondButton.ToolTipText = StringLookup.GetString(-126216678);
+		this.toolSecondButton.Visible = false;
+		this.toolSecondButton.Click += new System.EventHandler(OnHelpMenuClick);
+		// 
+		// playButton
+		// 
+		this.playButton.Image = (System.Drawing.Image)(resources.GetObject(StringLookup.GetString(-126209619)));
+		this.playButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+		this.playButton.Name = StringLookup.GetString(-126209931);
+		this.playButton.Size = new System.Drawing.Size(110, 29);
+		this.playButton.Text = StringLookup.GetString(-126209961);
+		this.playButton.Visible = false;
+		this.playButton.Click += new System.EventHandler(EnableAutoRefresh);
+		// 
+		// pauseButton
+		// 
+		this.pauseButton.Enabled = false;
+		this.pauseButton.Image = (System.Drawing.Image)(resources.GetObject(StringLookup.GetString(-126209973)));
+		this.pauseButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+		this.pauseButton.Name = StringLookup.GetString(-126210030);
+		this.pauseButton.Size = new System.Drawing.Size(111, 29);
+		this.pauseButton.Text = StringLookup.GetString(-126209801);
+		this.pauseButton.Visible = false;
+		this.pauseButton.Click += new System.EventHandler(DisableAutoRefresh);
+		// 
+		// intervalComboBox
+		// 
+		this.intervalComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+		this.intervalComboBox.Items.AddRange(new object[] {
+            StringLookup.GetString(-126218005),
+            StringLookup.GetString(-126218022),
+            StringLookup.GetString(-126218035),
+            StringLookup.GetString(-126218054),
+            StringLookup.GetString(-126218070),
+            StringLookup.GetString(-126218086)});
+		this.intervalComboBox.Name = StringLookup.GetString(-126209814);
+		this.intervalComboBox.Size = new System.Drawing.Size(121, 32);
+		this.intervalComboBox.Visible = false;
+		this.intervalComboBox.SelectedIndexChanged += new System.EventHandler(OnIntervalChanged);
+		// 
+		// toolClearButton
+		// 
+		this.toolClearButton.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
+		this.toolClearButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+		this.toolClearButton.Image = (System.Drawing.Image)(ImageResources.GetBitmapResource01());
+		this.toolClearButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+		this.toolClearButton.Name = StringLookup.GetString(-126209872);
+		this.toolClearButton.Size = new System.Drawing.Size(29, 29);
+		this.toolClearButton.Text = StringLookup.GetString(-126209876);
+		this.toolClearButton.ToolTipText = StringLookup.GetString(-126209915);
+		this.toolClearButton.Click += new System.EventHandler(OnSearchTextChanged);
+		// 
+		// searchTextBox
+		// 
+		this.searchTextBox.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
+		this.searchTextBox.ForeColor = System.Drawing.Color.Gray;
+		this.searchTextBox.Name = StringLookup.GetString(-126209183);
+		this.searchTextBox.Size = new System.Drawing.Size(100, 32);
+		this.searchTextBox.Text = StringLookup.GetString(-126209188);
+		this.searchTextBox.ToolTipText = StringLookup.GetString(-126209915);
+		this.searchTextBox.Leave += new System.EventHandler(OnSearchLeave);
+		this.searchTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(OnSearchKeyDown);
+		this.searchTextBox.KeyUp += new System.Windows.Forms.KeyEventHandler(OnSearchKeyUp);
+		this.searchTextBox.Click += new System.EventHandler(OnSearchEnter);
+		// 
+		// toolLogButton
+		// 
+		this.toolLogButton.Image = (System.Drawing.Image)(resources.GetObject(StringLookup.GetString(-126209205)));
+		this.toolLogButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+		this.toolLogButton.Name = StringLookup.GetString(-126209262);
+		this.toolLogButton.Size = new System.Drawing.Size(142, 29);
+		this.toolLogButton.Text = StringLookup.GetString(-126104161);
+		this.toolLogButton.Click += new System.EventHandler(OpenItemFromMenu);
+		// 
+		// separatorSix
+		// 
+		this.separatorSix.Name = StringLookup.GetString(-126209033);
+		this.separatorSix.Size = new System.Drawing.Size(6, 32);
+		// 
+		// lockLayoutButton
+		// 
+		this.lockLayoutButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+		this.lockLayoutButton.Image = (System.Drawing.Image)(ImageResources.GetBitmapResource02());
+		this.lockLayoutButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+		this.lockLayoutButton.Name = StringLookup.GetString(-126209072);
+		this.lockLayoutButton.Size = new System.Drawing.Size(29, 29);
+		this.lockLayoutButton.Text = StringLookup.GetString(-126209876);
+		this.lockLayoutButton.ToolTipText = StringLookup.GetString(-126209078);
+		this.lockLayoutButton.Click += new System.EventHandler(ToggleColumnLock);
+		// 
+		// stateImageColumn
+		// 
+		this.stateImageColumn.DataPropertyName = StringLookup.GetString(-126221083);
+		this.stateImageColumn.HeaderText = StringLookup.GetString(-126221122);
+		this.stateImageColumn.Name = StringLookup.GetString(-126209112);
+		this.stateImageColumn.ReadOnly = true;
+		this.stateImageColumn.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.stateImageColumn.ToolTipText = StringLookup.GetString(-126209143);
+		this.stateImageColumn.Width = 25;
+		// 
+		// alertImageColumn
+		// 
+		this.alertImageColumn.DataPropertyName = StringLookup.GetString(-126219037);
+		this.alertImageColumn.HeaderText = StringLookup.GetString(-126219078);
+		this.alertImageColumn.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Stretch;
+		this.alertImageColumn.Name = StringLookup.GetString(-126209409);
+		this.alertImageColumn.ReadOnly = true;
+		this.alertImageColumn.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.alertImageColumn.Width = 25;
+		// 
+		// columnImageOne
+		// 
+		this.columnImageOne.DataPropertyName = StringLookup.GetString(-126221083);
+		dataGridViewCellStyle11.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+		dataGridViewCellStyle11.NullValue = null;
+		this.columnImageOne.DefaultCellStyle = dataGridViewCellStyle11;
+		this.columnImageOne.HeaderText = StringLookup.GetString(-126221122);
+		this.columnImageOne.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageOne.Name = StringLookup.GetString(-126209444);
+		this.columnImageOne.ReadOnly = true;
+		this.columnImageOne.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.columnImageOne.Width = 22;
+		// 
+		// columnImageTwo
+		// 
+		this.columnImageTwo.DataPropertyName = StringLookup.GetString(-126220425);
+		this.columnImageTwo.HeaderText = StringLookup.GetString(-126220436);
+		this.columnImageTwo.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageTwo.Name = StringLookup.GetString(-126209475);
+		this.columnImageTwo.ReadOnly = true;
+		this.columnImageTwo.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.columnImageTwo.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageTwo.Width = 22;
+		// 
+		// columnImageThree
+		// 
+		this.columnImageThree.DataPropertyName = StringLookup.GetString(-126221184);
+		this.columnImageThree.HeaderText = StringLookup.GetString(-126221184);
+		this.columnImageThree.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Stretch;
+		this.columnImageThree.Name = StringLookup.GetString(-126209510);
+		this.columnImageThree.ReadOnly = true;
+		this.columnImageThree.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.columnImageThree.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageThree.Width = 22;
+		// 
+		// columnImageFour
+		// 
+		this.columnImageFour.DataPropertyName = StringLookup.GetString(-126220476);
+		this.columnImageFour.HeaderText = StringLookup.GetString(-126209285);
+		this.columnImageFour.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageFour.Name = StringLookup.GetString(-126209313);
+		this.columnImageFour.ReadOnly = true;
+		this.columnImageFour.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.columnImageFour.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageFour.Width = 22;
+		// 
+		// columnImageFive
+		// 
+		this.columnImageFive.DataPropertyName = StringLookup.GetString(-126209348);
+		this.columnImageFive.HeaderText = StringLookup.GetString(-126209381);
+		this.columnImageFive.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageFive.Name = StringLookup.GetString(-126208648);
+		this.columnImageFive.ReadOnly = true;
+		this.columnImageFive.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.columnImageFive.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageFive.Width = 22;
+		// 
+		// columnImageSix
+		// 
+		this.columnImageSix.DataPropertyName = StringLookup.GetString(-126138458);
+		this.columnImageSix.HeaderText = StringLookup.GetString(-126138458);
+		this.columnImageSix.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageSix.Name = StringLookup.GetString(-126208679);
+		this.columnImageSix.ReadOnly = true;
+		this.columnImageSix.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.columnImageSix.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageSix.Width = 22;
+		// 
+		// columnImageSeven
+		// 
+		this.columnImageSeven.DataPropertyName = StringLookup.GetString(-126221083);
+		dataGridViewCellStyle12.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+		dataGridViewCellStyle12.NullValue = resources.GetObject(StringLookup.GetString(-126208714));
+		this.columnImageSeven.DefaultCellStyle = dataGridViewCellStyle12;
+		this.columnImageSeven.HeaderText = StringLookup.GetString(-126221122);
+		this.columnImageSeven.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageSeven.Name = StringLookup.GetString(-126208738);
+		this.columnImageSeven.ReadOnly = true;
+		this.columnImageSeven.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.columnImageSeven.Width = 30;
+		// 
+		// columnImageEight
+		// 
+		this.columnImageEight.DataPropertyName = StringLookup.GetString(-126220425);
+		this.columnImageEight.HeaderText = StringLookup.GetString(-126220436);
+		this.columnImageEight.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageEight.Name = StringLookup.GetString(-126208513);
+		this.columnImageEight.ReadOnly = true;
+		this.columnImageEight.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.columnImageEight.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageEight.Width = 30;
+		// 
+		// columnImageNine
+		// 
+		this.columnImageNine.DataPropertyName = StringLookup.GetString(-126221184);
+		this.columnImageNine.HeaderText = StringLookup.GetString(-126221184);
+		this.columnImageNine.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageNine.Name = StringLookup.GetString(-126208545);
+		this.columnImageNine.ReadOnly = true;
+		this.columnImageNine.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.columnImageNine.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageNine.Width = 30;
+		// 
+		// columnImageTen
+		// 
+		this.columnImageTen.DataPropertyName = StringLookup.GetString(-126220476);
+		this.columnImageTen.HeaderText = StringLookup.GetString(-126209285);
+		this.columnImageTen.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageTen.Name = StringLookup.GetString(-126208577);
+		this.columnImageTen.ReadOnly = true;
+		this.columnImageTen.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.columnImageTen.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageTen.Width = 30;
+		// 
+		// columnImageEleven
+		// 
+		this.columnImageEleven.DataPropertyName = StringLookup.GetString(-126209348);
+		this.columnImageEleven.HeaderText = StringLookup.GetString(-126209381);
+		this.columnImageEleven.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageEleven.Name = StringLookup.GetString(-126208609);
+		this.columnImageEleven.ReadOnly = true;
+		this.columnImageEleven.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.columnImageEleven.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageEleven.Visible = false;
+		this.columnImageEleven.Width = 30;
+		// 
+		// columnImageTwelve
+		// 
+		this.columnImageTwelve.DataPropertyName = StringLookup.GetString(-126138458);
+		this.columnImageTwelve.HeaderText = StringLookup.GetString(-126138458);
+		this.columnImageTwelve.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageTwelve.Name = StringLookup.GetString(-126208897);
+		this.columnImageTwelve.ReadOnly = true;
+		this.columnImageTwelve.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.columnImageTwelve.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageTwelve.Visible = false;
+		this.columnImageTwelve.Width = 30;
+		// 
+		// columnImageThirteen
+		// 
+		this.columnImageThirteen.DataPropertyName = StringLookup.GetString(-126138458);
+		this.columnImageThirteen.HeaderText = StringLookup.GetString(-126138458);
+		this.columnImageThirteen.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageThirteen.Name = StringLookup.GetString(-126208929);
+		this.columnImageThirteen.ReadOnly = true;
+		this.columnImageThirteen.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.columnImageThirteen.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageThirteen.Visible = false;
+		this.columnImageThirteen.Width = 30;
+		// 
+		// columnImageTwenty
+		// 
+		this.columnImageTwenty.DataPropertyName = StringLookup.GetString(-126138458);
+		this.columnImageTwenty.HeaderText = StringLookup.GetString(-126138458);
+		this.columnImageTwenty.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageTwenty.Name = StringLookup.GetString(-126208961);
+		this.columnImageTwenty.ReadOnly = true;
+		this.columnImageTwenty.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.columnImageTwenty.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageTwenty.Visible = false;
+		this.columnImageTwenty.Width = 30;
+		// 
+		// columnImageTwentyOne
+		// 
+		this.columnImageTwentyOne.DataPropertyName = StringLookup.GetString(-126138458);
+		this.columnImageTwentyOne.HeaderText = StringLookup.GetString(-126138458);
+		this.columnImageTwentyOne.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageTwentyOne.Name = StringLookup.GetString(-126208993);
+		this.columnImageTwentyOne.ReadOnly = true;
+		this.columnImageTwentyOne.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.columnImageTwentyOne.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageTwentyOne.Width = 30;
+		// 
+		// columnImageFourteen
+		// 
+		this.columnImageFourteen.DataPropertyName = StringLookup.GetString(-126221083);
+		dataGridViewCellStyle13.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+		dataGridViewCellStyle13.NullValue = resources.GetObject(StringLookup.GetString(-126208769));
+		this.columnImageFourteen.DefaultCellStyle = dataGridViewCellStyle13;
+		this.columnImageFourteen.HeaderText = StringLookup.GetString(-126221122);
+		this.columnImageFourteen.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageFourteen.Name = StringLookup.GetString(-126208825);
+		this.columnImageFourteen.ReadOnly = true;
+		this.columnImageFourteen.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.columnImageFourteen.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageFourteen.Width = 30;
+		// 
+		// columnImageFifteen
+		// 
+		this.columnImageFifteen.DataPropertyName = StringLookup.GetString(-126219037);
+		dataGridViewCellStyle14.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+		dataGridViewCellStyle14.NullValue = resources.GetObject(StringLookup.GetString(-126208857));
+		this.columnImageFifteen.DefaultCellStyle = dataGridViewCellStyle14;
+		this.columnImageFifteen.HeaderText = StringLookup.GetString(-126219078);
+		this.columnImageFifteen.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageFifteen.Name = StringLookup.GetString(-126208881);
+		this.columnImageFifteen.ReadOnly = true;
+		this.columnImageFifteen.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.columnImageFifteen.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageFifteen.Width = 30;
+		// 
+		// columnImageSixteen
+		// 
+		this.columnImageSixteen.DataPropertyName = StringLookup.GetString(-126220425);
+		this.columnImageSixteen.HeaderText = StringLookup.GetString(-126220436);
+		this.columnImageSixteen.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageSixteen.Name = StringLookup.GetString(-126208145);
+		this.columnImageSixteen.ReadOnly = true;
+		this.columnImageSixteen.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.columnImageSixteen.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageSixteen.Width = 30;
+		// 
+		// columnImageSeventeen
+		// 
+		this.columnImageSeventeen.DataPropertyName = StringLookup.GetString(-126221184);
+		this.columnImageSeventeen.HeaderText = StringLookup.GetString(-126221184);
+		this.columnImageSeventeen.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageSeventeen.Name = StringLookup.GetString(-126208177);
+		this.columnImageSeventeen.ReadOnly = true;
+		this.columnImageSeventeen.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.columnImageSeventeen.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageSeventeen.Width = 30;
+		// 
+		// columnImageEighteen
+		// 
+		this.columnImageEighteen.DataPropertyName = StringLookup.GetString(-126220476);
+		this.columnImageEighteen.HeaderText = StringLookup.GetString(-126209285);
+		this.columnImageEighteen.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageEighteen.Name = StringLookup.GetString(-126208209);
+		this.columnImageEighteen.ReadOnly = true;
+		this.columnImageEighteen.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.columnImageEighteen.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageEighteen.Visible = false;
+		this.columnImageEighteen.Width = 30;
+		// 
+		// columnImageNineteen
+		// 
+		this.columnImageNineteen.DataPropertyName = StringLookup.GetString(-126209348);
+		this.columnImageNineteen.HeaderText = StringLookup.GetString(-126209381);
+		this.columnImageNineteen.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageNineteen.Name = StringLookup.GetString(-126208241);
+		this.columnImageNineteen.ReadOnly = true;
+		this.columnImageNineteen.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.columnImageNineteen.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageNineteen.Visible = false;
+		this.columnImageNineteen.Width = 30;
+		// 
+		// columnImageTwentyTwo
+		// 
+		this.columnImageTwentyTwo.DataPropertyName = StringLookup.GetString(-126138458);
+		this.columnImageTwentyTwo.HeaderText = StringLookup.GetString(-126138458);
+		this.columnImageTwentyTwo.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageTwentyTwo.Name = StringLookup.GetString(-126208017);
+		this.columnImageTwentyTwo.ReadOnly = true;
+		this.columnImageTwentyTwo.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.columnImageTwentyTwo.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageTwentyTwo.Visible = false;
+		this.columnImageTwentyTwo.Width = 30;
+		// 
+		// columnImageTwentyThree
+		// 
+		this.columnImageTwentyThree.DataPropertyName = StringLookup.GetString(-126138458);
+		this.columnImageTwentyThree.HeaderText = StringLookup.GetString(-126219963);
+		this.columnImageTwentyThree.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageTwentyThree.Name = StringLookup.GetString(-126208049);
+		this.columnImageTwentyThree.ReadOnly = true;
+		this.columnImageTwentyThree.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageTwentyThree.Width = 30;
+		// 
+		// columnImageTwentyFour
+		// 
+		this.columnImageTwentyFour.DataPropertyName = StringLookup.GetString(-126221083);
+		dataGridViewCellStyle15.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+		dataGridViewCellStyle15.NullValue = resources.GetObject(StringLookup.GetString(-126208081));
+		this.columnImageTwentyFour.DefaultCellStyle = dataGridViewCellStyle15;
+		this.columnImageTwentyFour.HeaderText = StringLookup.GetString(-126221122);
+		this.columnImageTwentyFour.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageTwentyFour.Name = StringLookup.GetString(-126208393);
+		this.columnImageTwentyFour.ReadOnly = true;
+		this.columnImageTwentyFour.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.columnImageTwentyFour.Visible = false;
+		this.columnImageTwentyFour.Width = 30;
+		// 
+		// columnImageTwentyFive
+		// 
+		this.columnImageTwentyFive.DataPropertyName = StringLookup.GetString(-126220425);
+		this.columnImageTwentyFive.HeaderText = StringLookup.GetString(-126220436);
+		this.columnImageTwentyFive.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageTwentyFive.Name = StringLookup.GetString(-126208425);
+		this.columnImageTwentyFive.ReadOnly = true;
+		this.columnImageTwentyFive.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.columnImageTwentyFive.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageTwentyFive.Visible = false;
+		this.columnImageTwentyFive.Width = 30;
+		// 
+		// columnImageTwentySix
+		// 
+		this.columnImageTwentySix.DataPropertyName = StringLookup.GetString(-126221184);
+		this.columnImageTwentySix.HeaderText = StringLookup.GetString(-126221184);
+		this.columnImageTwentySix.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageTwentySix.Name = StringLookup.GetString(-126208457);
+		this.columnImageTwentySix.ReadOnly = true;
+		this.columnImageTwentySix.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.columnImageTwentySix.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageTwentySix.Visible = false;
+		this.columnImageTwentySix.Width = 30;
+		// 
+		// columnImageTwentySeven
+		// 
+		this.columnImageTwentySeven.DataPropertyName = StringLookup.GetString(-126220476);
+		this.columnImageTwentySeven.HeaderText = StringLookup.GetString(-126209285);
+		this.columnImageTwentySeven.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageTwentySeven.Name = StringLookup.GetString(-126208489);
+		this.columnImageTwentySeven.ReadOnly = true;
+		this.columnImageTwentySeven.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.columnImageTwentySeven.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageTwentySeven.Visible = false;
+		this.columnImageTwentySeven.Width = 30;
+		// 
+		// columnImageTwentyEight
+		// 
+		this.columnImageTwentyEight.DataPropertyName = StringLookup.GetString(-126138458);
+		this.columnImageTwentyEight.HeaderText = StringLookup.GetString(-126138458);
+		this.columnImageTwentyEight.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageTwentyEight.Name = StringLookup.GetString(-126208265);
+		this.columnImageTwentyEight.ReadOnly = true;
+		this.columnImageTwentyEight.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.columnImageTwentyEight.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageTwentyEight.Visible = false;
+		this.columnImageTwentyEight.Width = 30;
+		// 
+		// columnImageThirtyThree
+		// 
+		this.columnImageThirtyThree.DataPropertyName = StringLookup.GetString(-126220476);
+		this.columnImageThirtyThree.HeaderText = StringLookup.GetString(-126209285);
+		this.columnImageThirtyThree.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageThirtyThree.Name = StringLookup.GetString(-126208297);
+		this.columnImageThirtyThree.ReadOnly = true;
+		this.columnImageThirtyThree.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.columnImageThirtyThree.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageThirtyThree.Visible = false;
+		this.columnImageThirtyThree.Width = 30;
+		// 
+		// columnImageTwentyNine
+		// 
+		this.columnImageTwentyNine.DataPropertyName = StringLookup.GetString(-126221083);
+		dataGridViewCellStyle16.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+		dataGridViewCellStyle16.NullValue = resources.GetObject(StringLookup.GetString(-126208329));
+		this.columnImageTwentyNine.DefaultCellStyle = dataGridViewCellStyle16;
+		this.columnImageTwentyNine.HeaderText = StringLookup.GetString(-126221122);
+		this.columnImageTwentyNine.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageTwentyNine.Name = StringLookup.GetString(-126208353);
+		this.columnImageTwentyNine.ReadOnly = true;
+		this.columnImageTwentyNine.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.columnImageTwentyNine.Visible = false;
+		this.columnImageTwentyNine.Width = 30;
+		// 
+		// columnImageThirty
+		// 
+		this.columnImageThirty.DataPropertyName = StringLookup.GetString(-126219037);
+		dataGridViewCellStyle17.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+		dataGridViewCellStyle17.NullValue = resources.GetObject(StringLookup.GetString(-126207617));
+		this.columnImageThirty.DefaultCellStyle = dataGridViewCellStyle17;
+		this.columnImageThirty.HeaderText = StringLookup.GetString(-126219078);
+		this.columnImageThirty.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageThirty.Name = StringLookup.GetString(-126207673);
+		this.columnImageThirty.ReadOnly = true;
+		this.columnImageThirty.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.columnImageThirty.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageThirty.Visible = false;
+		this.columnImageThirty.Width = 30;
+		// 
+		// columnImageThirtyOne
+		// 
+		this.columnImageThirtyOne.DataPropertyName = StringLookup.GetString(-126220425);
+		this.columnImageThirtyOne.HeaderText = StringLookup.GetString(-126220436);
+		this.columnImageThirtyOne.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageThirtyOne.Name = StringLookup.GetString(-126207705);
+		this.columnImageThirtyOne.ReadOnly = true;
+		this.columnImageThirtyOne.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.columnImageThirtyOne.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageThirtyOne.Visible = false;
+		this.columnImageThirtyOne.Width = 30;
+		// 
+		// columnImageThirtyTwo
+		// 
+		this.columnImageThirtyTwo.DataPropertyName = StringLookup.GetString(-126221184);
+		this.columnImageThirtyTwo.HeaderText = StringLookup.GetString(-126221184);
+		this.columnImageThirtyTwo.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageThirtyTwo.Name = StringLookup.GetString(-126207737);
+		this.columnImageThirtyTwo.ReadOnly = true;
+		this.columnImageThirtyTwo.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.columnImageThirtyTwo.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageThirtyTwo.Visible = false;
+		this.columnImageThirtyTwo.Width = 30;
+		// 
+		// favoriteCheckColumn
+		// 
+		this.favoriteCheckColumn.DataPropertyName = StringLookup.GetString(-126138458);
+		this.favoriteCheckColumn.HeaderText = StringLookup.GetString(-126138458);
+		this.favoriteCheckColumn.Name = StringLookup.GetString(-126141584);
+		this.favoriteCheckColumn.ReadOnly = true;
+		this.favoriteCheckColumn.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.favoriteCheckColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.favoriteCheckColumn.Visible = false;
+		this.favoriteCheckColumn.Width = 30;
+		// 
+		// columnImageThirtyFour
+		// 
+		this.columnImageThirtyFour.DataPropertyName = StringLookup.GetString(-126221083);
+		dataGridViewCellStyle18.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+		dataGridViewCellStyle18.NullValue = resources.GetObject(StringLookup.GetString(-126207513));
+		this.columnImageThirtyFour.DefaultCellStyle = dataGridViewCellStyle18;
+		this.columnImageThirtyFour.HeaderText = StringLookup.GetString(-126221122);
+		this.columnImageThirtyFour.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageThirtyFour.Name = StringLookup.GetString(-126207537);
+		this.columnImageThirtyFour.ReadOnly = true;
+		this.columnImageThirtyFour.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.columnImageThirtyFour.Visible = false;
+		this.columnImageThirtyFour.Width = 30;
+		// 
+		// columnImageThirtyFive
+		// 
+		this.columnImageThirtyFive.DataPropertyName = StringLookup.GetString(-126220425);
+		this.columnImageThirtyFive.HeaderText = StringLookup.GetString(-126220436);
+		this.columnImageThirtyFive.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageThirtyFive.Name = StringLookup.GetString(-126207569);
+		this.columnImageThirtyFive.ReadOnly = true;
+		this.columnImageThirtyFive.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.columnImageThirtyFive.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageThirtyFive.Visible = false;
+		this.columnImageThirtyFive.Width = 30;
+		// 
+		// columnImageThirtySix
+		// 
+		this.columnImageThirtySix.DataPropertyName = StringLookup.GetString(-126221184);
+		this.columnImageThirtySix.HeaderText = StringLookup.GetString(-126221184);
+		this.columnImageThirtySix.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageThirtySix.Name = StringLookup.GetString(-126207601);
+		this.columnImageThirtySix.ReadOnly = true;
+		this.columnImageThirtySix.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.columnImageThirtySix.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageThirtySix.Visible = false;
+		this.columnImageThirtySix.Width = 30;
+		// 
+		// columnImageThirtySeven
+		// 
+		this.columnImageThirtySeven.DataPropertyName = StringLookup.GetString(-126220476);
+		this.columnImageThirtySeven.HeaderText = StringLookup.GetString(-126209285);
+		this.columnImageThirtySeven.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageThirtySeven.Name = StringLookup.GetString(-126207889);
+		this.columnImageThirtySeven.ReadOnly = true;
+		this.columnImageThirtySeven.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.columnImageThirtySeven.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageThirtySeven.Visible = false;
+		this.columnImageThirtySeven.Width = 30;
+		// 
+		// suspendedCheckColumn
+		// 
+		this.suspendedCheckColumn.DataPropertyName = StringLookup.GetString(-126138458);
+		this.suspendedCheckColumn.HeaderText = StringLookup.GetString(-126138458);
+		this.suspendedCheckColumn.Name = StringLookup.GetString(-126207921);
+		this.suspendedCheckColumn.ReadOnly = true;
+		this.suspendedCheckColumn.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.suspendedCheckColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.suspendedCheckColumn.Visible = false;
+		this.suspendedCheckColumn.Width = 30;
+		// 
+		// columnImageThirtyEight
+		// 
+		this.columnImageThirtyEight.DataPropertyName = StringLookup.GetString(-126221083);
+		dataGridViewCellStyle19.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+		dataGridViewCellStyle19.NullValue = resources.GetObject(StringLookup.GetString(-126207983));
+		this.columnImageThirtyEight.DefaultCellStyle = dataGridViewCellStyle19;
+		this.columnImageThirtyEight.HeaderText = StringLookup.GetString(-126221122);
+		this.columnImageThirtyEight.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageThirtyEight.Name = StringLookup.GetString(-126207751);
+		this.columnImageThirtyEight.ReadOnly = true;
+		this.columnImageThirtyEight.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.columnImageThirtyEight.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageThirtyEight.Visible = false;
+		this.columnImageThirtyEight.Width = 30;
+		// 
+		// columnImageThirtyNine
+		// 
+		this.columnImageThirtyNine.DataPropertyName = StringLookup.GetString(-126220425);
+		this.columnImageThirtyNine.HeaderText = StringLookup.GetString(-126220436);
+		this.columnImageThirtyNine.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageThirtyNine.Name = StringLookup.GetString(-126207783);
+		this.columnImageThirtyNine.ReadOnly = true;
+		this.columnImageThirtyNine.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.columnImageThirtyNine.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageThirtyNine.Visible = false;
+		this.columnImageThirtyNine.Width = 30;
+		// 
+		// columnImageForty
+		// 
+		this.columnImageForty.DataPropertyName = StringLookup.GetString(-126221184);
+		this.columnImageForty.HeaderText = StringLookup.GetString(-126221184);
+		this.columnImageForty.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageForty.Name = StringLookup.GetString(-126207815);
+		this.columnImageForty.ReadOnly = true;
+		this.columnImageForty.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.columnImageForty.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageForty.Visible = false;
+		this.columnImageForty.Width = 30;
+		// 
+		// columnImageFortyOne
+		// 
+		this.columnImageFortyOne.DataPropertyName = StringLookup.GetString(-126220476);
+		this.columnImageFortyOne.HeaderText = StringLookup.GetString(-126220505);
+		this.columnImageFortyOne.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageFortyOne.Name = StringLookup.GetString(-126207847);
+		this.columnImageFortyOne.ReadOnly = true;
+		this.columnImageFortyOne.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.columnImageFortyOne.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageFortyOne.Visible = false;
+		this.columnImageFortyOne.Width = 30;
+		// 
+		// autoDownloadCheckColumn
+		// 
+		this.autoDownloadCheckColumn.DataPropertyName = StringLookup.GetString(-126138458);
+		this.autoDownloadCheckColumn.HeaderText = StringLookup.GetString(-126138458);
+		this.autoDownloadCheckColumn.Name = StringLookup.GetString(-126141153);
+		this.autoDownloadCheckColumn.ReadOnly = true;
+		this.autoDownloadCheckColumn.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.autoDownloadCheckColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.autoDownloadCheckColumn.Visible = false;
+		this.autoDownloadCheckColumn.Width = 30;
+		// 
+		// columnImageFortySix
+		// 
+		this.columnImageFortySix.DataPropertyName = StringLookup.GetString(-126220476);
+		this.columnImageFortySix.HeaderText = StringLookup.GetString(-126220505);
+		this.columnImageFortySix.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageFortySix.Name = StringLookup.GetString(-126207111);
+		this.columnImageFortySix.ReadOnly = true;
+		this.columnImageFortySix.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.columnImageFortySix.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageFortySix.Width = 30;
+		// 
+		// columnImageFortyTwo
+		// 
+		this.columnImageFortyTwo.DataPropertyName = StringLookup.GetString(-126221083);
+		dataGridViewCellStyle20.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+		dataGridViewCellStyle20.NullValue = resources.GetObject(StringLookup.GetString(-126207143));
+		this.columnImageFortyTwo.DefaultCellStyle = dataGridViewCellStyle20;
+		this.columnImageFortyTwo.HeaderText = StringLookup.GetString(-126221122);
+		this.columnImageFortyTwo.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageFortyTwo.Name = StringLookup.GetString(-126207199);
+		this.columnImageFortyTwo.ReadOnly = true;
+		this.columnImageFortyTwo.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.columnImageFortyTwo.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageFortyTwo.Width = 30;
+		// 
+		// columnImageFortyThree
+		// 
+		this.columnImageFortyThree.DataPropertyName = StringLookup.GetString(-126219037);
+		dataGridViewCellStyle21.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+		dataGridViewCellStyle21.NullValue = resources.GetObject(StringLookup.GetString(-126207231));
+		this.columnImageFortyThree.DefaultCellStyle = dataGridViewCellStyle21;
+		this.columnImageFortyThree.HeaderText = StringLookup.GetString(-126219078);
+		this.columnImageFortyThree.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageFortyThree.Name = StringLookup.GetString(-126206999);
+		this.columnImageFortyThree.ReadOnly = true;
+		this.columnImageFortyThree.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.columnImageFortyThree.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageFortyThree.Visible = false;
+		this.columnImageFortyThree.Width = 30;
+		// 
+		// columnImageFortyFour
+		// 
+		this.columnImageFortyFour.DataPropertyName = StringLookup.GetString(-126221184);
+		this.columnImageFortyFour.HeaderText = StringLookup.GetString(-126221184);
+		this.columnImageFortyFour.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageFortyFour.Name = StringLookup.GetString(-126207031);
+		this.columnImageFortyFour.ReadOnly = true;
+		this.columnImageFortyFour.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.columnImageFortyFour.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageFortyFour.Width = 30;
+		// 
+		// columnImageFortyFive
+		// 
+		this.columnImageFortyFive.DataPropertyName = StringLookup.GetString(-126220425);
+		this.columnImageFortyFive.HeaderText = StringLookup.GetString(-126220436);
+		this.columnImageFortyFive.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageFortyFive.Name = StringLookup.GetString(-126207063);
+		this.columnImageFortyFive.ReadOnly = true;
+		this.columnImageFortyFive.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.columnImageFortyFive.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageFortyFive.Width = 30;
+		// 
+		// columnImageFortySeven
+		// 
+		this.columnImageFortySeven.DataPropertyName = StringLookup.GetString(-126221233);
+		this.columnImageFortySeven.HeaderText = StringLookup.GetString(-126221280);
+		this.columnImageFortySeven.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageFortySeven.Name = StringLookup.GetString(-126207095);
+		this.columnImageFortySeven.ReadOnly = true;
+		this.columnImageFortySeven.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageFortySeven.Width = 30;
+		// 
+		// columnImageFortyEight
+		// 
+		this.columnImageFortyEight.DataPropertyName = StringLookup.GetString(-126221083);
+		dataGridViewCellStyle22.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+		dataGridViewCellStyle22.NullValue = resources.GetObject(StringLookup.GetString(-126207383));
+		this.columnImageFortyEight.DefaultCellStyle = dataGridViewCellStyle22;
+		this.columnImageFortyEight.HeaderText = StringLookup.GetString(-126221122);
+		this.columnImageFortyEight.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageFortyEight.Name = StringLookup.GetString(-126207439);
+		this.columnImageFortyEight.ReadOnly = true;
+		this.columnImageFortyEight.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.columnImageFortyEight.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageFortyEight.Width = 30;
+		// 
+		// columnImageFortyNine
+		// 
+		this.columnImageFortyNine.DataPropertyName = StringLookup.GetString(-126221184);
+		dataGridViewCellStyle23.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+		dataGridViewCellStyle23.NullValue = resources.GetObject(StringLookup.GetString(-126207471));
+		this.columnImageFortyNine.DefaultCellStyle = dataGridViewCellStyle23;
+		this.columnImageFortyNine.HeaderText = StringLookup.GetString(-126221184);
+		this.columnImageFortyNine.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageFortyNine.Name = StringLookup.GetString(-126207239);
+		this.columnImageFortyNine.ReadOnly = true;
+		this.columnImageFortyNine.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.columnImageFortyNine.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageFortyNine.Visible = false;
+		this.columnImageFortyNine.Width = 30;
+		// 
+		// columnImageFifty
+		// 
+		this.columnImageFifty.DataPropertyName = StringLookup.GetString(-126220425);
+		this.columnImageFifty.HeaderText = StringLookup.GetString(-126220436);
+		this.columnImageFifty.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageFifty.Name = StringLookup.GetString(-126207271);
+		this.columnImageFifty.ReadOnly = true;
+		this.columnImageFifty.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.columnImageFifty.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageFifty.Width = 30;
+		// 
+		// columnImageFiftyOne
+		// 
+		this.columnImageFiftyOne.DataPropertyName = StringLookup.GetString(-126220476);
+		this.columnImageFiftyOne.HeaderText = StringLookup.GetString(-126220505);
+		this.columnImageFiftyOne.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageFiftyOne.Name = StringLookup.GetString(-126207303);
+		this.columnImageFiftyOne.ReadOnly = true;
+		this.columnImageFiftyOne.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.columnImageFiftyOne.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageFiftyOne.Width = 30;
+		// 
+		// columnImageFiftyTwo
+		// 
+		this.columnImageFiftyTwo.DataPropertyName = StringLookup.GetString(-126220476);
+		this.columnImageFiftyTwo.HeaderText = StringLookup.GetString(-126220505);
+		this.columnImageFiftyTwo.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageFiftyTwo.Name = StringLookup.GetString(-126207335);
+		this.columnImageFiftyTwo.ReadOnly = true;
+		this.columnImageFiftyTwo.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.columnImageFiftyTwo.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageFiftyTwo.Width = 30;
+		// 
+		// columnImageFiftyThree
+		// 
+		this.columnImageFiftyThree.DataPropertyName = StringLookup.GetString(-126221233);
+		this.columnImageFiftyThree.HeaderText = StringLookup.GetString(-126221280);
+		this.columnImageFiftyThree.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageFiftyThree.Name = StringLookup.GetString(-126206599);
+		this.columnImageFiftyThree.ReadOnly = true;
+		this.columnImageFiftyThree.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageFiftyThree.Width = 30;
+		// 
+		// columnImageFiftyFour
+		// 
+		this.columnImageFiftyFour.DataPropertyName = StringLookup.GetString(-126221083);
+		dataGridViewCellStyle24.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+		dataGridViewCellStyle24.NullValue = resources.GetObject(StringLookup.GetString(-126206631));
+		this.columnImageFiftyFour.DefaultCellStyle = dataGridViewCellStyle24;
+		this.columnImageFiftyFour.HeaderText = StringLookup.GetString(-126221122);
+		this.columnImageFiftyFour.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageFiftyFour.Name = StringLookup.GetString(-126206687);
+		this.columnImageFiftyFour.ReadOnly = true;
+		this.columnImageFiftyFour.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.columnImageFiftyFour.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageFiftyFour.Width = 30;
+		// 
+		// columnImageFiftyFive
+		// 
+		this.columnImageFiftyFive.DataPropertyName = StringLookup.GetString(-126221184);
+		this.columnImageFiftyFive.HeaderText = StringLookup.GetString(-126221184);
+		this.columnImageFiftyFive.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageFiftyFive.Name = StringLookup.GetString(-126206719);
+		this.columnImageFiftyFive.ReadOnly = true;
+		this.columnImageFiftyFive.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.columnImageFiftyFive.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageFiftyFive.Width = 30;
+		// 
+		// columnImageFiftySix
+		// 
+		this.columnImageFiftySix.DataPropertyName = StringLookup.GetString(-126220425);
+		this.columnImageFiftySix.HeaderText = StringLookup.GetString(-126220436);
+		this.columnImageFiftySix.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageFiftySix.Name = StringLookup.GetString(-126206495);
+		this.columnImageFiftySix.ReadOnly = true;
+		this.columnImageFiftySix.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.columnImageFiftySix.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageFiftySix.Width = 30;
+		// 
+		// columnImageFiftySeven
+		// 
+		this.columnImageFiftySeven.DataPropertyName = StringLookup.GetString(-126220476);
+		this.columnImageFiftySeven.HeaderText = StringLookup.GetString(-126220505);
+		this.columnImageFiftySeven.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageFiftySeven.Name = StringLookup.GetString(-126206527);
+		this.columnImageFiftySeven.ReadOnly = true;
+		this.columnImageFiftySeven.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.columnImageFiftySeven.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageFiftySeven.Width = 30;
+		// 
+		// autoRefreshTimer
+		// 
+		this.autoRefreshTimer.Interval = 30000;
+		this.autoRefreshTimer.Tick += new System.EventHandler(OnGridScroll);
+		// 
+		// columnImageFiftyEight
+		// 
+		this.columnImageFiftyEight.DataPropertyName = StringLookup.GetString(-126221233);
+		this.columnImageFiftyEight.HeaderText = StringLookup.GetString(-126221280);
+		this.columnImageFiftyEight.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageFiftyEight.Name = StringLookup.GetString(-126206559);
+		this.columnImageFiftyEight.ReadOnly = true;
+		this.columnImageFiftyEight.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageFiftyEight.Width = 30;
+		// 
+		// columnImageFiftyNine
+		// 
+		this.columnImageFiftyNine.DataPropertyName = StringLookup.GetString(-126221083);
+		dataGridViewCellStyle25.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+		dataGridViewCellStyle25.NullValue = resources.GetObject(StringLookup.GetString(-126206591));
+		this.columnImageFiftyNine.DefaultCellStyle = dataGridViewCellStyle25;
+		this.columnImageFiftyNine.HeaderText = StringLookup.GetString(-126221122);
+		this.columnImageFiftyNine.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageFiftyNine.Name = StringLookup.GetString(-126206871);
+		this.columnImageFiftyNine.ReadOnly = true;
+		this.columnImageFiftyNine.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.columnImageFiftyNine.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageFiftyNine.Width = 30;
+		// 
+		// columnImageSixty
+		// 
+		this.columnImageSixty.DataPropertyName = StringLookup.GetString(-126219037);
+		dataGridViewCellStyle26.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+		dataGridViewCellStyle26.NullValue = resources.GetObject(StringLookup.GetString(-126206903));
+		this.columnImageSixty.DefaultCellStyle = dataGridViewCellStyle26;
+		this.columnImageSixty.HeaderText = StringLookup.GetString(-126219078);
+		this.columnImageSixty.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageSixty.Name = StringLookup.GetString(-126206959);
+		this.columnImageSixty.ReadOnly = true;
+		this.columnImageSixty.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.columnImageSixty.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageSixty.Visible = false;
+		this.columnImageSixty.Width = 30;
+		// 
+		// columnImageSixtyOne
+		// 
+		this.columnImageSixtyOne.DataPropertyName = StringLookup.GetString(-126221184);
+		this.columnImageSixtyOne.HeaderText = StringLookup.GetString(-126221184);
+		this.columnImageSixtyOne.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageSixtyOne.Name = StringLookup.GetString(-126206735);
+		this.columnImageSixtyOne.ReadOnly = true;
+		this.columnImageSixtyOne.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.columnImageSixtyOne.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageSixtyOne.Width = 30;
+		// 
+		// columnImageSixtyTwo
+		// 
+		this.columnImageSixtyTwo.DataPropertyName = StringLookup.GetString(-126220425);
+		this.columnImageSixtyTwo.HeaderText = StringLookup.GetString(-126220436);
+		this.columnImageSixtyTwo.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageSixtyTwo.Name = StringLookup.GetString(-126206767);
+		this.columnImageSixtyTwo.ReadOnly = true;
+		this.columnImageSixtyTwo.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.columnImageSixtyTwo.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageSixtyTwo.Width = 30;
+		// 
+		// columnImageSixtyThree
+		// 
+		this.columnImageSixtyThree.DataPropertyName = StringLookup.GetString(-126220476);
+		this.columnImageSixtyThree.HeaderText = StringLookup.GetString(-126220505);
+		this.columnImageSixtyThree.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageSixtyThree.Name = StringLookup.GetString(-126206799);
+		this.columnImageSixtyThree.ReadOnly = true;
+		this.columnImageSixtyThree.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.columnImageSixtyThree.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageSixtyThree.Width = 30;
+		// 
+		// columnImageSixtyFour
+		// 
+		this.columnImageSixtyFour.DataPropertyName = StringLookup.GetString(-126221233);
+		this.columnImageSixtyFour.HeaderText = StringLookup.GetString(-126221280);
+		this.columnImageSixtyFour.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageSixtyFour.Name = StringLookup.GetString(-126206831);
+		this.columnImageSixtyFour.ReadOnly = true;
+		this.columnImageSixtyFour.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageSixtyFour.Width = 30;
+		// 
+		// columnImageSixtyFive
+		// 
+		this.columnImageSixtyFive.DataPropertyName = StringLookup.GetString(-126221083);
+		dataGridViewCellStyle27.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+		dataGridViewCellStyle27.NullValue = resources.GetObject(StringLookup.GetString(-126206095));
+		this.columnImageSixtyFive.DefaultCellStyle = dataGridViewCellStyle27;
+		this.columnImageSixtyFive.HeaderText = StringLookup.GetString(-126221122);
+		this.columnImageSixtyFive.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageSixtyFive.Name = StringLookup.GetString(-126206119);
+		this.columnImageSixtyFive.ReadOnly = true;
+		this.columnImageSixtyFive.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.columnImageSixtyFive.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageSixtyFive.Width = 30;
+		// 
+		// columnImageSixtySix
+		// 
+		this.columnImageSixtySix.DataPropertyName = StringLookup.GetString(-126219037);
+		dataGridViewCellStyle28.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+		dataGridViewCellStyle28.NullValue = resources.GetObject(StringLookup.GetString(-126206151));
+		this.columnImageSixtySix.DefaultCellStyle = dataGridViewCellStyle28;
+		this.columnImageSixtySix.HeaderText = StringLookup.GetString(-126219078);
+		this.columnImageSixtySix.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageSixtySix.Name = StringLookup.GetString(-126206207);
+		this.columnImageSixtySix.ReadOnly = true;
+		this.columnImageSixtySix.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.columnImageSixtySix.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageSixtySix.Visible = false;
+		this.columnImageSixtySix.Width = 30;
+		// 
+		// columnImageSixtySeven
+		// 
+		this.columnImageSixtySeven.DataPropertyName = StringLookup.GetString(-126221184);
+		this.columnImageSixtySeven.HeaderText = StringLookup.GetString(-126221184);
+		this.columnImageSixtySeven.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageSixtySeven.Name = StringLookup.GetString(-126205983);
+		this.columnImageSixtySeven.ReadOnly = true;
+		this.columnImageSixtySeven.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.columnImageSixtySeven.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageSixtySeven.Width = 30;
+		// 
+		// columnImageSixtyEight
+		// 
+		this.columnImageSixtyEight.DataPropertyName = StringLookup.GetString(-126220425);
+		this.columnImageSixtyEight.HeaderText = StringLookup.GetString(-126220436);
+		this.columnImageSixtyEight.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageSixtyEight.Name = StringLookup.GetString(-126206015);
+		this.columnImageSixtyEight.ReadOnly = true;
+		this.columnImageSixtyEight.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.columnImageSixtyEight.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageSixtyEight.Width = 30;
+		// 
+		// columnImageSixtyNine
+		// 
+		this.columnImageSixtyNine.DataPropertyName = StringLookup.GetString(-126220476);
+		this.columnImageSixtyNine.HeaderText = StringLookup.GetString(-126220505);
+		this.columnImageSixtyNine.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageSixtyNine.Name = StringLookup.GetString(-126206047);
+		this.columnImageSixtyNine.ReadOnly = true;
+		this.columnImageSixtyNine.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.columnImageSixtyNine.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageSixtyNine.Width = 30;
+		// 
+		// columnImageSeventy
+		// 
+		this.columnImageSeventy.DataPropertyName = StringLookup.GetString(-126221233);
+		this.columnImageSeventy.HeaderText = StringLookup.GetString(-126221280);
+		this.columnImageSeventy.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageSeventy.Name = StringLookup.GetString(-126206079);
+		this.columnImageSeventy.ReadOnly = true;
+		this.columnImageSeventy.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageSeventy.Width = 30;
+		// 
+		// columnImageSeventyOne
+		// 
+		this.columnImageSeventyOne.DataPropertyName = StringLookup.GetString(-126221083);
+		dataGridViewCellStyle29.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+		dataGridViewCellStyle29.NullValue = resources.GetObject(StringLookup.GetString(-126206367));
+		this.columnImageSeventyOne.DefaultCellStyle = dataGridViewCellStyle29;
+		this.columnImageSeventyOne.HeaderText = StringLookup.GetString(-126221122);
+		this.columnImageSeventyOne.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageSeventyOne.Name = StringLookup.GetString(-126206391);
+		this.columnImageSeventyOne.ReadOnly = true;
+		this.columnImageSeventyOne.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.columnImageSeventyOne.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageSeventyOne.Width = 30;
+		// 
+		// columnImageSeventyTwo
+		// 
+		this.columnImageSeventyTwo.DataPropertyName = StringLookup.GetString(-126219037);
+		dataGridViewCellStyle30.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+		dataGridViewCellStyle30.NullValue = resources.GetObject(StringLookup.GetString(-126206423));
+		this.columnImageSeventyTwo.DefaultCellStyle = dataGridViewCellStyle30;
+		this.columnImageSeventyTwo.HeaderText = StringLookup.GetString(-126219078);
+		this.columnImageSeventyTwo.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageSeventyTwo.Name = StringLookup.GetString(-126206223);
+		this.columnImageSeventyTwo.ReadOnly = true;
+		this.columnImageSeventyTwo.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.columnImageSeventyTwo.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageSeventyTwo.Visible = false;
+		this.columnImageSeventyTwo.Width = 30;
+		// 
+		// columnImageSeventyThree
+		// 
+		this.columnImageSeventyThree.DataPropertyName = StringLookup.GetString(-126221184);
+		this.columnImageSeventyThree.HeaderText = StringLookup.GetString(-126221184);
+		this.columnImageSeventyThree.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageSeventyThree.Name = StringLookup.GetString(-126206255);
+		this.columnImageSeventyThree.ReadOnly = true;
+		this.columnImageSeventyThree.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.columnImageSeventyThree.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageSeventyThree.Width = 30;
+		// 
+		// columnImageSeventyFour
+		// 
+		this.columnImageSeventyFour.DataPropertyName = StringLookup.GetString(-126220425);
+		this.columnImageSeventyFour.HeaderText = StringLookup.GetString(-126220436);
+		this.columnImageSeventyFour.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageSeventyFour.Name = StringLookup.GetString(-126206287);
+		this.columnImageSeventyFour.ReadOnly = true;
+		this.columnImageSeventyFour.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.columnImageSeventyFour.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageSeventyFour.Width = 30;
+		// 
+		// columnImageSeventyFive
+		// 
+		this.columnImageSeventyFive.DataPropertyName = StringLookup.GetString(-126220476);
+		this.columnImageSeventyFive.HeaderText = StringLookup.GetString(-126220505);
+		this.columnImageSeventyFive.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageSeventyFive.Name = StringLookup.GetString(-126206319);
+		this.columnImageSeventyFive.ReadOnly = true;
+		this.columnImageSeventyFive.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.columnImageSeventyFive.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageSeventyFive.Width = 30;
+		// 
+		// columnImageSeventySix
+		// 
+		this.columnImageSeventySix.DataPropertyName = StringLookup.GetString(-126221233);
+		this.columnImageSeventySix.HeaderText = StringLookup.GetString(-126221280);
+		this.columnImageSeventySix.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageSeventySix.Name = StringLookup.GetString(-126213775);
+		this.columnImageSeventySix.ReadOnly = true;
+		this.columnImageSeventySix.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageSeventySix.Width = 30;
+		// 
+		// columnImageSeventySeven
+		// 
+		this.columnImageSeventySeven.DataPropertyName = StringLookup.GetString(-126221083);
+		dataGridViewCellStyle31.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+		dataGridViewCellStyle31.NullValue = resources.GetObject(StringLookup.GetString(-126213807));
+		this.columnImageSeventySeven.DefaultCellStyle = dataGridViewCellStyle31;
+		this.columnImageSeventySeven.HeaderText = StringLookup.GetString(-126221122);
+		this.columnImageSeventySeven.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageSeventySeven.Name = StringLookup.GetString(-126213831);
+		this.columnImageSeventySeven.ReadOnly = true;
+		this.columnImageSeventySeven.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.columnImageSeventySeven.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageSeventySeven.Width = 30;
+		// 
+		// columnImageSeventyEight
+		// 
+		this.columnImageSeventyEight.DataPropertyName = StringLookup.GetString(-126221184);
+		this.columnImageSeventyEight.HeaderText = StringLookup.GetString(-126221184);
+		this.columnImageSeventyEight.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageSeventyEight.Name = StringLookup.GetString(-126213863);
+		this.columnImageSeventyEight.ReadOnly = true;
+		this.columnImageSeventyEight.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.columnImageSeventyEight.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageSeventyEight.Width = 30;
+		// 
+		// columnImageSeventyNine
+		// 
+		this.columnImageSeventyNine.DataPropertyName = StringLookup.GetString(-126220425);
+		this.columnImageSeventyNine.HeaderText = StringLookup.GetString(-126220436);
+		this.columnImageSeventyNine.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageSeventyNine.Name = StringLookup.GetString(-126213639);
+		this.columnImageSeventyNine.ReadOnly = true;
+		this.columnImageSeventyNine.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.columnImageSeventyNine.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageSeventyNine.Width = 30;
+		// 
+		// columnImageEighty
+		// 
+		this.columnImageEighty.DataPropertyName = StringLookup.GetString(-126220476);
+		this.columnImageEighty.HeaderText = StringLookup.GetString(-126220505);
+		this.columnImageEighty.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageEighty.Name = StringLookup.GetString(-126213671);
+		this.columnImageEighty.ReadOnly = true;
+		this.columnImageEighty.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.columnImageEighty.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageEighty.Width = 30;
+		// 
+		// columnImageEightyOne
+		// 
+		this.columnImageEightyOne.DataPropertyName = StringLookup.GetString(-126221233);
+		this.columnImageEightyOne.HeaderText = StringLookup.GetString(-126221280);
+		this.columnImageEightyOne.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageEightyOne.Name = StringLookup.GetString(-126213703);
+		this.columnImageEightyOne.ReadOnly = true;
+		this.columnImageEightyOne.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageEightyOne.Width = 30;
+		// 
+		// columnImageEightyTwo
+		// 
+		this.columnImageEightyTwo.DataPropertyName = StringLookup.GetString(-126221083);
+		dataGridViewCellStyle32.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+		dataGridViewCellStyle32.NullValue = resources.GetObject(StringLookup.GetString(-126213735));
+		this.columnImageEightyTwo.DefaultCellStyle = dataGridViewCellStyle32;
+		this.columnImageEightyTwo.HeaderText = StringLookup.GetString(-126221122);
+		this.columnImageEightyTwo.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageEightyTwo.Name = StringLookup.GetString(-126214047);
+		this.columnImageEightyTwo.ReadOnly = true;
+		this.columnImageEightyTwo.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.columnImageEightyTwo.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageEightyTwo.Width = 30;
+		// 
+		// columnImageEightyThree
+		// 
+		this.columnImageEightyThree.DataPropertyName = StringLookup.GetString(-126219037);
+		dataGridViewCellStyle33.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+		dataGridViewCellStyle33.NullValue = resources.GetObject(StringLookup.GetString(-126214079));
+		this.columnImageEightyThree.DefaultCellStyle = dataGridViewCellStyle33;
+		this.columnImageEightyThree.HeaderText = StringLookup.GetString(-126219078);
+		this.columnImageEightyThree.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageEightyThree.Name = StringLookup.GetString(-126214103);
+		this.columnImageEightyThree.ReadOnly = true;
+		this.columnImageEightyThree.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.columnImageEightyThree.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageEightyThree.Visible = false;
+		this.columnImageEightyThree.Width = 30;
+		// 
+		// columnImageEightyFour
+		// 
+		this.columnImageEightyFour.DataPropertyName = StringLookup.GetString(-126221184);
+		this.columnImageEightyFour.HeaderText = StringLookup.GetString(-126221184);
+		this.columnImageEightyFour.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageEightyFour.Name = StringLookup.GetString(-126214135);
+		this.columnImageEightyFour.ReadOnly = true;
+		this.columnImageEightyFour.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.columnImageEightyFour.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageEightyFour.Width = 30;
+		// 
+		// columnImageEightyFive
+		// 
+		this.columnImageEightyFive.DataPropertyName = StringLookup.GetString(-126220425);
+		this.columnImageEightyFive.HeaderText = StringLookup.GetString(-126220436);
+		this.columnImageEightyFive.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageEightyFive.Name = StringLookup.GetString(-126213911);
+		this.columnImageEightyFive.ReadOnly = true;
+		this.columnImageEightyFive.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.columnImageEightyFive.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageEightyFive.Width = 30;
+		// 
+		// columnImageEightySix
+		// 
+		this.columnImageEightySix.DataPropertyName = StringLookup.GetString(-126220476);
+		this.columnImageEightySix.HeaderText = StringLookup.GetString(-126220505);
+		this.columnImageEightySix.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.columnImageEightySix.Name = StringLookup.GetString(-126213943);
+		this.columnImageEightySix.ReadOnly = true;
+		this.columnImageEightySix.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.columnImageEightySix.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.columnImageEightySix.Width = 30;
+		// 
+		// MainForm
+		// 
+		this.AllowDrop = true;
+		this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+		this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+		this.AutoScroll = true;
+		this.ClientSize = new System.Drawing.Size(1450, 742);
+		this.Controls.Add(this.toolContainer);
+		this.Controls.Add(this.statusBar);
+		this.Controls.Add(this.mainMenu);
+		this.Icon = ((System.Drawing.Icon)(resources.GetObject(StringLookup.GetString(-126135705))));
+		this.Name = StringLookup.GetString(-126213975);
+		this.Text = StringLookup.GetString(-126128422);
+		this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
+		this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(MainForm_FormClosing);
+		this.Load += new System.EventHandler(MainForm_Load);
+		this.Shown += new System.EventHandler(OnFormLoad2);
+		this.DragDrop += new System.Windows.Forms.DragEventHandler(OnDragDrop);
+		this.DragEnter += new System.Windows.Forms.DragEventHandler(OnDragEnter);
+		this.mainMenu.ResumeLayout(false);
+		this.mainMenu.PerformLayout();
+		this.trayMenu.ResumeLayout(false);
+		this.gridContextMenu.ResumeLayout(false);
+		((System.ComponentModel.ISupportInitialize)(this.LoggerGrid)).EndInit();
+		((System.ComponentModel.ISupportInitialize)(this.loggerBindingSource)).EndInit();
+		((System.ComponentModel.ISupportInitialize)(this.loggerDownloadData)).EndInit();
+		this.toolContainer.ContentPanel.ResumeLayout(false);
+		this.toolContainer.TopToolStripPanel.ResumeLayout(false);
+		this.toolContainer.TopToolStripPanel.PerformLayout();
+		this.toolContainer.ResumeLayout(false);
+		this.toolContainer.PerformLayout();
+		this.toolBar.ResumeLayout(false);
+		this.toolBar.PerformLayout();
+		this.ResumeLayout(false);
+		this.PerformLayout();
+	}
+	#endregion
 
-    private void ExportToExcel(object sender, System.EventArgs e)
-    {
-        String filter = ConstantLoader.DataFileFilterText + StringLookup.GetString(-126195047) + ConstantLoader.AllFilesFilterText + StringLookup.GetString(-126134192);
-        System.Collections.Generic.List<System.String> selectedFiles = new List<System.String>();
-        if (EOLManagerLibrary.GlobalsGeneral.Configuration.OtherSettings.USAR_APLICACION_EXTERNA_PARA_ABRIR_ARCHIVOS)
-        {
-            selectedFiles = EOLManagerLibrary.EOLFileDialog.GetFiles(true, true, filter, String.Empty, String.Empty);
-        }
-        else
-        {
-            openFileDialog.Filter = filter;
-            openFileDialog.FileName = String.Empty;
-            openFileDialog.Multiselect = true;
-            if (openFileDialog.ShowDialog () == System.Windows.Forms.DialogResult.OK)
-            {
-                selectedFiles = (from fileName in openFileDialog.FileNames
-                         select fileName).ToList ();
-            }
-            openFileDialog.Multiselect = false;
-        }
-        if (selectedFiles != null && selectedFiles.Count > 0)
-        {
-            System.Boolean hasErrors = false;
-            this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
-            foreach (String file in selectedFiles)
-            {
-                if (EOLManagerLibrary.GlobalsGeneral.VERIFICAR_HASHCODE_WND && (!EOLManagerLibrary.ProcesamientoFicherosDeDatos.CodigoHashFicheroEsValido(file)))
-                {
-                    hasErrors = true;
-                    if (selectedFiles.Count == 1)
-                    {
-                        this.Cursor = System.Windows.Forms.Cursors.Default;
-                        EOLManagerLibrary.ModuloUtilesGeneral.NotificarError(ConstantLoader.InvalidFileHashMessage);
-                        this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
-                    }
-                    continue;
-                }
-                else
-                {
-                    System.String excelFileName = Path.ChangeExtension (file, StringLookup.GetString(-126194378));
-                    if (selectedFiles.Count == 1)
-                    {
-                        saveDialog.DefaultExt = StringLookup.GetString(-126194378);
-                        saveDialog.FileName = excelFileName;
-                        if (saveDialog.ShowDialog () == System.Windows.Forms.DialogResult.OK && EOLManagerLibrary.ProcesamientoFicherosDeDatos.ExportarAExcel(file, saveDialog.FileName) == -1)
-                        {
-                            hasErrors = true;
-                            this.Cursor = System.Windows.Forms.Cursors.Default;
-                            EOLManagerLibrary.ModuloUtilesGeneral.NotificarError(ConstantLoader.ExcelExportFailedMessage + StringLookup.GetString(-126194400) + file + StringLookup.GetString(-126135953));
-                            this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
-                        }
-                    }
-                    else if (EOLManagerLibrary.ProcesamientoFicherosDeDatos.ExportarAExcel(file, excelFileName) == -1)
-                    {
-                        hasErrors = true;
-                    }
-                }
-            }
-            this.Cursor = System.Windows.Forms.Cursors.Default;
-            if (selectedFiles.Count == 1)
-            {
-                if (!hasErrors)
-                {
-                    System.Windows.Forms.MessageBox.Show(ConstantLoader.FileProcessedMessage, ConstantLoader.ApplicationTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
-                }
-            }
-            else
-            {
-                if (hasErrors)
-                {
-                    System.Windows.Forms.MessageBox.Show(ConstantLoader.SomeFilesFailedMessage, ConstantLoader.ApplicationTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
-                }
-                else
-                {
-                    System.Windows.Forms.MessageBox.Show(ConstantLoader.AllFilesProcessedMessage, ConstantLoader.ApplicationTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
-                }
-            }
-        }
-    }
-
-    private void OpenViewerForm(object sender, System.EventArgs e)
-    {
-        ProtectedTextForm viewerForm = new ProtectedTextForm();
-        viewerForm.Show();
-    }
-
-    public void ConfirmClosing(object sender, System.ComponentModel.CancelEventArgs e)
-    {
-        if (!HasSelectedRow())
-        {
-            e.Cancel = true;
-            return;
-        }
-        if (this.loggerBindingSource != null && this.loggerBindingSource.Current != null)
-        {
-            System.Data.DataRowView rowView = (System.Data.DataRowView)(this.loggerBindingSource.Current);
-            if (rowView != null && rowView.Row != null)
-            {
-                EOLManagerLibrary.LoggerDownloadDataSet.LoggerListRow loggerRow = (EOLManagerLibrary.LoggerDownloadDataSet.LoggerListRow)(rowView.Row);
-                if (IsSelectedLoggerBusy() || IsSelectedLoggerBeingEdited())
-                {
-                    this.editLoggerMenuItem.Enabled = false;
-                    this.deleteLoggerMenuItem.Enabled = false;
-                    this.gridShowMenuItem.Enabled = false;
-                    this.copyIdMenuItem.Enabled = false;
-                }
-                else
-                {
-                    this.editLoggerMenuItem.Enabled = true;
-                    this.deleteLoggerMenuItem.Enabled = true;
-                    this.gridShowMenuItem.Enabled = true;
-                    this.copyIdMenuItem.Enabled = true;
-                }
-                if (IsSelectedLoggerBeingEdited())
-                {
-                    this.alarmEditMenuItem.Enabled = false;
-                }
-                else
-                {
-                    this.alarmEditMenuItem.Enabled = true;
-                }
-                if (isBusy || IsSelectedLoggerBusy())
-                {
-                    this.gridCopyMenuItem.Enabled = false;
-                }
-                else
-                {
-                    this.gridCopyMenuItem.Enabled = true;
-                }
-                if (loggerRow.Downloading)
-                {
-                    this.cancelDownloadMenuItem.Enabled = true;
-                }
-                else
-                {
-                    this.cancelDownloadMenuItem.Enabled = false;
-                }
-                System.Int32 loggerId = GetSelectedLoggerId();
-                EOLManagerLibrary.LoggersDataSet.InformacionLogger loggerInfo = default(EOLManagerLibrary.LoggersDataSet.InformacionLogger);
-                EOLManagerLibrary.GlobalsDataBaseLoggers.LoggersDataSet.GetLoggerWithCurrentConfiguration(loggerId, ref loggerInfo);
-                if (loggerInfo != null)
-                {
-                    if (loggerInfo.Logger.Model_Code == 2 || loggerInfo.Logger.Model_Code == 3)
-                    {
-                        if (loggerInfo.LoggerConfiguration.GPRS_Mode_Enabled)
-                        {
-                            this.alarmMenuItem.Enabled = true;
-                            if (!loggerInfo.Logger.Static_IP_Address)
-                            {
-                                this.sortMenuItem.Enabled = true;
-                            }
-                            else
-                            {
-                                this.sortMenuItem.Enabled = false;
-                            }
-                        }
-                        else
-                        {
-                            this.alarmMenuItem.Enabled = false;
-                        }
-                    }
-                    else
-                    {
-                        this.alarmMenuItem.Enabled = false;
-                    }
-                }
-            }
-        }
-    }
-
-    private void ShowLoggerStatus(object sender, System.EventArgs e)
-    {
-        if (HasSelectedRow ())
-        {
-            System.Int32 loggerId = GetSelectedLoggerId();
-            EditLoggerCurrentConfiguration(loggerId);
-        }
-    }
-
-    private void RemoveLogger(object sender, System.EventArgs e)
-    {
-        try
-        {
-            if (!HasSelectedRow ())
-            {
-                return;
-            }
-            System.Int32 loggerId = GetSelectedLoggerId();
-            if (IsSelectedLoggerBusy ())
-            {
-                EOLManagerLibrary.ModuloUtilesGeneral.NotificarInfo(ConstantLoader.RemoveWhileDownloadingMessage);
-                return;
-            }
-            if (isBusy && activeLoggerId == loggerId)
-            {
-                EOLManagerLibrary.ModuloUtilesGeneral.NotificarInfo(ConstantLoader.RemoveWhileAutoDownloadingMessage);
-                return;
-            }
-            System.String configurationData = default(System.String);
-            System.String loggerName = default(System.String);
-            System.String serialNumber = default(System.String);
-            EOLManagerLibrary.GlobalsDataBaseLoggers.LoggersDataSet.GetCurrentLoggerConfigurationData(loggerId, out configurationData, out loggerName, out serialNumber);
-            if (System.Windows.Forms.MessageBox.Show(ConstantLoader.RemoveLoggerPrompt + StringLookup.GetString(-126194951) + loggerName + StringLookup.GetString(-126135964) + serialNumber + StringLookup.GetString(-126194973), ConstantLoader.ApplicationTitle, System.Windows.Forms.MessageBoxButtons.OKCancel, System.Windows.Forms.MessageBoxIcon.Warning) == System.Windows.Forms.DialogResult.Cancel)
-            {
-                return;
-            }
-            EOLManagerLibrary.GlobalsDataBaseLoggers.LoggersDataSet.RemoveLogger(loggerId);
-            EOLManagerLibrary.GlobalsDataBaseLoggers.LoggerDownloadDataSet.RemoveLogger(loggerId);
-        }
-        finally
-        {
-            this.Cursor = System.Windows.Forms.Cursors.Default;
-        }
-    }
-
-    private void OpenDownloadForm(object sender, System.EventArgs e)
-    {
-        if (!HasSelectedRow ())
-        {
-            return;
-        }
-        if (!IsSelectedLoggerBusy ())
-        {
-            DownloadForm2 downloadForm = new DownloadForm2(true, GetSelectedLoggerId(), false, null, null);
-            downloadForm.Show();
-        }
-    }
-
-    private void CancelLoggerDownload(object sender, System.EventArgs e)
-    {
-        if (!HasSelectedRow ())
-        {
-            return;
-        }
-        System.Int32 loggerId = GetSelectedLoggerId();
-        System.String configurationData = default(System.String);
-        System.String loggerName = default(System.String);
-        System.String serialNumber = default(System.String);
-        EOLManagerLibrary.GlobalsDataBaseLoggers.LoggersDataSet.GetCurrentLoggerConfigurationData(loggerId, out configurationData, out loggerName, out serialNumber);
-        if (System.Windows.Forms.MessageBox.Show(ConstantLoader.CancelDownloadPrompt + StringLookup.GetString(-126135940) + loggerName + StringLookup.GetString(-126135964) + serialNumber + StringLookup.GetString(-126135953), ConstantLoader.ApplicationTitle, System.Windows.Forms.MessageBoxButtons.OKCancel, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Cancel)
-        {
-            return;
-        }
-        EOLManagerLibrary.GlobalsGestores.GestorDescargasAutomaticas.CancelDownload(loggerId);
-    }
-
-    private void OpenLoggerDetail(object sender, System.EventArgs e)
-    {
-        if (!HasSelectedRow ())
-        {
-            return;
-        }
-        if (!IsSelectedLoggerBeingEdited ())
-        {
-            DecodingForm decodingForm = new DecodingForm(true, GetSelectedLoggerId());
-            decodingForm.Show();
-        }
-    }
-
-    private void CopyLoggerId(object sender, System.EventArgs e)
-    {
-        if (HasSelectedRow())
-        {
-            OpenEolChartingApp(StringLookup.GetString(-126194966) + GetSelectedLoggerId().ToString ());
-        }
-    }
-
-    private void OpenLoggerSettings(object sender, System.EventArgs e)
-    {
-        if (!HasSelectedRow ())
-        {
-            return;
-        }
-        if (!IsSelectedLoggerBusy ())
-        {
-            ConnectionSettingsForm settingsForm = new ConnectionSettingsForm(true, GetSelectedLoggerId());
-            settingsForm.Show();
-        }
-    }
-
-    private void CopyLoggerIdWithSuffix(object sender, System.EventArgs e)
-    {
-        if (HasSelectedRow())
-        {
-            OpenEolChartingApp(StringLookup.GetString(-126194966) + GetSelectedLoggerId().ToString () + StringLookup.GetString(-126194388));
-        }
-    }
-
-    private void OpenDataFile(object sender, System.EventArgs e)
-    {
-        if (!HasSelectedRow ())
-        {
-            return;
-        }
-        System.Int32 loggerId = GetSelectedLoggerId();
-        System.Boolean fileShown = false;
-        System.String defaultPath = default(System.String);
-        foreach (Int32 downloadInfoId in EOLManagerLibrary.GlobalsDataBaseLoggers.LoggersDataSet.GetDownloadInfoIDList(loggerId))
-        {
-            EOLManagerLibrary.LoggersDataSet.DownloadInfoRow downloadInfo = EOLManagerLibrary.GlobalsDataBaseLoggers.LoggersDataSet.GetDownloadInfo(downloadInfoId);
-            if (!downloadInfo.IsNumberOfRegistersNull() && downloadInfo.NumberOfRegisters > 0)
-            {
-                if ((!downloadInfo.Download_Error) || (downloadInfo.Attempt_Number == EOLManagerLibrary.GlobalsGeneral.Configuration.DownloadSettings.DWLD_MAXDOWNLOADATTEMPTS))
-                {
-                    EOLManagerLibrary.GlobalsDataBaseLoggers.LoggersDataSet.GetLoggerDefaultPath(loggerId, ref defaultPath);
-                    EOLManagerLibrary.ModuloUtilesGeneral.MostrarFichero(EOLManagerLibrary.LoggersDataSet.BuildAbsolutePathFromRelativePath(defaultPath, downloadInfo.DecodedDataFileName));
-                    fileShown = true;
-                    break;
-                }
-            }
-        }
-        if (!fileShown)
-        {
-            EOLManagerLibrary.ModuloUtilesGeneral.NotificarWarning(ConstantLoader.NoValidDataMessage);
-        }
-    }
-
-    private void OpenReportFile(object sender, System.EventArgs e)
-    {
-        if (!HasSelectedRow ())
-        {
-            return;
-        }
-        System.Int32 loggerId = GetSelectedLoggerId();
-        System.Boolean fileShown = false;
-        System.String defaultPath = default(System.String);
-        foreach (Int32 downloadInfoId in EOLManagerLibrary.GlobalsDataBaseLoggers.LoggersDataSet.GetDownloadInfoIDList(loggerId))
-        {
-            EOLManagerLibrary.LoggersDataSet.DownloadInfoRow downloadInfo = EOLManagerLibrary.GlobalsDataBaseLoggers.LoggersDataSet.GetDownloadInfo(downloadInfoId);
-            if (!downloadInfo.IsNumberOfRegistersNull() && downloadInfo.NumberOfRegisters > 0)
-            {
-                if ((!downloadInfo.Download_Error) || (downloadInfo.Attempt_Number == EOLManagerLibrary.GlobalsGeneral.Configuration.DownloadSettings.DWLD_MAXDOWNLOADATTEMPTS))
-                {
-                    EOLManagerLibrary.GlobalsDataBaseLoggers.LoggersDataSet.GetLoggerDefaultPath(loggerId, ref defaultPath);
-                    EOLManagerLibrary.ModuloUtilesGeneral.MostrarFichero(EOLManagerLibrary.LoggersDataSet.BuildAbsolutePathFromRelativePath(defaultPath, downloadInfo.DecodeReportFileName));
-                    fileShown = true;
-                    break;
-                }
-            }
-        }
-        if (!fileShown)
-        {
-            EOLManagerLibrary.ModuloUtilesGeneral.NotificarWarning(ConstantLoader.NoValidReportsMessage);
-        }
-    }
-
-    private void OpenDataFileFromList(object sender, System.EventArgs e)
-    {
-        if (HasSelectedRow())
-        {
-            System.Int32 loggerId = GetSelectedLoggerId();
-            DownloadHistoryForm historyForm = new DownloadHistoryForm(loggerId);
-            if (historyForm.ShowDialog () == System.Windows.Forms.DialogResult.OK)
-            {
-                EOLManagerLibrary.LoggersDataSet.DownloadInfoRow downloadInfo = EOLManagerLibrary.GlobalsDataBaseLoggers.LoggersDataSet.DownloadInfo.FindByID(historyForm.SelectedDownloadId);
-                if (downloadInfo != null && (!downloadInfo.IsDecodedDataFileNameNull()))
-                {
-                    System.String defaultPath = default(System.String);
-                    EOLManagerLibrary.GlobalsDataBaseLoggers.LoggersDataSet.GetLoggerDefaultPath(loggerId, ref defaultPath);
-                    EOLManagerLibrary.ModuloUtilesGeneral.MostrarFichero(EOLManagerLibrary.LoggersDataSet.BuildAbsolutePathFromRelativePath(defaultPath, downloadInfo.DecodedDataFileName));
-                }
-            }
-        }
-    }
-
-    private void OpenReportFileFromList(object sender, System.EventArgs e)
-    {
-        if (HasSelectedRow())
-        {
-            System.Int32 loggerId = GetSelectedLoggerId();
-            DownloadHistoryForm historyForm = new DownloadHistoryForm(loggerId);
-            if (historyForm.ShowDialog () == System.Windows.Forms.DialogResult.OK)
-            {
-                EOLManagerLibrary.LoggersDataSet.DownloadInfoRow downloadInfo = EOLManagerLibrary.GlobalsDataBaseLoggers.LoggersDataSet.DownloadInfo.FindByID(historyForm.SelectedDownloadId);
-                if (downloadInfo != null && (!downloadInfo.IsDecodeReportFileNameNull()))
-                {
-                    System.String defaultPath = default(System.String);
-                    EOLManagerLibrary.GlobalsDataBaseLoggers.LoggersDataSet.GetLoggerDefaultPath(loggerId, ref defaultPath);
-                    EOLManagerLibrary.ModuloUtilesGeneral.MostrarFichero(EOLManagerLibrary.LoggersDataSet.BuildAbsolutePathFromRelativePath(defaultPath, downloadInfo.DecodeReportFileName));
-                }
-            }
-        }
-    }
-
-    private void ApplyScheduleParameters(object sender, System.EventArgs e)
-    {
-        if (HasSelectedRow ())
-        {
-            System.Int32 loggerId = GetSelectedLoggerId();
-            LoggerConfigurationDialog configurationDialog = new LoggerConfigurationDialog(loggerId);
-            if (configurationDialog.ShowDialog () == System.Windows.Forms.DialogResult.OK)
-            {
-                OpenLoggerWithConfiguration(loggerId, configurationDialog.SelectedId);
-            }
-        }
-    }
-
-    private void OpenConfigurationOperation(object sender, System.EventArgs e)
-    {
-        if (!HasSelectedRow ())
-        {
-            return;
-        }
-        if (!IsSelectedLoggerBusy ())
-        {
-            LoggerConfigurationForm2 configurationForm = new LoggerConfigurationForm2(true, GetSelectedLoggerId(), EOLManagerLibrary.ConfigurationOperationParams.TipoOperacionConfiguracion.Renovar_Perfil_GPRS);
-            configurationForm.Show();
-        }
-    }
-
-    private void ShowInfoMessage(object sender, System.EventArgs e)
-    {
-        if (!HasSelectedRow ())
-        {
-            return;
-        }
-        System.Windows.Forms.MessageBox.Show(StringLookup.GetString(-126194429));
-    }
-
-    private void OpenLoggerFolder(object sender, System.EventArgs e)
-    {
-        System.String defaultPath = default(System.String);
-        if (HasSelectedRow ())
-        {
-            EOLManagerLibrary.GlobalsDataBaseLoggers.LoggersDataSet.GetLoggerDefaultPath(GetSelectedLoggerId(), ref defaultPath);
-            System.String folderPath = EOLManagerLibrary.LoggersDataSet.BuildAbsolutePathFromRelativePath(defaultPath, String.Empty);
-            try
-            {
-                System.Diagnostics.Process.Start(StringLookup.GetString(-126194418), folderPath);
-            }
-            catch (System.Exception ex)
-            {
-                Log.Error (ex);
-                EOLManagerLibrary.ModuloUtilesGeneral.TratarExcepcion(ex);
-                return;
-            }
-        }
-    }
-
-    private void UpdateIpFromServer(object sender, System.EventArgs e)
-    {
-        if (HasSelectedRow ())
-        {
-            System.Int32 loggerId = GetSelectedLoggerId();
-            EOLManagerLibrary.LoggersDataSet.InformacionLogger loggerInfo = default(EOLManagerLibrary.LoggersDataSet.InformacionLogger);
-            if (EOLManagerLibrary.GlobalsDataBaseLoggers.LoggersDataSet.GetLoggerWithCurrentConfiguration(loggerId, ref loggerInfo) >= 0)
-            {
-                this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
-                EOLManagerLibrary.SILInfo locationInfo = EOLManagerLibrary.SIL.getLoggerInfo(loggerInfo.LoggerConfiguration.SerialNumber);
-                if (locationInfo.ConexionOK && locationInfo.DatosOK && ((!locationInfo.LoggerEnListaNegra) || EOLManagerLibrary.GlobalsGeneral.Licencia.Desarrollador))
-                {
-                    if (loggerInfo.LoggerConfiguration.Modem_UART0_Type_Code == 23)
-                    {
-                        loggerInfo.Logger.IPAddress = locationInfo.IPAddress.ToString();
-                        loggerInfo.Logger.PublicIPAddress = locationInfo.IPAddress.ToString() + StringLookup.GetString(-126137960) + locationInfo.Port.ToString ();
-                    }
-                    else
-                    {
-                        loggerInfo.Logger.IPAddress = locationInfo.IPAddress.ToString();
-                        loggerInfo.Logger.PublicIPAddress = locationInfo.PublicIPAddress.ToString() + StringLookup.GetString(-126137960) + locationInfo.Port.ToString ();
-                    }
-                    loggerInfo.Logger.LastIPInfoDate = locationInfo.Date;
-                    EOLManagerLibrary.GlobalsDataBaseLoggers.LoggersDataSet.CambiarIPInfoEnLogger(loggerInfo);
-                    EOLManagerLibrary.GlobalsDataBaseLoggers.LoggerDownloadDataSet.ActualizeLastIPsInfo(loggerInfo);
-                    EOLManagerLibrary.ModuloUtilesGeneral.NotificarInfo(ConstantLoader.LoggerLocatedMessage + String.Format(StringLookup.GetString(-126194177), locationInfo.IPAddress, locationInfo.Date));
-                }
-                else
-                {
-                    EOLManagerLibrary.ModuloUtilesGeneral.NotificarError(ConstantLoader.IpNotFoundMessage);
-                }
-                this.Cursor = System.Windows.Forms.Cursors.Default;
-            }
-        }
-    }
-
-    private void ExportConfiguration(object sender, System.EventArgs e)
-    {
-        if (!HasSelectedRow ())
-        {
-            return;
-        }
-        System.Int32 loggerId = GetSelectedLoggerId();
-        if (isBusy && activeLoggerId == loggerId)
-        {
-            EOLManagerLibrary.ModuloUtilesGeneral.NotificarInfo(ConstantLoader.ExportWhileAutoDownloadingMessage);
-            return;
-        }
-        EOLManagerLibrary.LoggersDataSet.InformacionLogger loggerInfo = default(EOLManagerLibrary.LoggersDataSet.InformacionLogger);
-        if (EOLManagerLibrary.GlobalsDataBaseLoggers.LoggersDataSet.GetLoggerWithCurrentConfiguration(loggerId, ref loggerInfo) >= 0)
-        {
-            saveDialog.DefaultExt = StringLookup.GetString(-126195198);
-            saveDialog.FileName = loggerInfo.LoggerConfiguration.SiteName + StringLookup.GetString(-126195185) + loggerInfo.LoggerConfiguration.SiteNumber;
-            if (saveDialog.ShowDialog () == System.Windows.Forms.DialogResult.OK)
-            {
-                EOLManagerLibrary.ImportExport.ExportConfiguration(loggerId, saveDialog.FileName);
-            }
-        }
-    }
-
-    private void PingLogger(object sender, System.EventArgs e)
-    {
-        if (HasSelectedRow ())
-        {
-            System.Int32 loggerId = GetSelectedLoggerId();
-            EOLManagerLibrary.LoggersDataSet.InformacionLogger loggerInfo = default(EOLManagerLibrary.LoggersDataSet.InformacionLogger);
-            if (EOLManagerLibrary.GlobalsDataBaseLoggers.LoggersDataSet.GetLoggerWithCurrentConfiguration(loggerId, ref loggerInfo) >= 0)
-            {
-                this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
-                System.Net.IPAddress ipAddress = default(System.Net.IPAddress);
-                if (loggerInfo.Logger.IPAddress != null && IPAddress.TryParse(loggerInfo.Logger.IPAddress, out ipAddress))
-                {
-                    EOLManagerLibrary.ModuloUtilesGeneral.NotificarInfo(EOLManagerLibrary.UtilesComunicaciones.myPing(ipAddress));
-                }
-                else
-                {
-                    EOLManagerLibrary.ModuloUtilesGeneral.NotificarError(StringLookup.GetString(-126194224));
-                }
-                this.Cursor = System.Windows.Forms.Cursors.Default;
-            }
-        }
-    }
-
-    private void ShowAllOpenForms(object sender, System.EventArgs e)
-    {
-        foreach (System.Windows.Forms.Form openForm in System.Windows.Forms.Application.OpenForms)
-        {
-            openForm.Show();
-            openForm.Activate();
-        }
-    }
-
-    private void ExitApplication(object sender, System.EventArgs e)
-    {
-        exitRequested = true;
-        Close();
-    }
-
-    private void RestoreOpenForms(object sender, System.EventArgs e)
-    {
-        foreach (System.Windows.Forms.Form openForm in System.Windows.Forms.Application.OpenForms)
-        {
-            openForm.Show();
-            openForm.Activate();
-        }
-    }
-
-    private void ToggleAutomaticDownloads(object sender, System.EventArgs e)
-    {
-        System.Int32 hours = default(System.Int32);
-        if (sender != null && e != null)
-        {
-            ChoiceDialog choiceDialog = new ChoiceDialog();
-            try
-            {
-                if (choiceDialog.ShowDialog () == System.Windows.Forms.DialogResult.OK)
-                {
-                    hours = choiceDialog.GetSelectedValue();
-                }
-                else
-                {
-                    hours = -1;
-                }
-            }
-            finally
-            {
-                ((System.IDisposable)choiceDialog).Dispose();
-            }
-        }
-        if (hours >= 0)
-        {
-            if (!automaticDownloadsSuspended)
-            {
-                EOLManagerLibrary.GlobalsGestores.GestorDescargasAutomaticas.SuspenderTemporalmenteAutoDwld();
-                foreach (System.Data.DataRowView rowView in this.loggerBindingSource.List)
-                {
-                    EOLManagerLibrary.LoggerDownloadDataSet.LoggerListRow loggerRow = (EOLManagerLibrary.LoggerDownloadDataSet.LoggerListRow)(rowView.Row);
-                    System.Int32 loggerId = loggerRow.LoggerID;
-                    if (EOLManagerLibrary.GlobalsDataBaseLoggers.LoggersDataSet.GetAutoDownload(loggerId))
-                    {
-                        if (loggerRow.Downloading)
-                        {
-                            EOLManagerLibrary.GlobalsGestores.GestorDescargasAutomaticas.CancelDownload(loggerId);
-                        }
-                    }
-                }
-                EOLManagerLibrary.GlobalsGestores.ServiciosTemporizados.DescargarMails = false;
-                this.pauseAutomaticButton.Enabled = false;
-                this.resumeAutomaticButton.Enabled = true;
-                EOLManagerLibrary.GlobalsGestores.GestorRecibirCorreos.Parar();
-            }
-            automaticDownloadsSuspended = !automaticDownloadsSuspended;
-            this.LoggerGrid.Refresh();
-            if (hours > 0)
-            {
-                refreshTimer = new System.Windows.Forms.Timer();
-                refreshTimer.Tick += new System.EventHandler(this.ResumeAutomaticDownloads);
-                refreshTimer.Interval = hours * 60 * 60 * 1000;
-                refreshTimer.Enabled = true;
-            }
-        }
-    }
-
-    private void ResumeAutomaticDownloads(object sender, System.EventArgs e)
-    {
-        if (refreshTimer != null)
-        {
-            refreshTimer.Enabled = false;
-            refreshTimer.Dispose();
-            refreshTimer = null;
-        }
-        if (automaticDownloadsSuspended)
-        {
-            EOLManagerLibrary.GlobalsGestores.GestorDescargasAutomaticas.ReanudarAutoDwldSuspendidasTemporalmente();
-            EOLManagerLibrary.GlobalsGestores.ServiciosTemporizados.DescargarMails = true;
-            this.pauseAutomaticButton.Enabled = true;
-            this.resumeAutomaticButton.Enabled = false;
-            EOLManagerLibrary.GlobalsGestores.GestorRecibirCorreos.Go(true);
-        }
-        automaticDownloadsSuspended = !automaticDownloadsSuspended;
-        this.LoggerGrid.Refresh();
-    }
-
-    private void UpdateRowActions(object sender, System.EventArgs e)
-    {
-        if (!HasSelectedRow ())
-        {
-            SetControlsEnabled(false);
-            return;
-        }
-        SetControlsEnabled(true);
-        EOLManagerLibrary.LoggerDownloadDataSet.LoggerListRow loggerRow = (EOLManagerLibrary.LoggerDownloadDataSet.LoggerListRow)(((System.Data.DataRowView)(this.loggerBindingSource.Current)).Row);
-        if (IsSelectedLoggerBusy() || IsSelectedLoggerBeingEdited())
-        {
-            this.editButton.Enabled = false;
-            this.deleteButton.Enabled = false;
-        }
-        else
-        {
-            this.editButton.Enabled = true;
-            this.deleteButton.Enabled = true;
-        }
-        if ((isBusy && this.loggerBindingSource.Count > 1) || IsSelectedLoggerBusy())
-        {
-            this.addLoggerButton.Enabled = false;
-        }
-        else
-        {
-            this.addLoggerButton.Enabled = true;
-        }
-    }
-
-    private void RefreshSelectedStatus(object sender, System.EventArgs e)
-    {
-        if (HasSelectedRow ())
-        {
-            System.Int32 loggerId = GetSelectedLoggerId();
-            EditLoggerCurrentConfiguration(loggerId);
-        }
-    }
-
-    private void OpenDownloadFormFromGrid(object sender, System.EventArgs e)
-    {
-        if (!HasSelectedRow ())
-        {
-            return;
-        }
-        if (!IsSelectedLoggerBusy ())
-        {
-            DownloadForm2 downloadForm = new DownloadForm2(true, GetSelectedLoggerId(), false, null, null);
-            downloadForm.Show();
-        }
-    }
-
-    private void OpenLoggerSettingsFromGrid(object sender, System.EventArgs e)
-    {
-        if (!HasSelectedRow ())
-        {
-            return;
-        }
-        if (!IsSelectedLoggerBusy ())
-        {
-            ConnectionSettingsForm settingsForm = new ConnectionSettingsForm(true, GetSelectedLoggerId());
-            settingsForm.Show();
-        }
-    }
-
-    private void CopyLoggerIdFromGrid(object sender, System.EventArgs e)
-    {
-        if (HasSelectedRow())
-        {
-            OpenEolChartingApp(StringLookup.GetString(-126194966) + GetSelectedLoggerId().ToString ());
-        }
-    }
-
-    private void ShowLoggerLocation(object sender, System.EventArgs e)
-    {
-        if (!HasSelectedRow ())
-        {
-            return;
-        }
-        System.Int32 loggerId = GetSelectedLoggerId();
-        System.String placeName = default(System.String);
-        System.String loggerName = default(System.String);
-        System.String serialNumber = default(System.String);
-        EOLManagerLibrary.GlobalsDataBaseLoggers.LoggersDataSet.GetCurrentLoggerConfigurationData(loggerId, out placeName, out loggerName, out serialNumber);
-        System.Double latitude = default(System.Double);
-        System.Double longitude = default(System.Double);
-        if (EOLManagerLibrary.GlobalsDataBaseLoggers.LoggersDataSet.GetLoggerCoordinates(loggerId, ref latitude, ref longitude) >= 0)
-        {
-            EOLManagerLibrary.UtilesGPS.CoordenadasGPS coordinates = new EOLManagerLibrary.UtilesGPS.CoordenadasGPS();
-            coordinates.Latitud = latitude;
-            coordinates.Longitud = longitude;
-            EOLManagerLibrary.UtilesGPS.GoogleEarthFlyTo(placeName, loggerName, coordinates);
-        }
-    }
-
-    public System.Drawing.Color GetFlagColor(EOLManagerLibrary.LoggerDownloadDataSet.FlagLevel level)
-    {
-        switch (level)
-        {
-            case EOLManagerLibrary.LoggerDownloadDataSet.FlagLevel.Grey:
-                return NoFlagColor;
-            case EOLManagerLibrary.LoggerDownloadDataSet.FlagLevel.Green:
-                return LowFlagColor;
-            case EOLManagerLibrary.LoggerDownloadDataSet.FlagLevel.Yellow:
-                return MediumFlagColor;
-            case EOLManagerLibrary.LoggerDownloadDataSet.FlagLevel.Red:
-                return HighFlagColor;
-            case EOLManagerLibrary.LoggerDownloadDataSet.FlagLevel.Blue:
-                return CriticalFlagColor;
-        }
-        return Color.Gray;
-    }
-
-    private int CountEntries(string text)
-    {
-        int count;
-        string[] separators = { StringLookup.GetString(-126135940) };
-        string[] parts = text.Split(separators, StringSplitOptions.RemoveEmptyEntries);
-        count = parts.Length;
-        return count;
-    }
-
-    private int CountEntriesExcludingEmpty(string text)
-    {
-        int count;
-        string[] separators = { StringLookup.GetString(-126135940) };
-        string[] parts = text.Split(separators, StringSplitOptions.RemoveEmptyEntries);
-        count = parts.Length;
-        for (int index = (parts.Length - 1); index >= 0; index--)
-        {
-            if (parts[index] == StringLookup.GetString(-126138744))
-                count--;
-        }
-        return count;
-    }
-
-    private EOLManagerLibrary.LoggerDownloadDataSet.FlagLevel GetFlagLevel(string text, int index)
-    {
-        string[] separators = { StringLookup.GetString(-126135940) };
-        string[] parts = text.Split(separators, StringSplitOptions.RemoveEmptyEntries);
-        if (parts.Length > index)
-            return EOLManagerLibrary.LoggerDownloadDataSet.IntToFlagLevel(int.Parse(parts[index]));
-        return EOLManagerLibrary.LoggerDownloadDataSet.FlagLevel.Grey;
-    }
-
-    private System.Drawing.Color ParseColor(string text, int index)
-    {
-        string[] separators = { StringLookup.GetString(-126135940) };
-        string[] parts = text.Split(separators, StringSplitOptions.RemoveEmptyEntries);
-        int argb = 0;
-        if (index >= 0 && index < parts.Length && int.TryParse(parts[index], out argb))
-            return System.Drawing.Color.FromArgb(argb);
-        return LowFlagColor;
-    }
+	private System.Windows.Forms.MenuStrip mainMenu;
+	private System.Windows.Forms.ToolStripMenuItem fileMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem downloadMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem languageEnglishMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem exportMenuItem;
+	private System.Windows.Forms.ToolStripSeparator fileSeparator;
+	private System.Windows.Forms.ToolStripMenuItem alarmEnableMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem alarmDisableMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem alarmTestMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem permitEolMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem logsMenuItem;
+	private System.Windows.Forms.ToolStripSeparator logsSeparator;
+	private System.Windows.Forms.ToolStripMenuItem helpSupportMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem columnsShowMenuItem;
+	private System.Windows.Forms.ToolStripSeparator helpSeparatorThree;
+	private System.Windows.Forms.ToolStripMenuItem logMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem logOpenMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem logCloseMenuItem;
+	private System.Windows.Forms.ToolStripComboBox intervalMenuComboBox;
+	private System.Windows.Forms.ToolStripSeparator logSeparator;
+	private System.Windows.Forms.ToolStripMenuItem refreshMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem deleteMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem editMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem copyMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem pasteMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem copyIdMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem printMenuItem;
+	private System.Windows.Forms.ToolStripSeparator viewSeparatorTwo;
+	private System.Windows.Forms.ToolStripMenuItem toolsImportMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem viewChartMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem helpAboutMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem columnsHideMenuItem;
+	private System.Windows.Forms.ToolStripSeparator printSeparator;
+	private System.Windows.Forms.ToolStripMenuItem toolsCheckMenuItem;
+	private System.Windows.Forms.ToolStripSeparator toolsSeparator;
+	private System.Windows.Forms.ToolStripMenuItem settingsMenuItem;
+	private System.Windows.Forms.ToolStripSeparator separatorSeven;
+	private System.Windows.Forms.ToolStripMenuItem reportMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem developerOptionsMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem exitMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem viewSummaryMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem viewMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem toolsCleanMenuItem;
+	private System.Windows.Forms.ToolStripSeparator viewSeparator;
+	private System.Windows.Forms.ToolStripMenuItem mapMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem exportAllMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem viewListMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem toolsMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem filterApplyMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem toolsRestoreMenuItem;
+	private System.Windows.Forms.ToolStripSeparator helpSeparator;
+	private System.Windows.Forms.ToolStripMenuItem toolsOptionsMenuItem;
+	private System.Windows.Forms.ToolStripSeparator helpSeparatorTwo;
+	private System.Windows.Forms.ToolStripMenuItem helpUpdateMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem languageMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem helpLicenseMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem languageSpanishMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem helpMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem columnsResetMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem alarmSetMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem filterMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem filterClearMenuItem;
+	private System.Windows.Forms.ToolStripSeparator separatorFive;
+	private System.Windows.Forms.ToolStripMenuItem columnsMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem helpContentsMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem helpLanguageMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem helpHelpMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem novelty2MenuItem;
+	private System.Windows.Forms.StatusStrip statusBar;
+	private System.Windows.Forms.FolderBrowserDialog folderDialog;
+	private System.Windows.Forms.SaveFileDialog saveDialog;
+	private System.Windows.Forms.NotifyIcon trayIcon;
+	private System.Windows.Forms.ContextMenuStrip trayMenu;
+	private System.Windows.Forms.ToolStripMenuItem trayOpenMenuItem;
+	private System.Windows.Forms.ToolStripSeparator traySeparator;
+	private System.Windows.Forms.ToolStripMenuItem trayExitMenuItem;
+	private System.Windows.Forms.ContextMenuStrip gridContextMenu;
+	private System.Windows.Forms.ToolStripMenuItem gridCopyMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem gridExportMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem viewTableMenuItem;
+	private System.Windows.Forms.ToolStripSeparator separatorFour;
+	private System.Windows.Forms.ToolStripMenuItem sortMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem alarmMenuItem;
+	private System.Windows.Forms.ToolStripSeparator alarmSeparator;
+	private System.Windows.Forms.ToolStripMenuItem alarmEditMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem alarmRemoveMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem editLoggerMenuItem;
+	private System.Windows.Forms.ToolStripSeparator gridSeparator;
+	private System.Windows.Forms.ToolStripMenuItem deleteLoggerMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem cancelDownloadMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem gridHideMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem gridShowMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem gridSelectMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem logClearMenuItem;
+	private System.Windows.Forms.ToolStripSeparator gridSeparatorTwo;
+	private System.Windows.Forms.ToolStripMenuItem viewOptionMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem gridDetailsMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem gridHistoryMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem gridNotesMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem gridLogMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem gridRemoveMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem toolsBackupMenuItem;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageEightySeven;
+	private System.Windows.Forms.DataGridViewCheckBoxColumn selectedCheckColumn;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageEightyEight;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageEightyNine;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageNinety;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageNinetyOne;
+	private System.Windows.Forms.DataGridViewTextBoxColumn textColumnOne;
+	private System.Windows.Forms.DataGridViewTextBoxColumn textColumnTwo;
+	private System.Windows.Forms.DataGridViewTextBoxColumn textColumnThree;
+	private System.Windows.Forms.DataGridViewTextBoxColumn textColumnFour;
+	private System.Windows.Forms.DataGridViewTextBoxColumn textColumnFive;
+	private System.Windows.Forms.DataGridViewTextBoxColumn textColumnSix;
+	private System.Windows.Forms.DataGridViewTextBoxColumn textColumnSeven;
+	private System.Windows.Forms.DataGridViewTextBoxColumn textColumnEight;
+	private System.Windows.Forms.DataGridViewTextBoxColumn textColumnNine;
+	private System.Windows.Forms.DataGridViewTextBoxColumn textColumnTen;
+	private System.Windows.Forms.DataGridViewTextBoxColumn textColumnEleven;
+	private System.Windows.Forms.DataGridViewTextBoxColumn textColumnTwelve;
+	private System.Windows.Forms.DataGridViewTextBoxColumn textColumnThirteen;
+	private System.Windows.Forms.DataGridViewTextBoxColumn textColumnFourteen;
+	private System.Windows.Forms.DataGridViewTextBoxColumn textColumnFifteen;
+	private System.Windows.Forms.DataGridViewTextBoxColumn textColumnSixteen;
+	private System.Windows.Forms.DataGridViewTextBoxColumn textColumnSeventeen;
+	private System.Windows.Forms.DataGridViewTextBoxColumn textColumnEighteen;
+	private System.Windows.Forms.DataGridViewTextBoxColumn textColumnNineteen;
+	private System.Windows.Forms.DataGridViewTextBoxColumn textColumnTwenty;
+	private System.Windows.Forms.DataGridViewTextBoxColumn textColumnTwentyOne;
+	private System.Windows.Forms.DataGridViewTextBoxColumn textColumnTwentyTwo;
+	private System.Windows.Forms.DataGridViewTextBoxColumn textColumnTwentyThree;
+	private System.Windows.Forms.DataGridViewTextBoxColumn textColumnTwentyFour;
+	private System.Windows.Forms.DataGridViewTextBoxColumn textColumnTwentyFive;
+	private System.Windows.Forms.DataGridViewTextBoxColumn textColumnTwentySix;
+	private System.Windows.Forms.DataGridViewTextBoxColumn textColumnTwentySeven;
+	private System.Windows.Forms.DataGridViewTextBoxColumn textColumnTwentyEight;
+	private System.Windows.Forms.DataGridViewTextBoxColumn textColumnTwentyNine;
+	private System.Windows.Forms.DataGridViewTextBoxColumn textColumnThirty;
+	private System.Windows.Forms.DataGridViewTextBoxColumn textColumnThirtyOne;
+	private System.Windows.Forms.DataGridViewTextBoxColumn textColumnThirtyTwo;
+	private System.Windows.Forms.DataGridViewTextBoxColumn textColumnThirtyThree;
+	private System.Windows.Forms.DataGridViewTextBoxColumn textColumnThirtyFour;
+	private System.Windows.Forms.DataGridViewTextBoxColumn textColumnThirtyFive;
+	private System.Windows.Forms.DataGridViewTextBoxColumn textColumnThirtySix;
+	private System.Windows.Forms.DataGridViewCheckBoxColumn hiddenCheckColumnOne;
+	private System.Windows.Forms.DataGridViewCheckBoxColumn hiddenCheckColumnTwo;
+	private System.Windows.Forms.DataGridViewTextBoxColumn hiddenTextColumnOne;
+	private System.Windows.Forms.DataGridViewTextBoxColumn hiddenTextColumnTwo;
+	private System.Windows.Forms.DataGridViewTextBoxColumn hiddenTextColumnThree;
+	private System.Windows.Forms.DataGridViewImageColumn noveltyImageColumn;
+	private System.Windows.Forms.DataGridViewCheckBoxColumn sortKeyCheckColumn;
+	private System.Windows.Forms.BindingSource loggerBindingSource;
+	private EOLManagerLibrary.LoggerDownloadDataSet loggerDownloadData;
+	private System.Windows.Forms.ToolStripContainer toolContainer;
+	private System.Windows.Forms.ToolStrip toolBar;
+	private System.Windows.Forms.ToolStripButton resumeAutomaticButton;
+	private System.Windows.Forms.ToolStripButton pauseAutomaticButton;
+	private System.Windows.Forms.ToolStripButton addLoggerButton;
+	private System.Windows.Forms.ToolStripButton editButton;
+	private System.Windows.Forms.ToolStripButton deleteButton;
+	private System.Windows.Forms.ToolStripButton toolSettingsButton;
+	private System.Windows.Forms.ToolStripButton toolHelpButton;
+	private System.Windows.Forms.ToolStripButton toolSecondButton;
+	private System.Windows.Forms.ToolStripButton playButton;
+	private System.Windows.Forms.ToolStripButton pauseButton;
+	private System.Windows.Forms.ToolStripComboBox intervalComboBox;
+	private System.Windows.Forms.ToolStripButton toolClearButton;
+	private System.Windows.Forms.ToolStripButton toolLogButton;
+	private System.Windows.Forms.ToolStripSeparator separatorSix;
+	private System.Windows.Forms.ToolStripButton lockLayoutButton;
+	private System.Windows.Forms.DataGridViewImageColumn stateImageColumn;
+	private System.Windows.Forms.DataGridViewImageColumn alertImageColumn;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageOne;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageTwo;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageThree;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageFour;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageFive;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageSix;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageSeven;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageEight;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageNine;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageTen;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageEleven;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageTwelve;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageThirteen;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageTwenty;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageTwentyOne;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageFourteen;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageFifteen;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageSixteen;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageSeventeen;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageEighteen;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageNineteen;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageTwentyTwo;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageTwentyThree;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageTwentyFour;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageTwentyFive;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageTwentySix;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageTwentySeven;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageTwentyEight;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageThirtyThree;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageTwentyNine;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageThirty;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageThirtyOne;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageThirtyTwo;
+	private System.Windows.Forms.DataGridViewCheckBoxColumn favoriteCheckColumn;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageThirtyFour;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageThirtyFive;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageThirtySix;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageThirtySeven;
+	private System.Windows.Forms.DataGridViewCheckBoxColumn suspendedCheckColumn;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageThirtyEight;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageThirtyNine;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageForty;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageFortyOne;
+	private System.Windows.Forms.DataGridViewCheckBoxColumn autoDownloadCheckColumn;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageFortySix;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageFortyTwo;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageFortyThree;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageFortyFour;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageFortyFive;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageFortySeven;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageFortyEight;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageFortyNine;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageFifty;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageFiftyOne;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageFiftyTwo;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageFiftyThree;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageFiftyFour;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageFiftyFive;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageFiftySix;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageFiftySeven;
+	private System.Windows.Forms.Timer autoRefreshTimer;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageFiftyEight;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageFiftyNine;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageSixty;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageSixtyOne;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageSixtyTwo;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageSixtyThree;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageSixtyFour;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageSixtyFive;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageSixtySix;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageSixtySeven;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageSixtyEight;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageSixtyNine;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageSeventy;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageSeventyOne;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageSeventyTwo;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageSeventyThree;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageSeventyFour;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageSeventyFive;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageSeventySix;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageSeventySeven;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageSeventyEight;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageSeventyNine;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageEighty;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageEightyOne;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageEightyTwo;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageEightyThree;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageEightyFour;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageEightyFive;
+	private System.Windows.Forms.DataGridViewImageColumn columnImageEightySix;
 }
