@@ -1,808 +1,790 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
+using System.Linq;
+using System.Text;
+using System.Management;
+using System.Drawing;
 using System.Windows.Forms;
 using EOLManagerLibrary;
-using System.IO;
+using static EOLManagerLibrary.DatosEnColumna;
+using EOLManagerLibrary.SeriesVirtuales;
 
-
-public sealed partial class SettingsForm : Form
-{
-    private void ApplyLabelText()
+    public sealed partial class SettingsForm : Form
     {
-      // Every caption comes from ConstantLoader, so the form shows the current interface language.
-      // Captions set in the designer are overwritten here.
-      Text = ConstantLoader.gef;
+        #region controles
 
-      /*labels*/
-      acceptButton.Text = ConstantLoader.fyl;
-      closeButton.Text = ConstantLoader.fym;
-      generalTab.Text = ConstantLoader.gww;
-      transportGroup.Text = ConstantLoader.gxf;
-      sensorGroup.Text = ConstantLoader.gwx;
-      httpGroup.Text = ConstantLoader.gwy;
-      webGroup.Text = ConstantLoader.gwz;
-      sensorButton.Text = ConstantLoader.gbe;
-      httpTestButton.Text = ConstantLoader.gbe;
-      webTestButton.Text = ConstantLoader.gbe;
-      tcpGroup.Text = ConstantLoader.gqc;
-      webSecureCheck.Text = ConstantLoader.gxa;
-      webRetryCheck.Text = ConstantLoader.gxb;
-      webSendCheck.Text = ConstantLoader.gxc;
-      modbusGroup.Text = ConstantLoader.gxe;
-      serialGroup.Text = ConstantLoader.gxd;
-      serialModeRadio.Text = ConstantLoader.giq;
-      udpModeRadio.Text = ConstantLoader.gir;
-      tcpModeRadio.Text = ConstantLoader.gis;
-      protocolGroup.Text = ConstantLoader.han;
-      protocolEnabledCheck.Text = ConstantLoader.hao;
-      tokenEnabledCheck.Text = ConstantLoader.hap;
-      pagesTab.Text = ConstantLoader.gxg;
-      lengthGroup.Text = ConstantLoader.gxh;
-      requiredCheck.Text = ConstantLoader.gxi;
-      lengthLabel.Text = ConstantLoader.gxj;
-      minimumLabel.Text = ConstantLoader.glt;
-      expiryCheck.Text = ConstantLoader.gxk;
-      expiryInputLabel.Text = ConstantLoader.gxl;
-      expiryLabel.Text = ConstantLoader.glt;
-      expiryGroup.Text = ConstantLoader.gxm;
-      passwordGroup.Text = ConstantLoader.gxn;
-      userLabel.Text = ConstantLoader.glo;
-      passwordLabel.Text = ConstantLoader.glp;
-      confirmLabel.Text = ConstantLoader.glq;
-      mqttGroup.Text = ConstantLoader.gxo;
-      mqttClientLabel.Text = ConstantLoader.gxp;
-      mqttTopicLabel.Text = ConstantLoader.gxq;
-      mqttQosLabel.Text = ConstantLoader.gxr;
-      mqttHostLabel.Text = ConstantLoader.gxs;
-      mqttPortLabel.Text = ConstantLoader.fzg;
-      mqttUserLabel.Text = ConstantLoader.fyq;
-      mqttPasswordLabel.Text = ConstantLoader.fys;
-      mqttCheck.Text = ConstantLoader.gxt;
-      mqttTestButton.Text = ConstantLoader.gxu;
-      ftpGroup.Text = ConstantLoader.gxv;
-      ftpHostLabel.Text = ConstantLoader.gxs;
-      ftpPortLabel.Text = ConstantLoader.fzg;
-      ftpUserLabel.Text = ConstantLoader.fyq;
-      ftpPasswordLabel.Text = ConstantLoader.fys;
-      ftpCheck.Text = ConstantLoader.gxx;
-      loginPlainRadio.Text = ConstantLoader.gxy;
-      loginCertRadio.Text = ConstantLoader.gxz;
-      ftpTestButton.Text = ConstantLoader.gbh;
-      loginGroup.Text = ConstantLoader.gxw;
-      loginHostLabel.Text = ConstantLoader.gks;
-      loginPasswordLabel.Text = ConstantLoader.fys;
-      loginPortLabel.Text = ConstantLoader.fzg;
-      loginTimeoutLabel.Text = ConstantLoader.fzf;
-      loginUserLabel.Text = ConstantLoader.fyq;
-      loginEnabledCheck.Text = ConstantLoader.gxx;
-      loginTestButton.Text = ConstantLoader.gbh;
-      developerTab.Text = ConstantLoader.gya;
-      vortexGroup.Text = ConstantLoader.gyb;
-      exportPathLabel.Text = ConstantLoader.gxp;
-      exportNameLabel.Text = ConstantLoader.gyc;
-      vortexUserLabel.Text = ConstantLoader.gxs;
-      vortexPasswordLabel.Text = ConstantLoader.fzg;
-      vortexUrlLabel.Text = ConstantLoader.fyq;
-      vortexKeyLabel.Text = ConstantLoader.fys;
-      virtualSeriesCheck.Text = ConstantLoader.gxt;
-      exportButton.Text = ConstantLoader.gxu;
-      columnsGroup.Text = ConstantLoader.gyd;
-      smsCheck.Text = ConstantLoader.gye;
-      virtualSeriesLabel.Text = ConstantLoader.gyf;
-      smsNumberLabel.Text = ConstantLoader.fzg;
-      smsAuthCheck.Text = ConstantLoader.gyi;
-      smsUserLabel.Text = ConstantLoader.fyq;
-      smsPasswordLabel.Text = ConstantLoader.fys;
-      columnsTab.Text = ConstantLoader.gyj;
-      visibleColumnsGroup.Text = ConstantLoader.gyk;
-      headersGroup.Text = ConstantLoader.gyl;
-      headerLabel.Text = ConstantLoader.gym;
-      headerNameLabel.Text = ConstantLoader.gyn;
-      headerValueLabel.Text = ConstantLoader.fyl;
-      separatorLabel.Text = ConstantLoader.gyo;
-      moveDownButton.Text = ConstantLoader.gyp;
-      moveUpButton.Text = ConstantLoader.gyp;
-      removeHeaderButton.Text = ConstantLoader.gyp;
-      addHeaderButton.Text = ConstantLoader.gyp;
-      protocolTab.Text = ConstantLoader.haq;
-      tokenGroup.Text = ConstantLoader.har;
-      tokenSecureRadio.Text = ConstantLoader.has;
-      loginDirectRadio.Text = ConstantLoader.hat;
-      tokenPlainRadio.Text = ConstantLoader.hau;
-      tokenTestButton.Text = ConstantLoader.gbe;
-      formatTab.Text = ConstantLoader.gyq;
-      dateFormatLabel.Text = ConstantLoader.fzh;
-      resetButton.Text = ConstantLoader.gyr;
-      columnSeparatorLabel.Text = ConstantLoader.gys;
-      alignColumnsCheck.Text = ConstantLoader.gyt;
-      separatorCharLabel.Text = ConstantLoader.gyu;
-      decimalSeparatorLabel.Text = ConstantLoader.gyv;
-      includeAllSensorsCheck.Text = ConstantLoader.gyw;
-      groupSeparatorLabel.Text = ConstantLoader.gyx;
-      headerListLabel.Text = ConstantLoader.gyy;
-      sensorListLabel.Text = ConstantLoader.gyz;
-      selectedNameLabel.Text = ConstantLoader.gza;
-      selectedValueLabel.Text = ConstantLoader.gzb;
-      loginCertCheck.Text = ConstantLoader.gdn;
-      smsTab.Text = ConstantLoader.gzc;
-      unitsPrintCheck.Text = ConstantLoader.gzd;
-      dataPrintCheck.Text = ConstantLoader.gze;
-      statusPrintCheck.Text = ConstantLoader.gzf;
-      timestampCheck.Text = ConstantLoader.gzg;
-      headerPrintCheck.Text = ConstantLoader.gzh;
-      buildLabel.Text = ConstantLoader.hdx;
-      copyrightLabel.Text = ConstantLoader.hdy;
-      cloudUserLabel.Text = ConstantLoader.hdz;
-      versionLabel.Text = ConstantLoader.hea;
-      licenseLabel.Text = ConstantLoader.heb;
-      cloudLoginButton.Text = ConstantLoader.hec;
-      statusLabel.Text = ConstantLoader.heb;
-      cloudPasswordLabel.Text = ConstantLoader.hed;
-      updatesCheck.Text = ConstantLoader.hef;
-      licenseLink.Text = ConstantLoader.heg;
-      supportLink.Text = ConstantLoader.heh;
-      // Old link areas are cleared first, so only the two ranges below stay clickable.
-      websiteLink.Links.Clear();
-      // The numbers are a character start and a length inside the label's text. Here the first
-      // link spans 16 characters from position 17, and the second spans 14 characters from
-      // position 38. If the wording of the text changes, these ranges must be moved to match.
-      websiteLink.Links.Add(17, 16, StringLookup.GetString(-126138000));
-      websiteLink.Links.Add(38, 14, StringLookup.GetString(-126138045));
-      cloudGroup.Text = ConstantLoader.haw;
-      cloudUrlLabel.Text = ConstantLoader.hax;
-      cloudKeyLabel.Text = ConstantLoader.hay + StringLookup.GetString(-126138092);
-      cloudEnabledCheck.Text = ConstantLoader.haz;
-      disclaimerLabel.Text = StringLookup.GetString(-126138081) + ConstantLoader.hba;
-      cloudTestButton.Text = ConstantLoader.hbb;
+        private System.ComponentModel.IContainer components;
+        private TableLayoutPanel mainLayout;
+        private Button acceptButton;
+        private Button closeButton;
+        private GroupBox passwordGroup;
+        private TableLayoutPanel passwordLayout;
+        private Label userLabel;
+        private Label passwordLabel;
+        private Label confirmLabel;
+        private TextBox userTextBox;
+        private TextBox passwordTextBox;
+        private TextBox confirmTextBox;
+        private GroupBox lengthGroup;
+        private Label lengthLabel;
+        private TextBox lengthTextBox;
+        private CheckBox requiredCheck;
+        private Label minimumLabel;
+        private TextBox confirmLengthTextBox;
+        private ErrorProvider errorProvider;
+        private Label expiryLabel;
+        private TextBox expiryConfirmTextBox;
+        private Label expiryInputLabel;
+        private TextBox expiryInputTextBox;
+        private CheckBox expiryCheck;
+        private GroupBox expiryGroup;
+        private TabControl mainTabs;
+        private TabPage generalTab;
+        private TabPage pagesTab;
+        private TabPage developerTab;
+        private GroupBox vortexGroup;
+        private TableLayoutPanel vortexLayout;
+        private Label vortexUserLabel;
+        private Label vortexPasswordLabel;
+        private Label vortexUrlLabel;
+        private Label vortexKeyLabel;
+        private TextBox vortexUserTextBox;
+        private TextBox sensorNameTextBox;
+        private TextBox sensorNameConfirmTextBox;
+        private TextBox vortexKeyTextBox;
+        private GroupBox sensorGroup;
+        private Button sensorButton;
+        private TextBox sensorCodeTextBox;
+        private TabPage columnsTab;
+        private TabPage formatTab;
+        private GroupBox columnsGroup;
+        private GroupBox visibleColumnsGroup;
+        private CheckedListBox columnsCheckList;
+        private GroupBox headersGroup;
+        private TableLayoutPanel headersLayout;
+        private Label headerLabel;
+        private Label headerNameLabel;
+        private Button addHeaderButton;
+        private Label headerValueLabel;
+        private Button removeHeaderButton;
+        private TextBox headerTextBox;
+        private Button moveUpButton;
+        private Label separatorLabel;
+        private Button moveDownButton;
+        private TextBox fixedTextBox;
+        private TextBox fixedValueTextBox;
+        private TextBox fixedDescriptionTextBox;
+        private GroupBox numberFormatGroup;
+        private Label dateFormatLabel;
+        private ComboBox numberFormatCombo;
+        private GroupBox separatorGroup;
+        private CheckBox alignColumnsCheck;
+        private Label separatorCharLabel;
+        private TextBox separatorTextBox;
+        private CheckBox includeAllSensorsCheck;
+        private ComboBox dateFormatCombo;
+        private Label groupSeparatorLabel;
+        private Label decimalSeparatorLabel;
+        private Label columnSeparatorLabel;
+        private TextBox decimalSeparatorTextBox;
+        private TextBox groupSeparatorTextBox;
+        private GroupBox headersListGroup;
+        private Label headerListLabel;
+        private ListBox sensorsListBox;
+        private Button addSensorButton;
+        private Button removeSensorButton;
+        private Label sensorListLabel;
+        private Button sensorUpButton;
+        private Button sensorDownButton;
+        private Button sensorLeftButton;
+        private Button sensorRightButton;
+        private ListBox selectedListBox;
+        private TextBox selectedNameTextBox;
+        private TextBox selectedValueTextBox;
+        private Label selectedNameLabel;
+        private Label selectedValueLabel;
+        private Button resetButton;
+        private ColorDialog colorDialog;
+        private BindingSource modelsBindingSource;
+        private ModelsDataSet modelsDataSet;
+        private EOLManagerLibrary.ModelsDataSetTableAdapters.TablaModelosLoggerTableAdapter modelsLoggerAdapter;
+        private CheckBox virtualSeriesCheck;
+        private TableLayoutPanel virtualSeriesLayout;
+        private Label virtualSeriesLabel;
+        private CheckBox smsCheck;
+        private TextBox smsPortTextBox;
+        private Label smsNumberLabel;
+        private TextBox smsNumberTextBox;
+        private TableLayoutPanel smsLayout;
+        private Label smsUserLabel;
+        private Label smsPasswordLabel;
+        private TextBox smsUserTextBox;
+        private TextBox smsPasswordTextBox;
+        private CheckBox smsAuthCheck;
+        private TabPage smsTab;
+        private CheckBox dataPrintCheck;
+        private CheckBox headerPrintCheck;
+        private CheckBox unitsPrintCheck;
+        private CheckBox timestampCheck;
+        private CheckBox statusPrintCheck;
+        private Button exportButton;
+        private Label exportPathLabel;
+        private TextBox exportPathTextBox;
+        private Label exportNameLabel;
+        private TextBox exportNameTextBox;
+        private OpenFileDialog openFileDialog;
+        private TableLayoutPanel fileLayout;
+        private GroupBox fileGroup;
+        private GroupBox ftpGroup;
+        private Button ftpTestButton;
+        private CheckBox ftpCheck;
+        private TableLayoutPanel ftpLayout;
+        private Label ftpHostLabel;
+        private Label ftpPortLabel;
+        private Label ftpUserLabel;
+        private Label ftpPasswordLabel;
+        private TextBox ftpHostTextBox;
+        private TextBox ftpPassTextBox;
+        private TextBox ftpPassConfirmTextBox;
+        private TextBox ftpPortTextBox;
+        private GroupBox mqttGroup;
+        private Button mqttTestButton;
+        private CheckBox mqttCheck;
+        private TableLayoutPanel mqttLayout;
+        private Label mqttHostLabel;
+        private Label mqttPortLabel;
+        private Label mqttUserLabel;
+        private Label mqttPasswordLabel;
+        private TextBox mqttHostTextBox;
+        private TextBox mqttPasswordTextBox;
+        private TextBox mqttPasswordConfirmTextBox;
+        private TextBox mqttPortTextBox;
+        private Label mqttTopicLabel;
+        private TextBox mqttTopicTextBox;
+        private Label mqttClientLabel;
+        private TextBox mqttClientTextBox;
+        private Label mqttQosLabel;
+        private TextBox mqttQosTextBox;
+        private GroupBox httpGroup;
+        private Button httpTestButton;
+        private TextBox httpUrlTextBox;
+        private GroupBox webGroup;
+        private Button webTestButton;
+        private TextBox webUrlTextBox;
+        private TextBox modbusTextBox;
+        private CheckBox webSendCheck;
+        private CheckBox webRetryCheck;
+        private CheckBox webSecureCheck;
+        private TextBox webOptionsTextBox;
+        private GroupBox modbusGroup;
+        private GroupBox tcpGroup;
+        private GroupBox serialGroup;
+        private RadioButton serialModeRadio;
+        private RadioButton tcpModeRadio;
+        private RadioButton udpModeRadio;
+        private GroupBox transportGroup;
+        private GroupBox protocolGroup;
+        private CheckBox protocolEnabledCheck;
+        private ComboBox protocolCombo;
+        private ComboBox baudRateCombo;
+        private TableLayoutPanel protocolLayout;
+        private TabPage protocolTab;
+        private GroupBox tokenGroup;
+        private Button tokenTestButton;
+        private TextBox tokenTextBox;
+        private RadioButton tokenPlainRadio;
+        private RadioButton tokenSecureRadio;
+        private CheckBox tokenEnabledCheck;
+        private GroupBox loginGroup;
+        private Button loginTestButton;
+        private CheckBox loginEnabledCheck;
+        private TableLayoutPanel loginLayout;
+        private Label loginUserLabel;
+        private Label loginPasswordLabel;
+        private Label loginHostLabel;
+        private TextBox loginUserTextBox;
+        private TextBox loginPasswordTextBox;
+        private TextBox loginHostTextBox;
+        private Label loginPortLabel;
+        private TextBox loginPortTextBox;
+        private Label loginTimeoutLabel;
+        private TextBox loginTimeoutTextBox;
+        private ComboBox loginModeCombo;
+        private RadioButton loginDirectRadio;
+        private GroupBox loginCertGroup;
+        private CheckBox loginCertCheck;
+        private RadioButton loginCertRadio;
+        private RadioButton loginPlainRadio;
+        private TabPage mqttTab;
+        private GroupBox cloudGroup;
+        private Button cloudTestButton;
+        private CheckBox cloudEnabledCheck;
+        private TableLayoutPanel cloudLayout;
+        private Label cloudUrlLabel;
+        private TextBox cloudUrlTextBox;
+        private Label cloudKeyLabel;
+        private TextBox cloudKeyTextBox;
+        private TabPage aboutTab;
+        private LinkLabel websiteLink;
+        private PictureBox logoPictureBox;
+        private LinkLabel supportLink;
+        private LinkLabel licenseLink;
+        private CheckBox updatesCheck;
+        private Label versionLabel;
+        private Label buildLabel;
+        private TextBox cloudUserTextBox;
+        private Label cloudUserLabel;
+        private Label cloudPasswordLabel;
+        private Button cloudLoginButton;
+        private Label statusLabel;
+        private TextBox cloudPasswordTextBox;
+        private TextBox statusTextBox;
+        private Label licenseLabel;
+        private Label copyrightLabel;
+        private Label disclaimerLabel;
 
-     }
-    private void OnFormLoad(object sender, EventArgs e)
-    {
-        // Captions are applied before the combo boxes are filled and before any stored values are
-        // loaded.
-        ApplyLabelText();
-   
-        // Each item is a ConstantLoader string, and the switch below selects an item by comparing
-        // against these same strings. The item list and the cases must stay in step.
-        protocolCombo.Items.Add(ConstantLoader.fyd);
-        protocolCombo.Items.Add(ConstantLoader.fye);
-        protocolCombo.Items.Add(ConstantLoader.fyf);
-        protocolCombo.Items.Add(ConstantLoader.fyg);
-        protocolCombo.Items.Add(ConstantLoader.fyh);
-        protocolCombo.Items.Add(ConstantLoader.fyi);
+        #endregion
 
-        baudRateCombo.Items.Add(ConstantLoader.fzq);
-        baudRateCombo.Items.Add(ConstantLoader.fzt);
-        baudRateCombo.Items.Add(ConstantLoader.fzs);
-        baudRateCombo.Items.Add(ConstantLoader.fzu);
+        #region miembros de clase
 
-        sensorCodeTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.TextEditor;
+        private BindingSource columnsBindingSource = new BindingSource();
+        private BindingSource selectedBindingSource = new BindingSource();
+        private List<DatosEnColumna> modelOneColumns = new List<DatosEnColumna>();
+        private List<DatosEnColumna> modelThreeColumns = new List<DatosEnColumna>();
+        private List<DatosEnColumna> modelTwoColumns = new List<DatosEnColumna>();
+        private List<DatosEnColumna> modelFourColumns = new List<DatosEnColumna>();
+        private List<DatosEnColumna> modelOneExtraColumns = new List<DatosEnColumna>();
+        private List<DatosEnColumna> modelTwoExtraColumns = new List<DatosEnColumna>();
+        private List<DatosEnColumna> modelThreeExtraColumns = new List<DatosEnColumna>();
+        private List<DatosEnColumna> modelFourExtraColumns = new List<DatosEnColumna>();
+        private List<DatosEnColumna> eol2020Columns = new List<DatosEnColumna>();
+        private List<DatosEnColumna> eol2040Columns = new List<DatosEnColumna>();
+        private List<DatosEnColumna> zenithColumns = new List<DatosEnColumna>();
+        private List<DatosEnColumna> zenithGpColumns = new List<DatosEnColumna>();
 
-        // An interface language without its own case falls back to the first item.
-        switch (GlobalsGeneral.UIConfigurableSettings.UIConfSettings.UILanguage)
+        #endregion
+
+        /// <summary>
+        /// Builds the form, limits its size to the primary screen's working area, and removes tabs
+        /// the current configuration and licence do not allow.
+        /// </summary>
+        public SettingsForm()
         {
-            case UIConfigurableSettings.IdiomaUI.Castellano:
-                protocolCombo.SelectedItem = ConstantLoader.fyd;
-                break;
+            InitializeComponent();
 
-            case UIConfigurableSettings.IdiomaUI.Catalan:
-                protocolCombo.SelectedItem = ConstantLoader.fye;
-                break;
+            // Clamps the maximum size to whichever is smaller, the designed size or the screen's
+            // working area. For example, a 1200x900 form on a 1366x728 working area is capped at
+            // 1200x728.
+            int width = Math.Min(Screen.PrimaryScreen.WorkingArea.Size.Width, this.Size.Width);
+            int height = Math.Min(Screen.PrimaryScreen.WorkingArea.Size.Height, this.Size.Height);
+            MaximumSize = new Size(width, height);
+            #region Mientras no este terminada no muestra el tab
 
-            case UIConfigurableSettings.IdiomaUI.Euskara:
-                protocolCombo.SelectedItem = ConstantLoader.fyf;
-                break;
-
-            case UIConfigurableSettings.IdiomaUI.Ingles:
-                protocolCombo.SelectedItem = ConstantLoader.fyh;
-                break;
-
-            case UIConfigurableSettings.IdiomaUI.Francais:
-                protocolCombo.SelectedItem = ConstantLoader.fyg;
-                break;
-
-            case UIConfigurableSettings.IdiomaUI.ChinoSimplificado:
-                protocolCombo.SelectedItem = ConstantLoader.fyi;
-                break;
-
-            default:
-                protocolCombo.SelectedItem = ConstantLoader.fyd;
-                break;
-        }
-
-        // Masking depends only on the stored plain-text flags. The two check boxes below show the
-        // same flags, so the masks match them when the form opens.
-        if (!GlobalsGeneral.UIConfigurableSettings.UIConfSettings.PasswordInPlainText)
-        {
-            lengthTextBox.PasswordChar = '*';
-            expiryInputTextBox.PasswordChar = '*';
-
-            confirmLengthTextBox.PasswordChar = '*';
-            expiryConfirmTextBox.PasswordChar = '*';
-        }
-
-        if (!GlobalsGeneral.UIConfigurableSettings.UIConfSettings.APNInfoInPlainText)
-        {
-            confirmTextBox.PasswordChar = '*';
-            userTextBox.PasswordChar = '*';
-            passwordTextBox.PasswordChar = '*';
-        }
-
-        protocolEnabledCheck.Checked = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.PasswordInPlainText;
-        tokenEnabledCheck.Checked = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.APNInfoInPlainText;
-
-
-        /*UI*/
-        httpUrlTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.StartupApplication;
-        webUrlTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.AfterDownloadApplication;
-        webSecureCheck.Checked = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.AfterDownloadApplicationInsertRawDataFile;
-        webRetryCheck.Checked = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.AfterDownloadApplicationInsertDecodedDataFile;
-        webSendCheck.Checked = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.AfterDownloadApplicationInsertReportFile;
-
-        fcp();
-
-        switch (GlobalsGeneral.UIConfigurableSettings.UIConfSettings.GPSInfoType)
-        {
-            case UtilesGPS.TiposInformacionGeografica.None:
-                serialModeRadio.Checked = true;
-                break;
-            case UtilesGPS.TiposInformacionGeografica.Simple:
-                udpModeRadio.Checked = true;
-                break;
-            case UtilesGPS.TiposInformacionGeografica.Full:
-                tcpModeRadio.Checked = true;
-                break;
-            default:
-                tcpModeRadio.Checked = true;
-                break;
-        }
-
-        /*Default log values*/
-        confirmTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.GPRS_APN;
-        userTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.GPRS_UserName;
-        passwordTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.GPRS_Password;
-
-        // A logger language without its own case falls back to the first item.
-        switch (GlobalsGeneral.UIConfigurableSettings.UIConfSettings.IdiomaLoggerByDefault)
-        {
-            case ModelsDataSet.IdiomaLogger.English:
-                baudRateCombo.SelectedItem = ConstantLoader.fzq;
-                break;
-            case ModelsDataSet.IdiomaLogger.Espanol:
-                baudRateCombo.SelectedItem = ConstantLoader.fzt;
-                break;
-            case ModelsDataSet.IdiomaLogger.French:
-                baudRateCombo.SelectedItem = ConstantLoader.fzs;
-                break;
-            case ModelsDataSet.IdiomaLogger.Portugues:
-                baudRateCombo.SelectedItem = ConstantLoader.fzu;
-                break;
-            default:
-                baudRateCombo.SelectedItem = ConstantLoader.fzq;
-                break;
-        }
-
-        requiredCheck.Checked = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.ConfigurePasswordByDefault;
-        // Stored passwords are decrypted only when the option is on and a value exists. Otherwise
-        // the fields are emptied and disabled, so no stale text is shown.
-        if((requiredCheck.Checked == true) && (GlobalsGeneral.UIConfigurableSettings.UIConfSettings.UserPassword != null))
-        {
-            lengthTextBox.Text = DataProtection.UnprotectToString(GlobalsGeneral.UIConfigurableSettings.UIConfSettings.UserPassword);
-            confirmLengthTextBox.Text = lengthTextBox.Text;
-
-            expiryCheck.Checked = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.ConfigurePasswordMoniByDefault;
-
-            // The second password depends on the first, so it is only loaded inside this branch.
-            // If the first option is off, the outer else disables its controls.
-            if ((expiryCheck.Checked == true) && (GlobalsGeneral.UIConfigurableSettings.UIConfSettings.UserPasswordMoni != null))
+            // The about tab stays only when the virtual series settings are not developer-only, or
+            // when the licence is a developer licence.
+            if (GlobalsGeneral.Configuration.VirtualSeriesSettings.SoloVisibleParaDeveloper && !GlobalsGeneral.Licencia.Desarrollador)
             {
-                expiryInputTextBox.Text = DataProtection.UnprotectToString(GlobalsGeneral.UIConfigurableSettings.UIConfSettings.UserPasswordMoni);
-                expiryConfirmTextBox.Text = expiryInputTextBox.Text;
+                mainTabs.TabPages.Remove(aboutTab);
+            }
+
+              #endregion
+
+            // The mqtt tab is shown when sending SMS is enabled, or when the licence is a
+            // developer licence.
+            if (!GlobalsGeneral.Configuration.ENVIAR_SMSS && !GlobalsGeneral.Licencia.Desarrollador)
+            {
+                mainTabs.TabPages.Remove(mqttTab);
+            }
+        }
+
+        #region Funciones privadas
+
+        /// <summary>
+        /// Fills the checklist once, with one entry per grid column that is not in the skip list
+        /// below. Each entry is checked if its column is currently visible. Calling it again while
+        /// the list has items does nothing.
+        /// </summary>
+        public void PopulateColumnList()
+        {
+            //La primera ves
+            if (columnsCheckList.Items.Count==0)
+            {
+                foreach (DataGridViewColumn columna in ((MainForm)GlobalsGeneral.FormPrincipal).LoggerGrid.Columns)
+                {
+                    // This skip list must match the one in ApplyColumnVisibility item for item.
+                    // Both methods walk the grid columns in the same order, and the checklist
+                    // index only lines up with the grid when the same columns are skipped.
+                    if (!columna.Name.Equals("texto"))
+                        if (!columna.Name.Equals("COLUMNA_COLOR_ZENITH") && !columna.Name.Equals("COLUMNA_FILTRO_ZENITH"))
+                            if (!columna.Name.Equals("COLUMNA_PORTA_SERIE") && !columna.Name.Equals("COLUMNA_CODIGO_PRODUCTO"))
+                                if (!columna.Name.Equals("Columna_DEVESA") && !columna.Name.Equals("Columna_Sonda_Calibrada_Bateria"))
+                                    if (!columna.Name.Equals("Columna_Nombre_Operador"))
+                                        if (!columna.Name.Equals("Columna_Forzado_No_Conformidad"))
+                                            if (!columna.Name.Equals("Columna_Marca_Sonda") && !columna.Name.Equals("Columna_Nombre_Sonda"))
+                                                if (!columna.Name.Equals("Columna_SMS"))
+                                                {
+                                                    // Items are added in grid column order.
+                                                    // ApplyColumnVisibility depends on that order to
+                                                    // match each check to its column.
+                                                    columnsCheckList.Items.Add(columna.HeaderText, columna.Visible);
+                                                }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Copies the check states back onto the grid columns by position. It assumes the checklist
+        /// was filled by PopulateColumnList from the same set of columns.
+        /// </summary>
+        private void ApplyColumnVisibility()
+        {
+            // Counts only the columns that are not skipped, so the counter moves in step with the
+            // checklist items and not with the grid's own column index.
+            int i = 0;
+            foreach (DataGridViewColumn columna in ((MainForm)GlobalsGeneral.FormPrincipal).LoggerGrid.Columns)
+            {
+                if (!columna.Name.Equals("texto"))
+                    if (!columna.Name.Equals("COLUMNA_COLOR_ZENITH") && !columna.Name.Equals("COLUMNA_FILTRO_ZENITH"))
+                        if (!columna.Name.Equals("COLUMNA_PORTA_SERIE") && !columna.Name.Equals("COLUMNA_CODIGO_PRODUCTO"))
+                            if (!columna.Name.Equals("Columna_DEVESA") && !columna.Name.Equals("Columna_Sonda_Calibrada_Bateria"))
+                                if (!columna.Name.Equals("Columna_Nombre_Operador"))
+                                    if (!columna.Name.Equals("Columna_Forzado_No_Conformidad"))
+                                        if (!columna.Name.Equals("Columna_Marca_Sonda") && !columna.Name.Equals("Columna_Nombre_Sonda"))
+                                            if (!columna.Name.Equals("Columna_SMS"))
+                                            {
+                                                if (columnsCheckList.GetItemCheckState(i) == CheckState.Checked)
+                                                {
+                                                    columna.Visible = true;
+                                                }
+                                                else
+                                                {
+                                                    columna.Visible = false;
+                                                }
+                                                // This increment sits inside the filter, so skipped
+                                                // columns do not use up a checklist index.
+                                                i++;
+                                            }
+            }
+        }
+
+        /// <summary>
+        /// Loads the output file settings into the controls. The file column lists are copied into
+        /// local lists, so edits are only applied when SaveFormatSettings runs.
+        /// </summary>
+        private void LoadFormatSettings()
+        {
+            //Set the bindingsources
+            modelsBindingSource.DataSource = GlobalsDataBaseModels.ModelsDataSet;
+            // The model list shows only the default Ethernet and Zenith logger types.
+            modelsBindingSource.Filter = "TIPO_DATALOGGER_MODELO=" + ((int)ModelsDataSet.ModelosLogger.EOLDefaultEthernet) 
+                + " OR TIPO_DATALOGGER_MODELO=" + ((int)ModelsDataSet.ModelosLogger.EOLZenith);//Filtra por Equipo EOLDefault y EOLZenith
+
+            // Gets the full set of possible columns for each logger model. Further down these are
+            // compared with the columns already written to file, to find the ones not yet used.
+            modelOneColumns = GlobalsGeneral.OuputDataFormat.GetCabeceraTodas(ModelsDataSet.ModelosLogger.EOLDefaultEthernet);
+            modelTwoColumns = GlobalsGeneral.OuputDataFormat.GetCabeceraTodas(ModelsDataSet.ModelosLogger.EOLDefaultEthernetEnv);
+            modelThreeColumns = GlobalsGeneral.OuputDataFormat.GetCabeceraTodas(ModelsDataSet.ModelosLogger.EOLZenith);
+            modelFourColumns = GlobalsGeneral.OuputDataFormat.GetCabeceraTodas(ModelsDataSet.ModelosLogger.EOLZenithGP);
+
+            foreach (DatosEnColumna item in GlobalsGeneral.OuputDataFormat.FormatoSalida.ColumnasEnFicheroEOL2020)
+            {
+                // Chamber, null, virtual series and heating sensors are never offered for editing
+                // here. The same four types are filtered out in every loop below.
+                if ((item.TipoSensor != SensorType.CHAMBER) && (item.TipoSensor != SensorType.NULL) && (item.TipoSensor != SensorType.SERIE_VIRTUAL) && (item.TipoSensor != SensorType.HEATING))
+                {
+                    // Each column is cloned so that editing it in the form does not change the
+                    // live output format before it is saved.
+                    eol2020Columns.Add( (DatosEnColumna)item.Clone() );
+                }
+            }
+
+            foreach (DatosEnColumna item in GlobalsGeneral.OuputDataFormat.FormatoSalida.ColumnasEnFicheroEOL2040)
+            {
+                if ((item.TipoSensor != SensorType.CHAMBER) && (item.TipoSensor != SensorType.NULL) && (item.TipoSensor != SensorType.SERIE_VIRTUAL) && (item.TipoSensor != SensorType.HEATING))
+                {
+                    eol2040Columns.Add((DatosEnColumna)item.Clone());
+                }
+            }
+
+            foreach (DatosEnColumna item in GlobalsGeneral.OuputDataFormat.FormatoSalida.ColumnasEnFicheroEOLZenith)
+            {
+                if ((item.TipoSensor != SensorType.CHAMBER) && (item.TipoSensor != SensorType.NULL) && (item.TipoSensor != SensorType.SERIE_VIRTUAL) && (item.TipoSensor != SensorType.HEATING))
+                {
+                    zenithColumns.Add((DatosEnColumna)item.Clone());
+                }
+            }
+
+            foreach (DatosEnColumna item in GlobalsGeneral.OuputDataFormat.FormatoSalida.ColumnasEnFicheroEOLZenithGP)
+            {
+                if ((item.TipoSensor != SensorType.CHAMBER) && (item.TipoSensor != SensorType.NULL) && (item.TipoSensor != SensorType.SERIE_VIRTUAL) && (item.TipoSensor != SensorType.HEATING))
+                {
+                    zenithGpColumns.Add((DatosEnColumna)item.Clone());
+                }
+            }
+
+            // A model column counts as extra when no column in the matching file list has the same
+            // fixed description. The match is made on DescripcionFija only. For example, if the
+            // 2020 file already has a column with a given DescripcionFija, the model column with
+            // that description is not offered again.
+            foreach (DatosEnColumna item in modelOneColumns)
+            {
+                if ((item.TipoSensor != SensorType.CHAMBER) && (item.TipoSensor != SensorType.NULL) && (item.TipoSensor != SensorType.SERIE_VIRTUAL) && (item.TipoSensor != SensorType.HEATING))
+                {
+                    bool encontrado = false;
+                    foreach (DatosEnColumna item2 in eol2020Columns)
+                    {
+                        if (item2.DescripcionFija == item.DescripcionFija)
+                        {
+                            encontrado = true;
+                            break;
+                        }
+                    }
+                    if (!encontrado)
+                    {
+                        // Extra entries are the model's own objects, not clones.
+                        modelOneExtraColumns.Add(item);
+                    }
+                }
+            }
+
+
+            foreach (DatosEnColumna item in modelTwoColumns)
+            {
+                if ((item.TipoSensor != SensorType.CHAMBER) && (item.TipoSensor != SensorType.NULL) && (item.TipoSensor != SensorType.SERIE_VIRTUAL) && (item.TipoSensor != SensorType.HEATING))
+                {
+                    bool encontrado = false;
+                    foreach (DatosEnColumna item2 in eol2040Columns)
+                    {
+                        if (item2.DescripcionFija == item.DescripcionFija)
+                        {
+                            encontrado = true;
+                            break;
+                        }
+                    }
+                    if (!encontrado)
+                    {
+                        modelTwoExtraColumns.Add(item);
+                    }
+                }
+            }
+
+
+            foreach (DatosEnColumna item in modelThreeColumns)
+            {
+                if ((item.TipoSensor != SensorType.CHAMBER) && (item.TipoSensor != SensorType.NULL) && (item.TipoSensor != SensorType.SERIE_VIRTUAL) && (item.TipoSensor != SensorType.HEATING))
+                {
+                    bool encontrado = false;
+                    foreach (DatosEnColumna item2 in zenithColumns)
+                    {
+                        if (item2.DescripcionFija == item.DescripcionFija)
+                        {
+                            encontrado = true;
+                            break;
+                        }
+                    }
+                    if (!encontrado)
+                    {
+                        modelThreeExtraColumns.Add(item);
+                    }
+                }
+            }
+
+
+            foreach (DatosEnColumna item in modelFourColumns)
+            {
+                if ((item.TipoSensor != SensorType.CHAMBER) && (item.TipoSensor != SensorType.NULL) && (item.TipoSensor != SensorType.SERIE_VIRTUAL) && (item.TipoSensor != SensorType.HEATING))
+                {
+                    bool encontrado = false;
+                    foreach (DatosEnColumna item2 in zenithGpColumns)
+                    {
+                        if (item2.DescripcionFija == item.DescripcionFija)
+                        {
+                            encontrado = true;
+                            break;
+                        }
+                    }
+                    if (!encontrado)
+                    {
+                        modelFourExtraColumns.Add(item);
+                    }
+                }
+            }
+
+
+            // The selected column editors start bound to the EOL2020 list.
+            selectedBindingSource.DataSource = eol2020Columns;
+            selectedNameTextBox.DataBindings.Add(new Binding(StringLookup.GetString(-126138647), selectedBindingSource, "Descripcion", true));
+            selectedValueTextBox.DataBindings.Add(new Binding(StringLookup.GetString(-126138647), selectedBindingSource, "Visible", true));
+
+            //Number Format
+            groupSeparatorTextBox.Text = GlobalsGeneral.OuputDataFormat.FormatoSalida.FormatoNumero.NumberGroupSeparator;
+            decimalSeparatorTextBox.Text = GlobalsGeneral.OuputDataFormat.FormatoSalida.FormatoNumero.NumberDecimalSeparator;
+            //Data format
+            separatorTextBox.Text = GlobalsGeneral.OuputDataFormat.FormatoSalida.SeparadorEntreColumnas.ToString();
+            alignColumnsCheck.Checked = GlobalsGeneral.OuputDataFormat.FormatoSalida.AlinearColumnas;
+            //Date format
+            dateFormatCombo.Text = GlobalsGeneral.OuputDataFormat.FormatoSalida.FormatoFecha.ShortDatePattern;
+            //Columnas
+            includeAllSensorsCheck.Checked = !GlobalsGeneral.OuputDataFormat.FormatoSalida.IncluirTodosSensores;
+            // Selects the last model entry and then calls the change handler directly, so the
+            // lists and editors are filled for that entry without waiting for a user event.
+            numberFormatCombo.SelectedIndex = numberFormatCombo.Items.Count - 1 ;
+            OnModelChanged(numberFormatCombo, null);
+        }
+
+        /// <summary>
+        /// Writes the edited column lists and separators back to the shared output format, then
+        /// saves them to file. It should only run after ValidateAll has returned true.
+        /// </summary>
+        private void SaveFormatSettings()
+        {
+            GlobalsGeneral.OuputDataFormat.SetCabeceraEOL2020(eol2020Columns);
+            GlobalsGeneral.OuputDataFormat.SetCabeceraEOL2040(eol2040Columns);
+            GlobalsGeneral.OuputDataFormat.SetCabeceraEOLZENITH(zenithColumns);
+            GlobalsGeneral.OuputDataFormat.SetCabeceraEOLZENITHGP(zenithGpColumns);
+
+            GlobalsGeneral.OuputDataFormat.FormatoSalida.FormatoNumero.NumberGroupSeparator = groupSeparatorTextBox.Text;
+            GlobalsGeneral.OuputDataFormat.FormatoSalida.FormatoNumero.NumberDecimalSeparator = decimalSeparatorTextBox.Text;
+            GlobalsGeneral.OuputDataFormat.FormatoSalida.FormatoFecha.ShortDatePattern = dateFormatCombo.Text;
+            // Only the first character is kept as the column separator. For example, ";," stores
+            // ';'. An empty box stores a space.
+            if (separatorTextBox.Text.Length > 0)
+                GlobalsGeneral.OuputDataFormat.FormatoSalida.SeparadorEntreColumnas = separatorTextBox.Text[0];
+            else GlobalsGeneral.OuputDataFormat.FormatoSalida.SeparadorEntreColumnas = ' ';
+            // The inversion here mirrors the one in LoadFormatSettings.
+            GlobalsGeneral.OuputDataFormat.FormatoSalida.IncluirTodosSensores = !includeAllSensorsCheck.Checked;
+            GlobalsGeneral.OuputDataFormat.FormatoSalida.AlinearColumnas = alignColumnsCheck.Checked;
+            // The file is saved last, so it holds every value set above.
+            GlobalsGeneral.OuputDataFormat.SaveFormatToFile();
+        }
+
+        #region Validaciones
+        /// <summary>
+        /// Fails on empty text and shows the gzn message. Any other value passes and clears the
+        /// error. Whitespace counts as not empty.
+        /// </summary>
+        private bool ValidateRequired(TextBox param)
+        {
+            if (param.Text == string.Empty)
+            {
+                errorProvider.SetError(param, ConstantLoader.gzn);
+                return false;
+            }
+            errorProvider.SetError(param, null);
+            return true;
+        }
+
+        /// <summary>
+        /// Same empty check as ValidateRequired, but it shows the gzi message.
+        /// </summary>
+        private bool ValidateNotEmpty(TextBox param)
+        {
+            if (param.Text == string.Empty)
+            {
+                errorProvider.SetError(param, ConstantLoader.gzi);
+                return false;
+            }
+            errorProvider.SetError(param, null);
+            return true;
+        }
+
+        /// <summary>
+        /// Empty text passes, so the field is optional. Otherwise it must parse as Int32. For
+        /// example, "502" passes, while "12a" and "3000000000" fail.
+        /// </summary>
+        private bool ValidateInteger(TextBox param)
+        {
+            int integerResult = 0;
+            if (param.Text.Length != 0 && !Int32.TryParse(param.Text, out integerResult))
+            {
+                errorProvider.SetError(param, ConstantLoader.gzk);
+                return false;
+            }
+            errorProvider.SetError(param, null);
+            return true;
+        }
+
+        /// <summary>
+        /// The checks run in this order: at most 10 characters, then the confirmation matches, then
+        /// not empty when required. Only the first failure is reported. A mismatch is shown on the
+        /// confirmation box, and the other failures on the first box.
+        /// </summary>
+        private bool ValidatePasswordPair(TextBox palabra, TextBox confirmacion)
+        {
+            if (palabra.Text.Length > 10)
+            {
+                errorProvider.SetError(palabra, ConstantLoader.gzm);
+                return false;
+            }
+            if (palabra.Text != confirmacion.Text)
+            {
+                errorProvider.SetError(confirmacion, ConstantLoader.gzl);
+                return false;
+            }
+            if (requiredCheck.Checked && palabra.Text == string.Empty)
+            {
+                errorProvider.SetError(palabra, ConstantLoader.gzj);
+                return false;
+            }
+            errorProvider.SetError(palabra, null);
+            return true;
+        }
+
+        /// <summary>
+        /// Runs every check before saving. The error provider is cleared first, so earlier marks do
+        /// not stay on screen.
+        /// </summary>
+        private bool ValidateAll()
+        {
+            errorProvider.Clear();
+            bool bRetorno = true;
+
+            // The checks chained with && stop running once one fails, so only the first failure in
+            // this chain gets its error shown. The separator and cloud checks further down always
+            // run.
+            bRetorno = bRetorno && ValidateInteger(this.vortexUserTextBox);
+            bRetorno = bRetorno && ValidateInteger(this.loginPortTextBox);
+
+            if (virtualSeriesCheck.Checked)
+            {
+                bRetorno = bRetorno && ValidateRequired(sensorNameTextBox);
+                bRetorno = bRetorno && ValidateRequired(sensorNameConfirmTextBox);
+            }
+
+            if (mqttCheck.Checked)
+            {
+                bRetorno = bRetorno && ValidateRequired(mqttPasswordTextBox);
+                bRetorno = bRetorno && ValidateRequired(mqttPasswordConfirmTextBox);
+            }
+
+            if (ftpCheck.Checked)
+            {
+                bRetorno = bRetorno && ValidateRequired(ftpPassTextBox);
+                bRetorno = bRetorno && ValidateRequired(ftpPassConfirmTextBox);
+            }
+
+            if (smsCheck.Checked)
+            {
+                bRetorno = bRetorno && ValidateInteger(smsPortTextBox);
+                if (smsAuthCheck.Checked)
+                {
+                    bRetorno = bRetorno && ValidateNotEmpty(smsUserTextBox);
+                    bRetorno = bRetorno && ValidateNotEmpty(smsPasswordTextBox);
+                }
+            }
+
+            if (requiredCheck.Checked)
+            {
+                bRetorno = bRetorno && ValidatePasswordPair(lengthTextBox, confirmLengthTextBox);
+            }
+
+            if (expiryCheck.Checked)
+            {
+                bRetorno = bRetorno && ValidatePasswordPair(expiryInputTextBox, expiryConfirmTextBox);
+            }
+            
+            // Group and decimal separators must differ. Two empty boxes count as equal and fail.
+            if (groupSeparatorTextBox.Text == decimalSeparatorTextBox.Text)
+            {
+                errorProvider.SetError(groupSeparatorTextBox, ConstantLoader.gzo);
+                bRetorno = false;
             }
             else
+                errorProvider.SetError(groupSeparatorTextBox, null);
+
+            // An empty group separator is exempt from this comparison with the column separator.
+            if (groupSeparatorTextBox.Text != string.Empty && groupSeparatorTextBox.Text == separatorTextBox.Text)
             {
-                expiryInputTextBox.Text = string.Empty;
-                expiryInputTextBox.Enabled = false;
-                expiryConfirmTextBox.Enabled = false;
+                errorProvider.SetError(separatorTextBox, ConstantLoader.gzp);
+                bRetorno = false;
             }
-
-        }
-        else
-        {   
-            lengthTextBox.Text = string.Empty;
-            confirmLengthTextBox.Text = string.Empty;
-            expiryInputTextBox.Text = string.Empty;
-            expiryConfirmTextBox.Text = string.Empty;
-            expiryCheck.Enabled = false;
-            expiryInputTextBox.Enabled = false;
-            expiryConfirmTextBox.Enabled = false;
-        }
+            else
+                errorProvider.SetError(separatorTextBox, null);
 
 
-        /*SMTP LOGGER*/
-        mqttPortTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMTP_Server_Logger;
-        mqttHostTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMTP_Port_Logger.ToString();
-
-        if (GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMTP_DestAddress_Logger != null)
-        {
-            // The stored addresses are one comma-separated string, and only the first two fit the
-            // form. Example: "a@x,b@y,c@z" fills the two boxes with "a@x" and "b@y", and "c@z" is
-            // not shown. An empty string gives one empty element, so the first box is cleared.
-            string[] listdestmail = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMTP_DestAddress_Logger.Split(new char[] { ',' });
-
-            if (listdestmail.Length > 0)
-                mqttTopicTextBox.Text = listdestmail[0];
-
-            if (listdestmail.Length > 1)
-                mqttQosTextBox.Text = listdestmail[1];
-        }
-        else
-        {
-            mqttTopicTextBox.Text = string.Empty;
-            mqttQosTextBox.Text = string.Empty;
-        }
-
-        mqttClientTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMTP_SenderAddress_Logger;
-        mqttPasswordTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMTP_UserName_Logger;
-        mqttCheck.Checked = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMTP_UseSSL_Logger;
-
-        // Every stored password below is kept protected and is only decrypted when it is present.
-        // A null value shows as an empty box instead of being passed to DataProtection.
-        if (GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMTP_Password_Logger != null)
-            mqttPasswordConfirmTextBox.Text = DataProtection.UnprotectToString(GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMTP_Password_Logger);
-        else
-            mqttPasswordConfirmTextBox.Text = string.Empty;
-
-        fcj();
-
-        /*POP LOGGER*/
-        ftpPortTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.POP_Server;
-        ftpHostTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.POP_Port.ToString();
-        ftpPassTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.POP_UserName;
-        ftpCheck.Checked = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.POP_UseSSL;
-        // The two radio buttons take opposite values from one flag, so exactly one of them is
-        // checked.
-        loginPlainRadio.Checked = !GlobalsGeneral.UIConfigurableSettings.UIConfSettings.POP_UseIMAP;
-        loginCertRadio.Checked = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.POP_UseIMAP;
-
-        if (GlobalsGeneral.UIConfigurableSettings.UIConfSettings.POP_Password != null)
-            ftpPassConfirmTextBox.Text = DataProtection.UnprotectToString(GlobalsGeneral.UIConfigurableSettings.UIConfSettings.POP_Password);
-        else
-            ftpPassConfirmTextBox.Text = string.Empty;
-
-        fca();
-
-        /*SMTP CLIENTE*/
-        vortexKeyTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMTP_Server;
-        vortexUserTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMTP_Port.ToString();
-        exportNameTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMTP_DestAddress;
-        exportPathTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMTP_SenderAddress;
-        sensorNameTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMTP_UserName;
-        virtualSeriesCheck.Checked = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMTP_UseTLS;
-
-        if (GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMTP_Password != null)
-            sensorNameConfirmTextBox.Text = DataProtection.UnprotectToString(GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMTP_Password);
-        else
-            sensorNameConfirmTextBox.Text = string.Empty;
-
-        fbu();
-
-        /*FTP*/
-        loginTimeoutTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.FTP_Server;
-        loginPortTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.FTP_Port.ToString();
-        loginPasswordTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.FTP_InitialDirectory;
-        loginHostTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.FTP_UserName;
-        loginEnabledCheck.Checked = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.FTP_UseTLS;
-
-        if (GlobalsGeneral.UIConfigurableSettings.UIConfSettings.FTP_Password != null)
-            loginUserTextBox.Text = DataProtection.UnprotectToString(GlobalsGeneral.UIConfigurableSettings.UIConfSettings.FTP_Password);
-        else
-            loginUserTextBox.Text = string.Empty;
-
-        fcu();
-
-        /*PROXY*/
-
-        smsCheck.Checked = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Proxy_UseProxy;
-        smsNumberTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Proxy_HTTPProxy_Server;
-        smsPortTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Proxy_HTTPProxy_Port.ToString();
-        smsAuthCheck.Checked = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Proxy_UseProxyAuthentication;
-        smsUserTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Proxy_UserName;
-
-
-        if (GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Proxy_Password != null)
-            smsPasswordTextBox.Text = DataProtection.UnprotectToString(GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Proxy_Password);
-        else
-            smsPasswordTextBox.Text = string.Empty;
-
-        // With no proxy, both the authentication option and every proxy field are disabled.
-        if (!smsCheck.Checked)
-        {
-            virtualSeriesLayout.Enabled = false;
-            smsAuthCheck.Enabled = false;
-            smsLayout.Enabled = false;
-        }
-        // With a proxy but no authentication, only the credential fields stay disabled.
-        if (smsCheck.Checked && !smsAuthCheck.Checked)
-        {
-            smsLayout.Enabled = false;
-        }
-
-
-        /*Report Conf*/
-        unitsPrintCheck.Checked = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Report_Include_TelephoneNumber;
-        dataPrintCheck.Checked = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Report_Partial_TelephoneNumber;
-        // The partial option only applies when the full option is on, so it is disabled otherwise.
-        // The same rule applies to the serial number pair below.
-        dataPrintCheck.Enabled = unitsPrintCheck.Checked;
-
-        statusPrintCheck.Checked = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Report_Include_SerialNumber;
-        timestampCheck.Checked = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Report_Partial_SerialNumber;
-        timestampCheck.Enabled = statusPrintCheck.Checked;
-
-        headerPrintCheck.Checked = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Report_Include_GPSInfo;
-
-        PopulateColumnList();
-
-        /*Data Conf*/
-        LoadFormatSettings();
-
-        // The built-in script is chosen when the custom option is off or no script path is stored.
-        // The loop and the check below can override this choice.
-        tokenSecureRadio.Checked = (!GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Deco_UseCustomSensorDiagnosticsPythonScript) || 
-                        (GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Deco_SensorDiagnosticsPythonScript == String.Empty);
-
-        // This folder must exist when the form loads, or GetFiles throws. The full path of each
-        // file is compared with the stored path, but only the name without its extension is
-        // listed.
-        foreach (string file in Directory.GetFiles(FicherosAsociados.Path_DirectorioPythonScripts))
-        {
-            this.loginModeCombo.Items.Add(Path.GetFileNameWithoutExtension(file));
-
-            if (file == GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Deco_SensorDiagnosticsPythonScript)
+            // The decimal check uses the same error slot on separatorTextBox as the group check
+            // above. When this comparison passes, its else branch clears that slot.
+            if (decimalSeparatorTextBox.Text == separatorTextBox.Text)
             {
-                // The radio and the combo box are enabled only when the stored path matches a file
-                // in the scripts folder.
-                loginDirectRadio.Checked = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Deco_UseCustomSensorDiagnosticsPythonScript;
-                loginModeCombo.Enabled = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Deco_UseCustomSensorDiagnosticsPythonScript;
-                loginModeCombo.SelectedItem = Path.GetFileNameWithoutExtension(file);
+                errorProvider.SetError(separatorTextBox, ConstantLoader.gzq);
+                bRetorno = false;
             }
-        }
-        
-        // A custom script stored outside the scripts folder never matches in the loop. It is then
-        // shown as a free path in the text box.
-        if (GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Deco_UseCustomSensorDiagnosticsPythonScript && (!loginDirectRadio.Checked)
-            && (GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Deco_SensorDiagnosticsPythonScript != String.Empty) )
-        {
-            tokenPlainRadio.Checked = true;
-            tokenTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Deco_SensorDiagnosticsPythonScript;
-        }
+            else
+                errorProvider.SetError(separatorTextBox, null);
 
-        // When no listed file matched, the combo box falls back to its first item and is locked.
-        // This needs at least one file in the folder, because SelectedIndex 0 on an empty list
-        // throws.
-        if (this.loginModeCombo.SelectedItem == null)
-        {
-            this.loginModeCombo.SelectedIndex = 0;
-            this.loginModeCombo.Enabled = false;
-        }
-
-        // The free-path controls are usable only while their radio button is checked.
-        tokenTextBox.Enabled = tokenPlainRadio.Checked;
-        tokenTestButton.Enabled = tokenPlainRadio.Checked;
-        
-        // General Profile Settings
-        loginCertCheck.Checked = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.AutoExportDataToExcel;
-
-        // Virtual Series Settings
-        cloudUserTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.VirtualSeriesUsername;
-        
-        if (GlobalsGeneral.UIConfigurableSettings.UIConfSettings.VirtualSeriesPassword != null)
-            cloudPasswordTextBox.Text = DataProtection.UnprotectToString(GlobalsGeneral.UIConfigurableSettings.UIConfSettings.VirtualSeriesPassword);
-        else
-            cloudPasswordTextBox.Text = string.Empty;
-
-        // Global SMS Settings
-        cloudUrlTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMSAuthKey;
-        cloudKeyTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMSSender;
-        cloudEnabledCheck.Checked = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMSSendOnEmailErrorImmediately;
-
-        // Check developer license
-        if (GlobalsGeneral.Licencia.Desarrollador)
-        {
-            cloudUrlLabel.Visible = true;
-            cloudUrlTextBox.Visible = true;
-        }
-        else
-        {
-            cloudUrlLabel.Visible = false;
-            cloudUrlTextBox.Visible = false;
-        }
-    }
-
-    private void OnCancelClicked(object sender, EventArgs e)
-    {
-        Close();
-    }
-
-    private void OnBrowseFileClicked(object sender, EventArgs e)
-    {
-        // The external file picker can return several files, but only the first one is used. Null
-        // or an empty list leaves the box unchanged.
-        if (GlobalsGeneral.Configuration.OtherSettings.USAR_APLICACION_EXTERNA_PARA_ABRIR_ARCHIVOS == true)
-        {
-            List<string> files = EOLFileDialog.GetFiles(true, true, string.Empty, string.Empty, string.Empty);
-            if (files != null && files.Count > 0)
-                sensorCodeTextBox.Text = ListHelper.GetFirstItem<string>(files);
-            return;
-        }
-        else
-        {
-            if (openFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
-                sensorCodeTextBox.Text = openFileDialog.FileName;
-        }
-    }
-
-    private void OnPickColorClicked(object sender, EventArgs e)
-    {
-        // The colour is written to the main form first and then read back, so the preview shows
-        // the value the main form actually holds. Refresh redraws the main form with the new
-        // colour.
-        if (colorDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
-        {
-            ((MainForm)(object)EOLManagerLibrary.GlobalsGeneral.FormPrincipal).CriticalFlagColor = colorDialog.Color;
-            fixedTextBox.BackColor = ((MainForm)(object)EOLManagerLibrary.GlobalsGeneral.FormPrincipal).CriticalFlagColor;
-            ((MainForm)(object)EOLManagerLibrary.GlobalsGeneral.FormPrincipal).Refresh();
-        }
-    }
-
-    private void OnModelChanged(object sender, EventArgs e)
-    {
-        // SelectedValue must be a ModelosLogger. A model without a case keeps the lists of the
-        // previously selected model.
-        switch ((ModelsDataSet.ModelosLogger)numberFormatCombo.SelectedValue)
-        {
-            case ModelsDataSet.ModelosLogger.CU_TempHumLog:
-                columnsBindingSource.DataSource = modelOneExtraColumns;
-                selectedBindingSource.DataSource = eol2020Columns;
-                break;
-
-            case ModelsDataSet.ModelosLogger.CU_EmbeddedLog_EV:
-                columnsBindingSource.DataSource = modelTwoExtraColumns;
-                selectedBindingSource.DataSource = eol2040Columns;
-                break;
-
-            case ModelsDataSet.ModelosLogger.CU_Light100:
-                columnsBindingSource.DataSource = modelThreeExtraColumns;
-                selectedBindingSource.DataSource = zenithColumns;
-                break;
-
-            case ModelsDataSet.ModelosLogger.CU_BaseX_Temp:
-                columnsBindingSource.DataSource = modelFourExtraColumns;
-                selectedBindingSource.DataSource = zenithGpColumns;
-                break;
-        }
-
-        // DisplayMember is set before DataSource, so the lists bind once with the right text
-        // instead of first showing the type name.
-        sensorsListBox.DisplayMember = "DescripcionFija";
-        selectedListBox.DisplayMember = "DescripcionFija";
-        sensorsListBox.DataSource = columnsBindingSource;
-        selectedListBox.DataSource = selectedBindingSource;
-    }
-
-    /// <summary>
-    /// The current item moves from the selected list back into the list of available columns.
-    /// Nothing happens when the selected list is empty.
-    /// </summary>
-    private void OnAddItemClicked(object sender, EventArgs e)
-    {
-        if (selectedBindingSource.Current != null)
-        {
-            columnsBindingSource.Add(selectedBindingSource.Current);
-            selectedBindingSource.RemoveCurrent();
-        }
-    }
-
-    private void OnAddAllClicked(object sender, EventArgs e)
-    {
-        // Items are copied first and removed afterwards, because removing them inside the foreach
-        // would change the collection while it is being enumerated.
-        foreach (object item in columnsBindingSource)
-        {
-            selectedBindingSource.Add(item);
-        }
-
-        // Reset memory list
-        while (columnsBindingSource.Count > 0)
-        {
-            columnsBindingSource.RemoveCurrent();
-        }
-    }
-
-    private void OnMoveUpClicked(object sender, EventArgs e)
-    {
-        // A single item has nowhere to go, so at least two items are needed. Example: with B
-        // current in A, B, C, B is removed, the position moves back to A, and B is inserted there,
-        // which gives B, A, C.
-        if (selectedBindingSource.Count >= 2)
-        {
-            object move = selectedBindingSource.Current;
-            int pos = selectedBindingSource.Position;
-            selectedBindingSource.RemoveCurrent();
-            if (selectedBindingSource.Position == pos)
-                selectedBindingSource.MovePrevious();
-            selectedBindingSource.Insert(selectedBindingSource.Position, move);
-            selectedBindingSource.MovePrevious();
-        }
-    }
-
-    /// <summary>
-    /// This rebuilds both sets of lists from the standard layout of each model, and then resets the
-    /// number and date format. Any arrangement the user made before is discarded.
-    /// </summary>
-    private void RebuildColumnLists(object sender, EventArgs e)
-    {
-        eol2020Columns.Clear();
-        eol2040Columns.Clear();
-        zenithColumns.Clear();
-        zenithGpColumns.Clear();
-
-        foreach (DatosEnColumna item in GlobalsGeneral.OuputDataFormat.GetCabeceraEstandar(ModelsDataSet.ModelosLogger.CU_TempHumLog))
-        {
-            // Date, sheet and backup-flag columns are left out of every list, so the user can
-            // never move or remove them.
-            if (item.TipoSensor != DatosEnColumna.SensorType.Fecha && item.TipoSensor != DatosEnColumna.SensorType.Hoja &&
-                item.TipoSensor != DatosEnColumna.SensorType.BackupFlags)
-                eol2020Columns.Add((DatosEnColumna)item.Clone());
-        }
-
-        foreach (DatosEnColumna item in GlobalsGeneral.OuputDataFormat.GetCabeceraEstandar(ModelsDataSet.ModelosLogger.CU_EmbeddedLog_EV))
-        {
-            if (item.TipoSensor != DatosEnColumna.SensorType.Fecha && item.TipoSensor != DatosEnColumna.SensorType.Hoja &&
-                item.TipoSensor != DatosEnColumna.SensorType.BackupFlags)
-                eol2040Columns.Add((DatosEnColumna)item.Clone());
-        }
-
-        foreach (DatosEnColumna item in GlobalsGeneral.OuputDataFormat.GetCabeceraEstandar(ModelsDataSet.ModelosLogger.CU_Light100))
-        {
-            if (item.TipoSensor != DatosEnColumna.SensorType.Fecha && item.TipoSensor != DatosEnColumna.SensorType.Hoja &&
-                item.TipoSensor != DatosEnColumna.SensorType.BackupFlags)
-                zenithColumns.Add((DatosEnColumna)item.Clone());
-        }
-
-        foreach (DatosEnColumna item in GlobalsGeneral.OuputDataFormat.GetCabeceraEstandar(ModelsDataSet.ModelosLogger.CU_BaseX_Temp))
-        {
-            if (item.TipoSensor != DatosEnColumna.SensorType.Fecha && item.TipoSensor != DatosEnColumna.SensorType.Hoja 
-                && item.TipoSensor != DatosEnColumna.SensorType.BackupFlags)
-                zenithGpColumns.Add((DatosEnColumna)item.Clone());
-        }
-
-        // Each extra list holds the columns a model offers that are not already in its standard
-        // list. Columns are matched by DescripcionFija, so two columns with the same description
-        // count as one.
-        modelOneExtraColumns.Clear();
-        modelTwoExtraColumns.Clear();
-        modelThreeExtraColumns.Clear();
-        modelFourExtraColumns.Clear();
-
-        // Columnas Predeterminadas disponibles
-        foreach (DatosEnColumna item in this.modelOneColumns)
-        {
-            if (item.TipoSensor != DatosEnColumna.SensorType.Fecha && item.TipoSensor != DatosEnColumna.SensorType.Hoja
-                && item.TipoSensor != DatosEnColumna.SensorType.BackupFlags)
+            // An empty decimal separator is rejected here. An empty group separator is not.
+            if (decimalSeparatorTextBox.Text == string.Empty)
             {
-                bool existe_en_asociados = false;
-                foreach (DatosEnColumna i in this.eol2020Columns)
+                errorProvider.SetError(decimalSeparatorTextBox, ConstantLoader.gzr);
+                bRetorno = false;
+            }
+            else
+                errorProvider.SetError(decimalSeparatorTextBox, null);
+
+            // Comprobar el nombre de usuario y clave de Vortex
+            if (!string.IsNullOrEmpty(cloudUserTextBox.Text) || !string.IsNullOrEmpty(cloudPasswordTextBox.Text))
+            {
+                // Comprobar que el nombre de usuario no esta vacío
+                if (string.IsNullOrEmpty(cloudUserTextBox.Text))
                 {
-                    if (i.DescripcionFija == item.DescripcionFija)
+                    errorProvider.SetError(cloudUserTextBox, ConstantLoader.gzi);
+                    bRetorno = false;
+                }
+                // Comprobar la clave de Vortex
+                else if (string.IsNullOrEmpty(cloudPasswordTextBox.Text))
+                {
+                    errorProvider.SetError(cloudPasswordTextBox, ConstantLoader.gzj);
+                    bRetorno = false;
+                }
+                else
+                {
+                    // Intentar conectarse para comprobar que las credenciales son correctas
+                    try
                     {
-                        existe_en_asociados = true;
-                        break;
+                        // Validation contacts the remote service. Only an unauthorized error from
+                        // the REST source marks the credentials as wrong. Any other exception is
+                        // ignored, so the form can still be saved when the service cannot be
+                        // reached.
+                        VortexInterface vortexInterface = new VortexInterface();
+                        vortexInterface.SetCredentials(cloudUserTextBox.Text, cloudPasswordTextBox.Text);
+                        vortexInterface.HasCredentials();
+                    }
+                    catch (Exception ex)
+                    {
+                        // Credenciales incorrectas
+                        if (ex.Message == VortexLibrary.HttpsClient.ErrorUnauthorized && ex.Source == "REST")
+                        {
+                            errorProvider.SetError(cloudUserTextBox, ConstantLoader.gzl);
+                            bRetorno = false;
+                        }
                     }
                 }
-                if (existe_en_asociados == false)
-                    this.modelOneExtraColumns.Add(item);
             }
-        }
-
-        foreach (DatosEnColumna item in this.modelTwoColumns)
-        {
-            if (item.TipoSensor != DatosEnColumna.SensorType.Fecha && item.TipoSensor != DatosEnColumna.SensorType.Hoja
-                && item.TipoSensor != DatosEnColumna.SensorType.BackupFlags)
+            
+            // El precio de Vortex debe ser positivo
+            if (!string.IsNullOrEmpty(cloudKeyTextBox.Text)) 
             {
-                bool existe_en_asociados = false;
-                foreach (DatosEnColumna i in this.eol2040Columns)
+                // The value must parse as an unsigned 64-bit number. For example, "250" passes and
+                // "2.5" fails. "0" passes, because zero parses as a ulong.
+                ulong price = 0;
+                if (!ulong.TryParse(cloudKeyTextBox.Text, out price))
                 {
-                    if (i.DescripcionFija == item.DescripcionFija)
-                    {
-                        existe_en_asociados = true;
-                        break;
-                    }
+                    errorProvider.SetError(cloudKeyTextBox, ConstantLoader.hal);
+                    bRetorno = false;
                 }
-                if (existe_en_asociados == false)
-                    this.modelTwoExtraColumns.Add(item);
-            }
-        }
-
-        foreach (DatosEnColumna item in this.modelThreeColumns)
-        {
-            if (item.TipoSensor != DatosEnColumna.SensorType.Fecha && item.TipoSensor != DatosEnColumna.SensorType.Hoja 
-                && item.TipoSensor != DatosEnColumna.SensorType.BackupFlags)
-            {
-                bool existe_en_asociados = false;
-                foreach (DatosEnColumna i in this.zenithColumns)
+                // A leading minus also fails the parse above. Both errors are then set on the same
+                // control, and this later message replaces the earlier one.
+                if (cloudKeyTextBox.Text.StartsWith("-")) 
                 {
-                    if (i.DescripcionFija == item.DescripcionFija)
-                    {
-                        existe_en_asociados = true;
-                        break;
-                    }
+                    errorProvider.SetError(cloudKeyTextBox, ConstantLoader.ham);
+                    bRetorno = false;
                 }
-                if (existe_en_asociados == false)
-                    this.modelThreeExtraColumns.Add(item);
             }
+
+            // The result is true only when no check above set it to false.
+            return bRetorno;
         }
+        #endregion
 
-        foreach (DatosEnColumna item in this.modelFourColumns)
-        {
-            if (item.TipoSensor != DatosEnColumna.SensorType.Fecha && item.TipoSensor != DatosEnColumna.SensorType.Hoja
-                && item.TipoSensor != DatosEnColumna.SensorType.BackupFlags)
-            {
-                bool existe_en_asociados = false;
-                foreach (DatosEnColumna i in this.zenithGpColumns)
-                {
-                    if (i.DescripcionFija == item.DescripcionFija)
-                    {
-                        existe_en_asociados = true;
-                        break;
-                    }
-                }
-                if (existe_en_asociados == false)
-                    this.modelFourExtraColumns.Add(item);
-            }
-        }
-
-        // Notify property changed and refresh views
-        columnsBindingSource.ResetBindings(false);
-        selectedBindingSource.ResetBindings(false);
-
-        // The separators and date pattern come from the standard number and date formats, so a
-        // reset matches the default export.
-        groupSeparatorTextBox.Text = GlobalsGeneral.OuputDataFormat.GetFormatoNumeroEstandar().NumberGroupSeparator;
-        decimalSeparatorTextBox.Text = GlobalsGeneral.OuputDataFormat.GetFormatoNumeroEstandar().NumberDecimalSeparator;
-        dateFormatCombo.Text = GlobalsGeneral.OuputDataFormat.GetFormatoFechaEstandar().ShortDatePattern;
-        // The three values below are the defaults of the standard data, as the trailing notes say.
-        includeAllSensorsCheck.Checked = false; //No figura por defecto en los datos estandar.
-        alignColumnsCheck.Checked = true;  //Figura por defecto en los datos estandar.
-        separatorTextBox.Text = ' '.ToString(); //Figura por defecto en los datos estandar.
-        loginCertCheck.Checked = false;
+        #endregion
     }
-
-    private void OnSeparatorValidating(object sender, CancelEventArgs e)
-    {
-        // A separator that does not start with a space turns off column alignment. An empty box or
-        // a leading space leaves the check box as it is.
-        if (separatorTextBox.Text.Length > 0 && separatorTextBox.Text[0] != ' ')
-            alignColumnsCheck.Checked = false;
-    }
-
-    private void OnNumberValidating(object sender, CancelEventArgs e)
-    {
-        int len;
-        // Text that is not a whole number only shows the error icon. The event is never cancelled,
-        // so focus can still leave the box.
-        if (!int.TryParse(selectedValueTextBox.Text, out len))
-        {
-            errorProvider.SetError(selectedValueTextBox, ConstantLoader.gzs);
-        }
-        else
-        {
-            // Passing null removes the error icon again once the text parses.
-            errorProvider.SetError(selectedValueTextBox, null);
-        }
-    }
-
-    
-}
