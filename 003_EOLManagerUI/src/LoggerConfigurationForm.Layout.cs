@@ -11,28 +11,6 @@ public sealed partial class LoggerConfigurationForm
 {
     // Other names some parts use for objects declared in LoggerConfigurationForm.Designer.cs: each pair is one object
     // (same data, rows, columns or role in the code that fills and reads it).
-    LoadOptions ano { get { return loadOptions; } set { loadOptions = value; } }
-    LoggersDataSet.InformacionLogger ann { get { return currentLoggerRow; } set { currentLoggerRow = value; } }
-    bool anq { get { return isLoading; } }
-    IContainer anv { get { return components; } }
-    BindingSource aoe { get { return emailsBindingSource; } }
-    BindingSource aod { get { return configurationBindingSource; } }
-    BindingSource aop { get { return emailsAfterDownloadBindingSource; } }
-    BindingSource aoo { get { return analogSensorBindingSource; } }
-    BindingSource aov { get { return filteredSensorSource; } }
-    BindingSource aoc { get { return digitalSensorSource; } }
-    BindingSource bem { get { return emailsAfterDownloadSource; } }
-    DataGridView bej { get { return loggersEmailGrid; } }
-    DataGridView ase { get { return alarmsGrid; } }
-    DataGridView ata { get { return alarmListGrid; } }
-    DataGridView asc { get { return analogSensorGrid; } }
-    DataGridView atc { get { return analogTable; } }
-    DataGridViewComboBoxColumn bfr { get { return frequencyComboColumn; } }
-    DataGridViewComboBoxColumn bbv { get { return frequencyTypeColumn; } }
-    DataGridViewComboBoxColumn bcy { get { return analogUnitColumn; } }
-    DataGridViewComboBoxColumn bcx { get { return analogTypeColumn; } }
-    DataGridViewComboBoxColumn aus { get { return frequencySensorColumn; } }
-    DataGridViewComboBoxColumn aur { get { return analogSensorColumn; } }
     BindingSource[] frequencySources { get { return bindingSeries; } }
     BindingSource[] analogSources { get { return bindingAlarmas; } }
     System.Collections.Generic.List<LoggersDataSet.LoggersEmailsAfterDownloadRow> loggersEmails { get { return lstMaillsCache; } }

@@ -40,32 +40,32 @@ public sealed partial class LoggerConfigurationForm : System.Windows.Forms.Form,
 
         ApplyLocalizedTexts();
 
-        this.ano = option;
-        this.ann = datosComunicacion;
+        this.loadOptions = option;
+        this.currentLoggerRow = datosComunicacion;
 
-        // bej is unbound first so it never sees bem before AllowNew and the AddingNew handler are
-        // set up; it is bound again further down, once bem is ready.
-        bej.DataMember = null; bej.DataSource = null;
+        // loggersEmailGrid is unbound first so it never sees emailsAfterDownloadSource before AllowNew and the AddingNew handler are
+        // set up; it is bound again further down, once emailsAfterDownloadSource is ready.
+        loggersEmailGrid.DataMember = null; loggersEmailGrid.DataSource = null;
 
-        if (ann != null)
+        if (currentLoggerRow != null)
         {
-            bem.DataSource = ann.LoggersEmailsAfterDownload;
+            emailsAfterDownloadSource.DataSource = currentLoggerRow.LoggersEmailsAfterDownload;
         }
         else
         {
-            bem.DataSource = lstMaillsCache;
+            emailsAfterDownloadSource.DataSource = lstMaillsCache;
         }
 
-        bem.AllowNew = true;
-        bem.AddingNew += (object sender, AddingNewEventArgs ev) =>
+        emailsAfterDownloadSource.AllowNew = true;
+        emailsAfterDownloadSource.AddingNew += (object sender, AddingNewEventArgs ev) =>
             {
                 // NewLoggersEmailsAfterDownloadRow only creates a detached row with the table's
-                // schema. It is handed to bem and is not added to the global table here.
+                // schema. It is handed to emailsAfterDownloadSource and is not added to the global table here.
                 EOLManagerLibrary.LoggersDataSet.LoggersEmailsAfterDownloadRow row = GlobalsDataBaseLoggers.LoggersDataSet.LoggersEmailsAfterDownload.NewLoggersEmailsAfterDownloadRow();
                 // With no communication data, new recipients get LoggerID -1 because there is no
                 // logger ID yet.
-                if (ann != null)
-                    row.LoggerID = ann.Logger.ID;
+                if (currentLoggerRow != null)
+                    row.LoggerID = currentLoggerRow.Logger.ID;
                 else
                     row.LoggerID = -1;
 
@@ -87,9 +87,9 @@ public sealed partial class LoggerConfigurationForm : System.Windows.Forms.Form,
                 ev.NewObject = row;
             };
 
-        // Binding bej only now means the grid's first AddNew already goes through the handler
+        // Binding loggersEmailGrid only now means the grid's first AddNew already goes through the handler
         // above.
-        bej.DataSource = bem;
+        loggersEmailGrid.DataSource = emailsAfterDownloadSource;
 
         this.aoq.DataSource = EOLManagerLibrary.GlobalsDataBaseModels.ModelsDataSet;
 
@@ -105,9 +105,9 @@ public sealed partial class LoggerConfigurationForm : System.Windows.Forms.Form,
         this.aoy.DataSource = EOLManagerLibrary.GlobalsDataBaseModels.ModelsDataSet;
 
         // String plus int appends the digits, so the filter ends in "2".
-        this.aov.Filter = StringLookup.GetString(-126155076) + 2;
+        this.filteredSensorSource.Filter = StringLookup.GetString(-126155076) + 2;
 
-        this.aoc.Filter = StringLookup.GetString(-126145438) + 3;
+        this.digitalSensorSource.Filter = StringLookup.GetString(-126145438) + 3;
 
         this.any.DataSource = EOLManagerLibrary.GlobalsDataBaseModels.ModelsDataSet;
         this.any.Sort = StringLookup.GetString(-126141630);
@@ -138,44 +138,44 @@ public sealed partial class LoggerConfigurationForm : System.Windows.Forms.Form,
         this.aof.Filter = StringLookup.GetString(-126155247) + 1 + StringLookup.GetString(-126155256) + (-1) + StringLookup.GetString(-126145313);
         this.aof.Sort = StringLookup.GetString(-126155061);
 
-        switch (ano)
+        switch (loadOptions)
         {
             case EOLManagerLibrary.LoadOptions.Edit:
                 // Only Edit raises the flag, but FormClosing clears it in every mode.
                 EOLManagerLibrary.GlobalsDataBaseLoggers.LoggersDataSet.EditandoLogger = true;
 
                 //agregar un espacio vacío
-                this.aoe.AddNew();
-                ((EOLManagerLibrary.LoggersDataSet.LoggersRow)((DataRowView)this.aoe.Current).Row).ID = 0;
-                this.aoe.EndEdit();
+                this.emailsBindingSource.AddNew();
+                ((EOLManagerLibrary.LoggersDataSet.LoggersRow)((DataRowView)this.emailsBindingSource.Current).Row).ID = 0;
+                this.emailsBindingSource.EndEdit();
 
-                this.aod.AddNew();
-                ((EOLManagerLibrary.LoggersDataSet.LoggerConfigurationsRow)((DataRowView)this.aod.Current).Row).ID = 0;
-                this.aod.EndEdit();
+                this.configurationBindingSource.AddNew();
+                ((EOLManagerLibrary.LoggersDataSet.LoggerConfigurationsRow)((DataRowView)this.configurationBindingSource.Current).Row).ID = 0;
+                this.configurationBindingSource.EndEdit();
 
                 //Inicializo espacios para los sensores
                 for (int i = 0; i < 10; i++)
                 {
-                    this.aop.AddNew();
-                    ((EOLManagerLibrary.LoggersDataSet.FrecuencySensorsRow)((DataRowView)this.aop.Current).Row).ID = i;
+                    this.emailsAfterDownloadBindingSource.AddNew();
+                    ((EOLManagerLibrary.LoggersDataSet.FrecuencySensorsRow)((DataRowView)this.emailsAfterDownloadBindingSource.Current).Row).ID = i;
                 }
-                this.aop.EndEdit();
+                this.emailsAfterDownloadBindingSource.EndEdit();
 
                 // Sixteen placeholder rows with IDs 0 to 15.
                 for (int i = 0; i < 16; i++)
                 {
-                    this.aoo.AddNew();
-                    ((EOLManagerLibrary.LoggersDataSet.AnalogSensorsRow)((DataRowView)this.aoo.Current).Row).ID = i;
+                    this.analogSensorBindingSource.AddNew();
+                    ((EOLManagerLibrary.LoggersDataSet.AnalogSensorsRow)((DataRowView)this.analogSensorBindingSource.Current).Row).ID = i;
                 }
-                this.aoo.EndEdit();
+                this.analogSensorBindingSource.EndEdit();
 
                 // Defaults are applied first and TransferRowValues(true) runs after them.
                 ApplyDefaultValues();
                 TransferRowValues(true);
 
-                // In Edit and OnlyRead, ann must not be null here. The IsNull check comes first
+                // In Edit and OnlyRead, currentLoggerRow must not be null here. The IsNull check comes first
                 // because reading a null typed column throws StrongTypingException.
-                if ((ann.Logger.IsVirtualSerieIDNull() == false) && (string.IsNullOrEmpty(ann.Logger.VirtualSerieID) == false))
+                if ((currentLoggerRow.Logger.IsVirtualSerieIDNull() == false) && (string.IsNullOrEmpty(currentLoggerRow.Logger.VirtualSerieID) == false))
                 {
                     this.bfl.Text = ConstantLoader.hfw;
                 }
@@ -184,33 +184,33 @@ public sealed partial class LoggerConfigurationForm : System.Windows.Forms.Form,
 
             case EOLManagerLibrary.LoadOptions.OnlyRead:
                 //agregar un espacio vacío
-                this.aoe.AddNew();
-                ((EOLManagerLibrary.LoggersDataSet.LoggersRow)((DataRowView)this.aoe.Current).Row).ID = 0;
-                this.aoe.EndEdit();
+                this.emailsBindingSource.AddNew();
+                ((EOLManagerLibrary.LoggersDataSet.LoggersRow)((DataRowView)this.emailsBindingSource.Current).Row).ID = 0;
+                this.emailsBindingSource.EndEdit();
 
-                this.aod.AddNew();
-                ((EOLManagerLibrary.LoggersDataSet.LoggerConfigurationsRow)((DataRowView)this.aod.Current).Row).ID = 0;
-                this.aod.EndEdit();
+                this.configurationBindingSource.AddNew();
+                ((EOLManagerLibrary.LoggersDataSet.LoggerConfigurationsRow)((DataRowView)this.configurationBindingSource.Current).Row).ID = 0;
+                this.configurationBindingSource.EndEdit();
 
                 //Inicializo espacios para los sensores
                 for (int i = 0; i < 10; i++)
                 {
-                    this.aop.AddNew();
-                    ((EOLManagerLibrary.LoggersDataSet.FrecuencySensorsRow)((DataRowView)this.aop.Current).Row).ID = i;
+                    this.emailsAfterDownloadBindingSource.AddNew();
+                    ((EOLManagerLibrary.LoggersDataSet.FrecuencySensorsRow)((DataRowView)this.emailsAfterDownloadBindingSource.Current).Row).ID = i;
                 }
-                this.aop.EndEdit();
+                this.emailsAfterDownloadBindingSource.EndEdit();
 
                 for (int i = 0; i < 16; i++)
                 {
-                    this.aoo.AddNew();
-                    ((EOLManagerLibrary.LoggersDataSet.AnalogSensorsRow)((DataRowView)this.aoo.Current).Row).ID = i;
+                    this.analogSensorBindingSource.AddNew();
+                    ((EOLManagerLibrary.LoggersDataSet.AnalogSensorsRow)((DataRowView)this.analogSensorBindingSource.Current).Row).ID = i;
                 }
-                this.aoo.EndEdit();
+                this.analogSensorBindingSource.EndEdit();
 
                 ApplyDefaultValues();
                 TransferRowValues(true);
 
-                if ((ann.Logger.IsVirtualSerieIDNull() == false) && (string.IsNullOrEmpty(ann.Logger.VirtualSerieID) == false))
+                if ((currentLoggerRow.Logger.IsVirtualSerieIDNull() == false) && (string.IsNullOrEmpty(currentLoggerRow.Logger.VirtualSerieID) == false))
                 {
                     this.bfl.Text = ConstantLoader.hfw;
                 }
@@ -221,28 +221,28 @@ public sealed partial class LoggerConfigurationForm : System.Windows.Forms.Form,
                 this.bfl.Visible = false;
 
                 //agregar un espacio vacío
-                this.aoe.AddNew();
-                ((EOLManagerLibrary.LoggersDataSet.LoggersRow)((DataRowView)this.aoe.Current).Row).ID = 0;
-                this.aoe.EndEdit();
+                this.emailsBindingSource.AddNew();
+                ((EOLManagerLibrary.LoggersDataSet.LoggersRow)((DataRowView)this.emailsBindingSource.Current).Row).ID = 0;
+                this.emailsBindingSource.EndEdit();
 
-                this.aod.AddNew();
-                ((EOLManagerLibrary.LoggersDataSet.LoggerConfigurationsRow)((DataRowView)this.aod.Current).Row).ID = 0;
-                this.aod.EndEdit();
+                this.configurationBindingSource.AddNew();
+                ((EOLManagerLibrary.LoggersDataSet.LoggerConfigurationsRow)((DataRowView)this.configurationBindingSource.Current).Row).ID = 0;
+                this.configurationBindingSource.EndEdit();
 
                 //Inicializo espacios para los sensores
                 for (int i = 0; i < 10; i++)
                 {
-                    this.aop.AddNew();
-                    ((EOLManagerLibrary.LoggersDataSet.FrecuencySensorsRow)((DataRowView)this.aop.Current).Row).ID = i;
+                    this.emailsAfterDownloadBindingSource.AddNew();
+                    ((EOLManagerLibrary.LoggersDataSet.FrecuencySensorsRow)((DataRowView)this.emailsAfterDownloadBindingSource.Current).Row).ID = i;
                 }
-                this.aop.EndEdit();
+                this.emailsAfterDownloadBindingSource.EndEdit();
 
                 for (int i = 0; i < 16; i++)
                 {
-                    this.aoo.AddNew();
-                    ((EOLManagerLibrary.LoggersDataSet.AnalogSensorsRow)((DataRowView)this.aoo.Current).Row).ID = i;
+                    this.analogSensorBindingSource.AddNew();
+                    ((EOLManagerLibrary.LoggersDataSet.AnalogSensorsRow)((DataRowView)this.analogSensorBindingSource.Current).Row).ID = i;
                 }
-                this.aoo.EndEdit();
+                this.analogSensorBindingSource.EndEdit();
 
                 // A new logger gets only the defaults, with no TransferRowValues.
                 ApplyDefaultValues();
@@ -252,36 +252,36 @@ public sealed partial class LoggerConfigurationForm : System.Windows.Forms.Form,
                 this.bfl.Visible = false;
 
                 //agregar un espacio vacío
-                this.aoe.AddNew();
-                ((EOLManagerLibrary.LoggersDataSet.LoggersRow)((DataRowView)this.aoe.Current).Row).ID = 0;
-                this.aoe.EndEdit();
+                this.emailsBindingSource.AddNew();
+                ((EOLManagerLibrary.LoggersDataSet.LoggersRow)((DataRowView)this.emailsBindingSource.Current).Row).ID = 0;
+                this.emailsBindingSource.EndEdit();
 
-                this.aod.AddNew();
-                ((EOLManagerLibrary.LoggersDataSet.LoggerConfigurationsRow)((DataRowView)this.aod.Current).Row).ID = 0;
-                this.aod.EndEdit();
+                this.configurationBindingSource.AddNew();
+                ((EOLManagerLibrary.LoggersDataSet.LoggerConfigurationsRow)((DataRowView)this.configurationBindingSource.Current).Row).ID = 0;
+                this.configurationBindingSource.EndEdit();
 
                 //Inicializo espacios para los sensores
                 for (int i = 0; i < 10; i++)
                 {
-                    this.aop.AddNew();
-                    ((EOLManagerLibrary.LoggersDataSet.FrecuencySensorsRow)((DataRowView)this.aop.Current).Row).ID = i;
+                    this.emailsAfterDownloadBindingSource.AddNew();
+                    ((EOLManagerLibrary.LoggersDataSet.FrecuencySensorsRow)((DataRowView)this.emailsAfterDownloadBindingSource.Current).Row).ID = i;
                 }
-                this.aop.EndEdit();
+                this.emailsAfterDownloadBindingSource.EndEdit();
 
                 for (int i = 0; i < 16; i++)
                 {
-                    this.aoo.AddNew();
-                    ((EOLManagerLibrary.LoggersDataSet.AnalogSensorsRow)((DataRowView)this.aoo.Current).Row).ID = i;
+                    this.analogSensorBindingSource.AddNew();
+                    ((EOLManagerLibrary.LoggersDataSet.AnalogSensorsRow)((DataRowView)this.analogSensorBindingSource.Current).Row).ID = i;
                 }
-                this.aoo.EndEdit();
+                this.analogSensorBindingSource.EndEdit();
 
                 ApplyDefaultValues();
                 TransferRowValues(true);
 
                 // After the transfer, logger and configuration fields are reset so the record
                 // starts blank, with registration and activation dated now.
-                EOLManagerLibrary.LoggersDataSet.LoggersRow loggerRow = (EOLManagerLibrary.LoggersDataSet.LoggersRow)((DataRowView)this.aoe.Current).Row;
-                EOLManagerLibrary.LoggersDataSet.LoggerConfigurationsRow logConfigRow = (EOLManagerLibrary.LoggersDataSet.LoggerConfigurationsRow)((DataRowView)this.aod.Current).Row;
+                EOLManagerLibrary.LoggersDataSet.LoggersRow loggerRow = (EOLManagerLibrary.LoggersDataSet.LoggersRow)((DataRowView)this.emailsBindingSource.Current).Row;
+                EOLManagerLibrary.LoggersDataSet.LoggerConfigurationsRow logConfigRow = (EOLManagerLibrary.LoggersDataSet.LoggerConfigurationsRow)((DataRowView)this.configurationBindingSource.Current).Row;
 
                 loggerRow.Altitude = 0;
                 loggerRow.DefaultLogFilesPath = string.Empty;
@@ -326,16 +326,16 @@ public sealed partial class LoggerConfigurationForm : System.Windows.Forms.Form,
 
     public void BindFrequencyColumns()
     {
-        int indexSerie = bfr.Index;
-        int indexRotacion = bbv.Index;
+        int indexSerie = frequencyComboColumn.Index;
+        int indexRotacion = frequencyTypeColumn.Index;
 
         // One source per grid row gives each combo cell its own sort and position. Cells are
-        // indexed [column, row], so ase and ata must already have at least bindingSeries.Length
+        // indexed [column, row], so alarmsGrid and alarmListGrid must already have at least bindingSeries.Length
         // rows.
         for (int i = 0; i < bindingSeries.Length; i++)
         {
-            // With the container constructor, each source is disposed along with anv.
-            bindingSeries[i] = new BindingSource(anv);
+            // With the container constructor, each source is disposed along with components.
+            bindingSeries[i] = new BindingSource(components);
             ((ISupportInitialize)(this.bindingSeries[i])).BeginInit();
 
             bindingSeries[i].DataSource = EOLManagerLibrary.GlobalsDataBaseModels.ModelsDataSet;
@@ -343,13 +343,13 @@ public sealed partial class LoggerConfigurationForm : System.Windows.Forms.Form,
 
             ((ISupportInitialize)(this.bindingSeries[i])).EndInit();
 
-            ((DataGridViewComboBoxCell)ase[indexSerie, i]).DataSource = bindingSeries[i];
-            ((DataGridViewComboBoxCell)ase[indexSerie, i]).DisplayMember = StringLookup.GetString(-126155061);
-            ((DataGridViewComboBoxCell)ase[indexSerie, i]).ValueMember = StringLookup.GetString(-126141483);
+            ((DataGridViewComboBoxCell)alarmsGrid[indexSerie, i]).DataSource = bindingSeries[i];
+            ((DataGridViewComboBoxCell)alarmsGrid[indexSerie, i]).DisplayMember = StringLookup.GetString(-126155061);
+            ((DataGridViewComboBoxCell)alarmsGrid[indexSerie, i]).ValueMember = StringLookup.GetString(-126141483);
 
-            ((DataGridViewComboBoxCell)ata[indexRotacion, i]).DataSource = bindingSeries[i];
-            ((DataGridViewComboBoxCell)ata[indexRotacion, i]).DisplayMember = StringLookup.GetString(-126155061);
-            ((DataGridViewComboBoxCell)ata[indexRotacion, i]).ValueMember = StringLookup.GetString(-126141483);
+            ((DataGridViewComboBoxCell)alarmListGrid[indexRotacion, i]).DataSource = bindingSeries[i];
+            ((DataGridViewComboBoxCell)alarmListGrid[indexRotacion, i]).DisplayMember = StringLookup.GetString(-126155061);
+            ((DataGridViewComboBoxCell)alarmListGrid[indexRotacion, i]).ValueMember = StringLookup.GetString(-126141483);
 
             // The sort is set after the cells are bound to the source.
             bindingSeries[i].Sort = StringLookup.GetString(-126155061);
@@ -358,13 +358,13 @@ public sealed partial class LoggerConfigurationForm : System.Windows.Forms.Form,
 
     public void BindAnalogColumns()
     {
-        int indexSerie = bcy.Index;
-        int indexRotacion = aus.Index;
+        int indexSerie = analogUnitColumn.Index;
+        int indexRotacion = frequencySensorColumn.Index;
 
-        // Same scheme as the frequency rows: asc and atc need at least 13 rows.
+        // Same scheme as the frequency rows: analogSensorGrid and analogTable need at least 13 rows.
         for (int i = 0; i < bindingAlarmas.Length; i++)
         {
-            bindingAlarmas[i] = new BindingSource(anv);
+            bindingAlarmas[i] = new BindingSource(components);
             ((ISupportInitialize)(this.bindingAlarmas[i])).BeginInit();
 
             bindingAlarmas[i].DataSource = EOLManagerLibrary.GlobalsDataBaseModels.ModelsDataSet;
@@ -372,13 +372,13 @@ public sealed partial class LoggerConfigurationForm : System.Windows.Forms.Form,
 
             ((ISupportInitialize)(this.bindingAlarmas[i])).EndInit();
 
-            ((DataGridViewComboBoxCell)asc[indexSerie, i]).DataSource = bindingAlarmas[i];
-            ((DataGridViewComboBoxCell)asc[indexSerie, i]).DisplayMember = StringLookup.GetString(-126155061);
-            ((DataGridViewComboBoxCell)asc[indexSerie, i]).ValueMember = StringLookup.GetString(-126141483);
+            ((DataGridViewComboBoxCell)analogSensorGrid[indexSerie, i]).DataSource = bindingAlarmas[i];
+            ((DataGridViewComboBoxCell)analogSensorGrid[indexSerie, i]).DisplayMember = StringLookup.GetString(-126155061);
+            ((DataGridViewComboBoxCell)analogSensorGrid[indexSerie, i]).ValueMember = StringLookup.GetString(-126141483);
 
-            ((DataGridViewComboBoxCell)atc[indexRotacion, i]).DataSource = bindingAlarmas[i];
-            ((DataGridViewComboBoxCell)atc[indexRotacion, i]).DisplayMember = StringLookup.GetString(-126155061);
-            ((DataGridViewComboBoxCell)atc[indexRotacion, i]).ValueMember = StringLookup.GetString(-126141483);
+            ((DataGridViewComboBoxCell)analogTable[indexRotacion, i]).DataSource = bindingAlarmas[i];
+            ((DataGridViewComboBoxCell)analogTable[indexRotacion, i]).DisplayMember = StringLookup.GetString(-126155061);
+            ((DataGridViewComboBoxCell)analogTable[indexRotacion, i]).ValueMember = StringLookup.GetString(-126141483);
 
             bindingAlarmas[i].Sort = StringLookup.GetString(-126155061);
         }
@@ -386,9 +386,9 @@ public sealed partial class LoggerConfigurationForm : System.Windows.Forms.Form,
 
     public void BindSensorTypeColumns()
     {
-        anm = new BindingSource(anv);
-        int indexSerie = bcx.Index;
-        int indexRotacion = aur.Index;
+        anm = new BindingSource(components);
+        int indexSerie = analogTypeColumn.Index;
+        int indexRotacion = analogSensorColumn.Index;
 
         ((ISupportInitialize)(this.anm)).BeginInit();
 
@@ -404,28 +404,28 @@ public sealed partial class LoggerConfigurationForm : System.Windows.Forms.Form,
         // Call this after BindAnalogColumns, or those rows are bound back to the per-row sources.
         for (int i = 5; i < 13; i++)
         {
-            ((DataGridViewComboBoxCell)asc[indexSerie, i]).DataSource = anm;
-            ((DataGridViewComboBoxCell)asc[indexSerie, i]).DisplayMember = StringLookup.GetString(-126141630);
-            ((DataGridViewComboBoxCell)asc[indexSerie, i]).ValueMember = StringLookup.GetString(-126141670);
+            ((DataGridViewComboBoxCell)analogSensorGrid[indexSerie, i]).DataSource = anm;
+            ((DataGridViewComboBoxCell)analogSensorGrid[indexSerie, i]).DisplayMember = StringLookup.GetString(-126141630);
+            ((DataGridViewComboBoxCell)analogSensorGrid[indexSerie, i]).ValueMember = StringLookup.GetString(-126141670);
 
-            ((DataGridViewComboBoxCell)atc[indexRotacion, i]).DataSource = anm;
-            ((DataGridViewComboBoxCell)atc[indexRotacion, i]).DisplayMember = StringLookup.GetString(-126141630);
-            ((DataGridViewComboBoxCell)atc[indexRotacion, i]).ValueMember = StringLookup.GetString(-126141670);
+            ((DataGridViewComboBoxCell)analogTable[indexRotacion, i]).DataSource = anm;
+            ((DataGridViewComboBoxCell)analogTable[indexRotacion, i]).DisplayMember = StringLookup.GetString(-126141630);
+            ((DataGridViewComboBoxCell)analogTable[indexRotacion, i]).ValueMember = StringLookup.GetString(-126141670);
         }
     }
 
     private void LoggerConfigurationForm_FormClosing(object sender, FormClosingEventArgs e)
     {
-        // Unless anq is set, the form reports Cancel however it was closed.
-        if (!anq)
+        // Unless isLoading is set, the form reports Cancel however it was closed.
+        if (!isLoading)
         {
             this.DialogResult = DialogResult.Cancel;
         }
 
         // OnlyRead is left out, so read-only viewing never ends the editing indication.
-        if (ano == EOLManagerLibrary.LoadOptions.AddNew ||
-            ano == EOLManagerLibrary.LoadOptions.Edit ||
-            ano == EOLManagerLibrary.LoadOptions.AddNewFromEOLUltrasonic)
+        if (loadOptions == EOLManagerLibrary.LoadOptions.AddNew ||
+            loadOptions == EOLManagerLibrary.LoadOptions.Edit ||
+            loadOptions == EOLManagerLibrary.LoadOptions.AddNewFromEOLUltrasonic)
         {
             EOLManagerLibrary.GlobalsGeneral.FormPrincipal.EndEditingLoggerIndication();
         }
