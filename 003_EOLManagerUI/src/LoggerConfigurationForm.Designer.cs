@@ -81,10 +81,10 @@ public sealed partial class LoggerConfigurationForm : System.Windows.Forms.Form,
     private System.Windows.Forms.GroupBox channelScaleGroupBox;
     private System.Windows.Forms.GroupBox channelLimitsGroupBox;
     private System.Windows.Forms.TextBox channelLowTextBox;
-    private System.Windows.Forms.TextBox channelHighTextBox;
+    private System.Windows.Forms.TextBox altitudeTextBox;
     private System.Windows.Forms.Button channelApplyButton;
-    private System.Windows.Forms.TextBox channelGainTextBox;
-    private System.Windows.Forms.TextBox channelZeroTextBox;
+    private System.Windows.Forms.TextBox longitudeTextBox;
+    private System.Windows.Forms.TextBox latitudeTextBox;
     private System.Windows.Forms.GroupBox channelAlarmGroupBox;
     private System.Windows.Forms.GroupBox channelCalibrationGroupBox;
     private System.Windows.Forms.CheckBox channelAlarmCheckBox;
@@ -337,7 +337,7 @@ public sealed partial class LoggerConfigurationForm : System.Windows.Forms.Form,
     private System.Windows.Forms.TabPage exportTab;
     private System.Windows.Forms.GroupBox exportOptionsGroupBox;
     private System.Windows.Forms.Label exportLabel2;
-    private System.Windows.Forms.CheckBox exportCheckBox3;
+    private System.Windows.Forms.CheckBox timeZoneCheckBox;
     private System.Windows.Forms.Label exportLabel3;
     private System.Windows.Forms.TextBox exportTextBox2;
     private System.Windows.Forms.ComboBox exportComboBox;

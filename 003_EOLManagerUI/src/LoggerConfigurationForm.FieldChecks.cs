@@ -461,7 +461,7 @@ public sealed partial class LoggerConfigurationForm : Form, IFormLoggerConfigura
 		this.exportCheckBox1.Enabled = this.filterCheckBox2.Checked;
 		this.filterCheckBox4.Enabled = this.filterCheckBox2.Checked;
 		this.filterCheckBox6.Enabled = this.filterCheckBox2.Checked;
-		this.filterOptionControl.Enabled = this.filterCheckBox2.Checked;
+		this.timeZoneCheckBox.Enabled = this.filterCheckBox2.Checked;
 		this.filterCheckBox5.Enabled = this.filterCheckBox2.Checked;
 		this.exportCheckBox2.Enabled = (this.filterCheckBox5.Enabled && this.filterCheckBox5.Checked);
 	}
@@ -717,7 +717,7 @@ public sealed partial class LoggerConfigurationForm : Form, IFormLoggerConfigura
 
 	private void OnTimeZoneEnabledChanged(object sender, EventArgs e)
 	{
-		this.exportComboBox.Enabled = this.exportCheckBox3.Checked;
+		this.exportComboBox.Enabled = this.timeZoneCheckBox.Checked;
 	}
 
 	private void OnReloadRequested(object sender, EventArgs e)
@@ -905,7 +905,7 @@ public sealed partial class LoggerConfigurationForm : Form, IFormLoggerConfigura
 		{
 			return;
 		}
-		this.locationTextBox.ReadOnly = this.scheduleEnabledCheckBox.Checked;
+		this.altitudeTextBox.ReadOnly = this.scheduleEnabledCheckBox.Checked;
 		this.latitudeTextBox.ReadOnly = this.scheduleEnabledCheckBox.Checked;
 		this.longitudeTextBox.ReadOnly = this.scheduleEnabledCheckBox.Checked;
 		this.timeDstCheckBox.AutoCheck = this.scheduleEnabledCheckBox.Checked;

@@ -14,12 +14,8 @@ public sealed partial class LoggerConfigurationForm
     BindingSource[] frequencySources { get { return bindingSeries; } }
     BindingSource[] analogSources { get { return bindingAlarmas; } }
     System.Collections.Generic.List<LoggersDataSet.LoggersEmailsAfterDownloadRow> loggersEmails { get { return lstMaillsCache; } }
-    TextBox latitudeTextBox { get { return channelZeroTextBox; } }
-    TextBox longitudeTextBox { get { return channelGainTextBox; } }
-    TextBox locationTextBox { get { return channelHighTextBox; } }
     TextBox loggerIdTextBox { get { return storagePathTextBox; } }
     TextBox siteNumberTextBox { get { return storagePathTextBox; } }
-    CheckBox filterOptionControl { get { return exportCheckBox3; } }
 
     BindingSource anm, anx, any, anz, aoa, aob, aof, aoq, aoy, apa, asu, auh;
     Label rangeValueLabel, generalLabel, exportOptionLabel, channelScaleLabel, bfl, bfh, bfi, bfj, bfk;
@@ -98,10 +94,10 @@ public sealed partial class LoggerConfigurationForm
         this.channelScaleGroupBox = new GroupBox();
         this.channelLimitsGroupBox = new GroupBox();
         this.channelLowTextBox = new TextBox();
-        this.channelHighTextBox = new TextBox();
+        this.altitudeTextBox = new TextBox();
         this.channelApplyButton = new Button();
-        this.channelGainTextBox = new TextBox();
-        this.channelZeroTextBox = new TextBox();
+        this.longitudeTextBox = new TextBox();
+        this.latitudeTextBox = new TextBox();
         this.channelAlarmGroupBox = new GroupBox();
         this.channelCalibrationGroupBox = new GroupBox();
         this.channelAlarmCheckBox = new CheckBox();
@@ -309,7 +305,7 @@ public sealed partial class LoggerConfigurationForm
         this.exportTab = new TabPage();
         this.exportOptionsGroupBox = new GroupBox();
         this.exportLabel2 = new Label();
-        this.exportCheckBox3 = new CheckBox();
+        this.timeZoneCheckBox = new CheckBox();
         this.exportLabel3 = new Label();
         this.exportTextBox2 = new TextBox();
         this.exportComboBox = new ComboBox();
@@ -619,8 +615,8 @@ public sealed partial class LoggerConfigurationForm
             this.channelNameTextBox, this.channelUnitTextBox, this.channelNameLabel, this.channelUnitLabel,
             this.channelMinTextBox, this.channelMaxTextBox, this.channelEnabledCheckBox, this.channelOffsetTextBox);
         Place(this.channelLimitsGroupBox,
-            this.channelLowTextBox, this.channelHighTextBox, this.channelApplyButton, this.channelGainTextBox,
-            this.channelZeroTextBox);
+            this.channelLowTextBox, this.altitudeTextBox, this.channelApplyButton, this.longitudeTextBox,
+            this.latitudeTextBox);
         Place(this.channelCalibrationGroupBox,
             this.channelAlarmCheckBox, this.channelAlarmTextBox, this.channelAlarmLabel, this.channelAlarmUnitLabel,
             this.channelCalibrationTextBox);
@@ -699,7 +695,7 @@ public sealed partial class LoggerConfigurationForm
             this.loggersEmailGrid, this.previewLabel1, this.previewLabel2, this.previewLabel3, this.previewLabel4,
             this.previewCheckBox, this.previewLabel5, this.previewTextBox, this.previewButton);
         Place(this.exportOptionsGroupBox,
-            this.exportLabel2, this.exportCheckBox3, this.exportLabel3, this.exportTextBox2, this.exportComboBox);
+            this.exportLabel2, this.timeZoneCheckBox, this.exportLabel3, this.exportTextBox2, this.exportComboBox);
         Place(this.exportPathGroupBox,
             this.exportBrowseButton, this.exportPathTextBox, this.exportRadio1, this.exportRadio2,
             this.exportOverwriteCheckBox);
@@ -787,7 +783,7 @@ public sealed partial class LoggerConfigurationForm
         this.dateRadio2.CheckedChanged += OnThirdOptionChanged;
         this.dateRadio3.CheckedChanged += OnFourthOptionChanged;
         this.advancedCheckBox3.CheckedChanged += OnGprsCheckedChanged;
-        this.exportCheckBox3.CheckedChanged += OnTimeZoneEnabledChanged;
+        this.timeZoneCheckBox.CheckedChanged += OnTimeZoneEnabledChanged;
         this.addChannelButton.Click += OnSendTestEmailClick;
         this.channelUnitTextBox.TextChanged += OnEmailSenderChanged;
         this.channelOffsetTextBox.TextChanged += OnEmailFirstRecipientChanged;

@@ -199,7 +199,7 @@ public sealed partial class LoggerConfigurationForm : Form, IFormLoggerConfigura
         filterCheckBox1.Text = ConstantLoader.FilterCheck1Caption;
         filterLabel.Text = ConstantLoader.FilterLabelCaption;
         exportOptionsGroupBox.Text = ConstantLoader.ExportOptionsCaption + StringLookup.GetString(-126135964) + ConstantLoader.ExportOptionsSuffix + StringLookup.GetString(-126135953);
-        exportCheckBox3.Text = ConstantLoader.ExportCheck3Caption;
+        timeZoneCheckBox.Text = ConstantLoader.ExportCheck3Caption;
         exportLabel2.Text = ConstantLoader.ExportLabel2Caption;
         exportLabel3.Text = ConstantLoader.ExportLabel3Caption;
         advancedGroupBox.Text = ConstantLoader.DateApplyCaption;
@@ -406,8 +406,8 @@ public sealed partial class LoggerConfigurationForm : Form, IFormLoggerConfigura
             CoordenadasGPS p = new CoordenadasGPS();
             p.Longitud = drv.Longitude;
             p.Latitud = drv.Latitude;
-            channelZeroTextBox.Text = p.GetLatitudConFormato(GlobalsGeneral.UIConfigurableSettings.UIConfSettings.GPSInfoType);
-            channelGainTextBox.Text = p.GetLongitudConFormato(GlobalsGeneral.UIConfigurableSettings.UIConfSettings.GPSInfoType);
+            latitudeTextBox.Text = p.GetLatitudConFormato(GlobalsGeneral.UIConfigurableSettings.UIConfSettings.GPSInfoType);
+            longitudeTextBox.Text = p.GetLongitudConFormato(GlobalsGeneral.UIConfigurableSettings.UIConfSettings.GPSInfoType);
         }
         // The caption suffix names the coordinate format chosen in the UI settings, so it matches
         // how the two boxes above were formatted.
@@ -433,7 +433,7 @@ public sealed partial class LoggerConfigurationForm : Form, IFormLoggerConfigura
         // UTC_Offset is in minutes. For example, 90 displays as "01:30:00" and -60 as "-01:00:00".
         exportTextBox2.Text = new TimeSpan(0, drv.UTC_Offset, 0).ToString();
         // The offset check box is ticked for any nonzero offset, including a negative one.
-        exportCheckBox3.Checked = (drv.UTC_Offset != 0);
+        timeZoneCheckBox.Checked = (drv.UTC_Offset != 0);
 
         // Each password is written into two boxes so that both start equal. It appears in a
         // tooltip only when plain-text passwords are enabled.

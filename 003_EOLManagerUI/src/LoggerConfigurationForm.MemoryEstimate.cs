@@ -388,7 +388,7 @@ public sealed partial class LoggerConfigurationForm : Form, IFormLoggerConfigura
                 exportCheckBox1.Enabled = currentLoggerRow.Logger.Email_after_Download;
                 filterCheckBox4.Enabled = currentLoggerRow.Logger.Email_after_Download;
                 filterCheckBox6.Enabled = currentLoggerRow.Logger.Email_after_Download;
-                exportCheckBox3.Enabled = currentLoggerRow.Logger.Email_after_Download;
+                timeZoneCheckBox.Enabled = currentLoggerRow.Logger.Email_after_Download;
                 filterCheckBox5.Enabled = currentLoggerRow.Logger.Email_after_Download;
                 // exportCheckBox2 is usable only while filterCheckBox5 is both enabled and
                 // checked.
@@ -439,9 +439,9 @@ public sealed partial class LoggerConfigurationForm : Form, IFormLoggerConfigura
                 else
                     RefreshSensorRows();
 
-                channelZeroTextBox.ReadOnly = scheduleEnabledCheckBox.Checked;
-                channelGainTextBox.ReadOnly = scheduleEnabledCheckBox.Checked;
-                channelHighTextBox.ReadOnly = scheduleEnabledCheckBox.Checked;
+                latitudeTextBox.ReadOnly = scheduleEnabledCheckBox.Checked;
+                longitudeTextBox.ReadOnly = scheduleEnabledCheckBox.Checked;
+                altitudeTextBox.ReadOnly = scheduleEnabledCheckBox.Checked;
 
                 // Applying coordinates requires both latitude and longitude.
                 if (currentLoggerRow.Logger.IsLatitudeNull() || currentLoggerRow.Logger.IsLongitudeNull())
@@ -489,7 +489,7 @@ public sealed partial class LoggerConfigurationForm : Form, IFormLoggerConfigura
                 exportCheckBox1.Enabled = false;
                 filterCheckBox4.Enabled = false;
                 filterCheckBox6.Enabled = false;
-                exportCheckBox3.Enabled = false;
+                timeZoneCheckBox.Enabled = false;
                 filterCheckBox5.Enabled = false;
                 exportCheckBox2.Enabled = false;
                 filterTextBox2.Enabled = false;
@@ -539,9 +539,9 @@ public sealed partial class LoggerConfigurationForm : Form, IFormLoggerConfigura
                     RefreshSensorRows();
 
                 channelApplyButton.Enabled = false;
-                channelZeroTextBox.ReadOnly = scheduleEnabledCheckBox.Checked;
-                channelGainTextBox.ReadOnly = scheduleEnabledCheckBox.Checked;
-                channelHighTextBox.ReadOnly = scheduleEnabledCheckBox.Checked;
+                latitudeTextBox.ReadOnly = scheduleEnabledCheckBox.Checked;
+                longitudeTextBox.ReadOnly = scheduleEnabledCheckBox.Checked;
+                altitudeTextBox.ReadOnly = scheduleEnabledCheckBox.Checked;
 
                 alarmDisabledRadio.Checked = true;
                 alarmTextBox.Enabled = !alarmDisabledRadio.Checked;
@@ -562,9 +562,9 @@ public sealed partial class LoggerConfigurationForm : Form, IFormLoggerConfigura
                 loggerFirmwareTextBox.ReadOnly = true;
                 loggerSerialTextBox.ReadOnly = true;
                 scheduleUnitComboBox.Enabled = false;
-                channelZeroTextBox.ReadOnly = true;
-                channelGainTextBox.ReadOnly = true;
-                channelHighTextBox.ReadOnly = true;
+                latitudeTextBox.ReadOnly = true;
+                longitudeTextBox.ReadOnly = true;
+                altitudeTextBox.ReadOnly = true;
                 loggerFirmwareTextBox.ReadOnly = true;
                 loggerSerialTextBox.ReadOnly = true;
                 channelLowTextBox.ReadOnly = true;
@@ -638,7 +638,7 @@ public sealed partial class LoggerConfigurationForm : Form, IFormLoggerConfigura
                 exportCheckBox1.AutoCheck = false;
                 filterCheckBox4.AutoCheck = false;
                 filterCheckBox6.AutoCheck = false;
-                exportCheckBox3.AutoCheck = false;
+                timeZoneCheckBox.AutoCheck = false;
                 filterCheckBox5.AutoCheck = false;
                 exportCheckBox2.AutoCheck = false;
                 filterTextBox2.ReadOnly = true;

@@ -824,9 +824,9 @@ public sealed partial class LoggerConfigurationForm : Form, IFormLoggerConfigura
 			coords.Longitud = longitud;
 			coords.Latitud = latitud;
 
-			channelZeroTextBox.Text = coords.GetLatitudConFormato(GlobalsGeneral.UIConfigurableSettings.UIConfSettings.GPSInfoType);
-			channelGainTextBox.Text = coords.GetLongitudConFormato(GlobalsGeneral.UIConfigurableSettings.UIConfSettings.GPSInfoType);
-			channelHighTextBox.Text = StringLookup.GetString(-126138744);
+			latitudeTextBox.Text = coords.GetLatitudConFormato(GlobalsGeneral.UIConfigurableSettings.UIConfSettings.GPSInfoType);
+			longitudeTextBox.Text = coords.GetLongitudConFormato(GlobalsGeneral.UIConfigurableSettings.UIConfSettings.GPSInfoType);
+			altitudeTextBox.Text = StringLookup.GetString(-126138744);
 
 			ResetDependentControls();
 
@@ -857,9 +857,9 @@ public sealed partial class LoggerConfigurationForm : Form, IFormLoggerConfigura
 			coords.Longitud = longitud;
 			coords.Latitud = latitud;
 
-			channelZeroTextBox.Text = coords.GetLatitudConFormato(GlobalsGeneral.UIConfigurableSettings.UIConfSettings.GPSInfoType);
-			channelGainTextBox.Text = coords.GetLongitudConFormato(GlobalsGeneral.UIConfigurableSettings.UIConfSettings.GPSInfoType);
-			channelHighTextBox.Text = currentLoggerRow.Logger.IsAltitudeNull() ? string.Empty : currentLoggerRow.Logger.Altitude.ToString();
+			latitudeTextBox.Text = coords.GetLatitudConFormato(GlobalsGeneral.UIConfigurableSettings.UIConfSettings.GPSInfoType);
+			longitudeTextBox.Text = coords.GetLongitudConFormato(GlobalsGeneral.UIConfigurableSettings.UIConfSettings.GPSInfoType);
+			altitudeTextBox.Text = currentLoggerRow.Logger.IsAltitudeNull() ? string.Empty : currentLoggerRow.Logger.Altitude.ToString();
 
 			// Runs after the fields are filled, so its resets take effect in both branches.
 			ResetDependentControls();

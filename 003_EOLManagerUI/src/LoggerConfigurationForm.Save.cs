@@ -170,7 +170,7 @@ public sealed partial class LoggerConfigurationForm : Form, IFormLoggerConfigura
         TimeSpan timeSpan;
         // The offset is stored in whole minutes, truncated toward zero. For example, "05:45" gives
         // 345 and "-03:30" gives -210. An unparsable value or an unchecked box gives 0.
-        if (exportCheckBox3.Checked && TimeSpan.TryParse(exportTextBox2.Text, out timeSpan))
+        if (timeZoneCheckBox.Checked && TimeSpan.TryParse(exportTextBox2.Text, out timeSpan))
             contenedorLogger.UTC_Offset = (int)Math.Truncate(timeSpan.TotalMinutes);
         else
             contenedorLogger.UTC_Offset = 0;
@@ -178,7 +178,7 @@ public sealed partial class LoggerConfigurationForm : Form, IFormLoggerConfigura
         CoordenadasGPS coordenadas = new CoordenadasGPS();
         // The coordinates are overwritten only when parsing succeeds; otherwise the values copied
         // from the old row stay.
-        if (coordenadas.NewCoordenadasGPS(channelZeroTextBox.Text, channelGainTextBox.Text) >= 0)
+        if (coordenadas.NewCoordenadasGPS(latitudeTextBox.Text, longitudeTextBox.Text) >= 0)
         {
             contenedorLogger.Latitude = coordenadas.Latitud;
             contenedorLogger.Longitude = coordenadas.Longitud;

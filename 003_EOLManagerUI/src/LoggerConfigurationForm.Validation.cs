@@ -301,8 +301,8 @@ public sealed partial class LoggerConfigurationForm : Form, IFormLoggerConfigura
         boolProvider = boolProvider && ValidateMaxTwentyChars(storageNameTextBox);
         boolProvider = boolProvider && ValidateAsciiPrintable(storageNameTextBox);
         boolProvider = boolProvider && ValidateExtendedSerialNumber(scheduleIntervalTextBox);
-        boolProvider = boolProvider && ValidateLatitude(channelZeroTextBox);
-        boolProvider = boolProvider && ValidateLongitude(channelGainTextBox);
+        boolProvider = boolProvider && ValidateLatitude(latitudeTextBox);
+        boolProvider = boolProvider && ValidateLongitude(longitudeTextBox);
 
         #endregion
 
