@@ -11,9 +11,6 @@ public sealed partial class LoggerConfigurationForm
 {
     // Other names some parts use for objects declared in LoggerConfigurationForm.Designer.cs: each pair is one object
     // (same data, rows, columns or role in the code that fills and reads it).
-    BindingSource[] frequencySources { get { return bindingSeries; } }
-    BindingSource[] analogSources { get { return bindingAlarmas; } }
-    System.Collections.Generic.List<LoggersDataSet.LoggersEmailsAfterDownloadRow> loggersEmails { get { return lstMaillsCache; } }
     TextBox loggerIdTextBox { get { return storagePathTextBox; } }
     TextBox siteNumberTextBox { get { return storagePathTextBox; } }
 

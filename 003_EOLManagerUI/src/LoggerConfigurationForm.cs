@@ -11,18 +11,18 @@ public sealed partial class LoggerConfigurationForm : System.Windows.Forms.Form,
     /// <summary>
     /// The length sets how many frequency grid rows BindFrequencyColumns binds (rows 0 to 9).
     /// </summary>
-    BindingSource[] bindingSeries = new BindingSource[10];
+    BindingSource[] frequencySources = new BindingSource[10];
 
     /// <summary>
     /// The length sets how many analog grid rows BindAnalogColumns binds (rows 0 to 12).
     /// </summary>
-    BindingSource[] bindingAlarmas = new BindingSource[13];
+    BindingSource[] analogSources = new BindingSource[13];
 
     bool bSeHizoClickEnGuardar = true;
     /// <summary>
     /// Holds recipients when no communication data is passed in, so new rows have somewhere to go.
     /// </summary>
-    List<EOLManagerLibrary.LoggersDataSet.LoggersEmailsAfterDownloadRow> lstMaillsCache = new List<EOLManagerLibrary.LoggersDataSet.LoggersEmailsAfterDownloadRow>();
+    List<EOLManagerLibrary.LoggersDataSet.LoggersEmailsAfterDownloadRow> loggersEmails = new List<EOLManagerLibrary.LoggersDataSet.LoggersEmailsAfterDownloadRow>();
 
     public LoggerConfigurationForm(EOLManagerLibrary.LoadOptions option, EOLManagerLibrary.LoggersDataSet.InformacionLogger datosComunicacion)
     {
@@ -53,7 +53,7 @@ public sealed partial class LoggerConfigurationForm : System.Windows.Forms.Form,
         }
         else
         {
-            emailsAfterDownloadSource.DataSource = lstMaillsCache;
+            emailsAfterDownloadSource.DataSource = loggersEmails;
         }
 
         emailsAfterDownloadSource.AllowNew = true;
@@ -330,29 +330,29 @@ public sealed partial class LoggerConfigurationForm : System.Windows.Forms.Form,
         int indexRotacion = frequencyTypeColumn.Index;
 
         // One source per grid row gives each combo cell its own sort and position. Cells are
-        // indexed [column, row], so alarmsGrid and alarmListGrid must already have at least bindingSeries.Length
+        // indexed [column, row], so alarmsGrid and alarmListGrid must already have at least frequencySources.Length
         // rows.
-        for (int i = 0; i < bindingSeries.Length; i++)
+        for (int i = 0; i < frequencySources.Length; i++)
         {
             // With the container constructor, each source is disposed along with components.
-            bindingSeries[i] = new BindingSource(components);
-            ((ISupportInitialize)(this.bindingSeries[i])).BeginInit();
+            frequencySources[i] = new BindingSource(components);
+            ((ISupportInitialize)(this.frequencySources[i])).BeginInit();
 
-            bindingSeries[i].DataSource = EOLManagerLibrary.GlobalsDataBaseModels.ModelsDataSet;
-            bindingSeries[i].DataMember = StringLookup.GetString(-126140853);
+            frequencySources[i].DataSource = EOLManagerLibrary.GlobalsDataBaseModels.ModelsDataSet;
+            frequencySources[i].DataMember = StringLookup.GetString(-126140853);
 
-            ((ISupportInitialize)(this.bindingSeries[i])).EndInit();
+            ((ISupportInitialize)(this.frequencySources[i])).EndInit();
 
-            ((DataGridViewComboBoxCell)alarmsGrid[indexSerie, i]).DataSource = bindingSeries[i];
+            ((DataGridViewComboBoxCell)alarmsGrid[indexSerie, i]).DataSource = frequencySources[i];
             ((DataGridViewComboBoxCell)alarmsGrid[indexSerie, i]).DisplayMember = StringLookup.GetString(-126155061);
             ((DataGridViewComboBoxCell)alarmsGrid[indexSerie, i]).ValueMember = StringLookup.GetString(-126141483);
 
-            ((DataGridViewComboBoxCell)alarmListGrid[indexRotacion, i]).DataSource = bindingSeries[i];
+            ((DataGridViewComboBoxCell)alarmListGrid[indexRotacion, i]).DataSource = frequencySources[i];
             ((DataGridViewComboBoxCell)alarmListGrid[indexRotacion, i]).DisplayMember = StringLookup.GetString(-126155061);
             ((DataGridViewComboBoxCell)alarmListGrid[indexRotacion, i]).ValueMember = StringLookup.GetString(-126141483);
 
             // The sort is set after the cells are bound to the source.
-            bindingSeries[i].Sort = StringLookup.GetString(-126155061);
+            frequencySources[i].Sort = StringLookup.GetString(-126155061);
         }
     }
 
@@ -362,25 +362,25 @@ public sealed partial class LoggerConfigurationForm : System.Windows.Forms.Form,
         int indexRotacion = frequencySensorColumn.Index;
 
         // Same scheme as the frequency rows: analogSensorGrid and analogTable need at least 13 rows.
-        for (int i = 0; i < bindingAlarmas.Length; i++)
+        for (int i = 0; i < analogSources.Length; i++)
         {
-            bindingAlarmas[i] = new BindingSource(components);
-            ((ISupportInitialize)(this.bindingAlarmas[i])).BeginInit();
+            analogSources[i] = new BindingSource(components);
+            ((ISupportInitialize)(this.analogSources[i])).BeginInit();
 
-            bindingAlarmas[i].DataSource = EOLManagerLibrary.GlobalsDataBaseModels.ModelsDataSet;
-            bindingAlarmas[i].DataMember = StringLookup.GetString(-126141496);
+            analogSources[i].DataSource = EOLManagerLibrary.GlobalsDataBaseModels.ModelsDataSet;
+            analogSources[i].DataMember = StringLookup.GetString(-126141496);
 
-            ((ISupportInitialize)(this.bindingAlarmas[i])).EndInit();
+            ((ISupportInitialize)(this.analogSources[i])).EndInit();
 
-            ((DataGridViewComboBoxCell)analogSensorGrid[indexSerie, i]).DataSource = bindingAlarmas[i];
+            ((DataGridViewComboBoxCell)analogSensorGrid[indexSerie, i]).DataSource = analogSources[i];
             ((DataGridViewComboBoxCell)analogSensorGrid[indexSerie, i]).DisplayMember = StringLookup.GetString(-126155061);
             ((DataGridViewComboBoxCell)analogSensorGrid[indexSerie, i]).ValueMember = StringLookup.GetString(-126141483);
 
-            ((DataGridViewComboBoxCell)analogTable[indexRotacion, i]).DataSource = bindingAlarmas[i];
+            ((DataGridViewComboBoxCell)analogTable[indexRotacion, i]).DataSource = analogSources[i];
             ((DataGridViewComboBoxCell)analogTable[indexRotacion, i]).DisplayMember = StringLookup.GetString(-126155061);
             ((DataGridViewComboBoxCell)analogTable[indexRotacion, i]).ValueMember = StringLookup.GetString(-126141483);
 
-            bindingAlarmas[i].Sort = StringLookup.GetString(-126155061);
+            analogSources[i].Sort = StringLookup.GetString(-126155061);
         }
     }
 
