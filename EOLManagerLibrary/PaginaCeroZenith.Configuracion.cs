@@ -70,8 +70,8 @@ namespace EOLManagerLibrary
         public EstadoLogger Estado => new EstadoLogger(LeerEntero(Datos, PosEstado, 2));
         public InformacionGPS InfoGPS => new InformacionGPS
         {
-            Latitude = (int)LeerEntero(Datos, PosLatitud, 4) / 1e6,
-            Longitude = (int)LeerEntero(Datos, PosLongitud, 4) / 1e6,
+            Latitude = LeerEntero(Datos, PosLatitud, 4) / 1e6,
+            Longitude = LeerEntero(Datos, PosLongitud, 4) / 1e6,
             Altitude = Entero16(PosAltitud),
         };
         public double AccumulatedStdDevVeleta1 => Entero16(PosDesviacionVeletas) / 10.0;
