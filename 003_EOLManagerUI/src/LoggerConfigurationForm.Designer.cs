@@ -21,7 +21,7 @@ public sealed partial class LoggerConfigurationForm : System.Windows.Forms.Form,
     private System.Windows.Forms.BindingSource measureSource;
     private System.Windows.Forms.BindingSource digitalSensorSource;
     private System.Windows.Forms.BindingSource configurationBindingSource;
-    private System.Windows.Forms.BindingSource emailsBindingSource;
+    private System.Windows.Forms.BindingSource loggersBindingSource;
     private System.Windows.Forms.BindingSource alarmsBindingSource;
     private EOLManagerLibrary.ModelsDataSetTableAdapters.TablaTiposSensoresFrecuenciaTableAdapter frequencyTypesAdapter;
     private EOLManagerLibrary.ModelsDataSetTableAdapters.TablaModelosSensoresFrecuenciaTableAdapter frequencyModelsAdapter;
@@ -32,7 +32,7 @@ public sealed partial class LoggerConfigurationForm : System.Windows.Forms.Form,
     private System.Windows.Forms.FolderBrowserDialog folderBrowserDialog;
     private EOLManagerLibrary.LoggersDataSetTableAdapters.LoggerConfigurationsTableAdapter loggerConfigurationsAdapter;
     private System.Windows.Forms.BindingSource analogSensorBindingSource;
-    private System.Windows.Forms.BindingSource emailsAfterDownloadBindingSource;
+    private System.Windows.Forms.BindingSource frequencySensorBindingSource;
     private System.Windows.Forms.BindingSource deviceSource;
     private EOLManagerLibrary.ModelsDataSetTableAdapters.TablaModelosLoggerTableAdapter loggerModelsAdapter;
     private System.Windows.Forms.TableLayoutPanel mainLayoutPanel;

@@ -995,7 +995,7 @@ public sealed partial class LoggerConfigurationForm : Form, IFormLoggerConfigura
 	{
 		for (int i = 0; i < 10; i++)
 		{
-			EOLManagerLibrary.LoggersDataSet.FrecuencySensorsRow frecuencySensorsRow = (EOLManagerLibrary.LoggersDataSet.FrecuencySensorsRow)((DataRowView)this.emailsAfterDownloadBindingSource[i]).Row;
+			EOLManagerLibrary.LoggersDataSet.FrecuencySensorsRow frecuencySensorsRow = (EOLManagerLibrary.LoggersDataSet.FrecuencySensorsRow)((DataRowView)this.frequencySensorBindingSource[i]).Row;
 			// A row is restored only when sensors are being enabled and the row itself is Active;
 			// otherwise it is grayed out and its Modbus flags are cleared.
 			if (enabled && frecuencySensorsRow.Active)
@@ -1101,7 +1101,7 @@ public sealed partial class LoggerConfigurationForm : Form, IFormLoggerConfigura
 		List<int> list = new List<int>();
 		for (int i = 0; i < 10; i++)
 		{
-			EOLManagerLibrary.LoggersDataSet.FrecuencySensorsRow frecuencySensorsRow = (EOLManagerLibrary.LoggersDataSet.FrecuencySensorsRow)((DataRowView)this.emailsAfterDownloadBindingSource[i]).Row;
+			EOLManagerLibrary.LoggersDataSet.FrecuencySensorsRow frecuencySensorsRow = (EOLManagerLibrary.LoggersDataSet.FrecuencySensorsRow)((DataRowView)this.frequencySensorBindingSource[i]).Row;
 			if (frecuencySensorsRow.Type_Code == 6)
 			{
 				// The model lookup runs before the -1 check on the next line, so it is also made

@@ -21,9 +21,9 @@ public sealed partial class LoggerConfigurationForm
     private void InitializeComponent()
     {
         this.components = new Container();
-        this.emailsBindingSource = new BindingSource(this.components);
+        this.loggersBindingSource = new BindingSource(this.components);
         this.configurationBindingSource = new BindingSource(this.components);
-        this.emailsAfterDownloadBindingSource = new BindingSource(this.components);
+        this.frequencySensorBindingSource = new BindingSource(this.components);
         this.analogSensorBindingSource = new BindingSource(this.components);
         this.filteredSensorSource = new BindingSource(this.components);
         this.digitalSensorSource = new BindingSource(this.components);
@@ -501,12 +501,12 @@ public sealed partial class LoggerConfigurationForm
         this.SuspendLayout();
 
         // The edited logger, its configuration and its sensors, as LoggerConfigurationForm3 binds them.
-        this.emailsBindingSource.DataSource = this.loggersDataSet;
-        this.emailsBindingSource.DataMember = StringLookup.GetString(-126143612);
-        this.configurationBindingSource.DataSource = this.emailsBindingSource;
+        this.loggersBindingSource.DataSource = this.loggersDataSet;
+        this.loggersBindingSource.DataMember = StringLookup.GetString(-126143612);
+        this.configurationBindingSource.DataSource = this.loggersBindingSource;
         this.configurationBindingSource.DataMember = StringLookup.GetString(-126143580);
-        this.emailsAfterDownloadBindingSource.DataSource = this.configurationBindingSource;
-        this.emailsAfterDownloadBindingSource.DataMember = StringLookup.GetString(-126143891);
+        this.frequencySensorBindingSource.DataSource = this.configurationBindingSource;
+        this.frequencySensorBindingSource.DataMember = StringLookup.GetString(-126143891);
         this.analogSensorBindingSource.DataSource = this.configurationBindingSource;
         this.analogSensorBindingSource.DataMember = StringLookup.GetString(-126143539);
         this.filteredSensorSource.DataSource = this.configurationBindingSource;
@@ -517,7 +517,7 @@ public sealed partial class LoggerConfigurationForm
         this.alarmsGrid.AutoGenerateColumns = false;
         this.alarmsGrid.Size = new Size(880, 240);
         this.alarmsGrid.AllowUserToAddRows = false;
-        this.alarmsGrid.DataSource = this.emailsAfterDownloadBindingSource;
+        this.alarmsGrid.DataSource = this.frequencySensorBindingSource;
         this.alarmsGrid.Columns.AddRange(new DataGridViewColumn[] {
             this.resultNameColumn, this.resultEnabledColumn, this.resultValueColumn, this.resultSelectColumn,
             this.resultUnitColumn, this.frequencyComboColumn, this.resultImageColumn, this.resultTimeColumn,
@@ -547,7 +547,7 @@ public sealed partial class LoggerConfigurationForm
         this.alarmListGrid.AutoGenerateColumns = false;
         this.alarmListGrid.Size = new Size(880, 240);
         this.alarmListGrid.AllowUserToAddRows = false;
-        this.alarmListGrid.DataSource = this.emailsAfterDownloadBindingSource;
+        this.alarmListGrid.DataSource = this.frequencySensorBindingSource;
         this.alarmListGrid.Columns.AddRange(new DataGridViewColumn[] {
             this.importNameColumn, this.importPathColumn, this.importDateColumn, this.importEnabledColumn,
             this.importChannelColumn, this.frequencyTypeColumn, this.importStartColumn, this.importEndColumn,

@@ -336,7 +336,7 @@ public sealed partial class LoggerConfigurationForm : Form, IFormLoggerConfigura
 
         dateStartPicker.Value = dateEndPicker.Value;
 
-        ll.LoggersRow drv = (ll.LoggersRow)((DataRowView)emailsBindingSource.Current).Row;
+        ll.LoggersRow drv = (ll.LoggersRow)((DataRowView)loggersBindingSource.Current).Row;
         previewLabel1.Visible = false;
         previewLabel2.Visible = false;
         previewLabel3.Visible = false;
@@ -805,7 +805,7 @@ public sealed partial class LoggerConfigurationForm : Form, IFormLoggerConfigura
     /// </summary>
     public void EnableOKButton(int index, bool enable)
     {
-        int active_index = ((ll.LoggersRow)((DataRowView)emailsBindingSource.Current).Row).ID;
+        int active_index = ((ll.LoggersRow)((DataRowView)loggersBindingSource.Current).Row).ID;
         if (index == active_index)
         {
             saveButton.Enabled = enable;
@@ -829,20 +829,20 @@ public sealed partial class LoggerConfigurationForm : Form, IFormLoggerConfigura
         }
 
         //comparo sensores frecuencia
-        emailsAfterDownloadBindingSource.MoveFirst();
+        frequencySensorBindingSource.MoveFirst();
         // Ten frequency sensor slots are checked. The binding source must hold at least ten rows
         // in the same order as the slot index i, because row i is compared with slot i.
         for (int i = 0; i < 10; i++)
         {
             ll.FrecuencySensorsRow lcfs = LoggersDataSet.GetFrecuencySensor(currentLoggerRow.FrecuencySensors, i);
-            if (!LoggersDataSet.SensorRowValuesInLoggerConfigurationAreEqual((ll.FrecuencySensorsRow)((DataRowView)emailsAfterDownloadBindingSource.Current).Row, lcfs))
+            if (!LoggersDataSet.SensorRowValuesInLoggerConfigurationAreEqual((ll.FrecuencySensorsRow)((DataRowView)frequencySensorBindingSource.Current).Row, lcfs))
             {
                 return true;
             }
 
             //tengo que comparar si no todo es igual salgo de la
             //funcion con valor true
-            emailsAfterDownloadBindingSource.MoveNext();
+            frequencySensorBindingSource.MoveNext();
         }
 
         analogSensorBindingSource.MoveFirst();

@@ -32,7 +32,7 @@ public sealed partial class LoggerConfigurationForm : Form, IFormLoggerConfigura
         double terminalSpeed;
         bool valueFound;
 
-        LoggersDataSet.LoggersRow currentLoggersRow = (LoggersDataSet.LoggersRow)((DataRowView)emailsBindingSource.Current).Row;
+        LoggersDataSet.LoggersRow currentLoggersRow = (LoggersDataSet.LoggersRow)((DataRowView)loggersBindingSource.Current).Row;
         LoggersDataSet.LoggerConfigurationsRow currentLoggerConfigurationRow = (LoggersDataSet.LoggerConfigurationsRow)((DataRowView)configurationBindingSource.Current).Row;
 
         foreach (LoggersDataSet.FrecuencySensorsRow sensorRow in loggersDataSet.FrecuencySensors.Rows)
@@ -312,7 +312,7 @@ public sealed partial class LoggerConfigurationForm : Form, IFormLoggerConfigura
         {
             alarmsGrid[resultValueColumn.Index, i].Value = StringLookup.GetString(-126144655) + (i + 1);
             alarmListGrid[importDateColumn.Index, i].Value = StringLookup.GetString(-126144655) + (i + 1);
-            EOLManagerLibrary.LoggersDataSet.FrecuencySensorsRow frequencySensor = (EOLManagerLibrary.LoggersDataSet.FrecuencySensorsRow)((DataRowView)emailsAfterDownloadBindingSource[i]).Row;
+            EOLManagerLibrary.LoggersDataSet.FrecuencySensorsRow frequencySensor = (EOLManagerLibrary.LoggersDataSet.FrecuencySensorsRow)((DataRowView)frequencySensorBindingSource[i]).Row;
             if (frequencySensor.Active == true)
             {
                 EOLManagerLibrary.ModelsDataSet.TablaModelosSensoresFrecuenciaRow frequencySensorDefaultValues = GlobalsDataBaseModels.ModelsDataSet.GetFrecuencySensorByModelCode(frequencySensor.Model_Code);
@@ -711,7 +711,7 @@ public sealed partial class LoggerConfigurationForm : Form, IFormLoggerConfigura
     /// </summary>
     void ClearFrecuencySensorRow(int rowIndex)
     {
-        EOLManagerLibrary.LoggersDataSet.FrecuencySensorsRow frequencySensor = (EOLManagerLibrary.LoggersDataSet.FrecuencySensorsRow)((DataRowView)emailsAfterDownloadBindingSource[rowIndex]).Row;
+        EOLManagerLibrary.LoggersDataSet.FrecuencySensorsRow frequencySensor = (EOLManagerLibrary.LoggersDataSet.FrecuencySensorsRow)((DataRowView)frequencySensorBindingSource[rowIndex]).Row;
 
         frequencySensor.Type_Code = 1;
         frequencySensor.Model_Code = -1;
@@ -741,7 +741,7 @@ public sealed partial class LoggerConfigurationForm : Form, IFormLoggerConfigura
     }
     void ClearFrecuencySensorModbusFlags(int rowIndex)
     {
-        EOLManagerLibrary.LoggersDataSet.FrecuencySensorsRow frequencySensor = (EOLManagerLibrary.LoggersDataSet.FrecuencySensorsRow)((DataRowView)emailsAfterDownloadBindingSource[rowIndex]).Row;
+        EOLManagerLibrary.LoggersDataSet.FrecuencySensorsRow frequencySensor = (EOLManagerLibrary.LoggersDataSet.FrecuencySensorsRow)((DataRowView)frequencySensorBindingSource[rowIndex]).Row;
 
         frequencySensor.Modbus_IT30 = false;
         frequencySensor.Modbus_MeanValue = false;
@@ -755,7 +755,7 @@ public sealed partial class LoggerConfigurationForm : Form, IFormLoggerConfigura
     /// </summary>
     void DeactivateFrecuencySensor(int rowIndex)
     {
-        EOLManagerLibrary.LoggersDataSet.FrecuencySensorsRow frequencySensor = (EOLManagerLibrary.LoggersDataSet.FrecuencySensorsRow)((DataRowView)emailsAfterDownloadBindingSource[rowIndex]).Row;
+        EOLManagerLibrary.LoggersDataSet.FrecuencySensorsRow frequencySensor = (EOLManagerLibrary.LoggersDataSet.FrecuencySensorsRow)((DataRowView)frequencySensorBindingSource[rowIndex]).Row;
 
         frequencySensor.Model_Code = -1;
         frequencySensor.Active = false;
@@ -785,7 +785,7 @@ public sealed partial class LoggerConfigurationForm : Form, IFormLoggerConfigura
     /// </summary>
     void PrepareFrecuencySensor(int rowIndex)
     {
-        EOLManagerLibrary.LoggersDataSet.FrecuencySensorsRow frequencySensor = (EOLManagerLibrary.LoggersDataSet.FrecuencySensorsRow)((DataRowView)emailsAfterDownloadBindingSource[rowIndex]).Row;
+        EOLManagerLibrary.LoggersDataSet.FrecuencySensorsRow frequencySensor = (EOLManagerLibrary.LoggersDataSet.FrecuencySensorsRow)((DataRowView)frequencySensorBindingSource[rowIndex]).Row;
 
         frequencySensor.Height = 0;
         frequencySensor.Active = true;
@@ -1000,7 +1000,7 @@ public sealed partial class LoggerConfigurationForm : Form, IFormLoggerConfigura
 
         // After the row is restored, the three option cells stay editable only when the matching
         // statistic flag is set on the data row.
-        EOLManagerLibrary.LoggersDataSet.FrecuencySensorsRow row1 = (EOLManagerLibrary.LoggersDataSet.FrecuencySensorsRow)((DataRowView)emailsAfterDownloadBindingSource[rowIndex]).Row;
+        EOLManagerLibrary.LoggersDataSet.FrecuencySensorsRow row1 = (EOLManagerLibrary.LoggersDataSet.FrecuencySensorsRow)((DataRowView)frequencySensorBindingSource[rowIndex]).Row;
 
         alarmListGrid[importFilterColumn.Index, rowIndex].ReadOnly = !row1.Standard_Deviation;
         alarmListGrid[importGroupColumn.Index, rowIndex].ReadOnly = !row1.Register_Minimum;

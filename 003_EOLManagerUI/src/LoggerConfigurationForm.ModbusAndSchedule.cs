@@ -82,9 +82,9 @@ public sealed partial class LoggerConfigurationForm : Form, IFormLoggerConfigura
 		// pair of addresses in a fixed order: value, mean, maximum, minimum, std dev, IT30. For
 		// example, if channel 1 publishes value and mean, they get 40015 and 40017, and channel 2
 		// starts at 40019.
-		for (i = 0; i < emailsAfterDownloadBindingSource.Count; i++)
+		for (i = 0; i < frequencySensorBindingSource.Count; i++)
 		{
-			frequencyChannelsDataRow = (LoggersDataSet.FrecuencySensorsRow)((DataRowView)emailsAfterDownloadBindingSource[i]).Row;
+			frequencyChannelsDataRow = (LoggersDataSet.FrecuencySensorsRow)((DataRowView)frequencySensorBindingSource[i]).Row;
 
 			if (frequencyChannelsDataRow.Modbus_Value)
 			{
@@ -253,7 +253,7 @@ public sealed partial class LoggerConfigurationForm : Form, IFormLoggerConfigura
 		// after the first unassigned one are not included.
 		for (i = 0; i < 10; i++)
 		{
-			LoggersDataSet.FrecuencySensorsRow row = (LoggersDataSet.FrecuencySensorsRow)((DataRowView)emailsAfterDownloadBindingSource[i]).Row;
+			LoggersDataSet.FrecuencySensorsRow row = (LoggersDataSet.FrecuencySensorsRow)((DataRowView)frequencySensorBindingSource[i]).Row;
 
 			if (row.Model_Code == -1) break;
 

@@ -24,7 +24,7 @@ public sealed partial class LoggerConfigurationForm : Form, IFormLoggerConfigura
 
         //Comprobamos que el segundo sensor de frecuencia y el segundo analógico están activos.
 
-        LoggersDataSet.FrecuencySensorsRow FrequencyRowChanel1 = (LoggersDataSet.FrecuencySensorsRow)((DataRowView)emailsAfterDownloadBindingSource[1]).Row;
+        LoggersDataSet.FrecuencySensorsRow FrequencyRowChanel1 = (LoggersDataSet.FrecuencySensorsRow)((DataRowView)frequencySensorBindingSource[1]).Row;
         // Index 1 is the second channel, so both binding sources must hold at least two rows here
         // or the indexer throws.
         LoggersDataSet.AnalogSensorsRow AnalogRowChanel1 = (LoggersDataSet.AnalogSensorsRow)((DataRowView)analogSensorBindingSource[1]).Row;
@@ -60,7 +60,7 @@ public sealed partial class LoggerConfigurationForm : Form, IFormLoggerConfigura
 
         //Recogemos la información que ya contenía el logger
 
-        LoggersDataSet.LoggersRow oldLogger = (LoggersDataSet.LoggersRow)((DataRowView)emailsBindingSource.Current).Row;
+        LoggersDataSet.LoggersRow oldLogger = (LoggersDataSet.LoggersRow)((DataRowView)loggersBindingSource.Current).Row;
         LoggersDataSet.LoggerConfigurationsRow oldLoggerConfiguration =
             (LoggersDataSet.LoggerConfigurationsRow)((DataRowView)configurationBindingSource.Current).Row;
         LoggersDataSet.LoggersRow currentLogger = null;
@@ -407,13 +407,13 @@ public sealed partial class LoggerConfigurationForm : Form, IFormLoggerConfigura
 
             //Insertamos sus frecuencias
 
-            emailsAfterDownloadBindingSource.MoveFirst();
+            frequencySensorBindingSource.MoveFirst();
             // Exactly 10 frequency rows and 16 analog rows are copied in binding order, so the
             // sources must hold at least that many rows. A null Boom is stored as 0.
             for (int i = 0; i < 10; ++i)
             {
                 LoggersDataSet.FrecuencySensorsRow newFrecuency1 = loggersDataSet.FrecuencySensors.NewFrecuencySensorsRow();
-                LoggersDataSet.CopyRowValuesExceptingIDs((LoggersDataSet.FrecuencySensorsRow)((DataRowView)emailsAfterDownloadBindingSource.Current).Row, newFrecuency1);
+                LoggersDataSet.CopyRowValuesExceptingIDs((LoggersDataSet.FrecuencySensorsRow)((DataRowView)frequencySensorBindingSource.Current).Row, newFrecuency1);
                 if (newFrecuency1.IsBoomNull())
                 {
                     newFrecuency1.Boom = 0;
@@ -421,7 +421,7 @@ public sealed partial class LoggerConfigurationForm : Form, IFormLoggerConfigura
                 newFrecuency1.ConfigurationID = newConfiguration.ID;
                 newData.FrecuencySensors.Add(newFrecuency1);
 
-                emailsAfterDownloadBindingSource.MoveNext();
+                frequencySensorBindingSource.MoveNext();
             }
 
             //Insertamos sus analógicos
@@ -523,13 +523,13 @@ public sealed partial class LoggerConfigurationForm : Form, IFormLoggerConfigura
             newConfigurationRow.ID = 0;
             newConfigurationRow.LoggerID = loggerRow.ID;
 
-            emailsAfterDownloadBindingSource.MoveFirst();
+            frequencySensorBindingSource.MoveFirst();
             for (int i = 0; i < 10; ++i)
             {
                 LoggersDataSet.FrecuencySensorsRow newFrecuencySensorRow = loggersDataSet.FrecuencySensors.NewFrecuencySensorsRow();
 
                 LoggersDataSet.CopyRowValuesExceptingIDs(
-                        (LoggersDataSet.FrecuencySensorsRow)((DataRowView)emailsAfterDownloadBindingSource.Current).Row,
+                        (LoggersDataSet.FrecuencySensorsRow)((DataRowView)frequencySensorBindingSource.Current).Row,
                         newFrecuencySensorRow
                     );
                 if (newFrecuencySensorRow.IsBoomNull())
@@ -541,7 +541,7 @@ public sealed partial class LoggerConfigurationForm : Form, IFormLoggerConfigura
                 newFrecuencySensorRow.ConfigurationID = newConfigurationRow.ID;
                 newData.FrecuencySensors.Add(newFrecuencySensorRow);
 
-                emailsAfterDownloadBindingSource.MoveNext();
+                frequencySensorBindingSource.MoveNext();
             }
 
             analogSensorBindingSource.MoveFirst();
@@ -668,7 +668,7 @@ public sealed partial class LoggerConfigurationForm : Form, IFormLoggerConfigura
             LoggersDataSet.CopyRowValuesExceptingIDs(contenedorConfiguracion, configurationRow);
             configurationRow.LoggerID = loggerRow.ID;
 
-            emailsAfterDownloadBindingSource.MoveFirst();
+            frequencySensorBindingSource.MoveFirst();
             for (int i = 0; i < 10; ++i)
             {
                 // Existing sensor rows are reused by channel index, so their IDs stay and only
@@ -676,7 +676,7 @@ public sealed partial class LoggerConfigurationForm : Form, IFormLoggerConfigura
                 LoggersDataSet.FrecuencySensorsRow newFrecuencySensorRow = LoggersDataSet.GetFrecuencySensor(currentLoggerRow.FrecuencySensors, i);
 
                 LoggersDataSet.CopyRowValuesExceptingIDs(
-                        (LoggersDataSet.FrecuencySensorsRow)((DataRowView)emailsAfterDownloadBindingSource.Current).Row,
+                        (LoggersDataSet.FrecuencySensorsRow)((DataRowView)frequencySensorBindingSource.Current).Row,
                         newFrecuencySensorRow
                     );
                 if (newFrecuencySensorRow.IsBoomNull())
@@ -687,7 +687,7 @@ public sealed partial class LoggerConfigurationForm : Form, IFormLoggerConfigura
                 newFrecuencySensorRow.ConfigurationID = configurationRow.ID;
                 newData.FrecuencySensors.Add(newFrecuencySensorRow);
 
-                emailsAfterDownloadBindingSource.MoveNext();
+                frequencySensorBindingSource.MoveNext();
             }
 
             analogSensorBindingSource.MoveFirst();

@@ -249,13 +249,13 @@ public sealed partial class LoggerConfigurationForm : Form, IFormLoggerConfigura
     /// </summary>
     private void ShowFrequencyWiringDiagram(object sender, DataGridViewCellEventArgs e)
     {
-        if (this.emailsAfterDownloadBindingSource.Current == null)
+        if (this.frequencySensorBindingSource.Current == null)
         {
             return;
         }
         if (e.ColumnIndex == this.resultImageColumn.Index)
         {
-            EOLManagerLibrary.LoggersDataSet.FrecuencySensorsRow sensor = (EOLManagerLibrary.LoggersDataSet.FrecuencySensorsRow)((System.Data.DataRowView)this.emailsAfterDownloadBindingSource.Current).Row;
+            EOLManagerLibrary.LoggersDataSet.FrecuencySensorsRow sensor = (EOLManagerLibrary.LoggersDataSet.FrecuencySensorsRow)((System.Data.DataRowView)this.frequencySensorBindingSource.Current).Row;
             if (sensor.Model_Code != -1)
             {
                 // The wait cursor and wait form stay up only while the diagram is fetched. A
@@ -336,14 +336,14 @@ public sealed partial class LoggerConfigurationForm : Form, IFormLoggerConfigura
     /// </summary>
     private void HandleFrequencyCellChanged(object sender, DataGridViewCellEventArgs e)
     {
-        if (this.emailsAfterDownloadBindingSource.Current == null)
+        if (this.frequencySensorBindingSource.Current == null)
         {
             return;
         }
         EOLManagerLibrary.LoggersDataSet.FrecuencySensorsRow sensor;
         if (e.ColumnIndex == this.resultUnitColumn.Index)
         {
-            sensor = (EOLManagerLibrary.LoggersDataSet.FrecuencySensorsRow)((System.Data.DataRowView)this.emailsAfterDownloadBindingSource.Current).Row;
+            sensor = (EOLManagerLibrary.LoggersDataSet.FrecuencySensorsRow)((System.Data.DataRowView)this.frequencySensorBindingSource.Current).Row;
             // Changing the sensor type re-filters the model list first. If a model was already
             // chosen, it is replaced with the first model of the new type, and slope, offset and
             // units are reset to match.
@@ -361,7 +361,7 @@ public sealed partial class LoggerConfigurationForm : Form, IFormLoggerConfigura
         }
         else if (e.ColumnIndex == this.frequencyComboColumn.Index)
         {
-            sensor = (EOLManagerLibrary.LoggersDataSet.FrecuencySensorsRow)((System.Data.DataRowView)this.emailsAfterDownloadBindingSource.Current).Row;
+            sensor = (EOLManagerLibrary.LoggersDataSet.FrecuencySensorsRow)((System.Data.DataRowView)this.frequencySensorBindingSource.Current).Row;
             // Choosing "no model" (-1) clears and greys this row and every row after it up to 10.
             // Channels therefore stay contiguous, with no active channel after an empty one.
             if (sensor.Model_Code == -1)
@@ -377,7 +377,7 @@ public sealed partial class LoggerConfigurationForm : Form, IFormLoggerConfigura
                 this.UnlockFrequencyModelCell(e.RowIndex);
                 // The filter reads Type_Code from the row at this index in the binding source, not
                 // from Current.
-                this.ApplyFrequencyChannelFilter(e.RowIndex, ((EOLManagerLibrary.LoggersDataSet.FrecuencySensorsRow)((System.Data.DataRowView)this.emailsAfterDownloadBindingSource[e.RowIndex]).Row).Type_Code);
+                this.ApplyFrequencyChannelFilter(e.RowIndex, ((EOLManagerLibrary.LoggersDataSet.FrecuencySensorsRow)((System.Data.DataRowView)this.frequencySensorBindingSource[e.RowIndex]).Row).Type_Code);
                 sensor.Units = string.Empty;
             }
             else
@@ -390,7 +390,7 @@ public sealed partial class LoggerConfigurationForm : Form, IFormLoggerConfigura
                 if (e.RowIndex + 1 < 10)
                 {
                     this.UnlockFrequencyModelCell(e.RowIndex + 1);
-                    this.ApplyFrequencyChannelFilter(e.RowIndex + 1, ((EOLManagerLibrary.LoggersDataSet.FrecuencySensorsRow)((System.Data.DataRowView)this.emailsAfterDownloadBindingSource[e.RowIndex + 1]).Row).Type_Code);
+                    this.ApplyFrequencyChannelFilter(e.RowIndex + 1, ((EOLManagerLibrary.LoggersDataSet.FrecuencySensorsRow)((System.Data.DataRowView)this.frequencySensorBindingSource[e.RowIndex + 1]).Row).Type_Code);
                 }
                 sensor.Units = GlobalsDataBaseModels.ModelsDataSet.TablaModelosSensoresFrecuencia.FindByidModeloSensor(sensor.Model_Code).unidadBasica;
             }
@@ -401,7 +401,7 @@ public sealed partial class LoggerConfigurationForm : Form, IFormLoggerConfigura
             // default offset and slope. Unticking it changes nothing.
             if ((bool)((DataGridViewCheckBoxCell)alarmsGrid[this.resultCheckColumn.Index, e.RowIndex]).Value)
             {
-                sensor = (EOLManagerLibrary.LoggersDataSet.FrecuencySensorsRow)((System.Data.DataRowView)this.emailsAfterDownloadBindingSource[e.RowIndex]).Row;
+                sensor = (EOLManagerLibrary.LoggersDataSet.FrecuencySensorsRow)((System.Data.DataRowView)this.frequencySensorBindingSource[e.RowIndex]).Row;
                 ModelsDataSet.TablaModelosSensoresFrecuenciaRow defaults = GlobalsDataBaseModels.ModelsDataSet.GetFrecuencySensorByModelCode(sensor.Model_Code);
                 sensor.Offset = defaults.defaultOffset;
                 sensor.Slope = defaults.defaultSlope;
@@ -409,7 +409,7 @@ public sealed partial class LoggerConfigurationForm : Form, IFormLoggerConfigura
         }
         else if (e.ColumnIndex == this.resultLabelColumn.Index || e.ColumnIndex == this.resultCodeColumn.Index)
         {
-            sensor = (EOLManagerLibrary.LoggersDataSet.FrecuencySensorsRow)((System.Data.DataRowView)this.emailsAfterDownloadBindingSource[e.RowIndex]).Row;
+            sensor = (EOLManagerLibrary.LoggersDataSet.FrecuencySensorsRow)((System.Data.DataRowView)this.frequencySensorBindingSource[e.RowIndex]).Row;
             ModelsDataSet.TablaModelosSensoresFrecuenciaRow model = GlobalsDataBaseModels.ModelsDataSet.GetFrecuencySensorByModelCode(sensor.Model_Code);
             ((DataGridViewCheckBoxCell)alarmsGrid[this.resultCheckColumn.Index, e.RowIndex]).Value = (object)(sensor.Offset == model.defaultOffset && sensor.Slope == model.defaultSlope);
         }

@@ -511,7 +511,7 @@ public sealed partial class LoggerConfigurationForm : Form, IFormLoggerConfigura
         // Exactly 10 rows are read from the binding source. Fewer rows would make the indexer
         // throw.
         for (int n = 0; n < 10; n++) {
-            LoggersDataSet.FrecuencySensorsRow frecuencySensor = (LoggersDataSet.FrecuencySensorsRow)((DataRowView)emailsAfterDownloadBindingSource[n]).Row;
+            LoggersDataSet.FrecuencySensorsRow frecuencySensor = (LoggersDataSet.FrecuencySensorsRow)((DataRowView)frequencySensorBindingSource[n]).Row;
 
             if (frecuencySensor.Active) {
                 if (frecuencySensor.IsSlopeNull()) {

@@ -188,7 +188,7 @@ public sealed partial class LoggerConfigurationForm : Form, IFormLoggerConfigura
         // This moves the cursor of the shared binding source, which is visible to any bound
         // controls. An early return leaves the cursor partway through the list, and a full run
         // leaves it on the last row.
-        emailsAfterDownloadBindingSource.MoveFirst();
+        frequencySensorBindingSource.MoveFirst();
         int analogIndex;
         // The form's frequency rows are read in binding order and paired with GetFrecuencySensor
         // by position. The binding source must therefore hold exactly these 10 rows in channel
@@ -198,7 +198,7 @@ public sealed partial class LoggerConfigurationForm : Form, IFormLoggerConfigura
             originalFrequencySensor = LoggersDataSet.GetFrecuencySensor(currentLoggerRow.FrecuencySensors, frequencyIndex);
             // The cast assumes the current item is a DataRowView over a FrecuencySensorsRow. Any
             // other row type throws InvalidCastException.
-            frequencySensor = (LoggersDataSet.FrecuencySensorsRow)(((DataRowView)emailsAfterDownloadBindingSource.Current).Row);
+            frequencySensor = (LoggersDataSet.FrecuencySensorsRow)(((DataRowView)frequencySensorBindingSource.Current).Row);
             if (originalFrequencySensor.IsActiveNull() != frequencySensor.IsActiveNull() || !originalFrequencySensor.IsActiveNull() && !frequencySensor.IsActiveNull() && originalFrequencySensor.Active != frequencySensor.Active)
             {
                 return true;
@@ -274,7 +274,7 @@ public sealed partial class LoggerConfigurationForm : Form, IFormLoggerConfigura
                     return true;
                 }
             }
-            emailsAfterDownloadBindingSource.MoveNext();
+            frequencySensorBindingSource.MoveNext();
         }
         // The analog rows are paired with GetAnalogSensor by position, just like the frequency
         // rows, so the binding order must match channel order 0 to 15.
@@ -362,7 +362,7 @@ public sealed partial class LoggerConfigurationForm : Form, IFormLoggerConfigura
     /// </summary>
     private void ApplyDefaultValues()
     {
-        LoggersDataSet.LoggersRow logger = (LoggersDataSet.LoggersRow)(((DataRowView)emailsBindingSource.Current).Row);
+        LoggersDataSet.LoggersRow logger = (LoggersDataSet.LoggersRow)(((DataRowView)loggersBindingSource.Current).Row);
         // The defaults are applied first, so the password assignments below override whatever
         // SetDefaultValuesLoggerRow put in those columns.
         LoggersDataSet.SetDefaultValuesLoggerRow(logger, ModelsDataSet.ModelosLogger.Standard);
@@ -394,18 +394,18 @@ public sealed partial class LoggerConfigurationForm : Form, IFormLoggerConfigura
         // The link is set after the defaults so that it points at the logger row being edited. The
         // sensor rows below are linked to configuration.ID in the same way.
         configuration.LoggerID = logger.ID;
-        emailsAfterDownloadBindingSource.MoveFirst();
+        frequencySensorBindingSource.MoveFirst();
         for (int frequencyIndex = 0; frequencyIndex < 10; frequencyIndex++)
         {
-            LoggersDataSet.FrecuencySensorsRow frequencySensor = (LoggersDataSet.FrecuencySensorsRow)(((DataRowView)emailsAfterDownloadBindingSource.Current).Row);
+            LoggersDataSet.FrecuencySensorsRow frequencySensor = (LoggersDataSet.FrecuencySensorsRow)(((DataRowView)frequencySensorBindingSource.Current).Row);
             // The channel index is passed so that per-channel defaults can differ. It must match
             // the cursor position, which is why the cursor is rewound first.
             LoggersDataSet.SetDefaultValuesFrecuencySensorRow(frequencySensor, frequencyIndex, ModelsDataSet.ModelosLogger.Standard);
             frequencySensor.ConfigurationID = configuration.ID;
-            emailsAfterDownloadBindingSource.MoveNext();
+            frequencySensorBindingSource.MoveNext();
         }
         // Rewinds so the next reader of this binding source starts at channel 0.
-        emailsAfterDownloadBindingSource.MoveFirst();
+        frequencySensorBindingSource.MoveFirst();
         analogSensorBindingSource.MoveFirst();
         for (int analogIndex = 0; analogIndex < 16; analogIndex++)
         {
@@ -429,7 +429,7 @@ public sealed partial class LoggerConfigurationForm : Form, IFormLoggerConfigura
         if (loadIntoForm)
         {
             LoggersDataSet.LoggersRow originalLogger = currentLoggerRow.Logger;
-            LoggersDataSet.LoggersRow logger = (LoggersDataSet.LoggersRow)(((DataRowView)emailsBindingSource.Current).Row);
+            LoggersDataSet.LoggersRow logger = (LoggersDataSet.LoggersRow)(((DataRowView)loggersBindingSource.Current).Row);
             // Only the non-ID columns are copied, so the form row keeps its own ID, which the
             // configuration row points at.
             LoggersDataSet.CopyRowValuesExceptingIDs(originalLogger, logger);
@@ -437,7 +437,7 @@ public sealed partial class LoggerConfigurationForm : Form, IFormLoggerConfigura
         else
         {
             LoggersDataSet.LoggersRow targetLogger = currentLoggerRow.Logger;
-            LoggersDataSet.CopyRowValuesExceptingIDs((LoggersDataSet.LoggersRow)(((DataRowView)emailsBindingSource.Current).Row), targetLogger);
+            LoggersDataSet.CopyRowValuesExceptingIDs((LoggersDataSet.LoggersRow)(((DataRowView)loggersBindingSource.Current).Row), targetLogger);
         }
         if (loadIntoForm)
         {
@@ -450,7 +450,7 @@ public sealed partial class LoggerConfigurationForm : Form, IFormLoggerConfigura
             LoggersDataSet.LoggerConfigurationsRow targetConfiguration = currentLoggerRow.LoggerConfiguration;
             LoggersDataSet.CopyRowValuesExceptingIDs((LoggersDataSet.LoggerConfigurationsRow)(((DataRowView)configurationBindingSource.Current).Row), targetConfiguration);
         }
-        emailsAfterDownloadBindingSource.MoveFirst();
+        frequencySensorBindingSource.MoveFirst();
         // Uses the same positional pairing as HasConfigurationChanged: the binding order must
         // match GetFrecuencySensor index order.
         for (frequencyIndex = 0; frequencyIndex < 10; frequencyIndex++)
@@ -458,24 +458,24 @@ public sealed partial class LoggerConfigurationForm : Form, IFormLoggerConfigura
             if (loadIntoForm)
             {
                 LoggersDataSet.FrecuencySensorsRow originalFrequencySensor = LoggersDataSet.GetFrecuencySensor(currentLoggerRow.FrecuencySensors, frequencyIndex);
-                frequencySensor = (LoggersDataSet.FrecuencySensorsRow)(((DataRowView)emailsAfterDownloadBindingSource.Current).Row);
+                frequencySensor = (LoggersDataSet.FrecuencySensorsRow)(((DataRowView)frequencySensorBindingSource.Current).Row);
                 LoggersDataSet.CopyRowValuesExceptingIDs(originalFrequencySensor, frequencySensor);
                 // Every frequency row loaded into the form has Standard_Deviation forced to true,
                 // whatever was stored. When a stored value is false or null,
                 // HasConfigurationChanged will report a change even though the user edited
                 // nothing.
                 frequencySensor.Standard_Deviation = true;
-                emailsAfterDownloadBindingSource.MoveNext();
+                frequencySensorBindingSource.MoveNext();
             }
             else
             {
                 LoggersDataSet.FrecuencySensorsRow targetFrequencySensor = LoggersDataSet.GetFrecuencySensor(currentLoggerRow.FrecuencySensors, frequencyIndex);
-                LoggersDataSet.CopyRowValuesExceptingIDs((LoggersDataSet.FrecuencySensorsRow)(((DataRowView)emailsAfterDownloadBindingSource.Current).Row), targetFrequencySensor);
-                emailsAfterDownloadBindingSource.MoveNext();
+                LoggersDataSet.CopyRowValuesExceptingIDs((LoggersDataSet.FrecuencySensorsRow)(((DataRowView)frequencySensorBindingSource.Current).Row), targetFrequencySensor);
+                frequencySensorBindingSource.MoveNext();
             }
         }
         // Rewinds the frequency cursor so the bound controls show channel 0 after the transfer.
-        emailsAfterDownloadBindingSource.MoveFirst();
+        frequencySensorBindingSource.MoveFirst();
         analogSensorBindingSource.MoveFirst();
         for (analogIndex = 0; analogIndex < 16; analogIndex++)
         {

@@ -145,9 +145,9 @@ public sealed partial class LoggerConfigurationForm : System.Windows.Forms.Form,
                 EOLManagerLibrary.GlobalsDataBaseLoggers.LoggersDataSet.EditandoLogger = true;
 
                 //agregar un espacio vacío
-                this.emailsBindingSource.AddNew();
-                ((EOLManagerLibrary.LoggersDataSet.LoggersRow)((DataRowView)this.emailsBindingSource.Current).Row).ID = 0;
-                this.emailsBindingSource.EndEdit();
+                this.loggersBindingSource.AddNew();
+                ((EOLManagerLibrary.LoggersDataSet.LoggersRow)((DataRowView)this.loggersBindingSource.Current).Row).ID = 0;
+                this.loggersBindingSource.EndEdit();
 
                 this.configurationBindingSource.AddNew();
                 ((EOLManagerLibrary.LoggersDataSet.LoggerConfigurationsRow)((DataRowView)this.configurationBindingSource.Current).Row).ID = 0;
@@ -156,10 +156,10 @@ public sealed partial class LoggerConfigurationForm : System.Windows.Forms.Form,
                 //Inicializo espacios para los sensores
                 for (int i = 0; i < 10; i++)
                 {
-                    this.emailsAfterDownloadBindingSource.AddNew();
-                    ((EOLManagerLibrary.LoggersDataSet.FrecuencySensorsRow)((DataRowView)this.emailsAfterDownloadBindingSource.Current).Row).ID = i;
+                    this.frequencySensorBindingSource.AddNew();
+                    ((EOLManagerLibrary.LoggersDataSet.FrecuencySensorsRow)((DataRowView)this.frequencySensorBindingSource.Current).Row).ID = i;
                 }
-                this.emailsAfterDownloadBindingSource.EndEdit();
+                this.frequencySensorBindingSource.EndEdit();
 
                 // Sixteen placeholder rows with IDs 0 to 15.
                 for (int i = 0; i < 16; i++)
@@ -184,9 +184,9 @@ public sealed partial class LoggerConfigurationForm : System.Windows.Forms.Form,
 
             case EOLManagerLibrary.LoadOptions.OnlyRead:
                 //agregar un espacio vacío
-                this.emailsBindingSource.AddNew();
-                ((EOLManagerLibrary.LoggersDataSet.LoggersRow)((DataRowView)this.emailsBindingSource.Current).Row).ID = 0;
-                this.emailsBindingSource.EndEdit();
+                this.loggersBindingSource.AddNew();
+                ((EOLManagerLibrary.LoggersDataSet.LoggersRow)((DataRowView)this.loggersBindingSource.Current).Row).ID = 0;
+                this.loggersBindingSource.EndEdit();
 
                 this.configurationBindingSource.AddNew();
                 ((EOLManagerLibrary.LoggersDataSet.LoggerConfigurationsRow)((DataRowView)this.configurationBindingSource.Current).Row).ID = 0;
@@ -195,10 +195,10 @@ public sealed partial class LoggerConfigurationForm : System.Windows.Forms.Form,
                 //Inicializo espacios para los sensores
                 for (int i = 0; i < 10; i++)
                 {
-                    this.emailsAfterDownloadBindingSource.AddNew();
-                    ((EOLManagerLibrary.LoggersDataSet.FrecuencySensorsRow)((DataRowView)this.emailsAfterDownloadBindingSource.Current).Row).ID = i;
+                    this.frequencySensorBindingSource.AddNew();
+                    ((EOLManagerLibrary.LoggersDataSet.FrecuencySensorsRow)((DataRowView)this.frequencySensorBindingSource.Current).Row).ID = i;
                 }
-                this.emailsAfterDownloadBindingSource.EndEdit();
+                this.frequencySensorBindingSource.EndEdit();
 
                 for (int i = 0; i < 16; i++)
                 {
@@ -221,9 +221,9 @@ public sealed partial class LoggerConfigurationForm : System.Windows.Forms.Form,
                 this.bfl.Visible = false;
 
                 //agregar un espacio vacío
-                this.emailsBindingSource.AddNew();
-                ((EOLManagerLibrary.LoggersDataSet.LoggersRow)((DataRowView)this.emailsBindingSource.Current).Row).ID = 0;
-                this.emailsBindingSource.EndEdit();
+                this.loggersBindingSource.AddNew();
+                ((EOLManagerLibrary.LoggersDataSet.LoggersRow)((DataRowView)this.loggersBindingSource.Current).Row).ID = 0;
+                this.loggersBindingSource.EndEdit();
 
                 this.configurationBindingSource.AddNew();
                 ((EOLManagerLibrary.LoggersDataSet.LoggerConfigurationsRow)((DataRowView)this.configurationBindingSource.Current).Row).ID = 0;
@@ -232,10 +232,10 @@ public sealed partial class LoggerConfigurationForm : System.Windows.Forms.Form,
                 //Inicializo espacios para los sensores
                 for (int i = 0; i < 10; i++)
                 {
-                    this.emailsAfterDownloadBindingSource.AddNew();
-                    ((EOLManagerLibrary.LoggersDataSet.FrecuencySensorsRow)((DataRowView)this.emailsAfterDownloadBindingSource.Current).Row).ID = i;
+                    this.frequencySensorBindingSource.AddNew();
+                    ((EOLManagerLibrary.LoggersDataSet.FrecuencySensorsRow)((DataRowView)this.frequencySensorBindingSource.Current).Row).ID = i;
                 }
-                this.emailsAfterDownloadBindingSource.EndEdit();
+                this.frequencySensorBindingSource.EndEdit();
 
                 for (int i = 0; i < 16; i++)
                 {
@@ -252,9 +252,9 @@ public sealed partial class LoggerConfigurationForm : System.Windows.Forms.Form,
                 this.bfl.Visible = false;
 
                 //agregar un espacio vacío
-                this.emailsBindingSource.AddNew();
-                ((EOLManagerLibrary.LoggersDataSet.LoggersRow)((DataRowView)this.emailsBindingSource.Current).Row).ID = 0;
-                this.emailsBindingSource.EndEdit();
+                this.loggersBindingSource.AddNew();
+                ((EOLManagerLibrary.LoggersDataSet.LoggersRow)((DataRowView)this.loggersBindingSource.Current).Row).ID = 0;
+                this.loggersBindingSource.EndEdit();
 
                 this.configurationBindingSource.AddNew();
                 ((EOLManagerLibrary.LoggersDataSet.LoggerConfigurationsRow)((DataRowView)this.configurationBindingSource.Current).Row).ID = 0;
@@ -263,10 +263,10 @@ public sealed partial class LoggerConfigurationForm : System.Windows.Forms.Form,
                 //Inicializo espacios para los sensores
                 for (int i = 0; i < 10; i++)
                 {
-                    this.emailsAfterDownloadBindingSource.AddNew();
-                    ((EOLManagerLibrary.LoggersDataSet.FrecuencySensorsRow)((DataRowView)this.emailsAfterDownloadBindingSource.Current).Row).ID = i;
+                    this.frequencySensorBindingSource.AddNew();
+                    ((EOLManagerLibrary.LoggersDataSet.FrecuencySensorsRow)((DataRowView)this.frequencySensorBindingSource.Current).Row).ID = i;
                 }
-                this.emailsAfterDownloadBindingSource.EndEdit();
+                this.frequencySensorBindingSource.EndEdit();
 
                 for (int i = 0; i < 16; i++)
                 {
@@ -280,7 +280,7 @@ public sealed partial class LoggerConfigurationForm : System.Windows.Forms.Form,
 
                 // After the transfer, logger and configuration fields are reset so the record
                 // starts blank, with registration and activation dated now.
-                EOLManagerLibrary.LoggersDataSet.LoggersRow loggerRow = (EOLManagerLibrary.LoggersDataSet.LoggersRow)((DataRowView)this.emailsBindingSource.Current).Row;
+                EOLManagerLibrary.LoggersDataSet.LoggersRow loggerRow = (EOLManagerLibrary.LoggersDataSet.LoggersRow)((DataRowView)this.loggersBindingSource.Current).Row;
                 EOLManagerLibrary.LoggersDataSet.LoggerConfigurationsRow logConfigRow = (EOLManagerLibrary.LoggersDataSet.LoggerConfigurationsRow)((DataRowView)this.configurationBindingSource.Current).Row;
 
                 loggerRow.Altitude = 0;
