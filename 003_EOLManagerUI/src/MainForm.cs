@@ -48,21 +48,9 @@ public sealed partial class MainForm : Form, IFormPrincipal, IFormDescarga {
     private System.ComponentModel.IContainer components;
     // The names below that read "=> this.x" are those ApplyTexts and MainForm_Load use for the controls InitializeComponent creates.
     private System.Windows.Forms.MenuStrip mainMenuStrip;
-    private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem1 => this.fileMenuItem;
-    private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem2 => this.downloadMenuItem;
-    private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem3 => this.exportMenuItem;
     private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
-    private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem4 => this.logsMenuItem;
     private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
-    private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem5 => this.refreshMenuItem;
-    private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem6 => this.deleteMenuItem;
-    private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem7 => this.editMenuItem;
-    private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem8 => this.copyMenuItem;
-    private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem9 => this.pasteMenuItem;
-    private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem10 => this.printMenuItem;
     private System.Windows.Forms.ToolStripSeparator toolStripSeparator3;
-    private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem11 => this.settingsMenuItem;
-    private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem12 => this.exitMenuItem;
     private System.Windows.Forms.StatusStrip statusStrip;
     private System.Windows.Forms.FolderBrowserDialog folderBrowserDialog;
     private System.Windows.Forms.SaveFileDialog saveFileDialog;
@@ -73,83 +61,39 @@ public sealed partial class MainForm : Form, IFormPrincipal, IFormDescarga {
     private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem14;
     private System.Windows.Forms.OpenFileDialog openFileDialog;
     private System.Windows.Forms.ContextMenuStrip gridContextMenuStrip;
-    private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem15 => this.gridCopyMenuItem;
-    private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem16 => this.gridExportMenuItem;
-    private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem17 => this.deleteLoggerMenuItem;
     private System.Windows.Forms.ToolStripSeparator toolStripSeparator5;
-    private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem18 => this.cancelDownloadMenuItem;
-    private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem19 => this.gridHideMenuItem;
-    private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem20 => this.gridShowMenuItem;
-    private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem21 => this.gridSelectMenuItem;
-    private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem22 => this.viewOptionMenuItem;
     private System.Windows.Forms.ToolStripSeparator toolStripSeparator6;
-    private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem23 => this.gridHistoryMenuItem;
-    private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem24 => this.gridNotesMenuItem;
-    private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem25 => this.gridLogMenuItem;
-    private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem26 => this.gridRemoveMenuItem;
     private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem27;
-    private System.Windows.Forms.BindingSource loggerListBindingSource => this.loggerBindingSource;
     private EOLManagerLibrary.LoggerDownloadDataSet loggerDownloadDataSet;
     internal System.Windows.Forms.DataGridView LoggerGrid;
-    private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem28 => this.viewMenuItem;
     private System.Windows.Forms.ToolStripSeparator toolStripSeparator7;
-    private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem29 => this.exportAllMenuItem;
-    private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem30 => this.copyIdMenuItem;
-    private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem31 => this.viewChartMenuItem;
-    private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem32 => this.viewTableMenuItem;
-    private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem33 => this.viewSummaryMenuItem;
-    private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem34 => this.gridDetailsMenuItem;
     private System.Windows.Forms.ToolStripSeparator toolStripSeparator8;
     private System.Windows.Forms.ToolStripMenuItem developerMenuItem;
     private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem35;
-    private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem36 => this.toolsImportMenuItem;
-    private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem37 => this.toolsBackupMenuItem;
     private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem38;
-    private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem39 => this.toolsCleanMenuItem;
-    private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem40 => this.toolsCheckMenuItem;
     private System.Windows.Forms.ToolStripSeparator toolStripSeparator9;
     private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem41;
     private System.Windows.Forms.ToolStripContainer toolStripContainer;
     private System.Windows.Forms.ToolStrip mainToolStrip;
-    private System.Windows.Forms.ToolStripButton toolStripButton1 => this.addLoggerButton;
-    private System.Windows.Forms.ToolStripButton toolStripButton2 => this.editButton;
-    private System.Windows.Forms.ToolStripButton toolStripButton3 => this.deleteButton;
-    private System.Windows.Forms.ToolStripButton toolStripButton4 => this.toolSettingsButton;
-    private System.Windows.Forms.ToolStripButton toolStripButton5 => this.toolHelpButton;
     private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem42;
-    private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem43 => this.columnsHideMenuItem;
     private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem44;
     private System.Windows.Forms.ToolStripSeparator toolStripSeparator10;
     private System.Windows.Forms.ToolStripSeparator toolStripSeparator11;
     private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem45;
     private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem46;
-    private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem47 => this.helpSupportMenuItem;
     private System.Windows.Forms.ToolStripSeparator toolStripSeparator12;
     private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem48;
     private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem49;
-    private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem50 => this.languageEnglishMenuItem;
     private System.Windows.Forms.DataGridViewImageColumn dataGridViewImageColumn1;
     private System.Windows.Forms.DataGridViewImageColumn dataGridViewImageColumn2;
     private System.Windows.Forms.ToolStripSeparator toolStripSeparator13;
-    private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem51 => this.editLoggerMenuItem;
     private System.Windows.Forms.ToolStripSeparator toolStripSeparator14;
     private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem52;
-    private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem53 => this.columnsShowMenuItem;
-    private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem54 => this.helpAboutMenuItem;
     private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem55;
-    private System.Windows.Forms.ToolStripButton toolStripButton6 => this.pauseAutomaticButton;
-    private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem56 => this.mapMenuItem;
-    private System.Windows.Forms.ToolStripButton toolStripButton7 => this.toolSecondButton;
-    private System.Windows.Forms.ToolStripButton toolStripButton8 => this.resumeAutomaticButton;
     private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem57;
     private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem58;
-    private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem59 => this.alarmEnableMenuItem;
-    private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem60 => this.alarmDisableMenuItem;
-    private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem61 => this.alarmTestMenuItem;
     private System.Windows.Forms.ToolStripMenuItem eol2020MenuItem => this.permitEolMenuItem;
     private System.Windows.Forms.ToolStripSeparator toolStripSeparator15;
-    private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem62 => this.alarmEditMenuItem;
-    private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem63 => this.alarmRemoveMenuItem;
     private System.Windows.Forms.DataGridViewImageColumn dataGridViewImageColumn3;
     private System.Windows.Forms.DataGridViewImageColumn dataGridViewImageColumn4;
     private System.Windows.Forms.DataGridViewImageColumn dataGridViewImageColumn5;
@@ -197,7 +141,6 @@ public sealed partial class MainForm : Form, IFormPrincipal, IFormDescarga {
     private System.Windows.Forms.DataGridViewImageColumn dataGridViewImageColumn42;
     private System.Windows.Forms.DataGridViewImageColumn dataGridViewImageColumn43;
     private System.Windows.Forms.DataGridViewCheckBoxColumn dataGridViewCheckBoxColumn3;
-    private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem67 => this.viewListMenuItem;
     private System.Windows.Forms.DataGridViewImageColumn dataGridViewImageColumn44;
     private System.Windows.Forms.DataGridViewImageColumn dataGridViewImageColumn45;
     private System.Windows.Forms.DataGridViewImageColumn dataGridViewImageColumn46;
@@ -215,9 +158,6 @@ public sealed partial class MainForm : Form, IFormPrincipal, IFormDescarga {
     private System.Windows.Forms.DataGridViewImageColumn dataGridViewImageColumn58;
     private System.Windows.Forms.DataGridViewImageColumn dataGridViewImageColumn59;
     private System.Windows.Forms.Timer updateTimer;
-    private System.Windows.Forms.ToolStripButton toolStripButton9 => this.playButton;
-    private System.Windows.Forms.ToolStripButton toolStripButton10 => this.pauseButton;
-    private System.Windows.Forms.ToolStripComboBox periodComboBox => this.intervalComboBox;
     private System.Windows.Forms.DataGridViewImageColumn dataGridViewImageColumn60;
     private System.Windows.Forms.DataGridViewImageColumn dataGridViewImageColumn61;
     private System.Windows.Forms.DataGridViewImageColumn dataGridViewImageColumn62;
@@ -227,7 +167,6 @@ public sealed partial class MainForm : Form, IFormPrincipal, IFormDescarga {
     private System.Windows.Forms.ToolStripMenuItem periodMenuItem => this.logMenuItem;
     private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem68 => this.logOpenMenuItem;
     private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem69 => this.logCloseMenuItem;
-    private System.Windows.Forms.ToolStripComboBox periodMenuComboBox => this.intervalMenuComboBox;
     private System.Windows.Forms.ToolStripSeparator toolStripSeparator16;
     private System.Windows.Forms.ToolStripMenuItem virtualSeriesMenuItem => this.logClearMenuItem;
     private System.Windows.Forms.ToolStripButton virtualSeriesButton => this.toolLogButton;
@@ -239,7 +178,6 @@ public sealed partial class MainForm : Form, IFormPrincipal, IFormDescarga {
     private System.Windows.Forms.DataGridViewImageColumn dataGridViewImageColumn69;
     private System.Windows.Forms.DataGridViewImageColumn dataGridViewImageColumn70;
     private System.Windows.Forms.DataGridViewImageColumn dataGridViewImageColumn71;
-    private System.Windows.Forms.ToolStripButton toolStripButton11 => this.lockLayoutButton;
     private System.Windows.Forms.DataGridViewImageColumn dataGridViewImageColumn72;
     private System.Windows.Forms.DataGridViewImageColumn dataGridViewImageColumn73;
     private System.Windows.Forms.DataGridViewImageColumn dataGridViewImageColumn74;
@@ -253,14 +191,12 @@ public sealed partial class MainForm : Form, IFormPrincipal, IFormDescarga {
     private System.Windows.Forms.DataGridViewImageColumn dataGridViewImageColumn81;
     private System.Windows.Forms.DataGridViewImageColumn dataGridViewImageColumn82;
     private System.Windows.Forms.ToolStripSeparator toolStripSeparator18;
-    private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem70 => this.reportMenuItem;
     private System.Windows.Forms.DataGridViewImageColumn dataGridViewImageColumn83;
     private System.Windows.Forms.DataGridViewImageColumn dataGridViewImageColumn84;
     private System.Windows.Forms.DataGridViewImageColumn dataGridViewImageColumn85;
     private System.Windows.Forms.DataGridViewImageColumn dataGridViewImageColumn86;
     private System.Windows.Forms.DataGridViewImageColumn dataGridViewImageColumn87;
     private System.Windows.Forms.DataGridViewImageColumn dataGridViewImageColumn88;
-    private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem71 => this.sortMenuItem;
     private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem72;
     private System.Windows.Forms.DataGridViewImageColumn favoriteColumn => this.columnImageEightySeven;
     private System.Windows.Forms.DataGridViewCheckBoxColumn suspendedColumn => this.selectedCheckColumn;
@@ -269,7 +205,6 @@ public sealed partial class MainForm : Form, IFormPrincipal, IFormDescarga {
     private System.Windows.Forms.DataGridViewImageColumn dataGridViewImageColumn91;
     private System.Windows.Forms.DataGridViewImageColumn dataGridViewImageColumn92;
     private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn1;
-    private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn2 => this.textColumnTwo;
     private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn3;
     private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn4;
     private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn5;
@@ -281,9 +216,7 @@ public sealed partial class MainForm : Form, IFormPrincipal, IFormDescarga {
     private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn11;
     private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn12;
     private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn13;
-    private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn14 => this.textColumnFourteen;
     private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn15;
-    private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn16 => this.textColumnSixteen;
     private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn17;
     private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn18;
     private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn19;
@@ -304,9 +237,7 @@ public sealed partial class MainForm : Form, IFormPrincipal, IFormDescarga {
     private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn33;
     private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn34;
     private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn35;
-    private System.Windows.Forms.DataGridViewCheckBoxColumn dataGridViewCheckBoxColumn4 => this.hiddenCheckColumnOne;
     private System.Windows.Forms.DataGridViewCheckBoxColumn dataGridViewCheckBoxColumn5;
-    private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn36 => this.hiddenTextColumnOne;
     private System.Windows.Forms.DataGridViewTextBoxColumn virtualSeriesColumn => this.hiddenTextColumnTwo;
     private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn37;
     private System.Windows.Forms.DataGridViewImageColumn newsFlagColumn => this.noveltyImageColumn;
@@ -318,86 +249,86 @@ public sealed partial class MainForm : Form, IFormPrincipal, IFormDescarga {
         this.InitializeComponent();
         // Index 1 is the second of the period entries. The same index is set again in
         // MainForm_Load because ApplyTexts replaces the items and clears the selection.
-        this.periodComboBox.SelectedIndex = 1;
-        this.periodMenuComboBox.SelectedIndex = 1;
+        this.intervalComboBox.SelectedIndex = 1;
+        this.intervalMenuComboBox.SelectedIndex = 1;
     }
     private void ApplyTexts() {
         // Under UAC, IsInRole(Administrator) is true only for an elevated process, so the
         // administrator marker appears in the title only when the program runs elevated.
         bool flag = new WindowsPrincipal(WindowsIdentity.GetCurrent()).IsInRole(WindowsBuiltInRole.Administrator);
         this.Text = ConstantLoader.AppTitle + (flag ? (StringLookup.GetString(-126135964) + ConstantLoader.AdministratorText + StringLookup.GetString(-126135953)) : string.Empty);
-        this.toolStripMenuItem1.Text = ConstantLoader.MenuText1;
-        this.toolStripMenuItem2.Text = ConstantLoader.MenuText2;
-        this.toolStripMenuItem50.Text = ConstantLoader.MenuText3;
-        this.toolStripMenuItem3.Text = ConstantLoader.MenuText4;
-        this.toolStripMenuItem59.Text = ConstantLoader.MenuText5;
-        this.toolStripMenuItem60.Text = ConstantLoader.MenuText6;
-        this.toolStripMenuItem61.Text = ConstantLoader.MenuText7;
-        this.toolStripMenuItem4.Text = ConstantLoader.MenuText8;
-        this.toolStripMenuItem47.Text = ConstantLoader.MenuText9;
-        this.toolStripMenuItem53.Text = ConstantLoader.MenuText10;
-        this.toolStripMenuItem5.Text = ConstantLoader.MenuText11;
-        this.toolStripMenuItem6.Text = ConstantLoader.MenuText12;
-        this.toolStripMenuItem7.Text = ConstantLoader.MenuText13;
-        this.toolStripMenuItem8.Text = ConstantLoader.MenuText14;
-        this.toolStripMenuItem9.Text = ConstantLoader.MenuText15;
-        this.toolStripMenuItem30.Text = ConstantLoader.MenuText16;
-        this.toolStripMenuItem10.Text = ConstantLoader.MenuText17;
-        this.toolStripMenuItem36.Text = ConstantLoader.MenuText18;
-        this.toolStripMenuItem31.Text = ConstantLoader.MenuText19;
-        this.toolStripMenuItem54.Text = ConstantLoader.MenuText20;
-        this.toolStripMenuItem43.Text = ConstantLoader.MenuText21;
-        this.toolStripMenuItem40.Text = ConstantLoader.MenuText22;
-        this.toolStripMenuItem11.Text = ConstantLoader.MenuText23;
+        this.fileMenuItem.Text = ConstantLoader.MenuText1;
+        this.downloadMenuItem.Text = ConstantLoader.MenuText2;
+        this.languageEnglishMenuItem.Text = ConstantLoader.MenuText3;
+        this.exportMenuItem.Text = ConstantLoader.MenuText4;
+        this.alarmEnableMenuItem.Text = ConstantLoader.MenuText5;
+        this.alarmDisableMenuItem.Text = ConstantLoader.MenuText6;
+        this.alarmTestMenuItem.Text = ConstantLoader.MenuText7;
+        this.logsMenuItem.Text = ConstantLoader.MenuText8;
+        this.helpSupportMenuItem.Text = ConstantLoader.MenuText9;
+        this.columnsShowMenuItem.Text = ConstantLoader.MenuText10;
+        this.refreshMenuItem.Text = ConstantLoader.MenuText11;
+        this.deleteMenuItem.Text = ConstantLoader.MenuText12;
+        this.editMenuItem.Text = ConstantLoader.MenuText13;
+        this.copyMenuItem.Text = ConstantLoader.MenuText14;
+        this.pasteMenuItem.Text = ConstantLoader.MenuText15;
+        this.copyIdMenuItem.Text = ConstantLoader.MenuText16;
+        this.printMenuItem.Text = ConstantLoader.MenuText17;
+        this.toolsImportMenuItem.Text = ConstantLoader.MenuText18;
+        this.viewChartMenuItem.Text = ConstantLoader.MenuText19;
+        this.helpAboutMenuItem.Text = ConstantLoader.MenuText20;
+        this.columnsHideMenuItem.Text = ConstantLoader.MenuText21;
+        this.toolsCheckMenuItem.Text = ConstantLoader.MenuText22;
+        this.settingsMenuItem.Text = ConstantLoader.MenuText23;
         this.virtualSeriesButton.Text = ConstantLoader.VirtualSeriesText;
-        this.toolStripMenuItem70.Text = ConstantLoader.MenuText24;
+        this.reportMenuItem.Text = ConstantLoader.MenuText24;
         this.changeLogPasswordMenuItem.Text = ConstantLoader.ChangeLogPasswordText;
-        this.toolStripMenuItem12.Text = ConstantLoader.MenuText25;
-        this.toolStripMenuItem33.Text = ConstantLoader.MenuText26;
-        this.toolStripMenuItem28.Text = ConstantLoader.MenuText27;
-        this.toolStripMenuItem39.Text = ConstantLoader.MenuText28;
-        this.toolStripMenuItem56.Text = ConstantLoader.MenuText29;
-        this.toolStripMenuItem29.Text = ConstantLoader.MenuText30;
-        this.toolStripMenuItem67.Text = ConstantLoader.MenuText31;
-        this.toolStripMenuItem15.Text = ConstantLoader.MenuText32;
-        this.toolStripMenuItem16.Text = ConstantLoader.MenuText33;
-        this.toolStripMenuItem32.Text = ConstantLoader.MenuText34;
-        // These context-menu items use the same texts as toolStripMenuItem59 and
-        // toolStripMenuItem61, so the two menus read alike.
-        this.toolStripMenuItem62.Text = ConstantLoader.MenuText5;
-        this.toolStripMenuItem63.Text = ConstantLoader.MenuText7;
-        this.toolStripMenuItem51.Text = ConstantLoader.MenuText35;
-        this.toolStripMenuItem17.Text = ConstantLoader.MenuText36;
-        this.toolStripMenuItem18.Text = ConstantLoader.MenuText37;
-        this.toolStripMenuItem19.Text = ConstantLoader.MenuText38;
-        this.toolStripMenuItem20.Text = ConstantLoader.MenuText39;
-        this.toolStripMenuItem21.Text = ConstantLoader.MenuText40;
-        this.toolStripMenuItem22.Text = ConstantLoader.MenuText41;
-        this.toolStripMenuItem34.Text = ConstantLoader.MenuText42;
-        this.toolStripMenuItem23.Text = ConstantLoader.MenuText43;
-        this.toolStripMenuItem24.Text = ConstantLoader.MenuText44;
-        this.toolStripMenuItem25.Text = ConstantLoader.MenuText45;
-        this.toolStripMenuItem26.Text = ConstantLoader.MenuText46;
-        this.toolStripMenuItem37.Text = ConstantLoader.MenuText47;
-        this.toolStripButton6.ToolTipText = ConstantLoader.ToolTipText1;
-        this.toolStripButton8.ToolTipText = ConstantLoader.ToolTipText2;
-        // The button's tooltip uses the same text as toolStripMenuItem56.
-        this.toolStripButton7.ToolTipText = ConstantLoader.MenuText29;
-        this.toolStripButton8.Text = ConstantLoader.ButtonText1;
-        this.toolStripButton6.Text = ConstantLoader.ButtonText2;
-        this.toolStripButton7.Text = ConstantLoader.ButtonText3;
-        this.toolStripButton1.Text = ConstantLoader.ButtonText4;
-        this.toolStripButton2.Text = ConstantLoader.ButtonText5;
-        this.toolStripButton3.Text = ConstantLoader.ButtonText6;
-        this.toolStripButton4.Text = ConstantLoader.ButtonText7;
-        this.toolStripButton5.Text = ConstantLoader.ButtonText8;
-        this.toolStripButton9.Text = ConstantLoader.ButtonText9;
-        this.toolStripButton10.Text = ConstantLoader.ButtonText10;
+        this.exitMenuItem.Text = ConstantLoader.MenuText25;
+        this.viewSummaryMenuItem.Text = ConstantLoader.MenuText26;
+        this.viewMenuItem.Text = ConstantLoader.MenuText27;
+        this.toolsCleanMenuItem.Text = ConstantLoader.MenuText28;
+        this.mapMenuItem.Text = ConstantLoader.MenuText29;
+        this.exportAllMenuItem.Text = ConstantLoader.MenuText30;
+        this.viewListMenuItem.Text = ConstantLoader.MenuText31;
+        this.gridCopyMenuItem.Text = ConstantLoader.MenuText32;
+        this.gridExportMenuItem.Text = ConstantLoader.MenuText33;
+        this.viewTableMenuItem.Text = ConstantLoader.MenuText34;
+        // These context-menu items use the same texts as alarmEnableMenuItem and
+        // alarmTestMenuItem, so the two menus read alike.
+        this.alarmEditMenuItem.Text = ConstantLoader.MenuText5;
+        this.alarmRemoveMenuItem.Text = ConstantLoader.MenuText7;
+        this.editLoggerMenuItem.Text = ConstantLoader.MenuText35;
+        this.deleteLoggerMenuItem.Text = ConstantLoader.MenuText36;
+        this.cancelDownloadMenuItem.Text = ConstantLoader.MenuText37;
+        this.gridHideMenuItem.Text = ConstantLoader.MenuText38;
+        this.gridShowMenuItem.Text = ConstantLoader.MenuText39;
+        this.gridSelectMenuItem.Text = ConstantLoader.MenuText40;
+        this.viewOptionMenuItem.Text = ConstantLoader.MenuText41;
+        this.gridDetailsMenuItem.Text = ConstantLoader.MenuText42;
+        this.gridHistoryMenuItem.Text = ConstantLoader.MenuText43;
+        this.gridNotesMenuItem.Text = ConstantLoader.MenuText44;
+        this.gridLogMenuItem.Text = ConstantLoader.MenuText45;
+        this.gridRemoveMenuItem.Text = ConstantLoader.MenuText46;
+        this.toolsBackupMenuItem.Text = ConstantLoader.MenuText47;
+        this.pauseAutomaticButton.ToolTipText = ConstantLoader.ToolTipText1;
+        this.resumeAutomaticButton.ToolTipText = ConstantLoader.ToolTipText2;
+        // The button's tooltip uses the same text as mapMenuItem.
+        this.toolSecondButton.ToolTipText = ConstantLoader.MenuText29;
+        this.resumeAutomaticButton.Text = ConstantLoader.ButtonText1;
+        this.pauseAutomaticButton.Text = ConstantLoader.ButtonText2;
+        this.toolSecondButton.Text = ConstantLoader.ButtonText3;
+        this.addLoggerButton.Text = ConstantLoader.ButtonText4;
+        this.editButton.Text = ConstantLoader.ButtonText5;
+        this.deleteButton.Text = ConstantLoader.ButtonText6;
+        this.toolSettingsButton.Text = ConstantLoader.ButtonText7;
+        this.toolHelpButton.Text = ConstantLoader.ButtonText8;
+        this.playButton.Text = ConstantLoader.ButtonText9;
+        this.pauseButton.Text = ConstantLoader.ButtonText10;
         // The order of these six entries defines what each SelectedIndex means. The menu combo box
         // below gets the identical list, so an index refers to the same period in both controls.
         // Change the two lists together.
-        this.periodComboBox.Items.Clear();
-        this.periodComboBox.Items.AddRange(new object[]
+        this.intervalComboBox.Items.Clear();
+        this.intervalComboBox.Items.AddRange(new object[]
         {
 StringLookup.GetString(-126195538) + ConstantLoader.PeriodUnit1,
 StringLookup.GetString(-126195560) + ConstantLoader.PeriodUnit1,
@@ -409,10 +340,10 @@ StringLookup.GetString(-126195538) + ConstantLoader.PeriodUnit3
         this.periodMenuItem.Text = ConstantLoader.PeriodMenuText;
         this.toolStripMenuItem68.Text = ConstantLoader.ButtonText9;
         this.toolStripMenuItem69.Text = ConstantLoader.ButtonText10;
-        // Must stay identical to the periodComboBox list above so the same index means the same
+        // Must stay identical to the intervalComboBox list above so the same index means the same
         // period in both places.
-        this.periodMenuComboBox.Items.Clear();
-        this.periodMenuComboBox.Items.AddRange(new object[]
+        this.intervalMenuComboBox.Items.Clear();
+        this.intervalMenuComboBox.Items.AddRange(new object[]
         {
 StringLookup.GetString(-126195538) + ConstantLoader.PeriodUnit1,
 StringLookup.GetString(-126195560) + ConstantLoader.PeriodUnit1,
@@ -425,8 +356,8 @@ StringLookup.GetString(-126195538) + ConstantLoader.PeriodUnit3
         this.searchTextBox.ToolTipText = ConstantLoader.SearchToolTip;
         this.searchButton.Text = ConstantLoader.SearchText;
         this.searchButton.ToolTipText = ConstantLoader.SearchToolTip;
-        this.toolStripButton11.ToolTipText = ConstantLoader.ToolTipText3;
-        this.toolStripMenuItem71.Text = ConstantLoader.MenuText48;
+        this.lockLayoutButton.ToolTipText = ConstantLoader.ToolTipText3;
+        this.sortMenuItem.Text = ConstantLoader.MenuText48;
     }
 
     private void MainForm_Load(object sender, System.EventArgs e)
@@ -435,21 +366,21 @@ StringLookup.GetString(-126195538) + ConstantLoader.PeriodUnit3
         // ApplyTexts empties both period lists.
         this.ApplyTexts();
 
-        this.dataGridViewTextBoxColumn36.CellTemplate.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
-        this.dataGridViewTextBoxColumn2.CellTemplate.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
-        this.dataGridViewTextBoxColumn16.CellTemplate.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
-        this.dataGridViewTextBoxColumn14.CellTemplate.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
+        this.hiddenTextColumnOne.CellTemplate.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
+        this.textColumnTwo.CellTemplate.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
+        this.textColumnSixteen.CellTemplate.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
+        this.textColumnFourteen.CellTemplate.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
 
         // The developer menu needs both a valid licence and the developer flag.
         this.developerMenuItem.Visible = GlobalsGeneral.Licencia.OK && GlobalsGeneral.Licencia.Desarrollador;
         this.ApplyGridSettings();
         this.SetColumnHeaderTexts();
-        this.dataGridViewTextBoxColumn36.Visible = false;
-        this.dataGridViewCheckBoxColumn4.Visible = false;
+        this.hiddenTextColumnOne.Visible = false;
+        this.hiddenCheckColumnOne.Visible = false;
         // The grid is bound to the shared LoggerDownloadDataSet instance. Changes made through
         // GlobalsDataBaseLoggers, such as the flag and favourite updates below, show up in the
         // grid through this binding.
-        this.loggerListBindingSource.DataSource = GlobalsDataBaseLoggers.LoggerDownloadDataSet;
+        this.loggerBindingSource.DataSource = GlobalsDataBaseLoggers.LoggerDownloadDataSet;
         if (GlobalsGeneral.Licencia.PermitirEOL2020) {
             this.eol2020MenuItem.Visible = true;
         } else {
@@ -470,19 +401,19 @@ StringLookup.GetString(-126195538) + ConstantLoader.PeriodUnit3
 
         // With no loggers there is no current row to act on, so the controls are disabled; the
         // remaining setup below still runs.
-        if (this.loggerListBindingSource.Count == 0)
+        if (this.loggerBindingSource.Count == 0)
         {
             this.SetControlsEnabled(false);
         }
 
         // This button always starts disabled, whatever the number of loggers.
-        this.toolStripButton8.Enabled = false;
+        this.resumeAutomaticButton.Enabled = false;
 
         // ApplyTexts cleared and refilled both period combo boxes, which drops their selection to
         // -1. The second entry has to be selected again here, after ApplyTexts. The constructor's
         // selection only applies to the designer's item list.
-        this.periodComboBox.SelectedIndex = 1;
-        this.periodMenuComboBox.SelectedIndex = 1;
+        this.intervalComboBox.SelectedIndex = 1;
+        this.intervalMenuComboBox.SelectedIndex = 1;
 
         // HACE INVISIBLE PARA USUARIOS QUE NO SEAN DESARROLLADORES
         if (GlobalsGeneral.Configuration.VirtualSeriesSettings.SoloVisibleParaDeveloper && !GlobalsGeneral.Licencia.Desarrollador)
@@ -646,7 +577,7 @@ StringLookup.GetString(-126195538) + ConstantLoader.PeriodUnit3
 
                 // The row is taken from the binding source's Current item, not from e.RowIndex, so
                 // this relies on the clicked row already being the current one.
-                LoggerDownloadDataSet.LoggerListRow LogRow = (LoggerDownloadDataSet.LoggerListRow)((DataRowView)this.loggerListBindingSource.Current).Row;
+                LoggerDownloadDataSet.LoggerListRow LogRow = (LoggerDownloadDataSet.LoggerListRow)((DataRowView)this.loggerBindingSource.Current).Row;
                 LoggerID = LogRow.LoggerID;
                 bool AutoDwnd = GlobalsDataBaseLoggers.LoggersDataSet.GetAutoDownload(LoggerID);
                 // Suspension is toggled only for loggers with automatic download enabled; for the
@@ -689,7 +620,7 @@ StringLookup.GetString(-126195538) + ConstantLoader.PeriodUnit3
             {
                 // Like the content-click handler, this uses the binding source's current row
                 // rather than e.RowIndex.
-                LoggerDownloadDataSet.LoggerListRow LogRow = (LoggerDownloadDataSet.LoggerListRow)((DataRowView)this.loggerListBindingSource.Current).Row;
+                LoggerDownloadDataSet.LoggerListRow LogRow = (LoggerDownloadDataSet.LoggerListRow)((DataRowView)this.loggerBindingSource.Current).Row;
                 bool AutoDwnd = GlobalsDataBaseLoggers.LoggersDataSet.GetAutoDownload(LogRow.LoggerID);
                 if (AutoDwnd)
                 {
