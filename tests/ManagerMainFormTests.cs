@@ -113,16 +113,16 @@ namespace Tests
                 new DataGridViewCellMouseEventArgs(((DataGridViewColumn)typeof(MainForm).GetField(columna, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(principal)).Index,
                     -1, 1, 1, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0)));
 
-            ClicEnLaCabecera("columnImageEightySeven"); // al abrir, los favoritos van primero: ahora al final
+            ClicEnLaCabecera("favoriteColumn"); // al abrir, los favoritos van primero: ahora al final
             Assert.Equal(ids[1], IdDeLaFila(2));
-            ClicEnLaCabecera("noveltyImageColumn");
+            ClicEnLaCabecera("newsFlagColumn");
             Assert.Equal(ids[2], IdDeLaFila(0));
         }
         [Fact]
         public void TheSuspendTickOfALoggerShowsInItsBoxAndIsStored()
         {
             GlobalsDataBaseLoggers.LoggersDataSet.Loggers.FindByID(ids[1]).Auto_Download = true;
-            DataGridViewColumn casilla = Campo<DataGridViewColumn>(principal, "selectedCheckColumn");
+            DataGridViewColumn casilla = Campo<DataGridViewColumn>(principal, "suspendedColumn");
             int fila = Enumerable.Range(0, 3).Single(f => IdDeLaFila(f) == ids[1]);
             Seleccionar(fila);
 
@@ -326,7 +326,7 @@ namespace Tests
                 // la celda de la serie virtual pinta el estado que lee de esta columna
                 string estado = GlobalsGeneral.VortexInterface.Series.Single().Estado;
                 Assert.NotEmpty(estado);
-                Assert.Equal(estado, principal.LoggerGrid.Rows[fila].Cells[Campo<DataGridViewColumn>(principal, "hiddenTextColumnTwo").Index].Value);
+                Assert.Equal(estado, principal.LoggerGrid.Rows[fila].Cells[Campo<DataGridViewColumn>(principal, "virtualSeriesColumn").Index].Value);
             }
             finally
             {

@@ -40,7 +40,7 @@ public sealed partial class MainForm : Form, IFormPrincipal, IFormDescarga
             this.LoggerGrid.Columns[e.ColumnIndex] != this.textColumnEleven && this.LoggerGrid.Columns[e.ColumnIndex] != this.textColumnTwelve &&
             this.LoggerGrid.Columns[e.ColumnIndex] != this.textColumnThirteen && this.LoggerGrid.Columns[e.ColumnIndex] != this.textColumnFour &&
             this.LoggerGrid.Columns[e.ColumnIndex] != this.textColumnEight && this.LoggerGrid.Columns[e.ColumnIndex] != this.columnImageNinetyOne &&
-            this.LoggerGrid.Columns[e.ColumnIndex] != this.hiddenTextColumnTwo && this.LoggerGrid.Columns[e.ColumnIndex] != this.hiddenTextColumnThree)
+            this.LoggerGrid.Columns[e.ColumnIndex] != this.virtualSeriesColumn && this.LoggerGrid.Columns[e.ColumnIndex] != this.hiddenTextColumnThree)
             return;
         // The fill is drawn by hand, so the selection colour has to be picked here. Otherwise
         // selected rows would lose their highlight in these columns.
@@ -601,7 +601,7 @@ public sealed partial class MainForm : Form, IFormPrincipal, IFormDescarga
                     {
                         // The cast to bool throws if the check cell holds null or DBNull; the
                         // outer catch then handles it.
-                        if (this.automaticDownloadsSuspended || (bool)this.LoggerGrid.Rows[e.RowIndex].Cells[this.LoggerGrid.Columns.IndexOf(this.selectedCheckColumn)].Value)
+                        if (this.automaticDownloadsSuspended || (bool)this.LoggerGrid.Rows[e.RowIndex].Cells[this.LoggerGrid.Columns.IndexOf(this.suspendedColumn)].Value)
                         {
                             string text = ConstantLoader.DownloadPendingText;
                             SizeF stringSize = e.Graphics.MeasureString(text, e.CellStyle.Font);
@@ -628,7 +628,7 @@ public sealed partial class MainForm : Form, IFormPrincipal, IFormDescarga
                     {
                         // -4 shows as pending under the same condition as -1. Otherwise it shows
                         // the skipped text, so this code is always drawn.
-                        if (this.automaticDownloadsSuspended || (bool)this.LoggerGrid.Rows[e.RowIndex].Cells[this.LoggerGrid.Columns.IndexOf(this.selectedCheckColumn)].Value)
+                        if (this.automaticDownloadsSuspended || (bool)this.LoggerGrid.Rows[e.RowIndex].Cells[this.LoggerGrid.Columns.IndexOf(this.suspendedColumn)].Value)
                         {
                             string text = ConstantLoader.DownloadPendingText;
                             SizeF stringSize = e.Graphics.MeasureString(text, e.CellStyle.Font);
@@ -753,9 +753,9 @@ public sealed partial class MainForm : Form, IFormPrincipal, IFormDescarga
                     e.Handled = true;
                 }
             }
-            else if (e.ColumnIndex == this.hiddenTextColumnTwo.Index)
+            else if (e.ColumnIndex == this.virtualSeriesColumn.Index)
             {
-                string valor = LoggerGrid.Rows[e.RowIndex].Cells[LoggerGrid.Columns.IndexOf(this.hiddenTextColumnTwo)].Value.ToString();
+                string valor = LoggerGrid.Rows[e.RowIndex].Cells[LoggerGrid.Columns.IndexOf(this.virtualSeriesColumn)].Value.ToString();
                 int numElements = 4;
                 Rectangle[] rectangles = new Rectangle[numElements];
                 for (int i = 0; i <= numElements - 1; i++)

@@ -50,15 +50,15 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
 		this.alarmEnableMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.alarmDisableMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.alarmTestMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-		this.permitEolMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.eol2020MenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.logsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.logsSeparator = new System.Windows.Forms.ToolStripSeparator();
 		this.helpSupportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.columnsShowMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.helpSeparatorThree = new System.Windows.Forms.ToolStripSeparator();
-		this.logMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-		this.logOpenMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-		this.logCloseMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.periodMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.playMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.pauseMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.intervalMenuComboBox = new System.Windows.Forms.ToolStripComboBox();
 		this.logSeparator = new System.Windows.Forms.ToolStripSeparator();
 		this.refreshMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -79,7 +79,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
 		this.settingsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.separatorSeven = new System.Windows.Forms.ToolStripSeparator();
 		this.reportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-		this.developerOptionsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.changeLogPasswordMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.exitMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.viewSummaryMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.viewMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -136,7 +136,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
 		this.gridHideMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.gridShowMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.gridSelectMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-		this.logClearMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.virtualSeriesMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.gridSeparatorTwo = new System.Windows.Forms.ToolStripSeparator();
 		this.viewOptionMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.gridDetailsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -146,8 +146,8 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
 		this.gridRemoveMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.toolsBackupMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.LoggerGrid = new System.Windows.Forms.DataGridView();
-		this.columnImageEightySeven = new System.Windows.Forms.DataGridViewImageColumn();
-		this.selectedCheckColumn = new System.Windows.Forms.DataGridViewCheckBoxColumn();
+		this.favoriteColumn = new System.Windows.Forms.DataGridViewImageColumn();
+		this.suspendedColumn = new System.Windows.Forms.DataGridViewCheckBoxColumn();
 		this.columnImageEightyEight = new System.Windows.Forms.DataGridViewImageColumn();
 		this.columnImageEightyNine = new System.Windows.Forms.DataGridViewImageColumn();
 		this.columnImageNinety = new System.Windows.Forms.DataGridViewImageColumn();
@@ -183,7 +183,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
 		this.textColumnTwentyNine = new System.Windows.Forms.DataGridViewTextBoxColumn();
 		this.textColumnThirty = new System.Windows.Forms.DataGridViewTextBoxColumn();
 		this.textColumnThirtyOne = new System.Windows.Forms.DataGridViewTextBoxColumn();
-		this.textColumnThirtyTwo = new System.Windows.Forms.DataGridViewTextBoxColumn();
+		this.newsFlagValueColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
 		this.textColumnThirtyThree = new System.Windows.Forms.DataGridViewTextBoxColumn();
 		this.textColumnThirtyFour = new System.Windows.Forms.DataGridViewTextBoxColumn();
 		this.textColumnThirtyFive = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -191,10 +191,10 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
 		this.hiddenCheckColumnOne = new System.Windows.Forms.DataGridViewCheckBoxColumn();
 		this.hiddenCheckColumnTwo = new System.Windows.Forms.DataGridViewCheckBoxColumn();
 		this.hiddenTextColumnOne = new System.Windows.Forms.DataGridViewTextBoxColumn();
-		this.hiddenTextColumnTwo = new System.Windows.Forms.DataGridViewTextBoxColumn();
+		this.virtualSeriesColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
 		this.hiddenTextColumnThree = new System.Windows.Forms.DataGridViewTextBoxColumn();
-		this.noveltyImageColumn = new System.Windows.Forms.DataGridViewImageColumn();
-		this.sortKeyCheckColumn = new System.Windows.Forms.DataGridViewCheckBoxColumn();
+		this.newsFlagColumn = new System.Windows.Forms.DataGridViewImageColumn();
+		this.favoriteValueColumn = new System.Windows.Forms.DataGridViewCheckBoxColumn();
 		this.loggerBindingSource = new System.Windows.Forms.BindingSource(this.components);
 		this.loggerDownloadData = new EOLManagerLibrary.LoggerDownloadDataSet();
 		this.toolContainer = new System.Windows.Forms.ToolStripContainer();
@@ -210,9 +210,9 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
 		this.playButton = new System.Windows.Forms.ToolStripButton();
 		this.pauseButton = new System.Windows.Forms.ToolStripButton();
 		this.intervalComboBox = new System.Windows.Forms.ToolStripComboBox();
-		this.toolClearButton = new System.Windows.Forms.ToolStripButton();
+		this.searchButton = new System.Windows.Forms.ToolStripButton();
 		this.searchTextBox = new System.Windows.Forms.ToolStripTextBox();
-		this.toolLogButton = new System.Windows.Forms.ToolStripButton();
+		this.virtualSeriesButton = new System.Windows.Forms.ToolStripButton();
 		this.separatorSix = new System.Windows.Forms.ToolStripSeparator();
 		this.lockLayoutButton = new System.Windows.Forms.ToolStripButton();
 		this.stateImageColumn = new System.Windows.Forms.DataGridViewImageColumn();
@@ -345,7 +345,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
             this.helpSupportMenuItem,
             this.columnsShowMenuItem,
             this.helpSeparatorThree,
-            this.logMenuItem,
+            this.periodMenuItem,
             this.logSeparator,
             this.refreshMenuItem});
 		this.fileMenuItem.Name = StringLookup.GetString(-126194678);
@@ -385,7 +385,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
 		this.alarmEnableMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.alarmDisableMenuItem,
             this.alarmTestMenuItem,
-            this.permitEolMenuItem});
+            this.eol2020MenuItem});
 		this.alarmEnableMenuItem.Name = StringLookup.GetString(-126193682);
 		this.alarmEnableMenuItem.Size = new System.Drawing.Size(285, 22);
 		this.alarmEnableMenuItem.Text = StringLookup.GetString(-126193715);
@@ -404,12 +404,12 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
 		this.alarmTestMenuItem.Text = StringLookup.GetString(-126194140);
 		this.alarmTestMenuItem.Click += new System.EventHandler(ExportConfigurationClick);
 		// 
-		// permitEolMenuItem
+		// eol2020MenuItem
 		// 
-		this.permitEolMenuItem.Name = StringLookup.GetString(-126194165);
-		this.permitEolMenuItem.Size = new System.Drawing.Size(270, 22);
-		this.permitEolMenuItem.Text = StringLookup.GetString(-126193984);
-		this.permitEolMenuItem.Click += new System.EventHandler(ImportOldDataFilesClick);
+		this.eol2020MenuItem.Name = StringLookup.GetString(-126194165);
+		this.eol2020MenuItem.Size = new System.Drawing.Size(270, 22);
+		this.eol2020MenuItem.Text = StringLookup.GetString(-126193984);
+		this.eol2020MenuItem.Click += new System.EventHandler(ImportOldDataFilesClick);
 		// 
 		// logsMenuItem
 		// 
@@ -442,30 +442,30 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
 		this.helpSeparatorThree.Name = StringLookup.GetString(-126217818);
 		this.helpSeparatorThree.Size = new System.Drawing.Size(282, 6);
 		// 
-		// logMenuItem
+		// periodMenuItem
 		// 
-		this.logMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.logOpenMenuItem,
-            this.logCloseMenuItem,
+		this.periodMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.playMenuItem,
+            this.pauseMenuItem,
             this.intervalMenuComboBox});
-		this.logMenuItem.Name = StringLookup.GetString(-126217853);
-		this.logMenuItem.Size = new System.Drawing.Size(285, 22);
-		this.logMenuItem.Text = StringLookup.GetString(-126218139);
+		this.periodMenuItem.Name = StringLookup.GetString(-126217853);
+		this.periodMenuItem.Size = new System.Drawing.Size(285, 22);
+		this.periodMenuItem.Text = StringLookup.GetString(-126218139);
 		// 
-		// logOpenMenuItem
+		// playMenuItem
 		// 
-		this.logOpenMenuItem.Name = StringLookup.GetString(-126218153);
-		this.logOpenMenuItem.Size = new System.Drawing.Size(181, 22);
-		this.logOpenMenuItem.Text = StringLookup.GetString(-126218181);
-		this.logOpenMenuItem.Click += new System.EventHandler(EnableAutoRefreshMenu);
+		this.playMenuItem.Name = StringLookup.GetString(-126218153);
+		this.playMenuItem.Size = new System.Drawing.Size(181, 22);
+		this.playMenuItem.Text = StringLookup.GetString(-126218181);
+		this.playMenuItem.Click += new System.EventHandler(EnableAutoRefreshMenu);
 		// 
-		// logCloseMenuItem
+		// pauseMenuItem
 		// 
-		this.logCloseMenuItem.Enabled = false;
-		this.logCloseMenuItem.Name = StringLookup.GetString(-126218194);
-		this.logCloseMenuItem.Size = new System.Drawing.Size(181, 22);
-		this.logCloseMenuItem.Text = StringLookup.GetString(-126217995);
-		this.logCloseMenuItem.Click += new System.EventHandler(DisableAutoRefreshMenu);
+		this.pauseMenuItem.Enabled = false;
+		this.pauseMenuItem.Name = StringLookup.GetString(-126218194);
+		this.pauseMenuItem.Size = new System.Drawing.Size(181, 22);
+		this.pauseMenuItem.Text = StringLookup.GetString(-126217995);
+		this.pauseMenuItem.Click += new System.EventHandler(DisableAutoRefreshMenu);
 		// 
 		// intervalMenuComboBox
 		// 
@@ -512,7 +512,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
             this.settingsMenuItem,
             this.separatorSeven,
             this.reportMenuItem,
-            this.developerOptionsMenuItem});
+            this.changeLogPasswordMenuItem});
 		this.deleteMenuItem.Name = StringLookup.GetString(-126217411);
 		this.deleteMenuItem.Size = new System.Drawing.Size(47, 20);
 		this.deleteMenuItem.Text = StringLookup.GetString(-126217448);
@@ -625,13 +625,13 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
 		this.reportMenuItem.Text = StringLookup.GetString(-126216336);
 		this.reportMenuItem.Click += new System.EventHandler(OnOpenFilesClick);
 		// 
-		// developerOptionsMenuItem
+		// changeLogPasswordMenuItem
 		// 
-		this.developerOptionsMenuItem.Name = StringLookup.GetString(-126216365);
-		this.developerOptionsMenuItem.Size = new System.Drawing.Size(260, 22);
-		this.developerOptionsMenuItem.Text = StringLookup.GetString(-126216390);
-		this.developerOptionsMenuItem.Visible = false;
-		this.developerOptionsMenuItem.Click += new System.EventHandler(OpenReportForm);
+		this.changeLogPasswordMenuItem.Name = StringLookup.GetString(-126216365);
+		this.changeLogPasswordMenuItem.Size = new System.Drawing.Size(260, 22);
+		this.changeLogPasswordMenuItem.Text = StringLookup.GetString(-126216390);
+		this.changeLogPasswordMenuItem.Visible = false;
+		this.changeLogPasswordMenuItem.Click += new System.EventHandler(OpenReportForm);
 		// 
 		// exitMenuItem
 		// 
@@ -939,7 +939,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
             this.gridHideMenuItem,
             this.gridShowMenuItem,
             this.gridSelectMenuItem,
-            this.logClearMenuItem,
+            this.virtualSeriesMenuItem,
             this.gridSeparatorTwo,
             this.viewOptionMenuItem,
             this.gridDetailsMenuItem,
@@ -1063,13 +1063,13 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
 		this.gridSelectMenuItem.Text = StringLookup.GetString(-126221395);
 		this.gridSelectMenuItem.Click += new System.EventHandler(CopyLoggerId);
 		// 
-		// logClearMenuItem
+		// virtualSeriesMenuItem
 		// 
-		this.logClearMenuItem.Image = (System.Drawing.Image)(resources.GetObject(StringLookup.GetString(-126221416)));
-		this.logClearMenuItem.Name = StringLookup.GetString(-126221723);
-		this.logClearMenuItem.Size = new System.Drawing.Size(211, 22);
-		this.logClearMenuItem.Text = StringLookup.GetString(-126129261);
-		this.logClearMenuItem.Click += new System.EventHandler(OpenItemFromButton);
+		this.virtualSeriesMenuItem.Image = (System.Drawing.Image)(resources.GetObject(StringLookup.GetString(-126221416)));
+		this.virtualSeriesMenuItem.Name = StringLookup.GetString(-126221723);
+		this.virtualSeriesMenuItem.Size = new System.Drawing.Size(211, 22);
+		this.virtualSeriesMenuItem.Text = StringLookup.GetString(-126129261);
+		this.virtualSeriesMenuItem.Click += new System.EventHandler(OpenItemFromButton);
 		// 
 		// gridSeparatorTwo
 		// 
@@ -1144,8 +1144,8 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
 		this.LoggerGrid.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle2;
 		this.LoggerGrid.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
 		this.LoggerGrid.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
-            this.columnImageEightySeven,
-            this.selectedCheckColumn,
+            this.favoriteColumn,
+            this.suspendedColumn,
             this.columnImageEightyEight,
             this.columnImageEightyNine,
             this.columnImageNinety,
@@ -1181,7 +1181,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
             this.textColumnTwentyNine,
             this.textColumnThirty,
             this.textColumnThirtyOne,
-            this.textColumnThirtyTwo,
+            this.newsFlagValueColumn,
             this.textColumnThirtyThree,
             this.textColumnThirtyFour,
             this.textColumnThirtyFive,
@@ -1189,10 +1189,10 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
             this.hiddenCheckColumnOne,
             this.hiddenCheckColumnTwo,
             this.hiddenTextColumnOne,
-            this.hiddenTextColumnTwo,
+            this.virtualSeriesColumn,
             this.hiddenTextColumnThree,
-            this.noveltyImageColumn,
-            this.sortKeyCheckColumn});
+            this.newsFlagColumn,
+            this.favoriteValueColumn});
 		this.LoggerGrid.ContextMenuStrip = this.gridContextMenu;
 		this.LoggerGrid.DataSource = this.loggerBindingSource;
 		dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
@@ -1226,23 +1226,23 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
 		this.LoggerGrid.KeyDown += new System.Windows.Forms.KeyEventHandler(OnGridKeyDown);
 		this.LoggerGrid.MouseDown += new System.Windows.Forms.MouseEventHandler(OnGridMouseDown);
 		// 
-		// columnImageEightySeven
+		// favoriteColumn
 		// 
-		this.columnImageEightySeven.DataPropertyName = StringLookup.GetString(-126221233);
-		this.columnImageEightySeven.HeaderText = StringLookup.GetString(-126221280);
-		this.columnImageEightySeven.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
-		this.columnImageEightySeven.Name = StringLookup.GetString(-126221295);
-		this.columnImageEightySeven.ReadOnly = true;
-		this.columnImageEightySeven.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic; // sorted by LoggerGrid_ColumnHeaderMouseClick through favoriteValueColumn
-		this.columnImageEightySeven.Width = 30;
+		this.favoriteColumn.DataPropertyName = StringLookup.GetString(-126221233);
+		this.favoriteColumn.HeaderText = StringLookup.GetString(-126221280);
+		this.favoriteColumn.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.favoriteColumn.Name = StringLookup.GetString(-126221295);
+		this.favoriteColumn.ReadOnly = true;
+		this.favoriteColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic; // sorted by LoggerGrid_ColumnHeaderMouseClick through favoriteValueColumn
+		this.favoriteColumn.Width = 30;
 		// 
-		// selectedCheckColumn
+		// suspendedColumn
 		// 
-		this.selectedCheckColumn.DataPropertyName = StringLookup.GetString(-126221304);
-		this.selectedCheckColumn.HeaderText = StringLookup.GetString(-126221064);
-		this.selectedCheckColumn.Name = StringLookup.GetString(-126194817);
-		this.selectedCheckColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
-		this.selectedCheckColumn.Width = 30;
+		this.suspendedColumn.DataPropertyName = StringLookup.GetString(-126221304);
+		this.suspendedColumn.HeaderText = StringLookup.GetString(-126221064);
+		this.suspendedColumn.Name = StringLookup.GetString(-126194817);
+		this.suspendedColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.suspendedColumn.Width = 30;
 		// 
 		// columnImageEightyEight
 		// 
@@ -1565,13 +1565,13 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
 		this.textColumnThirtyOne.ReadOnly = true;
 		this.textColumnThirtyOne.Visible = false;
 		// 
-		// textColumnThirtyTwo
+		// newsFlagValueColumn
 		// 
-		this.textColumnThirtyTwo.DataPropertyName = StringLookup.GetString(-126124901);
-		this.textColumnThirtyTwo.HeaderText = StringLookup.GetString(-126124901);
-		this.textColumnThirtyTwo.Name = StringLookup.GetString(-126138540);
-		this.textColumnThirtyTwo.ReadOnly = true;
-		this.textColumnThirtyTwo.Visible = false;
+		this.newsFlagValueColumn.DataPropertyName = StringLookup.GetString(-126124901);
+		this.newsFlagValueColumn.HeaderText = StringLookup.GetString(-126124901);
+		this.newsFlagValueColumn.Name = StringLookup.GetString(-126138540);
+		this.newsFlagValueColumn.ReadOnly = true;
+		this.newsFlagValueColumn.Visible = false;
 		// 
 		// textColumnThirtyThree
 		// 
@@ -1634,13 +1634,13 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
 		this.hiddenTextColumnOne.Visible = false;
 		this.hiddenTextColumnOne.Width = 30;
 		// 
-		// hiddenTextColumnTwo
+		// virtualSeriesColumn
 		// 
-		this.hiddenTextColumnTwo.DataPropertyName = StringLookup.GetString(-126219217);
-		this.hiddenTextColumnTwo.HeaderText = StringLookup.GetString(-126219258);
-		this.hiddenTextColumnTwo.Name = StringLookup.GetString(-126219217);
-		this.hiddenTextColumnTwo.ReadOnly = true;
-		this.hiddenTextColumnTwo.Width = 40;
+		this.virtualSeriesColumn.DataPropertyName = StringLookup.GetString(-126219217);
+		this.virtualSeriesColumn.HeaderText = StringLookup.GetString(-126219258);
+		this.virtualSeriesColumn.Name = StringLookup.GetString(-126219217);
+		this.virtualSeriesColumn.ReadOnly = true;
+		this.virtualSeriesColumn.Width = 40;
 		// 
 		// hiddenTextColumnThree
 		// 
@@ -1649,29 +1649,29 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
 		this.hiddenTextColumnThree.Name = StringLookup.GetString(-126130377);
 		this.hiddenTextColumnThree.Visible = false;
 		// 
-		// noveltyImageColumn
+		// newsFlagColumn
 		// 
-		this.noveltyImageColumn.DataPropertyName = StringLookup.GetString(-126219037);
+		this.newsFlagColumn.DataPropertyName = StringLookup.GetString(-126219037);
 		dataGridViewCellStyle10.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
 		dataGridViewCellStyle10.NullValue = resources.GetObject(StringLookup.GetString(-126219051));
-		this.noveltyImageColumn.DefaultCellStyle = dataGridViewCellStyle10;
-		this.noveltyImageColumn.HeaderText = StringLookup.GetString(-126219078);
-		this.noveltyImageColumn.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
-		this.noveltyImageColumn.Name = StringLookup.GetString(-126219097);
-		this.noveltyImageColumn.ReadOnly = true;
-		this.noveltyImageColumn.Resizable = System.Windows.Forms.DataGridViewTriState.True;
-		this.noveltyImageColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic; // sorted through newsFlagValueColumn
-		this.noveltyImageColumn.Visible = false;
-		this.noveltyImageColumn.Width = 30;
+		this.newsFlagColumn.DefaultCellStyle = dataGridViewCellStyle10;
+		this.newsFlagColumn.HeaderText = StringLookup.GetString(-126219078);
+		this.newsFlagColumn.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+		this.newsFlagColumn.Name = StringLookup.GetString(-126219097);
+		this.newsFlagColumn.ReadOnly = true;
+		this.newsFlagColumn.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+		this.newsFlagColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic; // sorted through newsFlagValueColumn
+		this.newsFlagColumn.Visible = false;
+		this.newsFlagColumn.Width = 30;
 		// 
-		// sortKeyCheckColumn
+		// favoriteValueColumn
 		// 
-		this.sortKeyCheckColumn.DataPropertyName = StringLookup.GetString(-126221280);
-		this.sortKeyCheckColumn.HeaderText = StringLookup.GetString(-126221280);
-		this.sortKeyCheckColumn.Name = StringLookup.GetString(-126138549);
-		this.sortKeyCheckColumn.ReadOnly = true;
-		this.sortKeyCheckColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
-		this.sortKeyCheckColumn.Visible = false;
+		this.favoriteValueColumn.DataPropertyName = StringLookup.GetString(-126221280);
+		this.favoriteValueColumn.HeaderText = StringLookup.GetString(-126221280);
+		this.favoriteValueColumn.Name = StringLookup.GetString(-126138549);
+		this.favoriteValueColumn.ReadOnly = true;
+		this.favoriteValueColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+		this.favoriteValueColumn.Visible = false;
 		// 
 		// loggerBindingSource
 		// 
@@ -1714,9 +1714,9 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
             this.playButton,
             this.pauseButton,
             this.intervalComboBox,
-            this.toolClearButton,
+            this.searchButton,
             this.searchTextBox,
-            this.toolLogButton,
+            this.virtualSeriesButton,
             this.separatorSix,
             this.lockLayoutButton});
 		this.toolBar.LayoutStyle = System.Windows.Forms.ToolStripLayoutStyle.HorizontalStackWithOverflow;
@@ -1839,17 +1839,17 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
 		this.intervalComboBox.Visible = false;
 		this.intervalComboBox.SelectedIndexChanged += new System.EventHandler(OnIntervalChanged);
 		// 
-		// toolClearButton
+		// searchButton
 		// 
-		this.toolClearButton.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
-		this.toolClearButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-		this.toolClearButton.Image = (System.Drawing.Image)(ImageResources.GetBitmapResource01());
-		this.toolClearButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-		this.toolClearButton.Name = StringLookup.GetString(-126209872);
-		this.toolClearButton.Size = new System.Drawing.Size(29, 29);
-		this.toolClearButton.Text = StringLookup.GetString(-126209876);
-		this.toolClearButton.ToolTipText = StringLookup.GetString(-126209915);
-		this.toolClearButton.Click += new System.EventHandler(OnSearchTextChanged);
+		this.searchButton.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
+		this.searchButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+		this.searchButton.Image = (System.Drawing.Image)(ImageResources.GetBitmapResource01());
+		this.searchButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+		this.searchButton.Name = StringLookup.GetString(-126209872);
+		this.searchButton.Size = new System.Drawing.Size(29, 29);
+		this.searchButton.Text = StringLookup.GetString(-126209876);
+		this.searchButton.ToolTipText = StringLookup.GetString(-126209915);
+		this.searchButton.Click += new System.EventHandler(OnSearchTextChanged);
 		// 
 		// searchTextBox
 		// 
@@ -1864,14 +1864,14 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
 		this.searchTextBox.KeyUp += new System.Windows.Forms.KeyEventHandler(OnSearchKeyUp);
 		this.searchTextBox.Click += new System.EventHandler(OnSearchEnter);
 		// 
-		// toolLogButton
+		// virtualSeriesButton
 		// 
-		this.toolLogButton.Image = (System.Drawing.Image)(resources.GetObject(StringLookup.GetString(-126209205)));
-		this.toolLogButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-		this.toolLogButton.Name = StringLookup.GetString(-126209262);
-		this.toolLogButton.Size = new System.Drawing.Size(142, 29);
-		this.toolLogButton.Text = StringLookup.GetString(-126104161);
-		this.toolLogButton.Click += new System.EventHandler(OpenItemFromMenu);
+		this.virtualSeriesButton.Image = (System.Drawing.Image)(resources.GetObject(StringLookup.GetString(-126209205)));
+		this.virtualSeriesButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+		this.virtualSeriesButton.Name = StringLookup.GetString(-126209262);
+		this.virtualSeriesButton.Size = new System.Drawing.Size(142, 29);
+		this.virtualSeriesButton.Text = StringLookup.GetString(-126104161);
+		this.virtualSeriesButton.Click += new System.EventHandler(OpenItemFromMenu);
 		// 
 		// separatorSix
 		// 
@@ -3027,15 +3027,15 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
 	private System.Windows.Forms.ToolStripMenuItem alarmEnableMenuItem;
 	private System.Windows.Forms.ToolStripMenuItem alarmDisableMenuItem;
 	private System.Windows.Forms.ToolStripMenuItem alarmTestMenuItem;
-	private System.Windows.Forms.ToolStripMenuItem permitEolMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem eol2020MenuItem;
 	private System.Windows.Forms.ToolStripMenuItem logsMenuItem;
 	private System.Windows.Forms.ToolStripSeparator logsSeparator;
 	private System.Windows.Forms.ToolStripMenuItem helpSupportMenuItem;
 	private System.Windows.Forms.ToolStripMenuItem columnsShowMenuItem;
 	private System.Windows.Forms.ToolStripSeparator helpSeparatorThree;
-	private System.Windows.Forms.ToolStripMenuItem logMenuItem;
-	private System.Windows.Forms.ToolStripMenuItem logOpenMenuItem;
-	private System.Windows.Forms.ToolStripMenuItem logCloseMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem periodMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem playMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem pauseMenuItem;
 	private System.Windows.Forms.ToolStripComboBox intervalMenuComboBox;
 	private System.Windows.Forms.ToolStripSeparator logSeparator;
 	private System.Windows.Forms.ToolStripMenuItem refreshMenuItem;
@@ -3056,7 +3056,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
 	private System.Windows.Forms.ToolStripMenuItem settingsMenuItem;
 	private System.Windows.Forms.ToolStripSeparator separatorSeven;
 	private System.Windows.Forms.ToolStripMenuItem reportMenuItem;
-	private System.Windows.Forms.ToolStripMenuItem developerOptionsMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem changeLogPasswordMenuItem;
 	private System.Windows.Forms.ToolStripMenuItem exitMenuItem;
 	private System.Windows.Forms.ToolStripMenuItem viewSummaryMenuItem;
 	private System.Windows.Forms.ToolStripMenuItem viewMenuItem;
@@ -3111,7 +3111,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
 	private System.Windows.Forms.ToolStripMenuItem gridHideMenuItem;
 	private System.Windows.Forms.ToolStripMenuItem gridShowMenuItem;
 	private System.Windows.Forms.ToolStripMenuItem gridSelectMenuItem;
-	private System.Windows.Forms.ToolStripMenuItem logClearMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem virtualSeriesMenuItem;
 	private System.Windows.Forms.ToolStripSeparator gridSeparatorTwo;
 	private System.Windows.Forms.ToolStripMenuItem viewOptionMenuItem;
 	private System.Windows.Forms.ToolStripMenuItem gridDetailsMenuItem;
@@ -3120,8 +3120,8 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
 	private System.Windows.Forms.ToolStripMenuItem gridLogMenuItem;
 	private System.Windows.Forms.ToolStripMenuItem gridRemoveMenuItem;
 	private System.Windows.Forms.ToolStripMenuItem toolsBackupMenuItem;
-	private System.Windows.Forms.DataGridViewImageColumn columnImageEightySeven;
-	private System.Windows.Forms.DataGridViewCheckBoxColumn selectedCheckColumn;
+	private System.Windows.Forms.DataGridViewImageColumn favoriteColumn;
+	private System.Windows.Forms.DataGridViewCheckBoxColumn suspendedColumn;
 	private System.Windows.Forms.DataGridViewImageColumn columnImageEightyEight;
 	private System.Windows.Forms.DataGridViewImageColumn columnImageEightyNine;
 	private System.Windows.Forms.DataGridViewImageColumn columnImageNinety;
@@ -3157,7 +3157,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
 	private System.Windows.Forms.DataGridViewTextBoxColumn textColumnTwentyNine;
 	private System.Windows.Forms.DataGridViewTextBoxColumn textColumnThirty;
 	private System.Windows.Forms.DataGridViewTextBoxColumn textColumnThirtyOne;
-	private System.Windows.Forms.DataGridViewTextBoxColumn textColumnThirtyTwo;
+	private System.Windows.Forms.DataGridViewTextBoxColumn newsFlagValueColumn;
 	private System.Windows.Forms.DataGridViewTextBoxColumn textColumnThirtyThree;
 	private System.Windows.Forms.DataGridViewTextBoxColumn textColumnThirtyFour;
 	private System.Windows.Forms.DataGridViewTextBoxColumn textColumnThirtyFive;
@@ -3165,10 +3165,10 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
 	private System.Windows.Forms.DataGridViewCheckBoxColumn hiddenCheckColumnOne;
 	private System.Windows.Forms.DataGridViewCheckBoxColumn hiddenCheckColumnTwo;
 	private System.Windows.Forms.DataGridViewTextBoxColumn hiddenTextColumnOne;
-	private System.Windows.Forms.DataGridViewTextBoxColumn hiddenTextColumnTwo;
+	private System.Windows.Forms.DataGridViewTextBoxColumn virtualSeriesColumn;
 	private System.Windows.Forms.DataGridViewTextBoxColumn hiddenTextColumnThree;
-	private System.Windows.Forms.DataGridViewImageColumn noveltyImageColumn;
-	private System.Windows.Forms.DataGridViewCheckBoxColumn sortKeyCheckColumn;
+	private System.Windows.Forms.DataGridViewImageColumn newsFlagColumn;
+	private System.Windows.Forms.DataGridViewCheckBoxColumn favoriteValueColumn;
 	private System.Windows.Forms.BindingSource loggerBindingSource;
 	private EOLManagerLibrary.LoggerDownloadDataSet loggerDownloadData;
 	private System.Windows.Forms.ToolStripContainer toolContainer;
@@ -3184,8 +3184,8 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
 	private System.Windows.Forms.ToolStripButton playButton;
 	private System.Windows.Forms.ToolStripButton pauseButton;
 	private System.Windows.Forms.ToolStripComboBox intervalComboBox;
-	private System.Windows.Forms.ToolStripButton toolClearButton;
-	private System.Windows.Forms.ToolStripButton toolLogButton;
+	private System.Windows.Forms.ToolStripButton searchButton;
+	private System.Windows.Forms.ToolStripButton virtualSeriesButton;
 	private System.Windows.Forms.ToolStripSeparator separatorSix;
 	private System.Windows.Forms.ToolStripButton lockLayoutButton;
 	private System.Windows.Forms.DataGridViewImageColumn stateImageColumn;

@@ -186,18 +186,18 @@ public sealed partial class MainForm : Form, IFormPrincipal, IFormDescarga
     {
         autoRefreshTimer.Enabled = true;
         playButton.Enabled = false;
-        logOpenMenuItem.Enabled = false;
+        playMenuItem.Enabled = false;
         pauseButton.Enabled = true;
-        logCloseMenuItem.Enabled = true;
+        pauseMenuItem.Enabled = true;
     }
 
     private void DisableAutoRefresh (object sender, EventArgs e)
     {
         autoRefreshTimer.Enabled = false;
         playButton.Enabled = true;
-        logOpenMenuItem.Enabled = true;
+        playMenuItem.Enabled = true;
         pauseButton.Enabled = false;
-        logCloseMenuItem.Enabled = false;
+        pauseMenuItem.Enabled = false;
     }
 
     private void OnIntervalChanged (object sender, EventArgs e)
@@ -256,18 +256,18 @@ public sealed partial class MainForm : Form, IFormPrincipal, IFormDescarga
     {
         autoRefreshTimer.Enabled = true;
         playButton.Enabled = false;
-        logOpenMenuItem.Enabled = false;
+        playMenuItem.Enabled = false;
         pauseButton.Enabled = true;
-        logCloseMenuItem.Enabled = true;
+        pauseMenuItem.Enabled = true;
     }
 
     private void DisableAutoRefreshMenu (object sender, EventArgs e)
     {
         autoRefreshTimer.Enabled = false;
         playButton.Enabled = true;
-        logOpenMenuItem.Enabled = true;
+        playMenuItem.Enabled = true;
         pauseButton.Enabled = false;
-        logCloseMenuItem.Enabled = false;
+        pauseMenuItem.Enabled = false;
     }
 
     private void OnMenuIntervalChanged (object sender, EventArgs e)
@@ -309,7 +309,7 @@ public sealed partial class MainForm : Form, IFormPrincipal, IFormDescarga
             intervalComboBox.SelectedIndex = intervalMenuComboBox.SelectedIndex;
             // An enabled open-log menu item means auto refresh is paused. The timer is kept off so
             // that a new interval does not start it.
-            if (logOpenMenuItem.Enabled) // If the timer is off, we disable it.
+            if (playMenuItem.Enabled) // If the timer is off, we disable it.
             {
                 autoRefreshTimer.Enabled = false;
             }
@@ -498,7 +498,7 @@ public sealed partial class MainForm : Form, IFormPrincipal, IFormDescarga
     }
     private void OnCellHover (object sender, DataGridViewCellMouseEventArgs e)
     {
-        if (e.ColumnIndex == hiddenTextColumnTwo.Index)
+        if (e.ColumnIndex == virtualSeriesColumn.Index)
         {
             LoggerGrid.Cursor = Cursors.Hand;
         }
@@ -516,7 +516,7 @@ public sealed partial class MainForm : Form, IFormPrincipal, IFormDescarga
             return;
         }
 
-        if (e.ColumnIndex == hiddenTextColumnTwo.Index)
+        if (e.ColumnIndex == virtualSeriesColumn.Index)
         {
             ItemDetailForm FormDescargar = new ItemDetailForm (true, 
                 GetSelectedLoggerId ());

@@ -46,7 +46,6 @@ public sealed partial class MainForm : Form, IFormPrincipal, IFormDescarga {
     private Cursor defaultGridCursor = Cursors.Default;
 
     private System.ComponentModel.IContainer components;
-    // The names below that read "=> this.x" are those ApplyTexts and MainForm_Load use for the controls InitializeComponent creates.
     private System.Windows.Forms.MenuStrip mainMenuStrip;
     private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
     private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
@@ -92,7 +91,6 @@ public sealed partial class MainForm : Form, IFormPrincipal, IFormDescarga {
     private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem55;
     private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem57;
     private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem58;
-    private System.Windows.Forms.ToolStripMenuItem eol2020MenuItem => this.permitEolMenuItem;
     private System.Windows.Forms.ToolStripSeparator toolStripSeparator15;
     private System.Windows.Forms.DataGridViewImageColumn dataGridViewImageColumn3;
     private System.Windows.Forms.DataGridViewImageColumn dataGridViewImageColumn4;
@@ -164,13 +162,7 @@ public sealed partial class MainForm : Form, IFormPrincipal, IFormDescarga {
     private System.Windows.Forms.DataGridViewImageColumn dataGridViewImageColumn63;
     private System.Windows.Forms.DataGridViewImageColumn dataGridViewImageColumn64;
     private System.Windows.Forms.DataGridViewImageColumn dataGridViewImageColumn65;
-    private System.Windows.Forms.ToolStripMenuItem periodMenuItem => this.logMenuItem;
-    private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem68 => this.logOpenMenuItem;
-    private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem69 => this.logCloseMenuItem;
     private System.Windows.Forms.ToolStripSeparator toolStripSeparator16;
-    private System.Windows.Forms.ToolStripMenuItem virtualSeriesMenuItem => this.logClearMenuItem;
-    private System.Windows.Forms.ToolStripButton virtualSeriesButton => this.toolLogButton;
-    private System.Windows.Forms.ToolStripButton searchButton => this.toolClearButton;
     private System.Windows.Forms.ToolStripTextBox searchTextBox;
     private System.Windows.Forms.DataGridViewImageColumn dataGridViewImageColumn66;
     private System.Windows.Forms.DataGridViewImageColumn dataGridViewImageColumn67;
@@ -198,8 +190,6 @@ public sealed partial class MainForm : Form, IFormPrincipal, IFormDescarga {
     private System.Windows.Forms.DataGridViewImageColumn dataGridViewImageColumn87;
     private System.Windows.Forms.DataGridViewImageColumn dataGridViewImageColumn88;
     private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem72;
-    private System.Windows.Forms.DataGridViewImageColumn favoriteColumn => this.columnImageEightySeven;
-    private System.Windows.Forms.DataGridViewCheckBoxColumn suspendedColumn => this.selectedCheckColumn;
     private System.Windows.Forms.DataGridViewImageColumn dataGridViewImageColumn89;
     private System.Windows.Forms.DataGridViewImageColumn dataGridViewImageColumn90;
     private System.Windows.Forms.DataGridViewImageColumn dataGridViewImageColumn91;
@@ -232,18 +222,13 @@ public sealed partial class MainForm : Form, IFormPrincipal, IFormDescarga {
     private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn29;
     private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn30;
     private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn31;
-    private System.Windows.Forms.DataGridViewTextBoxColumn newsFlagValueColumn => this.textColumnThirtyTwo;
     private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn32;
     private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn33;
     private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn34;
     private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn35;
     private System.Windows.Forms.DataGridViewCheckBoxColumn dataGridViewCheckBoxColumn5;
-    private System.Windows.Forms.DataGridViewTextBoxColumn virtualSeriesColumn => this.hiddenTextColumnTwo;
     private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn37;
-    private System.Windows.Forms.DataGridViewImageColumn newsFlagColumn => this.noveltyImageColumn;
-    private System.Windows.Forms.DataGridViewCheckBoxColumn favoriteValueColumn => this.sortKeyCheckColumn;
     private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem73;
-    private System.Windows.Forms.ToolStripMenuItem changeLogPasswordMenuItem => this.developerOptionsMenuItem;
 
     public MainForm() {
         this.InitializeComponent();
@@ -338,8 +323,8 @@ StringLookup.GetString(-126194828) + ConstantLoader.PeriodUnit3,
 StringLookup.GetString(-126195538) + ConstantLoader.PeriodUnit3
 });
         this.periodMenuItem.Text = ConstantLoader.PeriodMenuText;
-        this.toolStripMenuItem68.Text = ConstantLoader.ButtonText9;
-        this.toolStripMenuItem69.Text = ConstantLoader.ButtonText10;
+        this.playMenuItem.Text = ConstantLoader.ButtonText9;
+        this.pauseMenuItem.Text = ConstantLoader.ButtonText10;
         // Must stay identical to the intervalComboBox list above so the same index means the same
         // period in both places.
         this.intervalMenuComboBox.Items.Clear();
