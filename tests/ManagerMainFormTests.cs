@@ -297,7 +297,7 @@ namespace Tests
             Assert.False(ds.DownloadInfo.Single().Download_Error);
             int fila = Enumerable.Range(0, 3).Single(f => IdDeLaFila(f) == ids[0]);
             // la celda del estado de descarga pinta el progreso que lee de esta columna
-            Assert.Equal(100, principal.LoggerGrid.Rows[fila].Cells[Campo<DataGridViewColumn>(principal, "textColumnThirty").Index].Value);
+            Assert.Equal(100, principal.LoggerGrid.Rows[fila].Cells[Campo<DataGridViewColumn>(principal, "downloadProgressColumn").Index].Value);
         }
 
         [Fact]

@@ -587,7 +587,7 @@ public sealed partial class MainForm : Form, IFormPrincipal, IFormDescarga
                     {
                         // A value that cannot be converted to an int is logged and treated as -1,
                         // the same as pending.
-                        progress = Convert.ToInt32(this.LoggerGrid.Rows[e.RowIndex].Cells[this.LoggerGrid.Columns.IndexOf(this.textColumnThirty)].Value);
+                        progress = Convert.ToInt32(this.LoggerGrid.Rows[e.RowIndex].Cells[this.LoggerGrid.Columns.IndexOf(this.downloadProgressColumn)].Value);
                     }
                     catch (Exception ex)
                     {

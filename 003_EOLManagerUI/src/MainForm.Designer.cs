@@ -181,7 +181,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
 		this.textColumnTwentySeven = new System.Windows.Forms.DataGridViewTextBoxColumn();
 		this.textColumnTwentyEight = new System.Windows.Forms.DataGridViewTextBoxColumn();
 		this.textColumnTwentyNine = new System.Windows.Forms.DataGridViewTextBoxColumn();
-		this.textColumnThirty = new System.Windows.Forms.DataGridViewTextBoxColumn();
+		this.downloadProgressColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
 		this.textColumnThirtyOne = new System.Windows.Forms.DataGridViewTextBoxColumn();
 		this.newsFlagValueColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
 		this.textColumnThirtyThree = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -1179,7 +1179,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
             this.textColumnTwentySeven,
             this.textColumnTwentyEight,
             this.textColumnTwentyNine,
-            this.textColumnThirty,
+            this.downloadProgressColumn,
             this.textColumnThirtyOne,
             this.newsFlagValueColumn,
             this.textColumnThirtyThree,
@@ -1549,13 +1549,13 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
 		this.textColumnTwentyNine.ReadOnly = true;
 		this.textColumnTwentyNine.Visible = false;
 		// 
-		// textColumnThirty
+		// downloadProgressColumn
 		// 
-		this.textColumnThirty.DataPropertyName = StringLookup.GetString(-126219148);
-		this.textColumnThirty.HeaderText = StringLookup.GetString(-126219148);
-		this.textColumnThirty.Name = StringLookup.GetString(-126139252);
-		this.textColumnThirty.ReadOnly = true;
-		this.textColumnThirty.Visible = false;
+		this.downloadProgressColumn.DataPropertyName = StringLookup.GetString(-126219148);
+		this.downloadProgressColumn.HeaderText = StringLookup.GetString(-126219148);
+		this.downloadProgressColumn.Name = StringLookup.GetString(-126139252);
+		this.downloadProgressColumn.ReadOnly = true;
+		this.downloadProgressColumn.Visible = false;
 		// 
 		// textColumnThirtyOne
 		// 
@@ -3155,7 +3155,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
 	private System.Windows.Forms.DataGridViewTextBoxColumn textColumnTwentySeven;
 	private System.Windows.Forms.DataGridViewTextBoxColumn textColumnTwentyEight;
 	private System.Windows.Forms.DataGridViewTextBoxColumn textColumnTwentyNine;
-	private System.Windows.Forms.DataGridViewTextBoxColumn textColumnThirty;
+	private System.Windows.Forms.DataGridViewTextBoxColumn downloadProgressColumn;
 	private System.Windows.Forms.DataGridViewTextBoxColumn textColumnThirtyOne;
 	private System.Windows.Forms.DataGridViewTextBoxColumn newsFlagValueColumn;
 	private System.Windows.Forms.DataGridViewTextBoxColumn textColumnThirtyThree;
