@@ -15,31 +15,31 @@ public sealed partial class SettingsForm
     }
 
     // Mail sending of the loggers: server, port, sender and first address.
-    private void fcj()
+    private void UpdateLoggerMailTestButton()
     {
         mqttTestButton.Enabled = Rellenos(mqttPortTextBox, mqttHostTextBox, mqttClientTextBox, mqttTopicTextBox);
     }
 
     // Mail receiving (POP3/IMAP): server, port, user and password.
-    private void fca()
+    private void UpdateMailReceiveTestButton()
     {
         ftpTestButton.Enabled = Rellenos(ftpPortTextBox, ftpHostTextBox, ftpPassTextBox, ftpPassConfirmTextBox);
     }
 
     // Mail sending of the program: server, port, address and sender.
-    private void fbu()
+    private void UpdateProgramMailTestButton()
     {
         exportButton.Enabled = Rellenos(vortexKeyTextBox, vortexUserTextBox, exportNameTextBox, exportPathTextBox);
     }
 
     // FTP: server, port and user.
-    private void fcu()
+    private void UpdateFtpTestButton()
     {
         loginTestButton.Enabled = Rellenos(loginTimeoutTextBox, loginPortTextBox, loginHostTextBox);
     }
 
     // Shows the command run after a download: the application followed by the files chosen for it.
-    private void fcp()
+    private void UpdatePostDownloadCommand()
     {
         string linea = webUrlTextBox.Text;
         foreach (CheckBox opcion in new[] { webSecureCheck, webRetryCheck, webSendCheck })
@@ -48,20 +48,15 @@ public sealed partial class SettingsForm
         modbusTextBox.Text = linea;
     }
 
-    private void fch(object sender, EventArgs e) { fcj(); }
-    private void fci(object sender, EventArgs e) { fcj(); }
-    private void fcf(object sender, EventArgs e) { fcj(); }
-    private void fcd(object sender, EventArgs e) { fcj(); }
-    private void fce(object sender, EventArgs e) { fcj(); }
-    private void fbx(object sender, EventArgs e) { fca(); }
-    private void fcw(object sender, EventArgs e) { fcu(); }
-    private void fbt(object sender, EventArgs e) { fbu(); }
-    private void fbq(object sender, EventArgs e) { fbu(); }
-    private void fco(object sender, EventArgs e) { fcp(); }
+    private void OnLoggerMailFieldChanged(object sender, EventArgs e) { UpdateLoggerMailTestButton(); }
+    private void OnMailReceiveFieldChanged(object sender, EventArgs e) { UpdateMailReceiveTestButton(); }
+    private void OnFtpFieldChanged(object sender, EventArgs e) { UpdateFtpTestButton(); }
+    private void OnProgramMailFieldChanged(object sender, EventArgs e) { UpdateProgramMailTestButton(); }
+    private void OnPostDownloadApplicationChanged(object sender, EventArgs e) { UpdatePostDownloadCommand(); }
 
     // Passwords in plain text: unmasks the user and monitoring password boxes, as the APN check
     // does for the APN boxes.
-    private void fcq(object sender, EventArgs e)
+    private void OnShowPasswordsChanged(object sender, EventArgs e)
     {
         char mascara = protocolEnabledCheck.Checked ? '\0' : '*';
         lengthTextBox.PasswordChar = mascara;
@@ -72,20 +67,20 @@ public sealed partial class SettingsForm
 
     // Proxy on/off: its address and the authentication option follow it; the credentials also need
     // the authentication option (the same rule OnFormLoad applies).
-    private void fbj(object sender, EventArgs e)
+    private void OnProxyChanged(object sender, EventArgs e)
     {
         virtualSeriesLayout.Enabled = smsCheck.Checked;
         smsAuthCheck.Enabled = smsCheck.Checked;
-        fbk(sender, e);
+        OnProxyAuthChanged(sender, e);
     }
 
-    private void fbk(object sender, EventArgs e)
+    private void OnProxyAuthChanged(object sender, EventArgs e)
     {
         smsLayout.Enabled = smsCheck.Checked && smsAuthCheck.Checked;
     }
 
     // FTP test: lists the initial directory with the typed settings.
-    private void fct(object sender, EventArgs e)
+    private void OnTestFtpClicked(object sender, EventArgs e)
     {
         int ftpPort;
         if (!int.TryParse(loginPortTextBox.Text, out ftpPort))
@@ -123,13 +118,13 @@ public sealed partial class SettingsForm
     }
 
     // SMS test: opens the SMS window without a logger.
-    private void fdd(object sender, EventArgs e)
+    private void OnTestSmsClicked(object sender, EventArgs e)
     {
         new SmsSenderForm(false, -1).ShowDialog();
     }
 
     // Virtual series: connects with the typed credentials and reloads the series, as OK does.
-    private void fde(object sender, EventArgs e)
+    private void OnVirtualSeriesLoginClicked(object sender, EventArgs e)
     {
         Probar(() =>
         {

@@ -827,7 +827,7 @@ public sealed partial class SettingsForm : Form {
     this.protocolEnabledCheck.TabIndex = 31;
     this.protocolEnabledCheck.Text = "chkbx_PasswdPlainText";
     this.protocolEnabledCheck.UseVisualStyleBackColor = true;
-    this.protocolEnabledCheck.CheckedChanged += new EventHandler(this.fcq);
+    this.protocolEnabledCheck.CheckedChanged += new EventHandler(this.OnShowPasswordsChanged);
     // 
     // GB_Idioma
     // 
@@ -928,7 +928,7 @@ public sealed partial class SettingsForm : Form {
     this.webSecureCheck.Text = "ChkBx_ExportData";
     this.webSecureCheck.UseVisualStyleBackColor = true;
     this.webSecureCheck.CheckedChanged += new EventHandler((object a, EventArgs @as) => {
-      this.fcp();
+      this.UpdatePostDownloadCommand();
     });
     // 
     // chkbx_ExportDecodedData
@@ -941,7 +941,7 @@ public sealed partial class SettingsForm : Form {
     this.webRetryCheck.Text = "chkbx_ExportDecodedData";
     this.webRetryCheck.UseVisualStyleBackColor = true;
     this.webRetryCheck.CheckedChanged += new EventHandler((object a, EventArgs @as) => {
-      this.fcp();
+      this.UpdatePostDownloadCommand();
     });
     // 
     // chkbx_ExportReport
@@ -954,7 +954,7 @@ public sealed partial class SettingsForm : Form {
     this.webSendCheck.Text = "chkbx_ExportReport";
     this.webSendCheck.UseVisualStyleBackColor = true;
     this.webSendCheck.CheckedChanged += new EventHandler((object a, EventArgs @as) => {
-      this.fcp();
+      this.UpdatePostDownloadCommand();
     });
     // 
     // GB_Seleccion_Editor_Texto
@@ -1007,7 +1007,7 @@ public sealed partial class SettingsForm : Form {
     this.webUrlTextBox.Name = "txt_PostDwlFileOpenPath";
     this.webUrlTextBox.Size = new Size(593, 20);
     this.webUrlTextBox.TabIndex = 1;
-    this.webUrlTextBox.TextChanged += new EventHandler(this.fco);
+    this.webUrlTextBox.TextChanged += new EventHandler(this.OnPostDownloadApplicationChanged);
     // 
     // GB_Graficas_BuscarAplicar
     // 
@@ -1254,7 +1254,7 @@ public sealed partial class SettingsForm : Form {
     this.mqttHostTextBox.Size = new Size(35, 20);
     this.mqttHostTextBox.TabIndex = 5;
     this.mqttHostTextBox.TextChanged += new EventHandler((object a, EventArgs @as) => {
-      this.fcj();
+      this.UpdateLoggerMailTestButton();
     });
     // 
     // txt_SMTP_UserName
@@ -1264,7 +1264,7 @@ public sealed partial class SettingsForm : Form {
     this.mqttPasswordTextBox.Name = "txt_SMTP_UserName";
     this.mqttPasswordTextBox.Size = new Size(203, 20);
     this.mqttPasswordTextBox.TabIndex = 6;
-    this.mqttPasswordTextBox.TextChanged += new EventHandler(this.fch);
+    this.mqttPasswordTextBox.TextChanged += new EventHandler(this.OnLoggerMailFieldChanged);
     // 
     // txt_SMTP_Password
     // 
@@ -1274,7 +1274,7 @@ public sealed partial class SettingsForm : Form {
     this.mqttPasswordConfirmTextBox.PasswordChar = '*';
     this.mqttPasswordConfirmTextBox.Size = new Size(203, 20);
     this.mqttPasswordConfirmTextBox.TabIndex = 7;
-    this.mqttPasswordConfirmTextBox.TextChanged += new EventHandler(this.fci);
+    this.mqttPasswordConfirmTextBox.TextChanged += new EventHandler(this.OnLoggerMailFieldChanged);
     // 
     // txt_SMTP_Server
     // 
@@ -1283,7 +1283,7 @@ public sealed partial class SettingsForm : Form {
     this.mqttPortTextBox.Name = "txt_SMTP_Server";
     this.mqttPortTextBox.Size = new Size(203, 20);
     this.mqttPortTextBox.TabIndex = 4;
-    this.mqttPortTextBox.TextChanged += new EventHandler(this.fcf);
+    this.mqttPortTextBox.TextChanged += new EventHandler(this.OnLoggerMailFieldChanged);
     // 
     // Label7
     // 
@@ -1303,7 +1303,7 @@ public sealed partial class SettingsForm : Form {
     this.mqttTopicTextBox.Name = "txt_SendAddress_Logger";
     this.mqttTopicTextBox.Size = new Size(203, 20);
     this.mqttTopicTextBox.TabIndex = 11;
-    this.mqttTopicTextBox.TextChanged += new EventHandler(this.fcd);
+    this.mqttTopicTextBox.TextChanged += new EventHandler(this.OnLoggerMailFieldChanged);
     // 
     // Label9
     // 
@@ -1324,7 +1324,7 @@ public sealed partial class SettingsForm : Form {
     this.mqttClientTextBox.Size = new Size(203, 20);
     this.mqttClientTextBox.TabIndex = 9;
     this.mqttClientTextBox.TextChanged += new EventHandler((object a, EventArgs @as) => {
-      this.fcj();
+      this.UpdateLoggerMailTestButton();
     });
     // 
     // Label11
@@ -1345,7 +1345,7 @@ public sealed partial class SettingsForm : Form {
     this.mqttQosTextBox.Name = "txt_SendAddress2_Logger";
     this.mqttQosTextBox.Size = new Size(203, 20);
     this.mqttQosTextBox.TabIndex = 13;
-    this.mqttQosTextBox.TextChanged += new EventHandler(this.fce);
+    this.mqttQosTextBox.TextChanged += new EventHandler(this.OnLoggerMailFieldChanged);
     // 
     // GB_EMAIL_RECEIVE
     // 
@@ -1497,7 +1497,7 @@ public sealed partial class SettingsForm : Form {
     this.ftpHostTextBox.Name = "txt_POP_Port";
     this.ftpHostTextBox.Size = new Size(35, 20);
     this.ftpHostTextBox.TabIndex = 5;
-    this.ftpHostTextBox.TextChanged += new EventHandler(this.fbx);
+    this.ftpHostTextBox.TextChanged += new EventHandler(this.OnMailReceiveFieldChanged);
     // 
     // txt_POP_UserName
     // 
@@ -1507,7 +1507,7 @@ public sealed partial class SettingsForm : Form {
     this.ftpPassTextBox.Size = new Size(204, 20);
     this.ftpPassTextBox.TabIndex = 6;
     this.ftpPassTextBox.TextChanged += new EventHandler((object a, EventArgs @as) => {
-      this.fca();
+      this.UpdateMailReceiveTestButton();
     });
     // 
     // txt_POP_Password
@@ -1519,7 +1519,7 @@ public sealed partial class SettingsForm : Form {
     this.ftpPassConfirmTextBox.Size = new Size(204, 20);
     this.ftpPassConfirmTextBox.TabIndex = 7;
     this.ftpPassConfirmTextBox.TextChanged += new EventHandler((object a, EventArgs @as) => {
-      this.fca();
+      this.UpdateMailReceiveTestButton();
     });
     // 
     // txt_POP_Server
@@ -1530,7 +1530,7 @@ public sealed partial class SettingsForm : Form {
     this.ftpPortTextBox.Size = new Size(204, 20);
     this.ftpPortTextBox.TabIndex = 4;
     this.ftpPortTextBox.TextChanged += new EventHandler((object a, EventArgs @as) => {
-      this.fca();
+      this.UpdateMailReceiveTestButton();
     });
     // 
     // tbp_InformesRemotos
@@ -1566,7 +1566,7 @@ public sealed partial class SettingsForm : Form {
     this.loginTestButton.TabIndex = 5;
     this.loginTestButton.Text = "BUT_FTP_Prueba";
     this.loginTestButton.UseVisualStyleBackColor = true;
-    this.loginTestButton.Click += new EventHandler(this.fct);
+    this.loginTestButton.Click += new EventHandler(this.OnTestFtpClicked);
     // 
     // ChkBx_FTP_UseSSL
     // 
@@ -1646,7 +1646,7 @@ public sealed partial class SettingsForm : Form {
     this.loginUserTextBox.Size = new Size(191, 20);
     this.loginUserTextBox.TabIndex = 5;
     this.loginUserTextBox.TextChanged += new EventHandler((object a, EventArgs @as) => {
-      this.fcu();
+      this.UpdateFtpTestButton();
     });
     // 
     // txt_FTP_InitialDirectory
@@ -1657,7 +1657,7 @@ public sealed partial class SettingsForm : Form {
     this.loginPasswordTextBox.Size = new Size(191, 20);
     this.loginPasswordTextBox.TabIndex = 6;
     this.loginPasswordTextBox.TextChanged += new EventHandler((object a, EventArgs @as) => {
-      this.fcu();
+      this.UpdateFtpTestButton();
     });
     // 
     // txt_FTP_UserName
@@ -1668,7 +1668,7 @@ public sealed partial class SettingsForm : Form {
     this.loginHostTextBox.Size = new Size(191, 20);
     this.loginHostTextBox.TabIndex = 4;
     this.loginHostTextBox.TextChanged += new EventHandler((object a, EventArgs @as) => {
-      this.fcu();
+      this.UpdateFtpTestButton();
     });
     // 
     // lbl_FTP_Server
@@ -1689,7 +1689,7 @@ public sealed partial class SettingsForm : Form {
     this.loginPortTextBox.Name = "txt_FTP_Port";
     this.loginPortTextBox.Size = new Size(50, 20);
     this.loginPortTextBox.TabIndex = 11;
-    this.loginPortTextBox.TextChanged += new EventHandler(this.fcw);
+    this.loginPortTextBox.TextChanged += new EventHandler(this.OnFtpFieldChanged);
     // 
     // Label7
     // 
@@ -1710,7 +1710,7 @@ public sealed partial class SettingsForm : Form {
     this.loginTimeoutTextBox.Size = new Size(191, 20);
     this.loginTimeoutTextBox.TabIndex = 9;
     this.loginTimeoutTextBox.TextChanged += new EventHandler((object a, EventArgs @as) => {
-      this.fcu();
+      this.UpdateFtpTestButton();
     });
     // 
     // GB_ProxyHTTP
@@ -1794,7 +1794,7 @@ public sealed partial class SettingsForm : Form {
     this.smsAuthCheck.TabIndex = 3;
     this.smsAuthCheck.Text = "chkbx_ProxyAuth";
     this.smsAuthCheck.UseVisualStyleBackColor = true;
-    this.smsAuthCheck.CheckedChanged += new EventHandler(this.fbk);
+    this.smsAuthCheck.CheckedChanged += new EventHandler(this.OnProxyAuthChanged);
     // 
     // TableLayoutPanel3
     // 
@@ -1863,7 +1863,7 @@ public sealed partial class SettingsForm : Form {
     this.smsCheck.TabIndex = 1;
     this.smsCheck.Text = "chkbx_Enable";
     this.smsCheck.UseVisualStyleBackColor = true;
-    this.smsCheck.CheckedChanged += new EventHandler(this.fbj);
+    this.smsCheck.CheckedChanged += new EventHandler(this.OnProxyChanged);
     // 
     // GB_EMAIL_SEND
     // 
@@ -2017,7 +2017,7 @@ public sealed partial class SettingsForm : Form {
     this.vortexUserTextBox.Size = new Size(52, 20);
     this.vortexUserTextBox.TabIndex = 5;
     this.vortexUserTextBox.TextChanged += new EventHandler((object a, EventArgs @as) => {
-      this.fbu();
+      this.UpdateProgramMailTestButton();
     });
     // 
     // txt_SMTP_UserName
@@ -2028,7 +2028,7 @@ public sealed partial class SettingsForm : Form {
     this.sensorNameTextBox.Size = new Size(191, 20);
     this.sensorNameTextBox.TabIndex = 6;
     this.sensorNameTextBox.TextChanged += new EventHandler((object a, EventArgs @as) => {
-      this.fbu();
+      this.UpdateProgramMailTestButton();
     });
     // 
     // txt_SMTP_Password
@@ -2039,7 +2039,7 @@ public sealed partial class SettingsForm : Form {
     this.sensorNameConfirmTextBox.PasswordChar = '*';
     this.sensorNameConfirmTextBox.Size = new Size(191, 20);
     this.sensorNameConfirmTextBox.TabIndex = 7;
-    this.sensorNameConfirmTextBox.TextChanged += new EventHandler(this.fbt);
+    this.sensorNameConfirmTextBox.TextChanged += new EventHandler(this.OnProgramMailFieldChanged);
     // 
     // txt_SMTP_Server
     // 
@@ -2049,7 +2049,7 @@ public sealed partial class SettingsForm : Form {
     this.vortexKeyTextBox.Size = new Size(191, 20);
     this.vortexKeyTextBox.TabIndex = 4;
     this.vortexKeyTextBox.TextChanged += new EventHandler((object a, EventArgs @as) => {
-      this.fbu();
+      this.UpdateProgramMailTestButton();
     });
     // 
     // Label2
@@ -2071,7 +2071,7 @@ public sealed partial class SettingsForm : Form {
     this.exportNameTextBox.Size = new Size(191, 20);
     this.exportNameTextBox.TabIndex = 11;
     this.exportNameTextBox.TextChanged += new EventHandler((object a, EventArgs @as) => {
-      this.fbu();
+      this.UpdateProgramMailTestButton();
     });
     // 
     // Label1
@@ -2092,7 +2092,7 @@ public sealed partial class SettingsForm : Form {
     this.exportPathTextBox.Name = "txt_SMTP_Server";
     this.exportPathTextBox.Size = new Size(191, 20);
     this.exportPathTextBox.TabIndex = 9;
-    this.exportPathTextBox.TextChanged += new EventHandler(this.fbq);
+    this.exportPathTextBox.TextChanged += new EventHandler(this.OnProgramMailFieldChanged);
     // 
     // tbp_DataLookUp
     // 
@@ -2944,7 +2944,7 @@ public sealed partial class SettingsForm : Form {
     this.cloudTestButton.TabIndex = 2;
     this.cloudTestButton.Text = "";
     this.cloudTestButton.UseVisualStyleBackColor = true;
-    this.cloudTestButton.Click += new EventHandler(this.fdd);
+    this.cloudTestButton.Click += new EventHandler(this.OnTestSmsClicked);
     // 
     // tableLayoutPanel7
     // 
@@ -3138,7 +3138,7 @@ public sealed partial class SettingsForm : Form {
     this.cloudLoginButton.TabIndex = 4;
     this.cloudLoginButton.Text = "";
     this.cloudLoginButton.UseVisualStyleBackColor = true;
-    this.cloudLoginButton.Click += new EventHandler(this.fde);
+    this.cloudLoginButton.Click += new EventHandler(this.OnVirtualSeriesLoginClicked);
     // 
     // Label15
     // 

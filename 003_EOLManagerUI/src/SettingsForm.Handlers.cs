@@ -240,7 +240,7 @@ public sealed partial class SettingsForm : Form
         webRetryCheck.Checked = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.AfterDownloadApplicationInsertDecodedDataFile;
         webSendCheck.Checked = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.AfterDownloadApplicationInsertReportFile;
 
-        fcp();
+        UpdatePostDownloadCommand();
 
         switch (GlobalsGeneral.UIConfigurableSettings.UIConfSettings.GPSInfoType)
         {
@@ -354,7 +354,7 @@ public sealed partial class SettingsForm : Form
         else
             mqttPasswordConfirmTextBox.Text = string.Empty;
 
-        fcj();
+        UpdateLoggerMailTestButton();
 
         /*POP LOGGER*/
         ftpPortTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.POP_Server;
@@ -371,7 +371,7 @@ public sealed partial class SettingsForm : Form
         else
             ftpPassConfirmTextBox.Text = string.Empty;
 
-        fca();
+        UpdateMailReceiveTestButton();
 
         /*SMTP CLIENTE*/
         vortexKeyTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMTP_Server;
@@ -386,7 +386,7 @@ public sealed partial class SettingsForm : Form
         else
             sensorNameConfirmTextBox.Text = string.Empty;
 
-        fbu();
+        UpdateProgramMailTestButton();
 
         /*FTP*/
         loginTimeoutTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.FTP_Server;
@@ -400,7 +400,7 @@ public sealed partial class SettingsForm : Form
         else
             loginUserTextBox.Text = string.Empty;
 
-        fcu();
+        UpdateFtpTestButton();
 
         /*PROXY*/
 
