@@ -17,35 +17,35 @@ public sealed partial class SettingsForm
     // Mail sending of the loggers: server, port, sender and first address.
     private void UpdateLoggerMailTestButton()
     {
-        mqttTestButton.Enabled = Rellenos(mqttPortTextBox, mqttHostTextBox, mqttClientTextBox, mqttTopicTextBox);
+        loggerMailTestButton.Enabled = Rellenos(loggerMailServerTextBox, loggerMailPortTextBox, loggerMailSenderTextBox, loggerMailAddressTextBox);
     }
 
     // Mail receiving (POP3/IMAP): server, port, user and password.
     private void UpdateMailReceiveTestButton()
     {
-        ftpTestButton.Enabled = Rellenos(ftpPortTextBox, ftpHostTextBox, ftpPassTextBox, ftpPassConfirmTextBox);
+        mailReceiveTestButton.Enabled = Rellenos(mailReceiveServerTextBox, mailReceivePortTextBox, mailReceiveUserTextBox, mailReceivePasswordTextBox);
     }
 
     // Mail sending of the program: server, port, address and sender.
     private void UpdateProgramMailTestButton()
     {
-        exportButton.Enabled = Rellenos(vortexKeyTextBox, vortexUserTextBox, exportNameTextBox, exportPathTextBox);
+        programMailTestButton.Enabled = Rellenos(programMailServerTextBox, programMailPortTextBox, programMailAddressTextBox, programMailSenderTextBox);
     }
 
     // FTP: server, port and user.
     private void UpdateFtpTestButton()
     {
-        loginTestButton.Enabled = Rellenos(loginTimeoutTextBox, loginPortTextBox, loginHostTextBox);
+        ftpTestButton.Enabled = Rellenos(ftpServerTextBox, ftpPortTextBox, ftpUserTextBox);
     }
 
     // Shows the command run after a download: the application followed by the files chosen for it.
     private void UpdatePostDownloadCommand()
     {
-        string linea = webUrlTextBox.Text;
-        foreach (CheckBox opcion in new[] { webSecureCheck, webRetryCheck, webSendCheck })
+        string linea = afterDownloadAppTextBox.Text;
+        foreach (CheckBox opcion in new[] { insertRawDataCheck, insertDecodedDataCheck, insertReportCheck })
             if (opcion.Checked)
                 linea += " " + opcion.Text;
-        modbusTextBox.Text = linea;
+        afterDownloadCommandTextBox.Text = linea;
     }
 
     private void OnLoggerMailFieldChanged(object sender, EventArgs e) { UpdateLoggerMailTestButton(); }
@@ -58,42 +58,42 @@ public sealed partial class SettingsForm
     // does for the APN boxes.
     private void OnShowPasswordsChanged(object sender, EventArgs e)
     {
-        char mascara = protocolEnabledCheck.Checked ? '\0' : '*';
-        lengthTextBox.PasswordChar = mascara;
-        confirmLengthTextBox.PasswordChar = mascara;
-        expiryInputTextBox.PasswordChar = mascara;
-        expiryConfirmTextBox.PasswordChar = mascara;
+        char mascara = showPasswordsCheck.Checked ? '\0' : '*';
+        userPasswordTextBox.PasswordChar = mascara;
+        userPasswordConfirmTextBox.PasswordChar = mascara;
+        monitoringPasswordTextBox.PasswordChar = mascara;
+        monitoringPasswordConfirmTextBox.PasswordChar = mascara;
     }
 
     // Proxy on/off: its address and the authentication option follow it; the credentials also need
     // the authentication option (the same rule OnFormLoad applies).
     private void OnProxyChanged(object sender, EventArgs e)
     {
-        virtualSeriesLayout.Enabled = smsCheck.Checked;
-        smsAuthCheck.Enabled = smsCheck.Checked;
+        proxyServerLayout.Enabled = proxyCheck.Checked;
+        proxyAuthCheck.Enabled = proxyCheck.Checked;
         OnProxyAuthChanged(sender, e);
     }
 
     private void OnProxyAuthChanged(object sender, EventArgs e)
     {
-        smsLayout.Enabled = smsCheck.Checked && smsAuthCheck.Checked;
+        proxyAuthLayout.Enabled = proxyCheck.Checked && proxyAuthCheck.Checked;
     }
 
     // FTP test: lists the initial directory with the typed settings.
     private void OnTestFtpClicked(object sender, EventArgs e)
     {
         int ftpPort;
-        if (!int.TryParse(loginPortTextBox.Text, out ftpPort))
+        if (!int.TryParse(ftpPortTextBox.Text, out ftpPort))
         {
             ModuloUtilesGeneral.NotificarError(ConstantLoader.gzx);
             return;
         }
         Probar(() =>
         {
-            FtpWebRequest peticion = (FtpWebRequest)WebRequest.Create(new UriBuilder(Uri.UriSchemeFtp, loginTimeoutTextBox.Text, ftpPort, loginPasswordTextBox.Text).Uri);
+            FtpWebRequest peticion = (FtpWebRequest)WebRequest.Create(new UriBuilder(Uri.UriSchemeFtp, ftpServerTextBox.Text, ftpPort, ftpDirectoryTextBox.Text).Uri);
             peticion.Method = WebRequestMethods.Ftp.ListDirectory;
-            peticion.Credentials = new NetworkCredential(loginHostTextBox.Text, loginUserTextBox.Text);
-            peticion.EnableSsl = loginEnabledCheck.Checked;
+            peticion.Credentials = new NetworkCredential(ftpUserTextBox.Text, ftpPasswordTextBox.Text);
+            peticion.EnableSsl = ftpTlsCheck.Checked;
             peticion.GetResponse().Close();
         });
     }

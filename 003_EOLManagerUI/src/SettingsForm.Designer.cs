@@ -12,131 +12,131 @@ public sealed partial class SettingsForm : Form {
     this.mainLayout = new TableLayoutPanel();
     this.acceptButton = new Button();
     this.closeButton = new Button();
-    this.passwordGroup = new GroupBox();
-    this.passwordLayout = new TableLayoutPanel();
+    this.apnGroup = new GroupBox();
+    this.apnLayout = new TableLayoutPanel();
+    this.apnLabel = new Label();
     this.userLabel = new Label();
     this.passwordLabel = new Label();
-    this.confirmLabel = new Label();
     this.userTextBox = new TextBox();
     this.passwordTextBox = new TextBox();
-    this.confirmTextBox = new TextBox();
-    this.lengthGroup = new GroupBox();
-    this.expiryLabel = new Label();
-    this.expiryConfirmTextBox = new TextBox();
-    this.expiryInputLabel = new Label();
-    this.expiryInputTextBox = new TextBox();
-    this.expiryCheck = new CheckBox();
-    this.minimumLabel = new Label();
-    this.confirmLengthTextBox = new TextBox();
-    this.lengthLabel = new Label();
-    this.lengthTextBox = new TextBox();
-    this.requiredCheck = new CheckBox();
+    this.apnTextBox = new TextBox();
+    this.passwordsGroup = new GroupBox();
+    this.monitoringPasswordConfirmLabel = new Label();
+    this.monitoringPasswordConfirmTextBox = new TextBox();
+    this.monitoringPasswordLabel = new Label();
+    this.monitoringPasswordTextBox = new TextBox();
+    this.monitoringPasswordCheck = new CheckBox();
+    this.userPasswordConfirmLabel = new Label();
+    this.userPasswordConfirmTextBox = new TextBox();
+    this.userPasswordLabel = new Label();
+    this.userPasswordTextBox = new TextBox();
+    this.userPasswordCheck = new CheckBox();
     this.errorProvider = new ErrorProvider(this.components);
-    this.expiryGroup = new GroupBox();
-    this.baudRateCombo = new ComboBox();
+    this.loggerLanguageGroup = new GroupBox();
+    this.loggerLanguageCombo = new ComboBox();
     this.mainTabs = new TabControl();
     this.generalTab = new TabPage();
-    this.protocolGroup = new GroupBox();
-    this.tokenEnabledCheck = new CheckBox();
-    this.protocolEnabledCheck = new CheckBox();
-    this.transportGroup = new GroupBox();
-    this.protocolCombo = new ComboBox();
-    this.serialGroup = new GroupBox();
+    this.plainTextGroup = new GroupBox();
+    this.showApnCheck = new CheckBox();
+    this.showPasswordsCheck = new CheckBox();
+    this.languageGroup = new GroupBox();
+    this.languageCombo = new ComboBox();
+    this.gpsGroup = new GroupBox();
     this.tcpModeRadio = new RadioButton();
     this.udpModeRadio = new RadioButton();
     this.serialModeRadio = new RadioButton();
-    this.webGroup = new GroupBox();
-    this.tcpGroup = new GroupBox();
-    this.webSecureCheck = new CheckBox();
-    this.webRetryCheck = new CheckBox();
-    this.webSendCheck = new CheckBox();
-    this.modbusGroup = new GroupBox();
-    this.modbusTextBox = new TextBox();
-    this.webTestButton = new Button();
-    this.webUrlTextBox = new TextBox();
-    this.httpGroup = new GroupBox();
-    this.httpTestButton = new Button();
-    this.httpUrlTextBox = new TextBox();
-    this.sensorGroup = new GroupBox();
-    this.sensorButton = new Button();
-    this.sensorCodeTextBox = new TextBox();
+    this.afterDownloadGroup = new GroupBox();
+    this.afterDownloadFilesGroup = new GroupBox();
+    this.insertRawDataCheck = new CheckBox();
+    this.insertDecodedDataCheck = new CheckBox();
+    this.insertReportCheck = new CheckBox();
+    this.afterDownloadCommandGroup = new GroupBox();
+    this.afterDownloadCommandTextBox = new TextBox();
+    this.afterDownloadBrowseButton = new Button();
+    this.afterDownloadAppTextBox = new TextBox();
+    this.startupAppGroup = new GroupBox();
+    this.startupAppBrowseButton = new Button();
+    this.startupAppTextBox = new TextBox();
+    this.textEditorGroup = new GroupBox();
+    this.textEditorBrowseButton = new Button();
+    this.textEditorTextBox = new TextBox();
     this.pagesTab = new TabPage();
-    this.mqttGroup = new GroupBox();
-    this.mqttTestButton = new Button();
-    this.mqttCheck = new CheckBox();
-    this.mqttLayout = new TableLayoutPanel();
-    this.mqttHostLabel = new Label();
-    this.mqttPortLabel = new Label();
-    this.mqttUserLabel = new Label();
-    this.mqttPasswordLabel = new Label();
-    this.mqttHostTextBox = new TextBox();
-    this.mqttPasswordTextBox = new TextBox();
-    this.mqttPasswordConfirmTextBox = new TextBox();
-    this.mqttPortTextBox = new TextBox();
-    this.mqttTopicLabel = new Label();
-    this.mqttTopicTextBox = new TextBox();
-    this.mqttClientLabel = new Label();
-    this.mqttClientTextBox = new TextBox();
-    this.mqttQosLabel = new Label();
-    this.mqttQosTextBox = new TextBox();
+    this.loggerMailGroup = new GroupBox();
+    this.loggerMailTestButton = new Button();
+    this.loggerMailSslCheck = new CheckBox();
+    this.loggerMailLayout = new TableLayoutPanel();
+    this.loggerMailServerLabel = new Label();
+    this.loggerMailPortLabel = new Label();
+    this.loggerMailUserLabel = new Label();
+    this.loggerMailPasswordLabel = new Label();
+    this.loggerMailPortTextBox = new TextBox();
+    this.loggerMailUserTextBox = new TextBox();
+    this.loggerMailPasswordTextBox = new TextBox();
+    this.loggerMailServerTextBox = new TextBox();
+    this.loggerMailAddressLabel = new Label();
+    this.loggerMailAddressTextBox = new TextBox();
+    this.loggerMailSenderLabel = new Label();
+    this.loggerMailSenderTextBox = new TextBox();
+    this.loggerMailAddress2Label = new Label();
+    this.loggerMailAddress2TextBox = new TextBox();
+    this.mailReceiveGroup = new GroupBox();
+    this.imapRadio = new RadioButton();
+    this.pop3Radio = new RadioButton();
+    this.mailReceiveTestButton = new Button();
+    this.mailReceiveSslCheck = new CheckBox();
+    this.mailReceiveLayout = new TableLayoutPanel();
+    this.mailReceiveServerLabel = new Label();
+    this.mailReceivePortLabel = new Label();
+    this.mailReceiveUserLabel = new Label();
+    this.mailReceivePasswordLabel = new Label();
+    this.mailReceivePortTextBox = new TextBox();
+    this.mailReceiveUserTextBox = new TextBox();
+    this.mailReceivePasswordTextBox = new TextBox();
+    this.mailReceiveServerTextBox = new TextBox();
+    this.developerTab = new TabPage();
     this.ftpGroup = new GroupBox();
-    this.loginCertRadio = new RadioButton();
-    this.loginPlainRadio = new RadioButton();
     this.ftpTestButton = new Button();
-    this.ftpCheck = new CheckBox();
+    this.ftpTlsCheck = new CheckBox();
     this.ftpLayout = new TableLayoutPanel();
-    this.ftpHostLabel = new Label();
-    this.ftpPortLabel = new Label();
     this.ftpUserLabel = new Label();
     this.ftpPasswordLabel = new Label();
-    this.ftpHostTextBox = new TextBox();
-    this.ftpPassTextBox = new TextBox();
-    this.ftpPassConfirmTextBox = new TextBox();
+    this.ftpDirectoryLabel = new Label();
+    this.ftpPasswordTextBox = new TextBox();
+    this.ftpDirectoryTextBox = new TextBox();
+    this.ftpUserTextBox = new TextBox();
+    this.ftpPortLabel = new Label();
     this.ftpPortTextBox = new TextBox();
-    this.developerTab = new TabPage();
-    this.loginGroup = new GroupBox();
-    this.loginTestButton = new Button();
-    this.loginEnabledCheck = new CheckBox();
-    this.loginLayout = new TableLayoutPanel();
-    this.loginUserLabel = new Label();
-    this.loginPasswordLabel = new Label();
-    this.loginHostLabel = new Label();
-    this.loginUserTextBox = new TextBox();
-    this.loginPasswordTextBox = new TextBox();
-    this.loginHostTextBox = new TextBox();
-    this.loginPortLabel = new Label();
-    this.loginPortTextBox = new TextBox();
-    this.loginTimeoutLabel = new Label();
-    this.loginTimeoutTextBox = new TextBox();
-    this.columnsGroup = new GroupBox();
-    this.smsLayout = new TableLayoutPanel();
-    this.smsUserLabel = new Label();
-    this.smsPasswordLabel = new Label();
-    this.smsUserTextBox = new TextBox();
-    this.smsPasswordTextBox = new TextBox();
-    this.smsAuthCheck = new CheckBox();
-    this.virtualSeriesLayout = new TableLayoutPanel();
-    this.smsPortTextBox = new TextBox();
-    this.smsNumberLabel = new Label();
-    this.virtualSeriesLabel = new Label();
-    this.smsNumberTextBox = new TextBox();
-    this.smsCheck = new CheckBox();
-    this.vortexGroup = new GroupBox();
-    this.exportButton = new Button();
-    this.virtualSeriesCheck = new CheckBox();
-    this.vortexLayout = new TableLayoutPanel();
-    this.vortexUserLabel = new Label();
-    this.vortexPasswordLabel = new Label();
-    this.vortexUrlLabel = new Label();
-    this.vortexKeyLabel = new Label();
-    this.vortexUserTextBox = new TextBox();
-    this.sensorNameTextBox = new TextBox();
-    this.sensorNameConfirmTextBox = new TextBox();
-    this.vortexKeyTextBox = new TextBox();
-    this.exportNameLabel = new Label();
-    this.exportNameTextBox = new TextBox();
-    this.exportPathLabel = new Label();
-    this.exportPathTextBox = new TextBox();
+    this.ftpServerLabel = new Label();
+    this.ftpServerTextBox = new TextBox();
+    this.proxyGroup = new GroupBox();
+    this.proxyAuthLayout = new TableLayoutPanel();
+    this.proxyUserLabel = new Label();
+    this.proxyPasswordLabel = new Label();
+    this.proxyUserTextBox = new TextBox();
+    this.proxyPasswordTextBox = new TextBox();
+    this.proxyAuthCheck = new CheckBox();
+    this.proxyServerLayout = new TableLayoutPanel();
+    this.proxyPortTextBox = new TextBox();
+    this.proxyPortLabel = new Label();
+    this.proxyServerLabel = new Label();
+    this.proxyServerTextBox = new TextBox();
+    this.proxyCheck = new CheckBox();
+    this.programMailGroup = new GroupBox();
+    this.programMailTestButton = new Button();
+    this.programMailTlsCheck = new CheckBox();
+    this.programMailLayout = new TableLayoutPanel();
+    this.programMailServerLabel = new Label();
+    this.programMailPortLabel = new Label();
+    this.programMailUserLabel = new Label();
+    this.programMailPasswordLabel = new Label();
+    this.programMailPortTextBox = new TextBox();
+    this.programMailUserTextBox = new TextBox();
+    this.programMailPasswordTextBox = new TextBox();
+    this.programMailServerTextBox = new TextBox();
+    this.programMailAddressLabel = new Label();
+    this.programMailAddressTextBox = new TextBox();
+    this.programMailSenderLabel = new Label();
+    this.programMailSenderTextBox = new TextBox();
     this.columnsTab = new TabPage();
     this.headersGroup = new GroupBox();
     this.headersLayout = new TableLayoutPanel();
@@ -155,16 +155,16 @@ public sealed partial class SettingsForm : Form {
     this.visibleColumnsGroup = new GroupBox();
     this.columnsCheckList = new CheckedListBox();
     this.protocolTab = new TabPage();
-    this.tokenGroup = new GroupBox();
-    this.loginModeCombo = new ComboBox();
-    this.loginDirectRadio = new RadioButton();
-    this.tokenTestButton = new Button();
-    this.tokenTextBox = new TextBox();
-    this.tokenPlainRadio = new RadioButton();
-    this.tokenSecureRadio = new RadioButton();
+    this.scriptGroup = new GroupBox();
+    this.scriptCombo = new ComboBox();
+    this.listedScriptRadio = new RadioButton();
+    this.scriptBrowseButton = new Button();
+    this.scriptPathTextBox = new TextBox();
+    this.customScriptRadio = new RadioButton();
+    this.defaultScriptRadio = new RadioButton();
     this.formatTab = new TabPage();
     this.loginCertGroup = new GroupBox();
-    this.loginCertCheck = new CheckBox();
+    this.autoExportCheck = new CheckBox();
     this.resetButton = new Button();
     this.headersListGroup = new GroupBox();
     this.protocolLayout = new TableLayoutPanel();
@@ -198,22 +198,22 @@ public sealed partial class SettingsForm : Form {
     this.numberFormatCombo = new ComboBox();
     this.modelsBindingSource = new BindingSource(this.components);
     this.modelsDataSet = new EOLManagerLibrary.ModelsDataSet();
-    this.smsTab = new TabPage();
-    this.timestampCheck = new CheckBox();
-    this.statusPrintCheck = new CheckBox();
-    this.dataPrintCheck = new CheckBox();
-    this.headerPrintCheck = new CheckBox();
-    this.unitsPrintCheck = new CheckBox();
+    this.reportTab = new TabPage();
+    this.partialSerialCheck = new CheckBox();
+    this.includeSerialCheck = new CheckBox();
+    this.partialPhoneCheck = new CheckBox();
+    this.includeGpsCheck = new CheckBox();
+    this.includePhoneCheck = new CheckBox();
     this.mqttTab = new TabPage();
     this.cloudGroup = new GroupBox();
     this.disclaimerLabel = new Label();
-    this.cloudEnabledCheck = new CheckBox();
-    this.cloudTestButton = new Button();
+    this.smsOnMailErrorCheck = new CheckBox();
+    this.smsTestButton = new Button();
     this.cloudLayout = new TableLayoutPanel();
-    this.cloudUrlLabel = new Label();
-    this.cloudUrlTextBox = new TextBox();
-    this.cloudKeyLabel = new Label();
-    this.cloudKeyTextBox = new TextBox();
+    this.smsAuthKeyLabel = new Label();
+    this.smsAuthKeyTextBox = new TextBox();
+    this.smsSenderLabel = new Label();
+    this.smsSenderTextBox = new TextBox();
     this.aboutTab = new TabPage();
     this.websiteLink = new LinkLabel();
     this.logoPictureBox = new PictureBox();
@@ -237,40 +237,40 @@ public sealed partial class SettingsForm : Form {
     this.fileLayout = new TableLayoutPanel();
     this.modelsLoggerAdapter = new EOLManagerLibrary.ModelsDataSetTableAdapters.TablaModelosLoggerTableAdapter();
     this.mainLayout.SuspendLayout();
-    this.passwordGroup.SuspendLayout();
-    this.passwordLayout.SuspendLayout();
-    this.lengthGroup.SuspendLayout();
+    this.apnGroup.SuspendLayout();
+    this.apnLayout.SuspendLayout();
+    this.passwordsGroup.SuspendLayout();
     ((ISupportInitialize)this.errorProvider).BeginInit();
-    this.expiryGroup.SuspendLayout();
+    this.loggerLanguageGroup.SuspendLayout();
     this.mainTabs.SuspendLayout();
     this.generalTab.SuspendLayout();
-    this.protocolGroup.SuspendLayout();
-    this.transportGroup.SuspendLayout();
-    this.serialGroup.SuspendLayout();
-    this.webGroup.SuspendLayout();
-    this.tcpGroup.SuspendLayout();
-    this.modbusGroup.SuspendLayout();
-    this.httpGroup.SuspendLayout();
-    this.sensorGroup.SuspendLayout();
+    this.plainTextGroup.SuspendLayout();
+    this.languageGroup.SuspendLayout();
+    this.gpsGroup.SuspendLayout();
+    this.afterDownloadGroup.SuspendLayout();
+    this.afterDownloadFilesGroup.SuspendLayout();
+    this.afterDownloadCommandGroup.SuspendLayout();
+    this.startupAppGroup.SuspendLayout();
+    this.textEditorGroup.SuspendLayout();
     this.pagesTab.SuspendLayout();
-    this.mqttGroup.SuspendLayout();
-    this.mqttLayout.SuspendLayout();
+    this.loggerMailGroup.SuspendLayout();
+    this.loggerMailLayout.SuspendLayout();
+    this.mailReceiveGroup.SuspendLayout();
+    this.mailReceiveLayout.SuspendLayout();
+    this.developerTab.SuspendLayout();
     this.ftpGroup.SuspendLayout();
     this.ftpLayout.SuspendLayout();
-    this.developerTab.SuspendLayout();
-    this.loginGroup.SuspendLayout();
-    this.loginLayout.SuspendLayout();
-    this.columnsGroup.SuspendLayout();
-    this.smsLayout.SuspendLayout();
-    this.virtualSeriesLayout.SuspendLayout();
-    this.vortexGroup.SuspendLayout();
-    this.vortexLayout.SuspendLayout();
+    this.proxyGroup.SuspendLayout();
+    this.proxyAuthLayout.SuspendLayout();
+    this.proxyServerLayout.SuspendLayout();
+    this.programMailGroup.SuspendLayout();
+    this.programMailLayout.SuspendLayout();
     this.columnsTab.SuspendLayout();
     this.headersGroup.SuspendLayout();
     this.headersLayout.SuspendLayout();
     this.visibleColumnsGroup.SuspendLayout();
     this.protocolTab.SuspendLayout();
-    this.tokenGroup.SuspendLayout();
+    this.scriptGroup.SuspendLayout();
     this.formatTab.SuspendLayout();
     this.loginCertGroup.SuspendLayout();
     this.headersListGroup.SuspendLayout();
@@ -279,7 +279,7 @@ public sealed partial class SettingsForm : Form {
     this.numberFormatGroup.SuspendLayout();
     ((ISupportInitialize)this.modelsBindingSource).BeginInit();
     this.modelsDataSet.BeginInit();
-    this.smsTab.SuspendLayout();
+    this.reportTab.SuspendLayout();
     this.mqttTab.SuspendLayout();
     this.cloudGroup.SuspendLayout();
     this.cloudLayout.SuspendLayout();
@@ -316,27 +316,27 @@ public sealed partial class SettingsForm : Form {
         EOLManagerLibrary.ModuloUtilesGeneral.NotificarError(ConstantLoader.gaa);
         return;
       }
-      EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.TextEditor = this.sensorCodeTextBox.Text;
-      if ((string)this.protocolCombo.SelectedItem == ConstantLoader.fye) {
+      EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.TextEditor = this.textEditorTextBox.Text;
+      if ((string)this.languageCombo.SelectedItem == ConstantLoader.fye) {
         EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.UILanguage = EOLManagerLibrary.UIConfigurableSettings.IdiomaUI.Español;
-      } else if ((string)this.protocolCombo.SelectedItem == ConstantLoader.fyf) {
+      } else if ((string)this.languageCombo.SelectedItem == ConstantLoader.fyf) {
         EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.UILanguage = EOLManagerLibrary.UIConfigurableSettings.IdiomaUI.Inglés;
-      } else if ((string)this.protocolCombo.SelectedItem == ConstantLoader.fyh) {
+      } else if ((string)this.languageCombo.SelectedItem == ConstantLoader.fyh) {
         EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.UILanguage = EOLManagerLibrary.UIConfigurableSettings.IdiomaUI.Portugués;
-      } else if ((string)this.protocolCombo.SelectedItem == ConstantLoader.fyg) {
+      } else if ((string)this.languageCombo.SelectedItem == ConstantLoader.fyg) {
         EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.UILanguage = EOLManagerLibrary.UIConfigurableSettings.IdiomaUI.Francés;
-      } else if ((string)this.protocolCombo.SelectedItem == ConstantLoader.fyi) {
+      } else if ((string)this.languageCombo.SelectedItem == ConstantLoader.fyi) {
         EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.UILanguage = EOLManagerLibrary.UIConfigurableSettings.IdiomaUI.ChinoSimplificado;
       } else {
         EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.UILanguage = EOLManagerLibrary.UIConfigurableSettings.IdiomaUI.Default;
       }
-      EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.PasswordInPlainText = this.protocolEnabledCheck.Checked;
-      EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.APNInfoInPlainText = this.tokenEnabledCheck.Checked;
-      EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.StartupApplication = this.httpUrlTextBox.Text;
-      EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.AfterDownloadApplication = this.webUrlTextBox.Text;
-      EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.AfterDownloadApplicationInsertRawDataFile = this.webSecureCheck.Checked;
-      EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.AfterDownloadApplicationInsertDecodedDataFile = this.webRetryCheck.Checked;
-      EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.AfterDownloadApplicationInsertReportFile = this.webSendCheck.Checked;
+      EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.PasswordInPlainText = this.showPasswordsCheck.Checked;
+      EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.APNInfoInPlainText = this.showApnCheck.Checked;
+      EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.StartupApplication = this.startupAppTextBox.Text;
+      EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.AfterDownloadApplication = this.afterDownloadAppTextBox.Text;
+      EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.AfterDownloadApplicationInsertRawDataFile = this.insertRawDataCheck.Checked;
+      EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.AfterDownloadApplicationInsertDecodedDataFile = this.insertDecodedDataCheck.Checked;
+      EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.AfterDownloadApplicationInsertReportFile = this.insertReportCheck.Checked;
       if (this.tcpModeRadio.Checked) {
         EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.GPSInfoType = EOLManagerLibrary.UtilesGPS.TiposInformacionGeografica.DMSorDDD;
       } else if (this.udpModeRadio.Checked) {
@@ -344,140 +344,140 @@ public sealed partial class SettingsForm : Form {
       } else if (this.serialModeRadio.Checked) {
         EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.GPSInfoType = EOLManagerLibrary.UtilesGPS.TiposInformacionGeografica.NMEA0183;
       }
-      this.baudRateCombo.Items.Add(ConstantLoader.fzq);
-      this.baudRateCombo.Items.Add(ConstantLoader.fzt);
-      this.baudRateCombo.Items.Add(ConstantLoader.fzs);
-      this.baudRateCombo.Items.Add(ConstantLoader.fzu);
-      EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.GPRS_APN = this.confirmTextBox.Text;
+      this.loggerLanguageCombo.Items.Add(ConstantLoader.fzq);
+      this.loggerLanguageCombo.Items.Add(ConstantLoader.fzt);
+      this.loggerLanguageCombo.Items.Add(ConstantLoader.fzs);
+      this.loggerLanguageCombo.Items.Add(ConstantLoader.fzu);
+      EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.GPRS_APN = this.apnTextBox.Text;
       EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.GPRS_UserName = this.userTextBox.Text;
       EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.GPRS_Password = this.passwordTextBox.Text;
-      if ((string)this.baudRateCombo.SelectedItem == ConstantLoader.fzt) {
+      if ((string)this.loggerLanguageCombo.SelectedItem == ConstantLoader.fzt) {
         EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.IdiomaLoggerByDefault = EOLManagerLibrary.ModelsDataSet.IdiomaLogger.Inglés;
-      } else if ((string)this.baudRateCombo.SelectedItem == ConstantLoader.fzs) {
+      } else if ((string)this.loggerLanguageCombo.SelectedItem == ConstantLoader.fzs) {
         EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.IdiomaLoggerByDefault = EOLManagerLibrary.ModelsDataSet.IdiomaLogger.Francés;
-      } else if ((string)this.baudRateCombo.SelectedItem == ConstantLoader.fzu) {
+      } else if ((string)this.loggerLanguageCombo.SelectedItem == ConstantLoader.fzu) {
         EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.IdiomaLoggerByDefault = EOLManagerLibrary.ModelsDataSet.IdiomaLogger.Portugués;
       } else {
         EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.IdiomaLoggerByDefault = EOLManagerLibrary.ModelsDataSet.IdiomaLogger.Español;
       }
-      EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.ConfigurePasswordByDefault = this.requiredCheck.Checked;
-      if (this.lengthTextBox.Text == string.Empty) {
+      EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.ConfigurePasswordByDefault = this.userPasswordCheck.Checked;
+      if (this.userPasswordTextBox.Text == string.Empty) {
         EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.UserPassword = null;
       } else {
-        EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.UserPassword = EOLManagerLibrary.DataProtection.Protect(this.lengthTextBox.Text);
+        EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.UserPassword = EOLManagerLibrary.DataProtection.Protect(this.userPasswordTextBox.Text);
       }
-      EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.ConfigurePasswordMoniByDefault = this.expiryCheck.Checked;
-      if (this.expiryInputTextBox.Text == string.Empty) {
+      EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.ConfigurePasswordMoniByDefault = this.monitoringPasswordCheck.Checked;
+      if (this.monitoringPasswordTextBox.Text == string.Empty) {
         EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.UserPasswordMoni = null;
       } else {
-        EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.UserPasswordMoni = EOLManagerLibrary.DataProtection.Protect(this.expiryInputTextBox.Text);
+        EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.UserPasswordMoni = EOLManagerLibrary.DataProtection.Protect(this.monitoringPasswordTextBox.Text);
       }
-      EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMTP_Server_Logger = this.mqttPortTextBox.Text;
+      EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMTP_Server_Logger = this.loggerMailServerTextBox.Text;
       int smtpPortLogger;
-      if (int.TryParse(this.mqttHostTextBox.Text, out smtpPortLogger)) {
+      if (int.TryParse(this.loggerMailPortTextBox.Text, out smtpPortLogger)) {
         EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMTP_Port_Logger = smtpPortLogger;
       } else {
         EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMTP_Port_Logger = 25;
       }
-      if (this.mqttQosTextBox.Text.Length == 0) {
-        EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMTP_DestAddress_Logger = this.mqttTopicTextBox.Text;
+      if (this.loggerMailAddress2TextBox.Text.Length == 0) {
+        EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMTP_DestAddress_Logger = this.loggerMailAddressTextBox.Text;
       } else {
-        EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMTP_DestAddress_Logger = this.mqttTopicTextBox.Text + ";" + this.mqttQosTextBox.Text;
+        EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMTP_DestAddress_Logger = this.loggerMailAddressTextBox.Text + ";" + this.loggerMailAddress2TextBox.Text;
       }
-      EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMTP_SenderAddress_Logger = this.mqttClientTextBox.Text;
-      EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMTP_UserName_Logger = this.mqttPasswordTextBox.Text;
-      EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMTP_UseSSL_Logger = this.mqttCheck.Checked;
-      if (this.mqttPasswordConfirmTextBox.Text == string.Empty) {
+      EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMTP_SenderAddress_Logger = this.loggerMailSenderTextBox.Text;
+      EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMTP_UserName_Logger = this.loggerMailUserTextBox.Text;
+      EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMTP_UseSSL_Logger = this.loggerMailSslCheck.Checked;
+      if (this.loggerMailPasswordTextBox.Text == string.Empty) {
         EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMTP_Password_Logger = null;
       } else {
-        EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMTP_Password_Logger = EOLManagerLibrary.DataProtection.Protect(this.mqttPasswordConfirmTextBox.Text);
+        EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMTP_Password_Logger = EOLManagerLibrary.DataProtection.Protect(this.loggerMailPasswordTextBox.Text);
       }
-      EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.POP_Server = this.ftpPortTextBox.Text;
+      EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.POP_Server = this.mailReceiveServerTextBox.Text;
       int popPort;
-      if (int.TryParse(this.ftpHostTextBox.Text, out popPort)) {
+      if (int.TryParse(this.mailReceivePortTextBox.Text, out popPort)) {
         EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.POP_Port = popPort;
       } else {
         EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.POP_Port = 110;
       }
-      EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.POP_UserName = this.ftpPassTextBox.Text;
-      EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.POP_UseSSL = this.ftpCheck.Checked;
-      EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.POP_UseIMAP = this.loginCertRadio.Checked;
-      if (this.ftpPassConfirmTextBox.Text == string.Empty) {
+      EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.POP_UserName = this.mailReceiveUserTextBox.Text;
+      EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.POP_UseSSL = this.mailReceiveSslCheck.Checked;
+      EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.POP_UseIMAP = this.imapRadio.Checked;
+      if (this.mailReceivePasswordTextBox.Text == string.Empty) {
         EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.POP_Password = null;
       } else {
-        EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.POP_Password = EOLManagerLibrary.DataProtection.Protect(this.ftpPassConfirmTextBox.Text);
+        EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.POP_Password = EOLManagerLibrary.DataProtection.Protect(this.mailReceivePasswordTextBox.Text);
       }
-      EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMTP_Server = this.vortexKeyTextBox.Text;
+      EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMTP_Server = this.programMailServerTextBox.Text;
       int smtpPort;
-      if (int.TryParse(this.vortexUserTextBox.Text, out smtpPort)) {
+      if (int.TryParse(this.programMailPortTextBox.Text, out smtpPort)) {
         EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMTP_Port = smtpPort;
       } else {
         EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMTP_Port = 25;
       }
-      EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMTP_DestAddress = this.exportNameTextBox.Text;
-      EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMTP_SenderAddress = this.exportPathTextBox.Text;
-      EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMTP_UserName = this.sensorNameTextBox.Text;
-      EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMTP_UseTLS = this.virtualSeriesCheck.Checked;
-      if (this.sensorNameConfirmTextBox.Text == string.Empty) {
+      EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMTP_DestAddress = this.programMailAddressTextBox.Text;
+      EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMTP_SenderAddress = this.programMailSenderTextBox.Text;
+      EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMTP_UserName = this.programMailUserTextBox.Text;
+      EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMTP_UseTLS = this.programMailTlsCheck.Checked;
+      if (this.programMailPasswordTextBox.Text == string.Empty) {
         EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMTP_Password = null;
       } else {
-        EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMTP_Password = EOLManagerLibrary.DataProtection.Protect(this.sensorNameConfirmTextBox.Text);
+        EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMTP_Password = EOLManagerLibrary.DataProtection.Protect(this.programMailPasswordTextBox.Text);
       }
-      EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.FTP_InitialDirectory = this.loginPasswordTextBox.Text;
+      EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.FTP_InitialDirectory = this.ftpDirectoryTextBox.Text;
       int ftpPort;
-      if (int.TryParse(this.loginPortTextBox.Text, out ftpPort)) {
+      if (int.TryParse(this.ftpPortTextBox.Text, out ftpPort)) {
         EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.FTP_Port = ftpPort;
       } else {
         EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.FTP_Port = 21;
       }
-      EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.FTP_Server = this.loginTimeoutTextBox.Text;
-      EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.FTP_UserName = this.loginHostTextBox.Text;
-      EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.FTP_UseTLS = this.loginEnabledCheck.Checked;
-      if (this.loginUserTextBox.Text == string.Empty) {
+      EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.FTP_Server = this.ftpServerTextBox.Text;
+      EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.FTP_UserName = this.ftpUserTextBox.Text;
+      EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.FTP_UseTLS = this.ftpTlsCheck.Checked;
+      if (this.ftpPasswordTextBox.Text == string.Empty) {
         EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.FTP_Password = null;
       } else {
-        EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.FTP_Password = EOLManagerLibrary.DataProtection.Protect(this.loginUserTextBox.Text);
+        EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.FTP_Password = EOLManagerLibrary.DataProtection.Protect(this.ftpPasswordTextBox.Text);
       }
-      EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Proxy_UseProxy = this.smsCheck.Checked;
-      EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Proxy_HTTPProxy_Server = this.smsNumberTextBox.Text;
+      EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Proxy_UseProxy = this.proxyCheck.Checked;
+      EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Proxy_HTTPProxy_Server = this.proxyServerTextBox.Text;
       int httpProxyPort;
-      if (int.TryParse(this.smsPortTextBox.Text, out httpProxyPort)) {
+      if (int.TryParse(this.proxyPortTextBox.Text, out httpProxyPort)) {
         EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Proxy_HTTPProxy_Port = httpProxyPort;
       } else {
         EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Proxy_HTTPProxy_Port = 80;
       }
-      EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Proxy_UseProxyAuthentication = this.smsAuthCheck.Checked;
-      EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Proxy_UserName = this.smsUserTextBox.Text;
-      if (this.smsPasswordTextBox.Text == string.Empty) {
+      EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Proxy_UseProxyAuthentication = this.proxyAuthCheck.Checked;
+      EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Proxy_UserName = this.proxyUserTextBox.Text;
+      if (this.proxyPasswordTextBox.Text == string.Empty) {
         EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Proxy_Password = null;
       } else {
-        EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Proxy_Password = EOLManagerLibrary.DataProtection.Protect(this.smsPasswordTextBox.Text);
+        EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Proxy_Password = EOLManagerLibrary.DataProtection.Protect(this.proxyPasswordTextBox.Text);
       }
-      EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Report_Include_TelephoneNumber = this.unitsPrintCheck.Checked;
-      EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Report_Partial_TelephoneNumber = this.dataPrintCheck.Checked;
-      EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Report_Include_SerialNumber = this.statusPrintCheck.Checked;
-      EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Report_Partial_SerialNumber = this.timestampCheck.Checked;
-      EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Report_Include_GPSInfo = this.headerPrintCheck.Checked;
-      if (this.loginDirectRadio.Checked && this.loginModeCombo.SelectedIndex >= 0) {
-        EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Deco_SensorDiagnosticsPythonScript = System.IO.Directory.GetFiles(EOLManagerLibrary.FicherosAsociados.Path_DirectorioPythonScripts)[this.loginModeCombo.SelectedIndex];
+      EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Report_Include_TelephoneNumber = this.includePhoneCheck.Checked;
+      EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Report_Partial_TelephoneNumber = this.partialPhoneCheck.Checked;
+      EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Report_Include_SerialNumber = this.includeSerialCheck.Checked;
+      EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Report_Partial_SerialNumber = this.partialSerialCheck.Checked;
+      EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Report_Include_GPSInfo = this.includeGpsCheck.Checked;
+      if (this.listedScriptRadio.Checked && this.scriptCombo.SelectedIndex >= 0) {
+        EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Deco_SensorDiagnosticsPythonScript = System.IO.Directory.GetFiles(EOLManagerLibrary.FicherosAsociados.Path_DirectorioPythonScripts)[this.scriptCombo.SelectedIndex];
         EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Deco_UseCustomSensorDiagnosticsPythonScript = true;
-      } else if (this.tokenPlainRadio.Checked && this.tokenTextBox.Text != string.Empty) {
-        EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Deco_SensorDiagnosticsPythonScript = this.tokenTextBox.Text;
+      } else if (this.customScriptRadio.Checked && this.scriptPathTextBox.Text != string.Empty) {
+        EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Deco_SensorDiagnosticsPythonScript = this.scriptPathTextBox.Text;
         EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Deco_UseCustomSensorDiagnosticsPythonScript = true;
       } else {
         EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Deco_SensorDiagnosticsPythonScript = string.Empty;
         EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Deco_UseCustomSensorDiagnosticsPythonScript = false;
       }
-      EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.AutoExportDataToExcel = this.loginCertCheck.Checked;
+      EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.AutoExportDataToExcel = this.autoExportCheck.Checked;
       EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.VirtualSeriesUsername = this.cloudUserTextBox.Text;
       if (this.cloudPasswordTextBox.Text == string.Empty) {
         EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.VirtualSeriesPassword = null;
       } else {
         EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.VirtualSeriesPassword = EOLManagerLibrary.DataProtection.Protect(this.cloudPasswordTextBox.Text);
       }
-      EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMSAuthKey = this.cloudUrlTextBox.Text;
-      EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMSSender = this.cloudKeyTextBox.Text;
-      EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMSSendOnEmailErrorImmediately = this.cloudEnabledCheck.Checked;
+      EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMSAuthKey = this.smsAuthKeyTextBox.Text;
+      EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMSSender = this.smsSenderTextBox.Text;
+      EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMSSendOnEmailErrorImmediately = this.smsOnMailErrorCheck.Checked;
       EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.SaveToFile();
       this.ApplyColumnVisibility();
       this.SaveFormatSettings();
@@ -512,66 +512,66 @@ public sealed partial class SettingsForm : Form {
     // 
     // GB_DatosRed_Sistema
     // 
-    this.passwordGroup.Controls.Add(this.passwordLayout);
-    this.passwordGroup.Location = new Point(412, 66);
-    this.passwordGroup.Name = "GB_DatosRed_Sistema";
-    this.passwordGroup.Size = new Size(291, 139);
-    this.passwordGroup.TabIndex = 2;
-    this.passwordGroup.TabStop = false;
-    this.passwordGroup.Text = "GB_DatosRed_Sistema";
+    this.apnGroup.Controls.Add(this.apnLayout);
+    this.apnGroup.Location = new Point(412, 66);
+    this.apnGroup.Name = "GB_DatosRed_Sistema";
+    this.apnGroup.Size = new Size(291, 139);
+    this.apnGroup.TabIndex = 2;
+    this.apnGroup.TabStop = false;
+    this.apnGroup.Text = "GB_DatosRed_Sistema";
     // 
     // tableLayoutPanel3
     // 
-    this.passwordLayout.ColumnCount = 2;
-    this.passwordLayout.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 95F));
-    this.passwordLayout.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
-    this.passwordLayout.Controls.Add(this.userLabel, 0, 0);
-    this.passwordLayout.Controls.Add(this.passwordLabel, 0, 1);
-    this.passwordLayout.Controls.Add(this.confirmLabel, 0, 2);
-    this.passwordLayout.Controls.Add(this.userTextBox, 1, 1);
-    this.passwordLayout.Controls.Add(this.passwordTextBox, 1, 2);
-    this.passwordLayout.Controls.Add(this.confirmTextBox, 1, 0);
-    this.passwordLayout.Location = new Point(12, 21);
-    this.passwordLayout.Name = "tableLayoutPanel3";
-    this.passwordLayout.RowCount = 3;
-    this.passwordLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 25F));
-    this.passwordLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 25F));
-    this.passwordLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 25F));
-    this.passwordLayout.Size = new Size(267, 96);
-    this.passwordLayout.TabIndex = 1;
+    this.apnLayout.ColumnCount = 2;
+    this.apnLayout.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 95F));
+    this.apnLayout.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
+    this.apnLayout.Controls.Add(this.apnLabel, 0, 0);
+    this.apnLayout.Controls.Add(this.userLabel, 0, 1);
+    this.apnLayout.Controls.Add(this.passwordLabel, 0, 2);
+    this.apnLayout.Controls.Add(this.userTextBox, 1, 1);
+    this.apnLayout.Controls.Add(this.passwordTextBox, 1, 2);
+    this.apnLayout.Controls.Add(this.apnTextBox, 1, 0);
+    this.apnLayout.Location = new Point(12, 21);
+    this.apnLayout.Name = "tableLayoutPanel3";
+    this.apnLayout.RowCount = 3;
+    this.apnLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 25F));
+    this.apnLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 25F));
+    this.apnLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 25F));
+    this.apnLayout.Size = new Size(267, 96);
+    this.apnLayout.TabIndex = 1;
     // 
     // lbl_GPRS_APN
     // 
-    this.userLabel.AutoSize = true;
-    this.userLabel.Dock = DockStyle.Fill;
-    this.userLabel.Location = new Point(3, 0);
-    this.userLabel.Name = "lbl_GPRS_APN";
-    this.userLabel.Size = new Size(89, 32);
-    this.userLabel.TabIndex = 0;
-    this.userLabel.Text = "";
-    this.userLabel.TextAlign = ContentAlignment.MiddleLeft;
+    this.apnLabel.AutoSize = true;
+    this.apnLabel.Dock = DockStyle.Fill;
+    this.apnLabel.Location = new Point(3, 0);
+    this.apnLabel.Name = "lbl_GPRS_APN";
+    this.apnLabel.Size = new Size(89, 32);
+    this.apnLabel.TabIndex = 0;
+    this.apnLabel.Text = "";
+    this.apnLabel.TextAlign = ContentAlignment.MiddleLeft;
     // 
     // lbl_GPRS_UserName
     // 
-    this.passwordLabel.AutoSize = true;
-    this.passwordLabel.Dock = DockStyle.Fill;
-    this.passwordLabel.Location = new Point(3, 32);
-    this.passwordLabel.Name = "lbl_GPRS_UserName";
-    this.passwordLabel.Size = new Size(89, 32);
-    this.passwordLabel.TabIndex = 1;
-    this.passwordLabel.Text = "";
-    this.passwordLabel.TextAlign = ContentAlignment.MiddleLeft;
+    this.userLabel.AutoSize = true;
+    this.userLabel.Dock = DockStyle.Fill;
+    this.userLabel.Location = new Point(3, 32);
+    this.userLabel.Name = "lbl_GPRS_UserName";
+    this.userLabel.Size = new Size(89, 32);
+    this.userLabel.TabIndex = 1;
+    this.userLabel.Text = "";
+    this.userLabel.TextAlign = ContentAlignment.MiddleLeft;
     // 
     // lbl_GPRS_Password
     // 
-    this.confirmLabel.AutoSize = true;
-    this.confirmLabel.Dock = DockStyle.Fill;
-    this.confirmLabel.Location = new Point(3, 64);
-    this.confirmLabel.Name = "lbl_GPRS_Password";
-    this.confirmLabel.Size = new Size(89, 32);
-    this.confirmLabel.TabIndex = 2;
-    this.confirmLabel.Text = "";
-    this.confirmLabel.TextAlign = ContentAlignment.MiddleLeft;
+    this.passwordLabel.AutoSize = true;
+    this.passwordLabel.Dock = DockStyle.Fill;
+    this.passwordLabel.Location = new Point(3, 64);
+    this.passwordLabel.Name = "lbl_GPRS_Password";
+    this.passwordLabel.Size = new Size(89, 32);
+    this.passwordLabel.TabIndex = 2;
+    this.passwordLabel.Text = "";
+    this.passwordLabel.TextAlign = ContentAlignment.MiddleLeft;
     // 
     // txt_GPRS_UserName
     // 
@@ -592,139 +592,139 @@ public sealed partial class SettingsForm : Form {
     // 
     // txt_GPRS_APN
     // 
-    this.confirmTextBox.Dock = DockStyle.Fill;
-    this.confirmTextBox.Location = new Point(98, 3);
-    this.confirmTextBox.Name = "txt_GPRS_APN";
-    this.confirmTextBox.Size = new Size(166, 20);
-    this.confirmTextBox.TabIndex = 4;
+    this.apnTextBox.Dock = DockStyle.Fill;
+    this.apnTextBox.Location = new Point(98, 3);
+    this.apnTextBox.Name = "txt_GPRS_APN";
+    this.apnTextBox.Size = new Size(166, 20);
+    this.apnTextBox.TabIndex = 4;
     // 
     // GB_EnvioInformes_RelCompTab
     // 
-    this.lengthGroup.Controls.Add(this.expiryLabel);
-    this.lengthGroup.Controls.Add(this.expiryConfirmTextBox);
-    this.lengthGroup.Controls.Add(this.expiryInputLabel);
-    this.lengthGroup.Controls.Add(this.expiryInputTextBox);
-    this.lengthGroup.Controls.Add(this.expiryCheck);
-    this.lengthGroup.Controls.Add(this.minimumLabel);
-    this.lengthGroup.Controls.Add(this.confirmLengthTextBox);
-    this.lengthGroup.Controls.Add(this.lengthLabel);
-    this.lengthGroup.Controls.Add(this.lengthTextBox);
-    this.lengthGroup.Controls.Add(this.requiredCheck);
-    this.lengthGroup.Location = new Point(6, 6);
-    this.lengthGroup.Name = "GB_EnvioInformes_RelCompTab";
-    this.lengthGroup.Size = new Size(400, 199);
-    this.lengthGroup.TabIndex = 22;
-    this.lengthGroup.TabStop = false;
-    this.lengthGroup.Text = "GB_EnvioInformes_RelCompTab";
+    this.passwordsGroup.Controls.Add(this.monitoringPasswordConfirmLabel);
+    this.passwordsGroup.Controls.Add(this.monitoringPasswordConfirmTextBox);
+    this.passwordsGroup.Controls.Add(this.monitoringPasswordLabel);
+    this.passwordsGroup.Controls.Add(this.monitoringPasswordTextBox);
+    this.passwordsGroup.Controls.Add(this.monitoringPasswordCheck);
+    this.passwordsGroup.Controls.Add(this.userPasswordConfirmLabel);
+    this.passwordsGroup.Controls.Add(this.userPasswordConfirmTextBox);
+    this.passwordsGroup.Controls.Add(this.userPasswordLabel);
+    this.passwordsGroup.Controls.Add(this.userPasswordTextBox);
+    this.passwordsGroup.Controls.Add(this.userPasswordCheck);
+    this.passwordsGroup.Location = new Point(6, 6);
+    this.passwordsGroup.Name = "GB_EnvioInformes_RelCompTab";
+    this.passwordsGroup.Size = new Size(400, 199);
+    this.passwordsGroup.TabIndex = 22;
+    this.passwordsGroup.TabStop = false;
+    this.passwordsGroup.Text = "GB_EnvioInformes_RelCompTab";
     // 
     // Label7
     // 
-    this.expiryLabel.Location = new Point(49, 160);
-    this.expiryLabel.Name = "Label7";
-    this.expiryLabel.Size = new Size(231, 13);
-    this.expiryLabel.TabIndex = 9;
-    this.expiryLabel.Text = "Label7";
-    this.expiryLabel.TextAlign = ContentAlignment.MiddleRight;
+    this.monitoringPasswordConfirmLabel.Location = new Point(49, 160);
+    this.monitoringPasswordConfirmLabel.Name = "Label7";
+    this.monitoringPasswordConfirmLabel.Size = new Size(231, 13);
+    this.monitoringPasswordConfirmLabel.TabIndex = 9;
+    this.monitoringPasswordConfirmLabel.Text = "Label7";
+    this.monitoringPasswordConfirmLabel.TextAlign = ContentAlignment.MiddleRight;
     // 
     // txt_AtomizacionUsername
     // 
-    this.expiryConfirmTextBox.Location = new Point(286, 157);
-    this.expiryConfirmTextBox.Name = "txt_AtomizacionUsername";
-    this.expiryConfirmTextBox.Size = new Size(101, 20);
-    this.expiryConfirmTextBox.TabIndex = 8;
+    this.monitoringPasswordConfirmTextBox.Location = new Point(286, 157);
+    this.monitoringPasswordConfirmTextBox.Name = "txt_AtomizacionUsername";
+    this.monitoringPasswordConfirmTextBox.Size = new Size(101, 20);
+    this.monitoringPasswordConfirmTextBox.TabIndex = 8;
     // 
     // Label5
     // 
-    this.expiryInputLabel.Location = new Point(6, 135);
-    this.expiryInputLabel.Name = "Label5";
-    this.expiryInputLabel.Size = new Size(274, 13);
-    this.expiryInputLabel.TabIndex = 7;
-    this.expiryInputLabel.Text = "Label5";
-    this.expiryInputLabel.TextAlign = ContentAlignment.MiddleRight;
+    this.monitoringPasswordLabel.Location = new Point(6, 135);
+    this.monitoringPasswordLabel.Name = "Label5";
+    this.monitoringPasswordLabel.Size = new Size(274, 13);
+    this.monitoringPasswordLabel.TabIndex = 7;
+    this.monitoringPasswordLabel.Text = "Label5";
+    this.monitoringPasswordLabel.TextAlign = ContentAlignment.MiddleRight;
     // 
     // txt_AtomizacionPassword
     // 
-    this.expiryInputTextBox.Location = new Point(286, 131);
-    this.expiryInputTextBox.Name = "txt_AtomizacionPassword";
-    this.expiryInputTextBox.Size = new Size(101, 20);
-    this.expiryInputTextBox.TabIndex = 6;
+    this.monitoringPasswordTextBox.Location = new Point(286, 131);
+    this.monitoringPasswordTextBox.Name = "txt_AtomizacionPassword";
+    this.monitoringPasswordTextBox.Size = new Size(101, 20);
+    this.monitoringPasswordTextBox.TabIndex = 6;
     // 
     // ChkBx_Atomizacion_Password
     // 
-    this.expiryCheck.AutoSize = true;
-    this.expiryCheck.Location = new Point(23, 104);
-    this.expiryCheck.Name = "ChkBx_Atomizacion_Password";
-    this.expiryCheck.Size = new Size(222, 17);
-    this.expiryCheck.TabIndex = 5;
-    this.expiryCheck.Text = "ChkBx_Atomizacion_Password";
-    this.expiryCheck.UseVisualStyleBackColor = true;
-    this.expiryCheck.CheckedChanged += new EventHandler((object a, EventArgs @as) => {
-      if (this.expiryCheck.Checked) {
-        this.expiryInputTextBox.Enabled = true;
-        this.expiryConfirmTextBox.Enabled = true;
+    this.monitoringPasswordCheck.AutoSize = true;
+    this.monitoringPasswordCheck.Location = new Point(23, 104);
+    this.monitoringPasswordCheck.Name = "ChkBx_Atomizacion_Password";
+    this.monitoringPasswordCheck.Size = new Size(222, 17);
+    this.monitoringPasswordCheck.TabIndex = 5;
+    this.monitoringPasswordCheck.Text = "ChkBx_Atomizacion_Password";
+    this.monitoringPasswordCheck.UseVisualStyleBackColor = true;
+    this.monitoringPasswordCheck.CheckedChanged += new EventHandler((object a, EventArgs @as) => {
+      if (this.monitoringPasswordCheck.Checked) {
+        this.monitoringPasswordTextBox.Enabled = true;
+        this.monitoringPasswordConfirmTextBox.Enabled = true;
         return;
       }
 
-      this.expiryInputTextBox.Enabled = false;
-      this.expiryConfirmTextBox.Enabled = false;
+      this.monitoringPasswordTextBox.Enabled = false;
+      this.monitoringPasswordConfirmTextBox.Enabled = false;
       return;
     });
     // 
     // Label3
     // 
-    this.minimumLabel.Location = new Point(55, 81);
-    this.minimumLabel.Name = "Label3";
-    this.minimumLabel.Size = new Size(225, 13);
-    this.minimumLabel.TabIndex = 4;
-    this.minimumLabel.Text = "Label7";
-    this.minimumLabel.TextAlign = ContentAlignment.MiddleRight;
+    this.userPasswordConfirmLabel.Location = new Point(55, 81);
+    this.userPasswordConfirmLabel.Name = "Label3";
+    this.userPasswordConfirmLabel.Size = new Size(225, 13);
+    this.userPasswordConfirmLabel.TabIndex = 4;
+    this.userPasswordConfirmLabel.Text = "Label7";
+    this.userPasswordConfirmLabel.TextAlign = ContentAlignment.MiddleRight;
     // 
     // txt_AtomizacionDireccion
     // 
-    this.confirmLengthTextBox.Location = new Point(286, 78);
-    this.confirmLengthTextBox.Name = "txt_AtomizacionDireccion";
-    this.confirmLengthTextBox.Size = new Size(101, 20);
-    this.confirmLengthTextBox.TabIndex = 3;
+    this.userPasswordConfirmTextBox.Location = new Point(286, 78);
+    this.userPasswordConfirmTextBox.Name = "txt_AtomizacionDireccion";
+    this.userPasswordConfirmTextBox.Size = new Size(101, 20);
+    this.userPasswordConfirmTextBox.TabIndex = 3;
     // 
     // Label1
     // 
-    this.lengthLabel.Location = new Point(9, 55);
-    this.lengthLabel.Name = "Label1";
-    this.lengthLabel.Size = new Size(271, 13);
-    this.lengthLabel.TabIndex = 2;
-    this.lengthLabel.Text = "Label1";
-    this.lengthLabel.TextAlign = ContentAlignment.MiddleRight;
+    this.userPasswordLabel.Location = new Point(9, 55);
+    this.userPasswordLabel.Name = "Label1";
+    this.userPasswordLabel.Size = new Size(271, 13);
+    this.userPasswordLabel.TabIndex = 2;
+    this.userPasswordLabel.Text = "Label1";
+    this.userPasswordLabel.TextAlign = ContentAlignment.MiddleRight;
     // 
     // txt_AtomizacionServicio
     // 
-    this.lengthTextBox.Location = new Point(286, 52);
-    this.lengthTextBox.Name = "txt_AtomizacionServicio";
-    this.lengthTextBox.Size = new Size(101, 20);
-    this.lengthTextBox.TabIndex = 1;
+    this.userPasswordTextBox.Location = new Point(286, 52);
+    this.userPasswordTextBox.Name = "txt_AtomizacionServicio";
+    this.userPasswordTextBox.Size = new Size(101, 20);
+    this.userPasswordTextBox.TabIndex = 1;
     // 
     // ChkBx_Atomizacion_Password
     // 
-    this.requiredCheck.AutoSize = true;
-    this.requiredCheck.Location = new Point(23, 28);
-    this.requiredCheck.Name = "ChkBx_Atomizacion_Password";
-    this.requiredCheck.Size = new Size(196, 17);
-    this.requiredCheck.TabIndex = 0;
-    this.requiredCheck.Text = "ChkBx_Atomizacion_Password";
-    this.requiredCheck.UseVisualStyleBackColor = true;
-    this.requiredCheck.CheckedChanged += new EventHandler((object a, EventArgs @as) => {
-      if (this.requiredCheck.Checked) {
-        this.lengthTextBox.Enabled = true;
-        this.confirmLengthTextBox.Enabled = true;
-        this.expiryCheck.Enabled = true;
+    this.userPasswordCheck.AutoSize = true;
+    this.userPasswordCheck.Location = new Point(23, 28);
+    this.userPasswordCheck.Name = "ChkBx_Atomizacion_Password";
+    this.userPasswordCheck.Size = new Size(196, 17);
+    this.userPasswordCheck.TabIndex = 0;
+    this.userPasswordCheck.Text = "ChkBx_Atomizacion_Password";
+    this.userPasswordCheck.UseVisualStyleBackColor = true;
+    this.userPasswordCheck.CheckedChanged += new EventHandler((object a, EventArgs @as) => {
+      if (this.userPasswordCheck.Checked) {
+        this.userPasswordTextBox.Enabled = true;
+        this.userPasswordConfirmTextBox.Enabled = true;
+        this.monitoringPasswordCheck.Enabled = true;
         return;
       }
 
-      this.lengthTextBox.Enabled = false;
-      this.confirmLengthTextBox.Enabled = false;
-      this.expiryCheck.Enabled = false;
-      this.expiryCheck.Checked = false;
-      this.expiryInputTextBox.Enabled = false;
-      this.expiryConfirmTextBox.Enabled = false;
+      this.userPasswordTextBox.Enabled = false;
+      this.userPasswordConfirmTextBox.Enabled = false;
+      this.monitoringPasswordCheck.Enabled = false;
+      this.monitoringPasswordCheck.Checked = false;
+      this.monitoringPasswordTextBox.Enabled = false;
+      this.monitoringPasswordConfirmTextBox.Enabled = false;
       return;
     });
     // 
@@ -734,22 +734,22 @@ public sealed partial class SettingsForm : Form {
     // 
     // GB_Idioma
     // 
-    this.expiryGroup.Controls.Add(this.baudRateCombo);
-    this.expiryGroup.Location = new Point(412, 6);
-    this.expiryGroup.Name = "GB_Idioma";
-    this.expiryGroup.Size = new Size(291, 54);
-    this.expiryGroup.TabIndex = 24;
-    this.expiryGroup.TabStop = false;
-    this.expiryGroup.Text = "GB_Idioma";
+    this.loggerLanguageGroup.Controls.Add(this.loggerLanguageCombo);
+    this.loggerLanguageGroup.Location = new Point(412, 6);
+    this.loggerLanguageGroup.Name = "GB_Idioma";
+    this.loggerLanguageGroup.Size = new Size(291, 54);
+    this.loggerLanguageGroup.TabIndex = 24;
+    this.loggerLanguageGroup.TabStop = false;
+    this.loggerLanguageGroup.Text = "GB_Idioma";
     // 
     // cbx_Idioma
     // 
-    this.baudRateCombo.DropDownStyle = ComboBoxStyle.DropDownList;
-    this.baudRateCombo.FormattingEnabled = true;
-    this.baudRateCombo.Location = new Point(78, 22);
-    this.baudRateCombo.Name = "cbx_Idioma";
-    this.baudRateCombo.Size = new Size(121, 21);
-    this.baudRateCombo.TabIndex = 0;
+    this.loggerLanguageCombo.DropDownStyle = ComboBoxStyle.DropDownList;
+    this.loggerLanguageCombo.FormattingEnabled = true;
+    this.loggerLanguageCombo.Location = new Point(78, 22);
+    this.loggerLanguageCombo.Name = "cbx_Idioma";
+    this.loggerLanguageCombo.Size = new Size(121, 21);
+    this.loggerLanguageCombo.TabIndex = 0;
     // 
     // TabControl1
     // 
@@ -759,7 +759,7 @@ public sealed partial class SettingsForm : Form {
     this.mainTabs.Controls.Add(this.columnsTab);
     this.mainTabs.Controls.Add(this.protocolTab);
     this.mainTabs.Controls.Add(this.formatTab);
-    this.mainTabs.Controls.Add(this.smsTab);
+    this.mainTabs.Controls.Add(this.reportTab);
     this.mainTabs.Controls.Add(this.mqttTab);
     this.mainTabs.Controls.Add(this.aboutTab);
     this.mainTabs.Location = new Point(12, 12);
@@ -770,12 +770,12 @@ public sealed partial class SettingsForm : Form {
     // 
     // tbp_Configurables
     // 
-    this.generalTab.Controls.Add(this.protocolGroup);
-    this.generalTab.Controls.Add(this.transportGroup);
-    this.generalTab.Controls.Add(this.serialGroup);
-    this.generalTab.Controls.Add(this.webGroup);
-    this.generalTab.Controls.Add(this.httpGroup);
-    this.generalTab.Controls.Add(this.sensorGroup);
+    this.generalTab.Controls.Add(this.plainTextGroup);
+    this.generalTab.Controls.Add(this.languageGroup);
+    this.generalTab.Controls.Add(this.gpsGroup);
+    this.generalTab.Controls.Add(this.afterDownloadGroup);
+    this.generalTab.Controls.Add(this.startupAppGroup);
+    this.generalTab.Controls.Add(this.textEditorGroup);
     this.generalTab.Location = new Point(4, 22);
     this.generalTab.Name = "tbp_Configurables";
     this.generalTab.Padding = new Padding(3);
@@ -786,33 +786,33 @@ public sealed partial class SettingsForm : Form {
     // 
     // GB_SeguridadPassword
     // 
-    this.protocolGroup.Controls.Add(this.tokenEnabledCheck);
-    this.protocolGroup.Controls.Add(this.protocolEnabledCheck);
-    this.protocolGroup.Location = new Point(285, 8);
-    this.protocolGroup.Name = "GB_SeguridadPassword";
-    this.protocolGroup.Size = new Size(410, 73);
-    this.protocolGroup.TabIndex = 30;
-    this.protocolGroup.TabStop = false;
-    this.protocolGroup.Text = "GB_SeguridadPassword";
+    this.plainTextGroup.Controls.Add(this.showApnCheck);
+    this.plainTextGroup.Controls.Add(this.showPasswordsCheck);
+    this.plainTextGroup.Location = new Point(285, 8);
+    this.plainTextGroup.Name = "GB_SeguridadPassword";
+    this.plainTextGroup.Size = new Size(410, 73);
+    this.plainTextGroup.TabIndex = 30;
+    this.plainTextGroup.TabStop = false;
+    this.plainTextGroup.Text = "GB_SeguridadPassword";
     // 
     // chkbx_APNInfoPlainText
     // 
-    this.tokenEnabledCheck.AutoSize = true;
-    this.tokenEnabledCheck.Location = new Point(89, 43);
-    this.tokenEnabledCheck.Name = "chkbx_APNInfoPlainText";
-    this.tokenEnabledCheck.Size = new Size(194, 17);
-    this.tokenEnabledCheck.TabIndex = 32;
-    this.tokenEnabledCheck.Text = "chkbx_APNInfoPlainText";
-    this.tokenEnabledCheck.UseVisualStyleBackColor = true;
-    this.tokenEnabledCheck.CheckedChanged += new EventHandler((object a, EventArgs @as) => {
-      if (this.tokenEnabledCheck.Checked) {
-        this.confirmTextBox.PasswordChar = '\0';
+    this.showApnCheck.AutoSize = true;
+    this.showApnCheck.Location = new Point(89, 43);
+    this.showApnCheck.Name = "chkbx_APNInfoPlainText";
+    this.showApnCheck.Size = new Size(194, 17);
+    this.showApnCheck.TabIndex = 32;
+    this.showApnCheck.Text = "chkbx_APNInfoPlainText";
+    this.showApnCheck.UseVisualStyleBackColor = true;
+    this.showApnCheck.CheckedChanged += new EventHandler((object a, EventArgs @as) => {
+      if (this.showApnCheck.Checked) {
+        this.apnTextBox.PasswordChar = '\0';
         this.userTextBox.PasswordChar = '\0';
         this.passwordTextBox.PasswordChar = '\0';
         return;
       }
 
-      this.confirmTextBox.PasswordChar = '*';
+      this.apnTextBox.PasswordChar = '*';
       this.userTextBox.PasswordChar = '*';
       this.passwordTextBox.PasswordChar = '*';
       return;
@@ -820,45 +820,45 @@ public sealed partial class SettingsForm : Form {
     // 
     // chkbx_PasswdPlainText
     // 
-    this.protocolEnabledCheck.AutoSize = true;
-    this.protocolEnabledCheck.Location = new Point(89, 20);
-    this.protocolEnabledCheck.Name = "chkbx_PasswdPlainText";
-    this.protocolEnabledCheck.Size = new Size(204, 17);
-    this.protocolEnabledCheck.TabIndex = 31;
-    this.protocolEnabledCheck.Text = "chkbx_PasswdPlainText";
-    this.protocolEnabledCheck.UseVisualStyleBackColor = true;
-    this.protocolEnabledCheck.CheckedChanged += new EventHandler(this.OnShowPasswordsChanged);
+    this.showPasswordsCheck.AutoSize = true;
+    this.showPasswordsCheck.Location = new Point(89, 20);
+    this.showPasswordsCheck.Name = "chkbx_PasswdPlainText";
+    this.showPasswordsCheck.Size = new Size(204, 17);
+    this.showPasswordsCheck.TabIndex = 31;
+    this.showPasswordsCheck.Text = "chkbx_PasswdPlainText";
+    this.showPasswordsCheck.UseVisualStyleBackColor = true;
+    this.showPasswordsCheck.CheckedChanged += new EventHandler(this.OnShowPasswordsChanged);
     // 
     // GB_Idioma
     // 
-    this.transportGroup.Controls.Add(this.protocolCombo);
-    this.transportGroup.Location = new Point(6, 8);
-    this.transportGroup.Name = "GB_Idioma";
-    this.transportGroup.Size = new Size(273, 73);
-    this.transportGroup.TabIndex = 29;
-    this.transportGroup.TabStop = false;
-    this.transportGroup.Text = "GB_Idioma";
+    this.languageGroup.Controls.Add(this.languageCombo);
+    this.languageGroup.Location = new Point(6, 8);
+    this.languageGroup.Name = "GB_Idioma";
+    this.languageGroup.Size = new Size(273, 73);
+    this.languageGroup.TabIndex = 29;
+    this.languageGroup.TabStop = false;
+    this.languageGroup.Text = "GB_Idioma";
     // 
     // cbx_Idioma
     // 
-    this.protocolCombo.DropDownStyle = ComboBoxStyle.DropDownList;
-    this.protocolCombo.FormattingEnabled = true;
-    this.protocolCombo.Location = new Point(72, 29);
-    this.protocolCombo.Name = "cbx_Idioma";
-    this.protocolCombo.Size = new Size(121, 21);
-    this.protocolCombo.TabIndex = 0;
+    this.languageCombo.DropDownStyle = ComboBoxStyle.DropDownList;
+    this.languageCombo.FormattingEnabled = true;
+    this.languageCombo.Location = new Point(72, 29);
+    this.languageCombo.Name = "cbx_Idioma";
+    this.languageCombo.Size = new Size(121, 21);
+    this.languageCombo.TabIndex = 0;
     // 
     // GB_Unidades_Medida
     // 
-    this.serialGroup.Controls.Add(this.tcpModeRadio);
-    this.serialGroup.Controls.Add(this.udpModeRadio);
-    this.serialGroup.Controls.Add(this.serialModeRadio);
-    this.serialGroup.Location = new Point(6, 370);
-    this.serialGroup.Name = "GB_Unidades_Medida";
-    this.serialGroup.Size = new Size(689, 69);
-    this.serialGroup.TabIndex = 28;
-    this.serialGroup.TabStop = false;
-    this.serialGroup.Text = "GB_Unidades_Medida";
+    this.gpsGroup.Controls.Add(this.tcpModeRadio);
+    this.gpsGroup.Controls.Add(this.udpModeRadio);
+    this.gpsGroup.Controls.Add(this.serialModeRadio);
+    this.gpsGroup.Location = new Point(6, 370);
+    this.gpsGroup.Name = "GB_Unidades_Medida";
+    this.gpsGroup.Size = new Size(689, 69);
+    this.gpsGroup.TabIndex = 28;
+    this.gpsGroup.TabStop = false;
+    this.gpsGroup.Text = "GB_Unidades_Medida";
     // 
     // rbtn_DMMyDMS
     // 
@@ -895,106 +895,106 @@ public sealed partial class SettingsForm : Form {
     // 
     // GB_Graficas
     // 
-    this.webGroup.Controls.Add(this.tcpGroup);
-    this.webGroup.Controls.Add(this.modbusGroup);
-    this.webGroup.Controls.Add(this.webTestButton);
-    this.webGroup.Controls.Add(this.webUrlTextBox);
-    this.webGroup.Location = new Point(6, 213);
-    this.webGroup.Name = "GB_Graficas";
-    this.webGroup.Size = new Size(689, 152);
-    this.webGroup.TabIndex = 27;
-    this.webGroup.TabStop = false;
-    this.webGroup.Text = "GB_Graficas";
+    this.afterDownloadGroup.Controls.Add(this.afterDownloadFilesGroup);
+    this.afterDownloadGroup.Controls.Add(this.afterDownloadCommandGroup);
+    this.afterDownloadGroup.Controls.Add(this.afterDownloadBrowseButton);
+    this.afterDownloadGroup.Controls.Add(this.afterDownloadAppTextBox);
+    this.afterDownloadGroup.Location = new Point(6, 213);
+    this.afterDownloadGroup.Name = "GB_Graficas";
+    this.afterDownloadGroup.Size = new Size(689, 152);
+    this.afterDownloadGroup.TabIndex = 27;
+    this.afterDownloadGroup.TabStop = false;
+    this.afterDownloadGroup.Text = "GB_Graficas";
     // 
     // GB_Graficas_Tipos
     // 
-    this.tcpGroup.Controls.Add(this.webSecureCheck);
-    this.tcpGroup.Controls.Add(this.webRetryCheck);
-    this.tcpGroup.Controls.Add(this.webSendCheck);
-    this.tcpGroup.Location = new Point(9, 48);
-    this.tcpGroup.Name = "GB_Graficas_Tipos";
-    this.tcpGroup.Size = new Size(669, 41);
-    this.tcpGroup.TabIndex = 28;
-    this.tcpGroup.TabStop = false;
-    this.tcpGroup.Text = "GB_Graficas_Tipos";
+    this.afterDownloadFilesGroup.Controls.Add(this.insertRawDataCheck);
+    this.afterDownloadFilesGroup.Controls.Add(this.insertDecodedDataCheck);
+    this.afterDownloadFilesGroup.Controls.Add(this.insertReportCheck);
+    this.afterDownloadFilesGroup.Location = new Point(9, 48);
+    this.afterDownloadFilesGroup.Name = "GB_Graficas_Tipos";
+    this.afterDownloadFilesGroup.Size = new Size(669, 41);
+    this.afterDownloadFilesGroup.TabIndex = 28;
+    this.afterDownloadFilesGroup.TabStop = false;
+    this.afterDownloadFilesGroup.Text = "GB_Graficas_Tipos";
     // 
     // ChkBx_ExportData
     // 
-    this.webSecureCheck.AutoSize = true;
-    this.webSecureCheck.Location = new Point(17, 16);
-    this.webSecureCheck.Name = "ChkBx_ExportData";
-    this.webSecureCheck.Size = new Size(152, 17);
-    this.webSecureCheck.TabIndex = 26;
-    this.webSecureCheck.Text = "ChkBx_ExportData";
-    this.webSecureCheck.UseVisualStyleBackColor = true;
-    this.webSecureCheck.CheckedChanged += new EventHandler((object a, EventArgs @as) => {
+    this.insertRawDataCheck.AutoSize = true;
+    this.insertRawDataCheck.Location = new Point(17, 16);
+    this.insertRawDataCheck.Name = "ChkBx_ExportData";
+    this.insertRawDataCheck.Size = new Size(152, 17);
+    this.insertRawDataCheck.TabIndex = 26;
+    this.insertRawDataCheck.Text = "ChkBx_ExportData";
+    this.insertRawDataCheck.UseVisualStyleBackColor = true;
+    this.insertRawDataCheck.CheckedChanged += new EventHandler((object a, EventArgs @as) => {
       this.UpdatePostDownloadCommand();
     });
     // 
     // chkbx_ExportDecodedData
     // 
-    this.webRetryCheck.AutoSize = true;
-    this.webRetryCheck.Location = new Point(235, 16);
-    this.webRetryCheck.Name = "chkbx_ExportDecodedData";
-    this.webRetryCheck.Size = new Size(180, 17);
-    this.webRetryCheck.TabIndex = 27;
-    this.webRetryCheck.Text = "chkbx_ExportDecodedData";
-    this.webRetryCheck.UseVisualStyleBackColor = true;
-    this.webRetryCheck.CheckedChanged += new EventHandler((object a, EventArgs @as) => {
+    this.insertDecodedDataCheck.AutoSize = true;
+    this.insertDecodedDataCheck.Location = new Point(235, 16);
+    this.insertDecodedDataCheck.Name = "chkbx_ExportDecodedData";
+    this.insertDecodedDataCheck.Size = new Size(180, 17);
+    this.insertDecodedDataCheck.TabIndex = 27;
+    this.insertDecodedDataCheck.Text = "chkbx_ExportDecodedData";
+    this.insertDecodedDataCheck.UseVisualStyleBackColor = true;
+    this.insertDecodedDataCheck.CheckedChanged += new EventHandler((object a, EventArgs @as) => {
       this.UpdatePostDownloadCommand();
     });
     // 
     // chkbx_ExportReport
     // 
-    this.webSendCheck.AutoSize = true;
-    this.webSendCheck.Location = new Point(497, 16);
-    this.webSendCheck.Name = "chkbx_ExportReport";
-    this.webSendCheck.Size = new Size(133, 17);
-    this.webSendCheck.TabIndex = 28;
-    this.webSendCheck.Text = "chkbx_ExportReport";
-    this.webSendCheck.UseVisualStyleBackColor = true;
-    this.webSendCheck.CheckedChanged += new EventHandler((object a, EventArgs @as) => {
+    this.insertReportCheck.AutoSize = true;
+    this.insertReportCheck.Location = new Point(497, 16);
+    this.insertReportCheck.Name = "chkbx_ExportReport";
+    this.insertReportCheck.Size = new Size(133, 17);
+    this.insertReportCheck.TabIndex = 28;
+    this.insertReportCheck.Text = "chkbx_ExportReport";
+    this.insertReportCheck.UseVisualStyleBackColor = true;
+    this.insertReportCheck.CheckedChanged += new EventHandler((object a, EventArgs @as) => {
       this.UpdatePostDownloadCommand();
     });
     // 
     // GB_Seleccion_Editor_Texto
     // 
-    this.modbusGroup.Controls.Add(this.modbusTextBox);
-    this.modbusGroup.Location = new Point(9, 95);
-    this.modbusGroup.Name = "GB_Seleccion_Editor_Texto";
-    this.modbusGroup.Size = new Size(669, 44);
-    this.modbusGroup.TabIndex = 31;
-    this.modbusGroup.TabStop = false;
-    this.modbusGroup.Text = "GB_Seleccion_Editor_Texto";
+    this.afterDownloadCommandGroup.Controls.Add(this.afterDownloadCommandTextBox);
+    this.afterDownloadCommandGroup.Location = new Point(9, 95);
+    this.afterDownloadCommandGroup.Name = "GB_Seleccion_Editor_Texto";
+    this.afterDownloadCommandGroup.Size = new Size(669, 44);
+    this.afterDownloadCommandGroup.TabIndex = 31;
+    this.afterDownloadCommandGroup.TabStop = false;
+    this.afterDownloadCommandGroup.Text = "GB_Seleccion_Editor_Texto";
     // 
     // txt_EditorTexto
     // 
-    this.modbusTextBox.Location = new Point(6, 17);
-    this.modbusTextBox.Multiline = true;
-    this.modbusTextBox.Name = "txt_EditorTexto";
-    this.modbusTextBox.ReadOnly = true;
-    this.modbusTextBox.Size = new Size(657, 20);
-    this.modbusTextBox.TabIndex = 30;
+    this.afterDownloadCommandTextBox.Location = new Point(6, 17);
+    this.afterDownloadCommandTextBox.Multiline = true;
+    this.afterDownloadCommandTextBox.Name = "txt_EditorTexto";
+    this.afterDownloadCommandTextBox.ReadOnly = true;
+    this.afterDownloadCommandTextBox.Size = new Size(657, 20);
+    this.afterDownloadCommandTextBox.TabIndex = 30;
     // 
     // btnExploradorFich3
     // 
-    this.webTestButton.Location = new Point(608, 20);
-    this.webTestButton.Name = "btnExploradorFich3";
-    this.webTestButton.Size = new Size(75, 23);
-    this.webTestButton.TabIndex = 25;
-    this.webTestButton.Text = "btn_ExplorarTxt";
-    this.webTestButton.UseVisualStyleBackColor = true;
-    this.webTestButton.Click += new EventHandler((object a, EventArgs @as) => {
+    this.afterDownloadBrowseButton.Location = new Point(608, 20);
+    this.afterDownloadBrowseButton.Name = "btnExploradorFich3";
+    this.afterDownloadBrowseButton.Size = new Size(75, 23);
+    this.afterDownloadBrowseButton.TabIndex = 25;
+    this.afterDownloadBrowseButton.Text = "btn_ExplorarTxt";
+    this.afterDownloadBrowseButton.UseVisualStyleBackColor = true;
+    this.afterDownloadBrowseButton.Click += new EventHandler((object a, EventArgs @as) => {
       if (EOLManagerLibrary.GlobalsGeneral.Configuration.OtherSettings.USAR_APLICACION_EXTERNA_PARA_ABRIR_ARCHIVOS) {
         var list = EOLManagerLibrary.EOLFileDialog.GetFiles(true, true, string.Empty, string.Empty, string.Empty);
         if (list != null && list.Count > 0) {
-          this.webUrlTextBox.Text = ListHelper.GetFirstItem<string>(list);
+          this.afterDownloadAppTextBox.Text = ListHelper.GetFirstItem<string>(list);
         }
 
         return;
       } else {
         if (this.openFileDialog.ShowDialog() == DialogResult.OK) {
-          this.webUrlTextBox.Text = this.openFileDialog.FileName;
+          this.afterDownloadAppTextBox.Text = this.openFileDialog.FileName;
         }
 
         return;
@@ -1003,42 +1003,42 @@ public sealed partial class SettingsForm : Form {
     // 
     // txt_PostDwlFileOpenPath
     // 
-    this.webUrlTextBox.Location = new Point(9, 22);
-    this.webUrlTextBox.Name = "txt_PostDwlFileOpenPath";
-    this.webUrlTextBox.Size = new Size(593, 20);
-    this.webUrlTextBox.TabIndex = 1;
-    this.webUrlTextBox.TextChanged += new EventHandler(this.OnPostDownloadApplicationChanged);
+    this.afterDownloadAppTextBox.Location = new Point(9, 22);
+    this.afterDownloadAppTextBox.Name = "txt_PostDwlFileOpenPath";
+    this.afterDownloadAppTextBox.Size = new Size(593, 20);
+    this.afterDownloadAppTextBox.TabIndex = 1;
+    this.afterDownloadAppTextBox.TextChanged += new EventHandler(this.OnPostDownloadApplicationChanged);
     // 
     // GB_Graficas_BuscarAplicar
     // 
-    this.httpGroup.Controls.Add(this.httpTestButton);
-    this.httpGroup.Controls.Add(this.httpUrlTextBox);
-    this.httpGroup.Location = new Point(6, 150);
-    this.httpGroup.Name = "GB_Graficas_BuscarAplicar";
-    this.httpGroup.Size = new Size(689, 57);
-    this.httpGroup.TabIndex = 26;
-    this.httpGroup.TabStop = false;
-    this.httpGroup.Text = "GB_Graficas_BuscarAplicar";
+    this.startupAppGroup.Controls.Add(this.startupAppBrowseButton);
+    this.startupAppGroup.Controls.Add(this.startupAppTextBox);
+    this.startupAppGroup.Location = new Point(6, 150);
+    this.startupAppGroup.Name = "GB_Graficas_BuscarAplicar";
+    this.startupAppGroup.Size = new Size(689, 57);
+    this.startupAppGroup.TabIndex = 26;
+    this.startupAppGroup.TabStop = false;
+    this.startupAppGroup.Text = "GB_Graficas_BuscarAplicar";
     // 
     // btn_Exec_App_StartUp
     // 
-    this.httpTestButton.Location = new Point(608, 20);
-    this.httpTestButton.Name = "btn_Exec_App_StartUp";
-    this.httpTestButton.Size = new Size(75, 23);
-    this.httpTestButton.TabIndex = 25;
-    this.httpTestButton.Text = "btn_ExplorarTxt";
-    this.httpTestButton.UseVisualStyleBackColor = true;
-    this.httpTestButton.Click += new EventHandler((object a, EventArgs @as) => {
+    this.startupAppBrowseButton.Location = new Point(608, 20);
+    this.startupAppBrowseButton.Name = "btn_Exec_App_StartUp";
+    this.startupAppBrowseButton.Size = new Size(75, 23);
+    this.startupAppBrowseButton.TabIndex = 25;
+    this.startupAppBrowseButton.Text = "btn_ExplorarTxt";
+    this.startupAppBrowseButton.UseVisualStyleBackColor = true;
+    this.startupAppBrowseButton.Click += new EventHandler((object a, EventArgs @as) => {
       if (EOLManagerLibrary.GlobalsGeneral.Configuration.OtherSettings.USAR_APLICACION_EXTERNA_PARA_ABRIR_ARCHIVOS) {
         var list = EOLManagerLibrary.EOLFileDialog.GetFiles(true, true, string.Empty, string.Empty, string.Empty);
         if (list != null && list.Count > 0) {
-          this.httpUrlTextBox.Text = ListHelper.GetFirstItem<string>(list);
+          this.startupAppTextBox.Text = ListHelper.GetFirstItem<string>(list);
         }
 
         return;
       } else {
         if (this.openFileDialog.ShowDialog() == DialogResult.OK) {
-          this.httpUrlTextBox.Text = this.openFileDialog.FileName;
+          this.startupAppTextBox.Text = this.openFileDialog.FileName;
         }
 
         return;
@@ -1047,46 +1047,46 @@ public sealed partial class SettingsForm : Form {
     // 
     // txt_Exec_App_Startup
     // 
-    this.httpUrlTextBox.Location = new Point(9, 22);
-    this.httpUrlTextBox.Name = "txt_Exec_App_Startup";
-    this.httpUrlTextBox.Size = new Size(593, 20);
-    this.httpUrlTextBox.TabIndex = 1;
+    this.startupAppTextBox.Location = new Point(9, 22);
+    this.startupAppTextBox.Name = "txt_Exec_App_Startup";
+    this.startupAppTextBox.Size = new Size(593, 20);
+    this.startupAppTextBox.TabIndex = 1;
     // 
     // GB_EditorTexto
     // 
-    this.sensorGroup.Controls.Add(this.sensorButton);
-    this.sensorGroup.Controls.Add(this.sensorCodeTextBox);
-    this.sensorGroup.Location = new Point(6, 87);
-    this.sensorGroup.Name = "GB_EditorTexto";
-    this.sensorGroup.Size = new Size(689, 57);
-    this.sensorGroup.TabIndex = 25;
-    this.sensorGroup.TabStop = false;
-    this.sensorGroup.Text = "GB_EditorTexto";
+    this.textEditorGroup.Controls.Add(this.textEditorBrowseButton);
+    this.textEditorGroup.Controls.Add(this.textEditorTextBox);
+    this.textEditorGroup.Location = new Point(6, 87);
+    this.textEditorGroup.Name = "GB_EditorTexto";
+    this.textEditorGroup.Size = new Size(689, 57);
+    this.textEditorGroup.TabIndex = 25;
+    this.textEditorGroup.TabStop = false;
+    this.textEditorGroup.Text = "GB_EditorTexto";
     // 
     // btn_ExplorarTxt
     // 
-    this.sensorButton.Location = new Point(608, 19);
-    this.sensorButton.Name = "btn_ExplorarTxt";
-    this.sensorButton.Size = new Size(75, 23);
-    this.sensorButton.TabIndex = 24;
-    this.sensorButton.Text = "btn_ExplorarTxt";
-    this.sensorButton.UseVisualStyleBackColor = true;
-    this.sensorButton.Click += new EventHandler(this.OnBrowseFileClicked);
+    this.textEditorBrowseButton.Location = new Point(608, 19);
+    this.textEditorBrowseButton.Name = "btn_ExplorarTxt";
+    this.textEditorBrowseButton.Size = new Size(75, 23);
+    this.textEditorBrowseButton.TabIndex = 24;
+    this.textEditorBrowseButton.Text = "btn_ExplorarTxt";
+    this.textEditorBrowseButton.UseVisualStyleBackColor = true;
+    this.textEditorBrowseButton.Click += new EventHandler(this.OnBrowseFileClicked);
     // 
     // txt_EditorTexto
     // 
-    this.sensorCodeTextBox.Location = new Point(9, 22);
-    this.sensorCodeTextBox.Name = "txt_EditorTexto";
-    this.sensorCodeTextBox.Size = new Size(593, 20);
-    this.sensorCodeTextBox.TabIndex = 0;
+    this.textEditorTextBox.Location = new Point(9, 22);
+    this.textEditorTextBox.Name = "txt_EditorTexto";
+    this.textEditorTextBox.Size = new Size(593, 20);
+    this.textEditorTextBox.TabIndex = 0;
     // 
     // tbp_RelCompTAB
     // 
-    this.pagesTab.Controls.Add(this.mqttGroup);
-    this.pagesTab.Controls.Add(this.ftpGroup);
-    this.pagesTab.Controls.Add(this.lengthGroup);
-    this.pagesTab.Controls.Add(this.passwordGroup);
-    this.pagesTab.Controls.Add(this.expiryGroup);
+    this.pagesTab.Controls.Add(this.loggerMailGroup);
+    this.pagesTab.Controls.Add(this.mailReceiveGroup);
+    this.pagesTab.Controls.Add(this.passwordsGroup);
+    this.pagesTab.Controls.Add(this.apnGroup);
+    this.pagesTab.Controls.Add(this.loggerLanguageGroup);
     this.pagesTab.Location = new Point(4, 22);
     this.pagesTab.Name = "tbp_RelCompTAB";
     this.pagesTab.Padding = new Padding(3);
@@ -1097,29 +1097,29 @@ public sealed partial class SettingsForm : Form {
     // 
     // GB_EMAIL_SEND
     // 
-    this.mqttGroup.Controls.Add(this.mqttTestButton);
-    this.mqttGroup.Controls.Add(this.mqttCheck);
-    this.mqttGroup.Controls.Add(this.mqttLayout);
-    this.mqttGroup.Location = new Point(6, 210);
-    this.mqttGroup.Name = "GB_EMAIL_SEND";
-    this.mqttGroup.Size = new Size(345, 235);
-    this.mqttGroup.TabIndex = 26;
-    this.mqttGroup.TabStop = false;
-    this.mqttGroup.Text = "GB_EMAIL_SEND";
+    this.loggerMailGroup.Controls.Add(this.loggerMailTestButton);
+    this.loggerMailGroup.Controls.Add(this.loggerMailSslCheck);
+    this.loggerMailGroup.Controls.Add(this.loggerMailLayout);
+    this.loggerMailGroup.Location = new Point(6, 210);
+    this.loggerMailGroup.Name = "GB_EMAIL_SEND";
+    this.loggerMailGroup.Size = new Size(345, 235);
+    this.loggerMailGroup.TabIndex = 26;
+    this.loggerMailGroup.TabStop = false;
+    this.loggerMailGroup.Text = "GB_EMAIL_SEND";
     // 
     // BUT_Correo_Prueba
     // 
-    this.mqttTestButton.Location = new Point(225, 203);
-    this.mqttTestButton.Name = "BUT_Correo_Prueba";
-    this.mqttTestButton.Size = new Size(95, 23);
-    this.mqttTestButton.TabIndex = 2;
-    this.mqttTestButton.Text = "BUT_Correo_Prueba";
-    this.mqttTestButton.UseVisualStyleBackColor = true;
-    this.mqttTestButton.Click += new EventHandler((object a, EventArgs @as) => {
+    this.loggerMailTestButton.Location = new Point(225, 203);
+    this.loggerMailTestButton.Name = "BUT_Correo_Prueba";
+    this.loggerMailTestButton.Size = new Size(95, 23);
+    this.loggerMailTestButton.TabIndex = 2;
+    this.loggerMailTestButton.Text = "BUT_Correo_Prueba";
+    this.loggerMailTestButton.UseVisualStyleBackColor = true;
+    this.loggerMailTestButton.Click += new EventHandler((object a, EventArgs @as) => {
       this.Cursor = Cursors.WaitCursor;
       System.Net.Mail.MailMessage mail = new System.Net.Mail.MailMessage();
       try {
-        mail.From = new System.Net.Mail.MailAddress(this.mqttClientTextBox.Text);
+        mail.From = new System.Net.Mail.MailAddress(this.loggerMailSenderTextBox.Text);
       } catch {
         this.Cursor = Cursors.Default;
         EOLManagerLibrary.ModuloUtilesGeneral.NotificarError(ConstantLoader.gzt);
@@ -1127,9 +1127,9 @@ public sealed partial class SettingsForm : Form {
       }
 
       try {
-        mail.To.Add(new System.Net.Mail.MailAddress(this.mqttTopicTextBox.Text));
-        if (this.mqttQosTextBox.Text != string.Empty) {
-          mail.To.Add(new System.Net.Mail.MailAddress(this.mqttQosTextBox.Text));
+        mail.To.Add(new System.Net.Mail.MailAddress(this.loggerMailAddressTextBox.Text));
+        if (this.loggerMailAddress2TextBox.Text != string.Empty) {
+          mail.To.Add(new System.Net.Mail.MailAddress(this.loggerMailAddress2TextBox.Text));
         }
       } catch {
         this.Cursor = Cursors.Default;
@@ -1141,13 +1141,13 @@ public sealed partial class SettingsForm : Form {
       mail.Body = ConstantLoader.gzw;
       try {
         int smtpPort;
-        if (!int.TryParse(this.mqttHostTextBox.Text, out smtpPort)) {
+        if (!int.TryParse(this.loggerMailPortTextBox.Text, out smtpPort)) {
           this.Cursor = Cursors.Default;
           EOLManagerLibrary.ModuloUtilesGeneral.NotificarError(ConstantLoader.gzx);
           return;
         }
 
-        EOLManagerLibrary.Correos.UtilidadesCorreos.EnviarCorreoTest(this.mqttPortTextBox.Text, smtpPort, this.mqttPasswordTextBox.Text, this.mqttPasswordConfirmTextBox.Text, this.mqttCheck.Checked, mail);
+        EOLManagerLibrary.Correos.UtilidadesCorreos.EnviarCorreoTest(this.loggerMailServerTextBox.Text, smtpPort, this.loggerMailUserTextBox.Text, this.loggerMailPasswordTextBox.Text, this.loggerMailSslCheck.Checked, mail);
       } catch (Exception ex) {
         EOLManagerLibrary.ModuloUtilesGeneral.TratarExcepcion(ex);
         this.Cursor = Cursors.Default;
@@ -1161,247 +1161,247 @@ public sealed partial class SettingsForm : Form {
     // 
     // ChkBx_SMPT_UseSSL
     // 
-    this.mqttCheck.AutoSize = true;
-    this.mqttCheck.Enabled = false;
-    this.mqttCheck.Location = new Point(23, 207);
-    this.mqttCheck.Name = "ChkBx_SMPT_UseSSL";
-    this.mqttCheck.Size = new Size(93, 17);
-    this.mqttCheck.TabIndex = 1;
-    this.mqttCheck.Text = "ChkBx_SMPT_UseSSL";
-    this.mqttCheck.UseVisualStyleBackColor = true;
+    this.loggerMailSslCheck.AutoSize = true;
+    this.loggerMailSslCheck.Enabled = false;
+    this.loggerMailSslCheck.Location = new Point(23, 207);
+    this.loggerMailSslCheck.Name = "ChkBx_SMPT_UseSSL";
+    this.loggerMailSslCheck.Size = new Size(93, 17);
+    this.loggerMailSslCheck.TabIndex = 1;
+    this.loggerMailSslCheck.Text = "ChkBx_SMPT_UseSSL";
+    this.loggerMailSslCheck.UseVisualStyleBackColor = true;
     // 
     // TableLayoutPanel5
     // 
-    this.mqttLayout.ColumnCount = 2;
-    this.mqttLayout.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 102F));
-    this.mqttLayout.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
-    this.mqttLayout.Controls.Add(this.mqttHostLabel, 0, 3);
-    this.mqttLayout.Controls.Add(this.mqttPortLabel, 0, 4);
-    this.mqttLayout.Controls.Add(this.mqttUserLabel, 0, 5);
-    this.mqttLayout.Controls.Add(this.mqttPasswordLabel, 0, 6);
-    this.mqttLayout.Controls.Add(this.mqttHostTextBox, 1, 4);
-    this.mqttLayout.Controls.Add(this.mqttPasswordTextBox, 1, 5);
-    this.mqttLayout.Controls.Add(this.mqttPasswordConfirmTextBox, 1, 6);
-    this.mqttLayout.Controls.Add(this.mqttPortTextBox, 1, 3);
-    this.mqttLayout.Controls.Add(this.mqttTopicLabel, 0, 1);
-    this.mqttLayout.Controls.Add(this.mqttTopicTextBox, 1, 1);
-    this.mqttLayout.Controls.Add(this.mqttClientLabel, 0, 0);
-    this.mqttLayout.Controls.Add(this.mqttClientTextBox, 1, 0);
-    this.mqttLayout.Controls.Add(this.mqttQosLabel, 0, 2);
-    this.mqttLayout.Controls.Add(this.mqttQosTextBox, 1, 2);
-    this.mqttLayout.Location = new Point(13, 22);
-    this.mqttLayout.Name = "TableLayoutPanel5";
-    this.mqttLayout.RowCount = 7;
-    this.mqttLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 14.28571F));
-    this.mqttLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 14.28571F));
-    this.mqttLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 14.28571F));
-    this.mqttLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 14.28571F));
-    this.mqttLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 14.28571F));
-    this.mqttLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 14.28571F));
-    this.mqttLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 14.28571F));
-    this.mqttLayout.Size = new Size(311, 175);
-    this.mqttLayout.TabIndex = 0;
+    this.loggerMailLayout.ColumnCount = 2;
+    this.loggerMailLayout.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 102F));
+    this.loggerMailLayout.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
+    this.loggerMailLayout.Controls.Add(this.loggerMailServerLabel, 0, 3);
+    this.loggerMailLayout.Controls.Add(this.loggerMailPortLabel, 0, 4);
+    this.loggerMailLayout.Controls.Add(this.loggerMailUserLabel, 0, 5);
+    this.loggerMailLayout.Controls.Add(this.loggerMailPasswordLabel, 0, 6);
+    this.loggerMailLayout.Controls.Add(this.loggerMailPortTextBox, 1, 4);
+    this.loggerMailLayout.Controls.Add(this.loggerMailUserTextBox, 1, 5);
+    this.loggerMailLayout.Controls.Add(this.loggerMailPasswordTextBox, 1, 6);
+    this.loggerMailLayout.Controls.Add(this.loggerMailServerTextBox, 1, 3);
+    this.loggerMailLayout.Controls.Add(this.loggerMailAddressLabel, 0, 1);
+    this.loggerMailLayout.Controls.Add(this.loggerMailAddressTextBox, 1, 1);
+    this.loggerMailLayout.Controls.Add(this.loggerMailSenderLabel, 0, 0);
+    this.loggerMailLayout.Controls.Add(this.loggerMailSenderTextBox, 1, 0);
+    this.loggerMailLayout.Controls.Add(this.loggerMailAddress2Label, 0, 2);
+    this.loggerMailLayout.Controls.Add(this.loggerMailAddress2TextBox, 1, 2);
+    this.loggerMailLayout.Location = new Point(13, 22);
+    this.loggerMailLayout.Name = "TableLayoutPanel5";
+    this.loggerMailLayout.RowCount = 7;
+    this.loggerMailLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 14.28571F));
+    this.loggerMailLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 14.28571F));
+    this.loggerMailLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 14.28571F));
+    this.loggerMailLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 14.28571F));
+    this.loggerMailLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 14.28571F));
+    this.loggerMailLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 14.28571F));
+    this.loggerMailLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 14.28571F));
+    this.loggerMailLayout.Size = new Size(311, 175);
+    this.loggerMailLayout.TabIndex = 0;
     // 
     // Label3
     // 
-    this.mqttHostLabel.AutoSize = true;
-    this.mqttHostLabel.Dock = DockStyle.Fill;
-    this.mqttHostLabel.Location = new Point(3, 72);
-    this.mqttHostLabel.Name = "Label3";
-    this.mqttHostLabel.Size = new Size(96, 24);
-    this.mqttHostLabel.TabIndex = 0;
-    this.mqttHostLabel.Text = "";
-    this.mqttHostLabel.TextAlign = ContentAlignment.MiddleLeft;
+    this.loggerMailServerLabel.AutoSize = true;
+    this.loggerMailServerLabel.Dock = DockStyle.Fill;
+    this.loggerMailServerLabel.Location = new Point(3, 72);
+    this.loggerMailServerLabel.Name = "Label3";
+    this.loggerMailServerLabel.Size = new Size(96, 24);
+    this.loggerMailServerLabel.TabIndex = 0;
+    this.loggerMailServerLabel.Text = "";
+    this.loggerMailServerLabel.TextAlign = ContentAlignment.MiddleLeft;
     // 
     // Label4
     // 
-    this.mqttPortLabel.AutoSize = true;
-    this.mqttPortLabel.Dock = DockStyle.Fill;
-    this.mqttPortLabel.Location = new Point(3, 96);
-    this.mqttPortLabel.Name = "Label4";
-    this.mqttPortLabel.Size = new Size(96, 24);
-    this.mqttPortLabel.TabIndex = 1;
-    this.mqttPortLabel.Text = "";
-    this.mqttPortLabel.TextAlign = ContentAlignment.MiddleLeft;
+    this.loggerMailPortLabel.AutoSize = true;
+    this.loggerMailPortLabel.Dock = DockStyle.Fill;
+    this.loggerMailPortLabel.Location = new Point(3, 96);
+    this.loggerMailPortLabel.Name = "Label4";
+    this.loggerMailPortLabel.Size = new Size(96, 24);
+    this.loggerMailPortLabel.TabIndex = 1;
+    this.loggerMailPortLabel.Text = "";
+    this.loggerMailPortLabel.TextAlign = ContentAlignment.MiddleLeft;
     // 
     // Label5
     // 
-    this.mqttUserLabel.AutoSize = true;
-    this.mqttUserLabel.Dock = DockStyle.Fill;
-    this.mqttUserLabel.Location = new Point(3, 120);
-    this.mqttUserLabel.Name = "Label5";
-    this.mqttUserLabel.Size = new Size(96, 24);
-    this.mqttUserLabel.TabIndex = 2;
-    this.mqttUserLabel.Text = "";
-    this.mqttUserLabel.TextAlign = ContentAlignment.MiddleLeft;
+    this.loggerMailUserLabel.AutoSize = true;
+    this.loggerMailUserLabel.Dock = DockStyle.Fill;
+    this.loggerMailUserLabel.Location = new Point(3, 120);
+    this.loggerMailUserLabel.Name = "Label5";
+    this.loggerMailUserLabel.Size = new Size(96, 24);
+    this.loggerMailUserLabel.TabIndex = 2;
+    this.loggerMailUserLabel.Text = "";
+    this.loggerMailUserLabel.TextAlign = ContentAlignment.MiddleLeft;
     // 
     // Label6
     // 
-    this.mqttPasswordLabel.AutoSize = true;
-    this.mqttPasswordLabel.Dock = DockStyle.Fill;
-    this.mqttPasswordLabel.Location = new Point(3, 144);
-    this.mqttPasswordLabel.Name = "Label6";
-    this.mqttPasswordLabel.Size = new Size(96, 31);
-    this.mqttPasswordLabel.TabIndex = 3;
-    this.mqttPasswordLabel.Text = "";
-    this.mqttPasswordLabel.TextAlign = ContentAlignment.MiddleLeft;
+    this.loggerMailPasswordLabel.AutoSize = true;
+    this.loggerMailPasswordLabel.Dock = DockStyle.Fill;
+    this.loggerMailPasswordLabel.Location = new Point(3, 144);
+    this.loggerMailPasswordLabel.Name = "Label6";
+    this.loggerMailPasswordLabel.Size = new Size(96, 31);
+    this.loggerMailPasswordLabel.TabIndex = 3;
+    this.loggerMailPasswordLabel.Text = "";
+    this.loggerMailPasswordLabel.TextAlign = ContentAlignment.MiddleLeft;
     // 
     // txt_SMTP_Port
     // 
-    this.mqttHostTextBox.Dock = DockStyle.Left;
-    this.mqttHostTextBox.Location = new Point(105, 99);
-    this.mqttHostTextBox.Name = "txt_SMTP_Port";
-    this.mqttHostTextBox.Size = new Size(35, 20);
-    this.mqttHostTextBox.TabIndex = 5;
-    this.mqttHostTextBox.TextChanged += new EventHandler((object a, EventArgs @as) => {
+    this.loggerMailPortTextBox.Dock = DockStyle.Left;
+    this.loggerMailPortTextBox.Location = new Point(105, 99);
+    this.loggerMailPortTextBox.Name = "txt_SMTP_Port";
+    this.loggerMailPortTextBox.Size = new Size(35, 20);
+    this.loggerMailPortTextBox.TabIndex = 5;
+    this.loggerMailPortTextBox.TextChanged += new EventHandler((object a, EventArgs @as) => {
       this.UpdateLoggerMailTestButton();
     });
     // 
     // txt_SMTP_UserName
     // 
-    this.mqttPasswordTextBox.Dock = DockStyle.Fill;
-    this.mqttPasswordTextBox.Location = new Point(105, 123);
-    this.mqttPasswordTextBox.Name = "txt_SMTP_UserName";
-    this.mqttPasswordTextBox.Size = new Size(203, 20);
-    this.mqttPasswordTextBox.TabIndex = 6;
-    this.mqttPasswordTextBox.TextChanged += new EventHandler(this.OnLoggerMailFieldChanged);
+    this.loggerMailUserTextBox.Dock = DockStyle.Fill;
+    this.loggerMailUserTextBox.Location = new Point(105, 123);
+    this.loggerMailUserTextBox.Name = "txt_SMTP_UserName";
+    this.loggerMailUserTextBox.Size = new Size(203, 20);
+    this.loggerMailUserTextBox.TabIndex = 6;
+    this.loggerMailUserTextBox.TextChanged += new EventHandler(this.OnLoggerMailFieldChanged);
     // 
     // txt_SMTP_Password
     // 
-    this.mqttPasswordConfirmTextBox.Dock = DockStyle.Fill;
-    this.mqttPasswordConfirmTextBox.Location = new Point(105, 147);
-    this.mqttPasswordConfirmTextBox.Name = "txt_SMTP_Password";
-    this.mqttPasswordConfirmTextBox.PasswordChar = '*';
-    this.mqttPasswordConfirmTextBox.Size = new Size(203, 20);
-    this.mqttPasswordConfirmTextBox.TabIndex = 7;
-    this.mqttPasswordConfirmTextBox.TextChanged += new EventHandler(this.OnLoggerMailFieldChanged);
+    this.loggerMailPasswordTextBox.Dock = DockStyle.Fill;
+    this.loggerMailPasswordTextBox.Location = new Point(105, 147);
+    this.loggerMailPasswordTextBox.Name = "txt_SMTP_Password";
+    this.loggerMailPasswordTextBox.PasswordChar = '*';
+    this.loggerMailPasswordTextBox.Size = new Size(203, 20);
+    this.loggerMailPasswordTextBox.TabIndex = 7;
+    this.loggerMailPasswordTextBox.TextChanged += new EventHandler(this.OnLoggerMailFieldChanged);
     // 
     // txt_SMTP_Server
     // 
-    this.mqttPortTextBox.Dock = DockStyle.Fill;
-    this.mqttPortTextBox.Location = new Point(105, 75);
-    this.mqttPortTextBox.Name = "txt_SMTP_Server";
-    this.mqttPortTextBox.Size = new Size(203, 20);
-    this.mqttPortTextBox.TabIndex = 4;
-    this.mqttPortTextBox.TextChanged += new EventHandler(this.OnLoggerMailFieldChanged);
+    this.loggerMailServerTextBox.Dock = DockStyle.Fill;
+    this.loggerMailServerTextBox.Location = new Point(105, 75);
+    this.loggerMailServerTextBox.Name = "txt_SMTP_Server";
+    this.loggerMailServerTextBox.Size = new Size(203, 20);
+    this.loggerMailServerTextBox.TabIndex = 4;
+    this.loggerMailServerTextBox.TextChanged += new EventHandler(this.OnLoggerMailFieldChanged);
     // 
     // Label7
     // 
-    this.mqttTopicLabel.AutoSize = true;
-    this.mqttTopicLabel.Dock = DockStyle.Fill;
-    this.mqttTopicLabel.Location = new Point(3, 24);
-    this.mqttTopicLabel.Name = "Label7";
-    this.mqttTopicLabel.Size = new Size(96, 24);
-    this.mqttTopicLabel.TabIndex = 10;
-    this.mqttTopicLabel.Text = "";
-    this.mqttTopicLabel.TextAlign = ContentAlignment.MiddleLeft;
+    this.loggerMailAddressLabel.AutoSize = true;
+    this.loggerMailAddressLabel.Dock = DockStyle.Fill;
+    this.loggerMailAddressLabel.Location = new Point(3, 24);
+    this.loggerMailAddressLabel.Name = "Label7";
+    this.loggerMailAddressLabel.Size = new Size(96, 24);
+    this.loggerMailAddressLabel.TabIndex = 10;
+    this.loggerMailAddressLabel.Text = "";
+    this.loggerMailAddressLabel.TextAlign = ContentAlignment.MiddleLeft;
     // 
     // txt_SendAddress_Logger
     // 
-    this.mqttTopicTextBox.Dock = DockStyle.Fill;
-    this.mqttTopicTextBox.Location = new Point(105, 27);
-    this.mqttTopicTextBox.Name = "txt_SendAddress_Logger";
-    this.mqttTopicTextBox.Size = new Size(203, 20);
-    this.mqttTopicTextBox.TabIndex = 11;
-    this.mqttTopicTextBox.TextChanged += new EventHandler(this.OnLoggerMailFieldChanged);
+    this.loggerMailAddressTextBox.Dock = DockStyle.Fill;
+    this.loggerMailAddressTextBox.Location = new Point(105, 27);
+    this.loggerMailAddressTextBox.Name = "txt_SendAddress_Logger";
+    this.loggerMailAddressTextBox.Size = new Size(203, 20);
+    this.loggerMailAddressTextBox.TabIndex = 11;
+    this.loggerMailAddressTextBox.TextChanged += new EventHandler(this.OnLoggerMailFieldChanged);
     // 
     // Label9
     // 
-    this.mqttClientLabel.AutoSize = true;
-    this.mqttClientLabel.Dock = DockStyle.Fill;
-    this.mqttClientLabel.Location = new Point(3, 0);
-    this.mqttClientLabel.Name = "Label9";
-    this.mqttClientLabel.Size = new Size(96, 24);
-    this.mqttClientLabel.TabIndex = 8;
-    this.mqttClientLabel.Text = "";
-    this.mqttClientLabel.TextAlign = ContentAlignment.MiddleLeft;
+    this.loggerMailSenderLabel.AutoSize = true;
+    this.loggerMailSenderLabel.Dock = DockStyle.Fill;
+    this.loggerMailSenderLabel.Location = new Point(3, 0);
+    this.loggerMailSenderLabel.Name = "Label9";
+    this.loggerMailSenderLabel.Size = new Size(96, 24);
+    this.loggerMailSenderLabel.TabIndex = 8;
+    this.loggerMailSenderLabel.Text = "";
+    this.loggerMailSenderLabel.TextAlign = ContentAlignment.MiddleLeft;
     // 
     // txt_SenderAddress_Logger
     // 
-    this.mqttClientTextBox.Dock = DockStyle.Fill;
-    this.mqttClientTextBox.Location = new Point(105, 3);
-    this.mqttClientTextBox.Name = "txt_SenderAddress_Logger";
-    this.mqttClientTextBox.Size = new Size(203, 20);
-    this.mqttClientTextBox.TabIndex = 9;
-    this.mqttClientTextBox.TextChanged += new EventHandler((object a, EventArgs @as) => {
+    this.loggerMailSenderTextBox.Dock = DockStyle.Fill;
+    this.loggerMailSenderTextBox.Location = new Point(105, 3);
+    this.loggerMailSenderTextBox.Name = "txt_SenderAddress_Logger";
+    this.loggerMailSenderTextBox.Size = new Size(203, 20);
+    this.loggerMailSenderTextBox.TabIndex = 9;
+    this.loggerMailSenderTextBox.TextChanged += new EventHandler((object a, EventArgs @as) => {
       this.UpdateLoggerMailTestButton();
     });
     // 
     // Label11
     // 
-    this.mqttQosLabel.AutoSize = true;
-    this.mqttQosLabel.Dock = DockStyle.Fill;
-    this.mqttQosLabel.Location = new Point(3, 48);
-    this.mqttQosLabel.Name = "Label11";
-    this.mqttQosLabel.Size = new Size(96, 24);
-    this.mqttQosLabel.TabIndex = 12;
-    this.mqttQosLabel.Text = "";
-    this.mqttQosLabel.TextAlign = ContentAlignment.MiddleLeft;
+    this.loggerMailAddress2Label.AutoSize = true;
+    this.loggerMailAddress2Label.Dock = DockStyle.Fill;
+    this.loggerMailAddress2Label.Location = new Point(3, 48);
+    this.loggerMailAddress2Label.Name = "Label11";
+    this.loggerMailAddress2Label.Size = new Size(96, 24);
+    this.loggerMailAddress2Label.TabIndex = 12;
+    this.loggerMailAddress2Label.Text = "";
+    this.loggerMailAddress2Label.TextAlign = ContentAlignment.MiddleLeft;
     // 
     // txt_SendAddress2_Logger
     // 
-    this.mqttQosTextBox.Dock = DockStyle.Fill;
-    this.mqttQosTextBox.Location = new Point(105, 51);
-    this.mqttQosTextBox.Name = "txt_SendAddress2_Logger";
-    this.mqttQosTextBox.Size = new Size(203, 20);
-    this.mqttQosTextBox.TabIndex = 13;
-    this.mqttQosTextBox.TextChanged += new EventHandler(this.OnLoggerMailFieldChanged);
+    this.loggerMailAddress2TextBox.Dock = DockStyle.Fill;
+    this.loggerMailAddress2TextBox.Location = new Point(105, 51);
+    this.loggerMailAddress2TextBox.Name = "txt_SendAddress2_Logger";
+    this.loggerMailAddress2TextBox.Size = new Size(203, 20);
+    this.loggerMailAddress2TextBox.TabIndex = 13;
+    this.loggerMailAddress2TextBox.TextChanged += new EventHandler(this.OnLoggerMailFieldChanged);
     // 
     // GB_EMAIL_RECEIVE
     // 
-    this.ftpGroup.Controls.Add(this.loginCertRadio);
-    this.ftpGroup.Controls.Add(this.loginPlainRadio);
-    this.ftpGroup.Controls.Add(this.ftpTestButton);
-    this.ftpGroup.Controls.Add(this.ftpCheck);
-    this.ftpGroup.Controls.Add(this.ftpLayout);
-    this.ftpGroup.Location = new Point(357, 210);
-    this.ftpGroup.Name = "GB_EMAIL_RECEIVE";
-    this.ftpGroup.Size = new Size(346, 235);
-    this.ftpGroup.TabIndex = 25;
-    this.ftpGroup.TabStop = false;
-    this.ftpGroup.Text = "GB_EMAIL_RECEIVE";
+    this.mailReceiveGroup.Controls.Add(this.imapRadio);
+    this.mailReceiveGroup.Controls.Add(this.pop3Radio);
+    this.mailReceiveGroup.Controls.Add(this.mailReceiveTestButton);
+    this.mailReceiveGroup.Controls.Add(this.mailReceiveSslCheck);
+    this.mailReceiveGroup.Controls.Add(this.mailReceiveLayout);
+    this.mailReceiveGroup.Location = new Point(357, 210);
+    this.mailReceiveGroup.Name = "GB_EMAIL_RECEIVE";
+    this.mailReceiveGroup.Size = new Size(346, 235);
+    this.mailReceiveGroup.TabIndex = 25;
+    this.mailReceiveGroup.TabStop = false;
+    this.mailReceiveGroup.Text = "GB_EMAIL_RECEIVE";
     // 
     // RadioButton1
     // 
-    this.loginCertRadio.AutoSize = true;
-    this.loginCertRadio.Location = new Point(196, 28);
-    this.loginCertRadio.Name = "RadioButton1";
-    this.loginCertRadio.Size = new Size(51, 17);
-    this.loginCertRadio.TabIndex = 6;
-    this.loginCertRadio.Text = "IMAP";
-    this.loginCertRadio.UseVisualStyleBackColor = true;
+    this.imapRadio.AutoSize = true;
+    this.imapRadio.Location = new Point(196, 28);
+    this.imapRadio.Name = "RadioButton1";
+    this.imapRadio.Size = new Size(51, 17);
+    this.imapRadio.TabIndex = 6;
+    this.imapRadio.Text = "IMAP";
+    this.imapRadio.UseVisualStyleBackColor = true;
     // 
     // rbn_POP3
     // 
-    this.loginPlainRadio.AutoSize = true;
-    this.loginPlainRadio.Checked = true;
-    this.loginPlainRadio.Location = new Point(99, 28);
-    this.loginPlainRadio.Name = "rbn_POP3";
-    this.loginPlainRadio.Size = new Size(53, 17);
-    this.loginPlainRadio.TabIndex = 5;
-    this.loginPlainRadio.TabStop = true;
-    this.loginPlainRadio.Text = "POP3";
-    this.loginPlainRadio.UseVisualStyleBackColor = true;
+    this.pop3Radio.AutoSize = true;
+    this.pop3Radio.Checked = true;
+    this.pop3Radio.Location = new Point(99, 28);
+    this.pop3Radio.Name = "rbn_POP3";
+    this.pop3Radio.Size = new Size(53, 17);
+    this.pop3Radio.TabIndex = 5;
+    this.pop3Radio.TabStop = true;
+    this.pop3Radio.Text = "POP3";
+    this.pop3Radio.UseVisualStyleBackColor = true;
     // 
     // BUT_Correo_Prueba2
     // 
-    this.ftpTestButton.Location = new Point(220, 182);
-    this.ftpTestButton.Name = "BUT_Correo_Prueba2";
-    this.ftpTestButton.Size = new Size(95, 23);
-    this.ftpTestButton.TabIndex = 3;
-    this.ftpTestButton.Text = "BUT_Correo_Prueba2";
-    this.ftpTestButton.UseVisualStyleBackColor = true;
-    this.ftpTestButton.Click += new EventHandler((object a, EventArgs @as) => {
+    this.mailReceiveTestButton.Location = new Point(220, 182);
+    this.mailReceiveTestButton.Name = "BUT_Correo_Prueba2";
+    this.mailReceiveTestButton.Size = new Size(95, 23);
+    this.mailReceiveTestButton.TabIndex = 3;
+    this.mailReceiveTestButton.Text = "BUT_Correo_Prueba2";
+    this.mailReceiveTestButton.UseVisualStyleBackColor = true;
+    this.mailReceiveTestButton.Click += new EventHandler((object a, EventArgs @as) => {
       this.Cursor = Cursors.WaitCursor;
       int popPort;
-      if (!int.TryParse(this.ftpHostTextBox.Text, out popPort)) {
+      if (!int.TryParse(this.mailReceivePortTextBox.Text, out popPort)) {
         this.Cursor = Cursors.Default;
         EOLManagerLibrary.ModuloUtilesGeneral.NotificarError(ConstantLoader.gzx);
         return;
       }
 
       try {
-        EOLManagerLibrary.Correos.UtilidadesCorreos.RecibirCorreoTest(this.loginCertRadio.Checked, this.ftpPortTextBox.Text, popPort, this.ftpPassTextBox.Text, this.ftpPassConfirmTextBox.Text, this.ftpCheck.Checked);
+        EOLManagerLibrary.Correos.UtilidadesCorreos.RecibirCorreoTest(this.imapRadio.Checked, this.mailReceiveServerTextBox.Text, popPort, this.mailReceiveUserTextBox.Text, this.mailReceivePasswordTextBox.Text, this.mailReceiveSslCheck.Checked);
       } catch (Exception ex) {
         EOLManagerLibrary.ModuloUtilesGeneral.TratarExcepcion(ex);
         this.Cursor = Cursors.Default;
@@ -1415,129 +1415,129 @@ public sealed partial class SettingsForm : Form {
     // 
     // ChkBx_POP3_UseSSL
     // 
-    this.ftpCheck.AutoSize = true;
-    this.ftpCheck.Location = new Point(30, 185);
-    this.ftpCheck.Name = "ChkBx_POP3_UseSSL";
-    this.ftpCheck.Size = new Size(68, 17);
-    this.ftpCheck.TabIndex = 2;
-    this.ftpCheck.Text = "useSSL";
-    this.ftpCheck.UseVisualStyleBackColor = true;
+    this.mailReceiveSslCheck.AutoSize = true;
+    this.mailReceiveSslCheck.Location = new Point(30, 185);
+    this.mailReceiveSslCheck.Name = "ChkBx_POP3_UseSSL";
+    this.mailReceiveSslCheck.Size = new Size(68, 17);
+    this.mailReceiveSslCheck.TabIndex = 2;
+    this.mailReceiveSslCheck.Text = "useSSL";
+    this.mailReceiveSslCheck.UseVisualStyleBackColor = true;
     // 
     // TableLayoutPanel6
     // 
-    this.ftpLayout.ColumnCount = 2;
-    this.ftpLayout.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 100F));
-    this.ftpLayout.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
-    this.ftpLayout.Controls.Add(this.ftpHostLabel, 0, 0);
-    this.ftpLayout.Controls.Add(this.ftpPortLabel, 0, 1);
-    this.ftpLayout.Controls.Add(this.ftpUserLabel, 0, 2);
-    this.ftpLayout.Controls.Add(this.ftpPasswordLabel, 0, 3);
-    this.ftpLayout.Controls.Add(this.ftpHostTextBox, 1, 1);
-    this.ftpLayout.Controls.Add(this.ftpPassTextBox, 1, 2);
-    this.ftpLayout.Controls.Add(this.ftpPassConfirmTextBox, 1, 3);
-    this.ftpLayout.Controls.Add(this.ftpPortTextBox, 1, 0);
-    this.ftpLayout.Location = new Point(24, 56);
-    this.ftpLayout.Name = "TableLayoutPanel6";
-    this.ftpLayout.RowCount = 4;
-    this.ftpLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 25F));
-    this.ftpLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 25F));
-    this.ftpLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 25F));
-    this.ftpLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 25F));
-    this.ftpLayout.Size = new Size(310, 104);
-    this.ftpLayout.TabIndex = 1;
+    this.mailReceiveLayout.ColumnCount = 2;
+    this.mailReceiveLayout.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 100F));
+    this.mailReceiveLayout.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
+    this.mailReceiveLayout.Controls.Add(this.mailReceiveServerLabel, 0, 0);
+    this.mailReceiveLayout.Controls.Add(this.mailReceivePortLabel, 0, 1);
+    this.mailReceiveLayout.Controls.Add(this.mailReceiveUserLabel, 0, 2);
+    this.mailReceiveLayout.Controls.Add(this.mailReceivePasswordLabel, 0, 3);
+    this.mailReceiveLayout.Controls.Add(this.mailReceivePortTextBox, 1, 1);
+    this.mailReceiveLayout.Controls.Add(this.mailReceiveUserTextBox, 1, 2);
+    this.mailReceiveLayout.Controls.Add(this.mailReceivePasswordTextBox, 1, 3);
+    this.mailReceiveLayout.Controls.Add(this.mailReceiveServerTextBox, 1, 0);
+    this.mailReceiveLayout.Location = new Point(24, 56);
+    this.mailReceiveLayout.Name = "TableLayoutPanel6";
+    this.mailReceiveLayout.RowCount = 4;
+    this.mailReceiveLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 25F));
+    this.mailReceiveLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 25F));
+    this.mailReceiveLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 25F));
+    this.mailReceiveLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 25F));
+    this.mailReceiveLayout.Size = new Size(310, 104);
+    this.mailReceiveLayout.TabIndex = 1;
     // 
     // Label4
     // 
-    this.ftpHostLabel.AutoSize = true;
-    this.ftpHostLabel.Dock = DockStyle.Fill;
-    this.ftpHostLabel.Location = new Point(3, 0);
-    this.ftpHostLabel.Name = "Label4";
-    this.ftpHostLabel.Size = new Size(94, 26);
-    this.ftpHostLabel.TabIndex = 0;
-    this.ftpHostLabel.Text = "";
-    this.ftpHostLabel.TextAlign = ContentAlignment.MiddleLeft;
+    this.mailReceiveServerLabel.AutoSize = true;
+    this.mailReceiveServerLabel.Dock = DockStyle.Fill;
+    this.mailReceiveServerLabel.Location = new Point(3, 0);
+    this.mailReceiveServerLabel.Name = "Label4";
+    this.mailReceiveServerLabel.Size = new Size(94, 26);
+    this.mailReceiveServerLabel.TabIndex = 0;
+    this.mailReceiveServerLabel.Text = "";
+    this.mailReceiveServerLabel.TextAlign = ContentAlignment.MiddleLeft;
     // 
     // Label5
     // 
-    this.ftpPortLabel.AutoSize = true;
-    this.ftpPortLabel.Dock = DockStyle.Fill;
-    this.ftpPortLabel.Location = new Point(3, 26);
-    this.ftpPortLabel.Name = "Label5";
-    this.ftpPortLabel.Size = new Size(94, 26);
-    this.ftpPortLabel.TabIndex = 1;
-    this.ftpPortLabel.Text = "";
-    this.ftpPortLabel.TextAlign = ContentAlignment.MiddleLeft;
+    this.mailReceivePortLabel.AutoSize = true;
+    this.mailReceivePortLabel.Dock = DockStyle.Fill;
+    this.mailReceivePortLabel.Location = new Point(3, 26);
+    this.mailReceivePortLabel.Name = "Label5";
+    this.mailReceivePortLabel.Size = new Size(94, 26);
+    this.mailReceivePortLabel.TabIndex = 1;
+    this.mailReceivePortLabel.Text = "";
+    this.mailReceivePortLabel.TextAlign = ContentAlignment.MiddleLeft;
     // 
     // Label6
     // 
-    this.ftpUserLabel.AutoSize = true;
-    this.ftpUserLabel.Dock = DockStyle.Fill;
-    this.ftpUserLabel.Location = new Point(3, 52);
-    this.ftpUserLabel.Name = "Label6";
-    this.ftpUserLabel.Size = new Size(94, 26);
-    this.ftpUserLabel.TabIndex = 2;
-    this.ftpUserLabel.Text = "";
-    this.ftpUserLabel.TextAlign = ContentAlignment.MiddleLeft;
+    this.mailReceiveUserLabel.AutoSize = true;
+    this.mailReceiveUserLabel.Dock = DockStyle.Fill;
+    this.mailReceiveUserLabel.Location = new Point(3, 52);
+    this.mailReceiveUserLabel.Name = "Label6";
+    this.mailReceiveUserLabel.Size = new Size(94, 26);
+    this.mailReceiveUserLabel.TabIndex = 2;
+    this.mailReceiveUserLabel.Text = "";
+    this.mailReceiveUserLabel.TextAlign = ContentAlignment.MiddleLeft;
     // 
     // Label7
     // 
-    this.ftpPasswordLabel.AutoSize = true;
-    this.ftpPasswordLabel.Dock = DockStyle.Fill;
-    this.ftpPasswordLabel.Location = new Point(3, 78);
-    this.ftpPasswordLabel.Name = "Label7";
-    this.ftpPasswordLabel.Size = new Size(94, 26);
-    this.ftpPasswordLabel.TabIndex = 3;
-    this.ftpPasswordLabel.Text = "";
-    this.ftpPasswordLabel.TextAlign = ContentAlignment.MiddleLeft;
+    this.mailReceivePasswordLabel.AutoSize = true;
+    this.mailReceivePasswordLabel.Dock = DockStyle.Fill;
+    this.mailReceivePasswordLabel.Location = new Point(3, 78);
+    this.mailReceivePasswordLabel.Name = "Label7";
+    this.mailReceivePasswordLabel.Size = new Size(94, 26);
+    this.mailReceivePasswordLabel.TabIndex = 3;
+    this.mailReceivePasswordLabel.Text = "";
+    this.mailReceivePasswordLabel.TextAlign = ContentAlignment.MiddleLeft;
     // 
     // txt_POP_Port
     // 
-    this.ftpHostTextBox.Dock = DockStyle.Left;
-    this.ftpHostTextBox.Location = new Point(103, 29);
-    this.ftpHostTextBox.Name = "txt_POP_Port";
-    this.ftpHostTextBox.Size = new Size(35, 20);
-    this.ftpHostTextBox.TabIndex = 5;
-    this.ftpHostTextBox.TextChanged += new EventHandler(this.OnMailReceiveFieldChanged);
+    this.mailReceivePortTextBox.Dock = DockStyle.Left;
+    this.mailReceivePortTextBox.Location = new Point(103, 29);
+    this.mailReceivePortTextBox.Name = "txt_POP_Port";
+    this.mailReceivePortTextBox.Size = new Size(35, 20);
+    this.mailReceivePortTextBox.TabIndex = 5;
+    this.mailReceivePortTextBox.TextChanged += new EventHandler(this.OnMailReceiveFieldChanged);
     // 
     // txt_POP_UserName
     // 
-    this.ftpPassTextBox.Dock = DockStyle.Fill;
-    this.ftpPassTextBox.Location = new Point(103, 55);
-    this.ftpPassTextBox.Name = "txt_POP_UserName";
-    this.ftpPassTextBox.Size = new Size(204, 20);
-    this.ftpPassTextBox.TabIndex = 6;
-    this.ftpPassTextBox.TextChanged += new EventHandler((object a, EventArgs @as) => {
+    this.mailReceiveUserTextBox.Dock = DockStyle.Fill;
+    this.mailReceiveUserTextBox.Location = new Point(103, 55);
+    this.mailReceiveUserTextBox.Name = "txt_POP_UserName";
+    this.mailReceiveUserTextBox.Size = new Size(204, 20);
+    this.mailReceiveUserTextBox.TabIndex = 6;
+    this.mailReceiveUserTextBox.TextChanged += new EventHandler((object a, EventArgs @as) => {
       this.UpdateMailReceiveTestButton();
     });
     // 
     // txt_POP_Password
     // 
-    this.ftpPassConfirmTextBox.Dock = DockStyle.Fill;
-    this.ftpPassConfirmTextBox.Location = new Point(103, 81);
-    this.ftpPassConfirmTextBox.Name = "txt_POP_Password";
-    this.ftpPassConfirmTextBox.PasswordChar = '*';
-    this.ftpPassConfirmTextBox.Size = new Size(204, 20);
-    this.ftpPassConfirmTextBox.TabIndex = 7;
-    this.ftpPassConfirmTextBox.TextChanged += new EventHandler((object a, EventArgs @as) => {
+    this.mailReceivePasswordTextBox.Dock = DockStyle.Fill;
+    this.mailReceivePasswordTextBox.Location = new Point(103, 81);
+    this.mailReceivePasswordTextBox.Name = "txt_POP_Password";
+    this.mailReceivePasswordTextBox.PasswordChar = '*';
+    this.mailReceivePasswordTextBox.Size = new Size(204, 20);
+    this.mailReceivePasswordTextBox.TabIndex = 7;
+    this.mailReceivePasswordTextBox.TextChanged += new EventHandler((object a, EventArgs @as) => {
       this.UpdateMailReceiveTestButton();
     });
     // 
     // txt_POP_Server
     // 
-    this.ftpPortTextBox.Dock = DockStyle.Fill;
-    this.ftpPortTextBox.Location = new Point(103, 3);
-    this.ftpPortTextBox.Name = "txt_POP_Server";
-    this.ftpPortTextBox.Size = new Size(204, 20);
-    this.ftpPortTextBox.TabIndex = 4;
-    this.ftpPortTextBox.TextChanged += new EventHandler((object a, EventArgs @as) => {
+    this.mailReceiveServerTextBox.Dock = DockStyle.Fill;
+    this.mailReceiveServerTextBox.Location = new Point(103, 3);
+    this.mailReceiveServerTextBox.Name = "txt_POP_Server";
+    this.mailReceiveServerTextBox.Size = new Size(204, 20);
+    this.mailReceiveServerTextBox.TabIndex = 4;
+    this.mailReceiveServerTextBox.TextChanged += new EventHandler((object a, EventArgs @as) => {
       this.UpdateMailReceiveTestButton();
     });
     // 
     // tbp_InformesRemotos
     // 
-    this.developerTab.Controls.Add(this.loginGroup);
-    this.developerTab.Controls.Add(this.columnsGroup);
-    this.developerTab.Controls.Add(this.vortexGroup);
+    this.developerTab.Controls.Add(this.ftpGroup);
+    this.developerTab.Controls.Add(this.proxyGroup);
+    this.developerTab.Controls.Add(this.programMailGroup);
     this.developerTab.Location = new Point(4, 22);
     this.developerTab.Name = "tbp_InformesRemotos";
     this.developerTab.Padding = new Padding(3);
@@ -1548,348 +1548,348 @@ public sealed partial class SettingsForm : Form {
     // 
     // GB_FPTs
     // 
-    this.loginGroup.Controls.Add(this.loginTestButton);
-    this.loginGroup.Controls.Add(this.loginEnabledCheck);
-    this.loginGroup.Controls.Add(this.loginLayout);
-    this.loginGroup.Location = new Point(358, 17);
-    this.loginGroup.Name = "GB_FPTs";
-    this.loginGroup.Size = new Size(325, 246);
-    this.loginGroup.TabIndex = 5;
-    this.loginGroup.TabStop = false;
-    this.loginGroup.Text = "GB_FPTs";
+    this.ftpGroup.Controls.Add(this.ftpTestButton);
+    this.ftpGroup.Controls.Add(this.ftpTlsCheck);
+    this.ftpGroup.Controls.Add(this.ftpLayout);
+    this.ftpGroup.Location = new Point(358, 17);
+    this.ftpGroup.Name = "GB_FPTs";
+    this.ftpGroup.Size = new Size(325, 246);
+    this.ftpGroup.TabIndex = 5;
+    this.ftpGroup.TabStop = false;
+    this.ftpGroup.Text = "GB_FPTs";
     // 
     // BUT_FTP_Prueba
     // 
-    this.loginTestButton.Location = new Point(210, 199);
-    this.loginTestButton.Name = "BUT_FTP_Prueba";
-    this.loginTestButton.Size = new Size(95, 23);
-    this.loginTestButton.TabIndex = 5;
-    this.loginTestButton.Text = "BUT_FTP_Prueba";
-    this.loginTestButton.UseVisualStyleBackColor = true;
-    this.loginTestButton.Click += new EventHandler(this.OnTestFtpClicked);
+    this.ftpTestButton.Location = new Point(210, 199);
+    this.ftpTestButton.Name = "BUT_FTP_Prueba";
+    this.ftpTestButton.Size = new Size(95, 23);
+    this.ftpTestButton.TabIndex = 5;
+    this.ftpTestButton.Text = "BUT_FTP_Prueba";
+    this.ftpTestButton.UseVisualStyleBackColor = true;
+    this.ftpTestButton.Click += new EventHandler(this.OnTestFtpClicked);
     // 
     // ChkBx_FTP_UseSSL
     // 
-    this.loginEnabledCheck.AutoSize = true;
-    this.loginEnabledCheck.Location = new Point(23, 201);
-    this.loginEnabledCheck.Name = "ChkBx_FTP_UseSSL";
-    this.loginEnabledCheck.Size = new Size(68, 17);
-    this.loginEnabledCheck.TabIndex = 4;
-    this.loginEnabledCheck.Text = "useSSL";
-    this.loginEnabledCheck.UseVisualStyleBackColor = true;
+    this.ftpTlsCheck.AutoSize = true;
+    this.ftpTlsCheck.Location = new Point(23, 201);
+    this.ftpTlsCheck.Name = "ChkBx_FTP_UseSSL";
+    this.ftpTlsCheck.Size = new Size(68, 17);
+    this.ftpTlsCheck.TabIndex = 4;
+    this.ftpTlsCheck.Text = "useSSL";
+    this.ftpTlsCheck.UseVisualStyleBackColor = true;
     // 
     // TableLayoutPanel1
     // 
-    this.loginLayout.ColumnCount = 2;
-    this.loginLayout.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 94F));
-    this.loginLayout.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
-    this.loginLayout.Controls.Add(this.loginUserLabel, 0, 2);
-    this.loginLayout.Controls.Add(this.loginPasswordLabel, 0, 3);
-    this.loginLayout.Controls.Add(this.loginHostLabel, 0, 4);
-    this.loginLayout.Controls.Add(this.loginUserTextBox, 1, 3);
-    this.loginLayout.Controls.Add(this.loginPasswordTextBox, 1, 4);
-    this.loginLayout.Controls.Add(this.loginHostTextBox, 1, 2);
-    this.loginLayout.Controls.Add(this.loginPortLabel, 0, 1);
-    this.loginLayout.Controls.Add(this.loginPortTextBox, 1, 1);
-    this.loginLayout.Controls.Add(this.loginTimeoutLabel, 0, 0);
-    this.loginLayout.Controls.Add(this.loginTimeoutTextBox, 1, 0);
-    this.loginLayout.Location = new Point(17, 25);
-    this.loginLayout.Name = "TableLayoutPanel1";
-    this.loginLayout.RowCount = 5;
-    this.loginLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 16.66667F));
-    this.loginLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 16.66667F));
-    this.loginLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 16.66667F));
-    this.loginLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 16.66667F));
-    this.loginLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 16.66667F));
-    this.loginLayout.Size = new Size(291, 132);
-    this.loginLayout.TabIndex = 3;
+    this.ftpLayout.ColumnCount = 2;
+    this.ftpLayout.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 94F));
+    this.ftpLayout.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
+    this.ftpLayout.Controls.Add(this.ftpUserLabel, 0, 2);
+    this.ftpLayout.Controls.Add(this.ftpPasswordLabel, 0, 3);
+    this.ftpLayout.Controls.Add(this.ftpDirectoryLabel, 0, 4);
+    this.ftpLayout.Controls.Add(this.ftpPasswordTextBox, 1, 3);
+    this.ftpLayout.Controls.Add(this.ftpDirectoryTextBox, 1, 4);
+    this.ftpLayout.Controls.Add(this.ftpUserTextBox, 1, 2);
+    this.ftpLayout.Controls.Add(this.ftpPortLabel, 0, 1);
+    this.ftpLayout.Controls.Add(this.ftpPortTextBox, 1, 1);
+    this.ftpLayout.Controls.Add(this.ftpServerLabel, 0, 0);
+    this.ftpLayout.Controls.Add(this.ftpServerTextBox, 1, 0);
+    this.ftpLayout.Location = new Point(17, 25);
+    this.ftpLayout.Name = "TableLayoutPanel1";
+    this.ftpLayout.RowCount = 5;
+    this.ftpLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 16.66667F));
+    this.ftpLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 16.66667F));
+    this.ftpLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 16.66667F));
+    this.ftpLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 16.66667F));
+    this.ftpLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 16.66667F));
+    this.ftpLayout.Size = new Size(291, 132);
+    this.ftpLayout.TabIndex = 3;
     // 
     // lbl_FTP_UserName
     // 
-    this.loginUserLabel.AutoSize = true;
-    this.loginUserLabel.Dock = DockStyle.Fill;
-    this.loginUserLabel.Location = new Point(3, 52);
-    this.loginUserLabel.Name = "lbl_FTP_UserName";
-    this.loginUserLabel.Size = new Size(88, 26);
-    this.loginUserLabel.TabIndex = 0;
-    this.loginUserLabel.Text = "";
-    this.loginUserLabel.TextAlign = ContentAlignment.MiddleLeft;
+    this.ftpUserLabel.AutoSize = true;
+    this.ftpUserLabel.Dock = DockStyle.Fill;
+    this.ftpUserLabel.Location = new Point(3, 52);
+    this.ftpUserLabel.Name = "lbl_FTP_UserName";
+    this.ftpUserLabel.Size = new Size(88, 26);
+    this.ftpUserLabel.TabIndex = 0;
+    this.ftpUserLabel.Text = "";
+    this.ftpUserLabel.TextAlign = ContentAlignment.MiddleLeft;
     // 
     // lbl_FTP_Password
     // 
-    this.loginPasswordLabel.AutoSize = true;
-    this.loginPasswordLabel.Dock = DockStyle.Fill;
-    this.loginPasswordLabel.Location = new Point(3, 78);
-    this.loginPasswordLabel.Name = "lbl_FTP_Password";
-    this.loginPasswordLabel.Size = new Size(88, 26);
-    this.loginPasswordLabel.TabIndex = 1;
-    this.loginPasswordLabel.Text = "";
-    this.loginPasswordLabel.TextAlign = ContentAlignment.MiddleLeft;
+    this.ftpPasswordLabel.AutoSize = true;
+    this.ftpPasswordLabel.Dock = DockStyle.Fill;
+    this.ftpPasswordLabel.Location = new Point(3, 78);
+    this.ftpPasswordLabel.Name = "lbl_FTP_Password";
+    this.ftpPasswordLabel.Size = new Size(88, 26);
+    this.ftpPasswordLabel.TabIndex = 1;
+    this.ftpPasswordLabel.Text = "";
+    this.ftpPasswordLabel.TextAlign = ContentAlignment.MiddleLeft;
     // 
     // Label3
     // 
-    this.loginHostLabel.AutoSize = true;
-    this.loginHostLabel.Dock = DockStyle.Fill;
-    this.loginHostLabel.Location = new Point(3, 104);
-    this.loginHostLabel.Name = "Label3";
-    this.loginHostLabel.Size = new Size(88, 28);
-    this.loginHostLabel.TabIndex = 2;
-    this.loginHostLabel.Text = "";
-    this.loginHostLabel.TextAlign = ContentAlignment.MiddleLeft;
+    this.ftpDirectoryLabel.AutoSize = true;
+    this.ftpDirectoryLabel.Dock = DockStyle.Fill;
+    this.ftpDirectoryLabel.Location = new Point(3, 104);
+    this.ftpDirectoryLabel.Name = "Label3";
+    this.ftpDirectoryLabel.Size = new Size(88, 28);
+    this.ftpDirectoryLabel.TabIndex = 2;
+    this.ftpDirectoryLabel.Text = "";
+    this.ftpDirectoryLabel.TextAlign = ContentAlignment.MiddleLeft;
     // 
     // txt_FTP_Password
     // 
-    this.loginUserTextBox.Dock = DockStyle.Fill;
-    this.loginUserTextBox.Location = new Point(97, 81);
-    this.loginUserTextBox.Name = "txt_FTP_Password";
-    this.loginUserTextBox.PasswordChar = '*';
-    this.loginUserTextBox.Size = new Size(191, 20);
-    this.loginUserTextBox.TabIndex = 5;
-    this.loginUserTextBox.TextChanged += new EventHandler((object a, EventArgs @as) => {
+    this.ftpPasswordTextBox.Dock = DockStyle.Fill;
+    this.ftpPasswordTextBox.Location = new Point(97, 81);
+    this.ftpPasswordTextBox.Name = "txt_FTP_Password";
+    this.ftpPasswordTextBox.PasswordChar = '*';
+    this.ftpPasswordTextBox.Size = new Size(191, 20);
+    this.ftpPasswordTextBox.TabIndex = 5;
+    this.ftpPasswordTextBox.TextChanged += new EventHandler((object a, EventArgs @as) => {
       this.UpdateFtpTestButton();
     });
     // 
     // txt_FTP_InitialDirectory
     // 
-    this.loginPasswordTextBox.Dock = DockStyle.Fill;
-    this.loginPasswordTextBox.Location = new Point(97, 107);
-    this.loginPasswordTextBox.Name = "txt_FTP_InitialDirectory";
-    this.loginPasswordTextBox.Size = new Size(191, 20);
-    this.loginPasswordTextBox.TabIndex = 6;
-    this.loginPasswordTextBox.TextChanged += new EventHandler((object a, EventArgs @as) => {
+    this.ftpDirectoryTextBox.Dock = DockStyle.Fill;
+    this.ftpDirectoryTextBox.Location = new Point(97, 107);
+    this.ftpDirectoryTextBox.Name = "txt_FTP_InitialDirectory";
+    this.ftpDirectoryTextBox.Size = new Size(191, 20);
+    this.ftpDirectoryTextBox.TabIndex = 6;
+    this.ftpDirectoryTextBox.TextChanged += new EventHandler((object a, EventArgs @as) => {
       this.UpdateFtpTestButton();
     });
     // 
     // txt_FTP_UserName
     // 
-    this.loginHostTextBox.Dock = DockStyle.Fill;
-    this.loginHostTextBox.Location = new Point(97, 55);
-    this.loginHostTextBox.Name = "txt_FTP_UserName";
-    this.loginHostTextBox.Size = new Size(191, 20);
-    this.loginHostTextBox.TabIndex = 4;
-    this.loginHostTextBox.TextChanged += new EventHandler((object a, EventArgs @as) => {
+    this.ftpUserTextBox.Dock = DockStyle.Fill;
+    this.ftpUserTextBox.Location = new Point(97, 55);
+    this.ftpUserTextBox.Name = "txt_FTP_UserName";
+    this.ftpUserTextBox.Size = new Size(191, 20);
+    this.ftpUserTextBox.TabIndex = 4;
+    this.ftpUserTextBox.TextChanged += new EventHandler((object a, EventArgs @as) => {
       this.UpdateFtpTestButton();
     });
     // 
     // lbl_FTP_Server
     // 
-    this.loginPortLabel.AutoSize = true;
-    this.loginPortLabel.Dock = DockStyle.Fill;
-    this.loginPortLabel.Location = new Point(3, 26);
-    this.loginPortLabel.Name = "lbl_FTP_Server";
-    this.loginPortLabel.Size = new Size(88, 26);
-    this.loginPortLabel.TabIndex = 10;
-    this.loginPortLabel.Text = "";
-    this.loginPortLabel.TextAlign = ContentAlignment.MiddleLeft;
+    this.ftpPortLabel.AutoSize = true;
+    this.ftpPortLabel.Dock = DockStyle.Fill;
+    this.ftpPortLabel.Location = new Point(3, 26);
+    this.ftpPortLabel.Name = "lbl_FTP_Server";
+    this.ftpPortLabel.Size = new Size(88, 26);
+    this.ftpPortLabel.TabIndex = 10;
+    this.ftpPortLabel.Text = "";
+    this.ftpPortLabel.TextAlign = ContentAlignment.MiddleLeft;
     // 
     // txt_FTP_Port
     // 
-    this.loginPortTextBox.Dock = DockStyle.Left;
-    this.loginPortTextBox.Location = new Point(97, 29);
-    this.loginPortTextBox.Name = "txt_FTP_Port";
-    this.loginPortTextBox.Size = new Size(50, 20);
-    this.loginPortTextBox.TabIndex = 11;
-    this.loginPortTextBox.TextChanged += new EventHandler(this.OnFtpFieldChanged);
+    this.ftpPortTextBox.Dock = DockStyle.Left;
+    this.ftpPortTextBox.Location = new Point(97, 29);
+    this.ftpPortTextBox.Name = "txt_FTP_Port";
+    this.ftpPortTextBox.Size = new Size(50, 20);
+    this.ftpPortTextBox.TabIndex = 11;
+    this.ftpPortTextBox.TextChanged += new EventHandler(this.OnFtpFieldChanged);
     // 
     // Label7
     // 
-    this.loginTimeoutLabel.AutoSize = true;
-    this.loginTimeoutLabel.Dock = DockStyle.Fill;
-    this.loginTimeoutLabel.Location = new Point(3, 0);
-    this.loginTimeoutLabel.Name = "Label7";
-    this.loginTimeoutLabel.Size = new Size(88, 26);
-    this.loginTimeoutLabel.TabIndex = 8;
-    this.loginTimeoutLabel.Text = "";
-    this.loginTimeoutLabel.TextAlign = ContentAlignment.MiddleLeft;
+    this.ftpServerLabel.AutoSize = true;
+    this.ftpServerLabel.Dock = DockStyle.Fill;
+    this.ftpServerLabel.Location = new Point(3, 0);
+    this.ftpServerLabel.Name = "Label7";
+    this.ftpServerLabel.Size = new Size(88, 26);
+    this.ftpServerLabel.TabIndex = 8;
+    this.ftpServerLabel.Text = "";
+    this.ftpServerLabel.TextAlign = ContentAlignment.MiddleLeft;
     // 
     // txt_FTP_Server
     // 
-    this.loginTimeoutTextBox.Dock = DockStyle.Fill;
-    this.loginTimeoutTextBox.Location = new Point(97, 3);
-    this.loginTimeoutTextBox.Name = "txt_FTP_Server";
-    this.loginTimeoutTextBox.Size = new Size(191, 20);
-    this.loginTimeoutTextBox.TabIndex = 9;
-    this.loginTimeoutTextBox.TextChanged += new EventHandler((object a, EventArgs @as) => {
+    this.ftpServerTextBox.Dock = DockStyle.Fill;
+    this.ftpServerTextBox.Location = new Point(97, 3);
+    this.ftpServerTextBox.Name = "txt_FTP_Server";
+    this.ftpServerTextBox.Size = new Size(191, 20);
+    this.ftpServerTextBox.TabIndex = 9;
+    this.ftpServerTextBox.TextChanged += new EventHandler((object a, EventArgs @as) => {
       this.UpdateFtpTestButton();
     });
     // 
     // GB_ProxyHTTP
     // 
-    this.columnsGroup.Controls.Add(this.smsLayout);
-    this.columnsGroup.Controls.Add(this.smsAuthCheck);
-    this.columnsGroup.Controls.Add(this.virtualSeriesLayout);
-    this.columnsGroup.Controls.Add(this.smsCheck);
-    this.columnsGroup.Location = new Point(17, 258);
-    this.columnsGroup.Name = "GB_ProxyHTTP";
-    this.columnsGroup.Size = new Size(666, 169);
-    this.columnsGroup.TabIndex = 4;
-    this.columnsGroup.TabStop = false;
-    this.columnsGroup.Text = "GB_ProxyHTTP";
+    this.proxyGroup.Controls.Add(this.proxyAuthLayout);
+    this.proxyGroup.Controls.Add(this.proxyAuthCheck);
+    this.proxyGroup.Controls.Add(this.proxyServerLayout);
+    this.proxyGroup.Controls.Add(this.proxyCheck);
+    this.proxyGroup.Location = new Point(17, 258);
+    this.proxyGroup.Name = "GB_ProxyHTTP";
+    this.proxyGroup.Size = new Size(666, 169);
+    this.proxyGroup.TabIndex = 4;
+    this.proxyGroup.TabStop = false;
+    this.proxyGroup.Text = "GB_ProxyHTTP";
     // 
     // TableLayoutPanel2
     // 
-    this.smsLayout.ColumnCount = 3;
-    this.smsLayout.ColumnStyles.Add(new ColumnStyle());
-    this.smsLayout.ColumnStyles.Add(new ColumnStyle());
-    this.smsLayout.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 27F));
-    this.smsLayout.Controls.Add(this.smsUserLabel, 0, 0);
-    this.smsLayout.Controls.Add(this.smsPasswordLabel, 0, 1);
-    this.smsLayout.Controls.Add(this.smsUserTextBox, 1, 0);
-    this.smsLayout.Controls.Add(this.smsPasswordTextBox, 1, 1);
-    this.smsLayout.Location = new Point(439, 47);
-    this.smsLayout.Name = "TableLayoutPanel2";
-    this.smsLayout.RowCount = 3;
-    this.smsLayout.RowStyles.Add(new RowStyle());
-    this.smsLayout.RowStyles.Add(new RowStyle());
-    this.smsLayout.RowStyles.Add(new RowStyle(SizeType.Absolute, 20F));
-    this.smsLayout.RowStyles.Add(new RowStyle(SizeType.Absolute, 20F));
-    this.smsLayout.Size = new Size(215, 105);
-    this.smsLayout.TabIndex = 4;
+    this.proxyAuthLayout.ColumnCount = 3;
+    this.proxyAuthLayout.ColumnStyles.Add(new ColumnStyle());
+    this.proxyAuthLayout.ColumnStyles.Add(new ColumnStyle());
+    this.proxyAuthLayout.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 27F));
+    this.proxyAuthLayout.Controls.Add(this.proxyUserLabel, 0, 0);
+    this.proxyAuthLayout.Controls.Add(this.proxyPasswordLabel, 0, 1);
+    this.proxyAuthLayout.Controls.Add(this.proxyUserTextBox, 1, 0);
+    this.proxyAuthLayout.Controls.Add(this.proxyPasswordTextBox, 1, 1);
+    this.proxyAuthLayout.Location = new Point(439, 47);
+    this.proxyAuthLayout.Name = "TableLayoutPanel2";
+    this.proxyAuthLayout.RowCount = 3;
+    this.proxyAuthLayout.RowStyles.Add(new RowStyle());
+    this.proxyAuthLayout.RowStyles.Add(new RowStyle());
+    this.proxyAuthLayout.RowStyles.Add(new RowStyle(SizeType.Absolute, 20F));
+    this.proxyAuthLayout.RowStyles.Add(new RowStyle(SizeType.Absolute, 20F));
+    this.proxyAuthLayout.Size = new Size(215, 105);
+    this.proxyAuthLayout.TabIndex = 4;
     // 
     // Label1
     // 
-    this.smsUserLabel.AutoSize = true;
-    this.smsUserLabel.Dock = DockStyle.Fill;
-    this.smsUserLabel.Location = new Point(3, 0);
-    this.smsUserLabel.Name = "Label1";
-    this.smsUserLabel.Size = new Size(63, 26);
-    this.smsUserLabel.TabIndex = 0;
-    this.smsUserLabel.Text = "";
-    this.smsUserLabel.TextAlign = ContentAlignment.MiddleLeft;
+    this.proxyUserLabel.AutoSize = true;
+    this.proxyUserLabel.Dock = DockStyle.Fill;
+    this.proxyUserLabel.Location = new Point(3, 0);
+    this.proxyUserLabel.Name = "Label1";
+    this.proxyUserLabel.Size = new Size(63, 26);
+    this.proxyUserLabel.TabIndex = 0;
+    this.proxyUserLabel.Text = "";
+    this.proxyUserLabel.TextAlign = ContentAlignment.MiddleLeft;
     // 
     // Label2
     // 
-    this.smsPasswordLabel.AutoSize = true;
-    this.smsPasswordLabel.Dock = DockStyle.Fill;
-    this.smsPasswordLabel.Location = new Point(3, 26);
-    this.smsPasswordLabel.Name = "Label2";
-    this.smsPasswordLabel.Size = new Size(63, 26);
-    this.smsPasswordLabel.TabIndex = 1;
-    this.smsPasswordLabel.Text = "";
-    this.smsPasswordLabel.TextAlign = ContentAlignment.MiddleLeft;
+    this.proxyPasswordLabel.AutoSize = true;
+    this.proxyPasswordLabel.Dock = DockStyle.Fill;
+    this.proxyPasswordLabel.Location = new Point(3, 26);
+    this.proxyPasswordLabel.Name = "Label2";
+    this.proxyPasswordLabel.Size = new Size(63, 26);
+    this.proxyPasswordLabel.TabIndex = 1;
+    this.proxyPasswordLabel.Text = "";
+    this.proxyPasswordLabel.TextAlign = ContentAlignment.MiddleLeft;
     // 
     // txt_Proxy_UserName
     // 
-    this.smsUserTextBox.Dock = DockStyle.Fill;
-    this.smsUserTextBox.Location = new Point(72, 3);
-    this.smsUserTextBox.Name = "txt_Proxy_UserName";
-    this.smsUserTextBox.Size = new Size(113, 20);
-    this.smsUserTextBox.TabIndex = 3;
+    this.proxyUserTextBox.Dock = DockStyle.Fill;
+    this.proxyUserTextBox.Location = new Point(72, 3);
+    this.proxyUserTextBox.Name = "txt_Proxy_UserName";
+    this.proxyUserTextBox.Size = new Size(113, 20);
+    this.proxyUserTextBox.TabIndex = 3;
     // 
     // txt_Proxy_Password
     // 
-    this.smsPasswordTextBox.Dock = DockStyle.Fill;
-    this.smsPasswordTextBox.Location = new Point(72, 29);
-    this.smsPasswordTextBox.Name = "txt_Proxy_Password";
-    this.smsPasswordTextBox.PasswordChar = '*';
-    this.smsPasswordTextBox.Size = new Size(113, 20);
-    this.smsPasswordTextBox.TabIndex = 4;
+    this.proxyPasswordTextBox.Dock = DockStyle.Fill;
+    this.proxyPasswordTextBox.Location = new Point(72, 29);
+    this.proxyPasswordTextBox.Name = "txt_Proxy_Password";
+    this.proxyPasswordTextBox.PasswordChar = '*';
+    this.proxyPasswordTextBox.Size = new Size(113, 20);
+    this.proxyPasswordTextBox.TabIndex = 4;
     // 
     // chkbx_ProxyAuth
     // 
-    this.smsAuthCheck.AutoSize = true;
-    this.smsAuthCheck.Location = new Point(425, 24);
-    this.smsAuthCheck.Name = "chkbx_ProxyAuth";
-    this.smsAuthCheck.Size = new Size(116, 17);
-    this.smsAuthCheck.TabIndex = 3;
-    this.smsAuthCheck.Text = "chkbx_ProxyAuth";
-    this.smsAuthCheck.UseVisualStyleBackColor = true;
-    this.smsAuthCheck.CheckedChanged += new EventHandler(this.OnProxyAuthChanged);
+    this.proxyAuthCheck.AutoSize = true;
+    this.proxyAuthCheck.Location = new Point(425, 24);
+    this.proxyAuthCheck.Name = "chkbx_ProxyAuth";
+    this.proxyAuthCheck.Size = new Size(116, 17);
+    this.proxyAuthCheck.TabIndex = 3;
+    this.proxyAuthCheck.Text = "chkbx_ProxyAuth";
+    this.proxyAuthCheck.UseVisualStyleBackColor = true;
+    this.proxyAuthCheck.CheckedChanged += new EventHandler(this.OnProxyAuthChanged);
     // 
     // TableLayoutPanel3
     // 
-    this.virtualSeriesLayout.ColumnCount = 5;
-    this.virtualSeriesLayout.ColumnStyles.Add(new ColumnStyle());
-    this.virtualSeriesLayout.ColumnStyles.Add(new ColumnStyle());
-    this.virtualSeriesLayout.ColumnStyles.Add(new ColumnStyle());
-    this.virtualSeriesLayout.ColumnStyles.Add(new ColumnStyle());
-    this.virtualSeriesLayout.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 58F));
-    this.virtualSeriesLayout.Controls.Add(this.smsPortTextBox, 3, 0);
-    this.virtualSeriesLayout.Controls.Add(this.smsNumberLabel, 2, 0);
-    this.virtualSeriesLayout.Controls.Add(this.virtualSeriesLabel, 0, 0);
-    this.virtualSeriesLayout.Controls.Add(this.smsNumberTextBox, 1, 0);
-    this.virtualSeriesLayout.Location = new Point(39, 47);
-    this.virtualSeriesLayout.Name = "TableLayoutPanel3";
-    this.virtualSeriesLayout.RowCount = 2;
-    this.virtualSeriesLayout.RowStyles.Add(new RowStyle());
-    this.virtualSeriesLayout.RowStyles.Add(new RowStyle(SizeType.Absolute, 10F));
-    this.virtualSeriesLayout.Size = new Size(362, 105);
-    this.virtualSeriesLayout.TabIndex = 2;
+    this.proxyServerLayout.ColumnCount = 5;
+    this.proxyServerLayout.ColumnStyles.Add(new ColumnStyle());
+    this.proxyServerLayout.ColumnStyles.Add(new ColumnStyle());
+    this.proxyServerLayout.ColumnStyles.Add(new ColumnStyle());
+    this.proxyServerLayout.ColumnStyles.Add(new ColumnStyle());
+    this.proxyServerLayout.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 58F));
+    this.proxyServerLayout.Controls.Add(this.proxyPortTextBox, 3, 0);
+    this.proxyServerLayout.Controls.Add(this.proxyPortLabel, 2, 0);
+    this.proxyServerLayout.Controls.Add(this.proxyServerLabel, 0, 0);
+    this.proxyServerLayout.Controls.Add(this.proxyServerTextBox, 1, 0);
+    this.proxyServerLayout.Location = new Point(39, 47);
+    this.proxyServerLayout.Name = "TableLayoutPanel3";
+    this.proxyServerLayout.RowCount = 2;
+    this.proxyServerLayout.RowStyles.Add(new RowStyle());
+    this.proxyServerLayout.RowStyles.Add(new RowStyle(SizeType.Absolute, 10F));
+    this.proxyServerLayout.Size = new Size(362, 105);
+    this.proxyServerLayout.TabIndex = 2;
     // 
     // txt_Puerto
     // 
-    this.smsPortTextBox.Dock = DockStyle.Fill;
-    this.smsPortTextBox.Location = new Point(270, 3);
-    this.smsPortTextBox.Name = "txt_Puerto";
-    this.smsPortTextBox.Size = new Size(64, 20);
-    this.smsPortTextBox.TabIndex = 9;
+    this.proxyPortTextBox.Dock = DockStyle.Fill;
+    this.proxyPortTextBox.Location = new Point(270, 3);
+    this.proxyPortTextBox.Name = "txt_Puerto";
+    this.proxyPortTextBox.Size = new Size(64, 20);
+    this.proxyPortTextBox.TabIndex = 9;
     // 
     // Label4
     // 
-    this.smsNumberLabel.AutoSize = true;
-    this.smsNumberLabel.Dock = DockStyle.Fill;
-    this.smsNumberLabel.Location = new Point(235, 0);
-    this.smsNumberLabel.Name = "Label4";
-    this.smsNumberLabel.Size = new Size(29, 26);
-    this.smsNumberLabel.TabIndex = 5;
-    this.smsNumberLabel.Text = "";
-    this.smsNumberLabel.TextAlign = ContentAlignment.MiddleLeft;
+    this.proxyPortLabel.AutoSize = true;
+    this.proxyPortLabel.Dock = DockStyle.Fill;
+    this.proxyPortLabel.Location = new Point(235, 0);
+    this.proxyPortLabel.Name = "Label4";
+    this.proxyPortLabel.Size = new Size(29, 26);
+    this.proxyPortLabel.TabIndex = 5;
+    this.proxyPortLabel.Text = "";
+    this.proxyPortLabel.TextAlign = ContentAlignment.MiddleLeft;
     // 
     // Label2
     // 
-    this.virtualSeriesLabel.AutoSize = true;
-    this.virtualSeriesLabel.Dock = DockStyle.Fill;
-    this.virtualSeriesLabel.Location = new Point(3, 0);
-    this.virtualSeriesLabel.Name = "Label2";
-    this.virtualSeriesLabel.Size = new Size(68, 26);
-    this.virtualSeriesLabel.TabIndex = 0;
-    this.virtualSeriesLabel.Text = "";
-    this.virtualSeriesLabel.TextAlign = ContentAlignment.MiddleLeft;
+    this.proxyServerLabel.AutoSize = true;
+    this.proxyServerLabel.Dock = DockStyle.Fill;
+    this.proxyServerLabel.Location = new Point(3, 0);
+    this.proxyServerLabel.Name = "Label2";
+    this.proxyServerLabel.Size = new Size(68, 26);
+    this.proxyServerLabel.TabIndex = 0;
+    this.proxyServerLabel.Text = "";
+    this.proxyServerLabel.TextAlign = ContentAlignment.MiddleLeft;
     // 
     // txt_Host
     // 
-    this.smsNumberTextBox.Dock = DockStyle.Fill;
-    this.smsNumberTextBox.Location = new Point(77, 3);
-    this.smsNumberTextBox.Name = "txt_Host";
-    this.smsNumberTextBox.Size = new Size(152, 20);
-    this.smsNumberTextBox.TabIndex = 7;
+    this.proxyServerTextBox.Dock = DockStyle.Fill;
+    this.proxyServerTextBox.Location = new Point(77, 3);
+    this.proxyServerTextBox.Name = "txt_Host";
+    this.proxyServerTextBox.Size = new Size(152, 20);
+    this.proxyServerTextBox.TabIndex = 7;
     // 
     // chkbx_Enable
     // 
-    this.smsCheck.AutoSize = true;
-    this.smsCheck.Location = new Point(21, 24);
-    this.smsCheck.Name = "chkbx_Enable";
-    this.smsCheck.Size = new Size(108, 17);
-    this.smsCheck.TabIndex = 1;
-    this.smsCheck.Text = "chkbx_Enable";
-    this.smsCheck.UseVisualStyleBackColor = true;
-    this.smsCheck.CheckedChanged += new EventHandler(this.OnProxyChanged);
+    this.proxyCheck.AutoSize = true;
+    this.proxyCheck.Location = new Point(21, 24);
+    this.proxyCheck.Name = "chkbx_Enable";
+    this.proxyCheck.Size = new Size(108, 17);
+    this.proxyCheck.TabIndex = 1;
+    this.proxyCheck.Text = "chkbx_Enable";
+    this.proxyCheck.UseVisualStyleBackColor = true;
+    this.proxyCheck.CheckedChanged += new EventHandler(this.OnProxyChanged);
     // 
     // GB_EMAIL_SEND
     // 
-    this.vortexGroup.Controls.Add(this.exportButton);
-    this.vortexGroup.Controls.Add(this.virtualSeriesCheck);
-    this.vortexGroup.Controls.Add(this.vortexLayout);
-    this.vortexGroup.Location = new Point(17, 17);
-    this.vortexGroup.Name = "GB_EMAIL_SEND";
-    this.vortexGroup.Size = new Size(328, 235);
-    this.vortexGroup.TabIndex = 3;
-    this.vortexGroup.TabStop = false;
-    this.vortexGroup.Text = "GB_EMAIL_SEND";
+    this.programMailGroup.Controls.Add(this.programMailTestButton);
+    this.programMailGroup.Controls.Add(this.programMailTlsCheck);
+    this.programMailGroup.Controls.Add(this.programMailLayout);
+    this.programMailGroup.Location = new Point(17, 17);
+    this.programMailGroup.Name = "GB_EMAIL_SEND";
+    this.programMailGroup.Size = new Size(328, 235);
+    this.programMailGroup.TabIndex = 3;
+    this.programMailGroup.TabStop = false;
+    this.programMailGroup.Text = "GB_EMAIL_SEND";
     // 
     // BUT_Correo_Prueba
     // 
-    this.exportButton.Location = new Point(211, 201);
-    this.exportButton.Name = "BUT_Correo_Prueba";
-    this.exportButton.Size = new Size(95, 23);
-    this.exportButton.TabIndex = 2;
-    this.exportButton.Text = "BUT_Correo_Prueba";
-    this.exportButton.UseVisualStyleBackColor = true;
-    this.exportButton.Click += new EventHandler((object a, EventArgs @as) => {
+    this.programMailTestButton.Location = new Point(211, 201);
+    this.programMailTestButton.Name = "BUT_Correo_Prueba";
+    this.programMailTestButton.Size = new Size(95, 23);
+    this.programMailTestButton.TabIndex = 2;
+    this.programMailTestButton.Text = "BUT_Correo_Prueba";
+    this.programMailTestButton.UseVisualStyleBackColor = true;
+    this.programMailTestButton.Click += new EventHandler((object a, EventArgs @as) => {
       this.Cursor = Cursors.WaitCursor;
       var mail = new System.Net.Mail.MailMessage();
       try {
-        mail.From = new System.Net.Mail.MailAddress(this.exportPathTextBox.Text);
+        mail.From = new System.Net.Mail.MailAddress(this.programMailSenderTextBox.Text);
       } catch {
         this.Cursor = Cursors.Default;
         EOLManagerLibrary.ModuloUtilesGeneral.NotificarError(ConstantLoader.gzt);
@@ -1897,7 +1897,7 @@ public sealed partial class SettingsForm : Form {
       }
 
       try {
-        mail.To.Add(new System.Net.Mail.MailAddress(this.exportNameTextBox.Text));
+        mail.To.Add(new System.Net.Mail.MailAddress(this.programMailAddressTextBox.Text));
       } catch {
         this.Cursor = Cursors.Default;
         EOLManagerLibrary.ModuloUtilesGeneral.NotificarError(ConstantLoader.gzu);
@@ -1908,13 +1908,13 @@ public sealed partial class SettingsForm : Form {
       mail.Body = ConstantLoader.gzw;
       try {
         int smtpPort;
-        if (!int.TryParse(this.vortexUserTextBox.Text, out smtpPort)) {
+        if (!int.TryParse(this.programMailPortTextBox.Text, out smtpPort)) {
           this.Cursor = Cursors.Default;
           EOLManagerLibrary.ModuloUtilesGeneral.NotificarError(ConstantLoader.gzx);
           return;
         }
 
-        EOLManagerLibrary.Correos.UtilidadesCorreos.EnviarCorreoTest(this.vortexKeyTextBox.Text, smtpPort, this.sensorNameTextBox.Text, this.sensorNameConfirmTextBox.Text, this.virtualSeriesCheck.Checked, mail);
+        EOLManagerLibrary.Correos.UtilidadesCorreos.EnviarCorreoTest(this.programMailServerTextBox.Text, smtpPort, this.programMailUserTextBox.Text, this.programMailPasswordTextBox.Text, this.programMailTlsCheck.Checked, mail);
       } catch (Exception ex) {
         EOLManagerLibrary.ModuloUtilesGeneral.TratarExcepcion(ex);
         this.Cursor = Cursors.Default;
@@ -1928,171 +1928,171 @@ public sealed partial class SettingsForm : Form {
     // 
     // ChkBx_SMPT_UseTLS
     // 
-    this.virtualSeriesCheck.AutoSize = true;
-    this.virtualSeriesCheck.Location = new Point(24, 201);
-    this.virtualSeriesCheck.Name = "ChkBx_SMPT_UseTLS";
-    this.virtualSeriesCheck.Size = new Size(93, 17);
-    this.virtualSeriesCheck.TabIndex = 1;
-    this.virtualSeriesCheck.Text = "ChkBx_SMPT_UseSSL";
-    this.virtualSeriesCheck.UseVisualStyleBackColor = true;
+    this.programMailTlsCheck.AutoSize = true;
+    this.programMailTlsCheck.Location = new Point(24, 201);
+    this.programMailTlsCheck.Name = "ChkBx_SMPT_UseTLS";
+    this.programMailTlsCheck.Size = new Size(93, 17);
+    this.programMailTlsCheck.TabIndex = 1;
+    this.programMailTlsCheck.Text = "ChkBx_SMPT_UseSSL";
+    this.programMailTlsCheck.UseVisualStyleBackColor = true;
     // 
     // TableLayoutPanel3
     // 
-    this.vortexLayout.ColumnCount = 2;
-    this.vortexLayout.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 94F));
-    this.vortexLayout.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
-    this.vortexLayout.Controls.Add(this.vortexUserLabel, 0, 2);
-    this.vortexLayout.Controls.Add(this.vortexPasswordLabel, 0, 3);
-    this.vortexLayout.Controls.Add(this.vortexUrlLabel, 0, 4);
-    this.vortexLayout.Controls.Add(this.vortexKeyLabel, 0, 5);
-    this.vortexLayout.Controls.Add(this.vortexUserTextBox, 1, 3);
-    this.vortexLayout.Controls.Add(this.sensorNameTextBox, 1, 4);
-    this.vortexLayout.Controls.Add(this.sensorNameConfirmTextBox, 1, 5);
-    this.vortexLayout.Controls.Add(this.vortexKeyTextBox, 1, 2);
-    this.vortexLayout.Controls.Add(this.exportNameLabel, 0, 1);
-    this.vortexLayout.Controls.Add(this.exportNameTextBox, 1, 1);
-    this.vortexLayout.Controls.Add(this.exportPathLabel, 0, 0);
-    this.vortexLayout.Controls.Add(this.exportPathTextBox, 1, 0);
-    this.vortexLayout.Location = new Point(18, 27);
-    this.vortexLayout.Name = "TableLayoutPanel3";
-    this.vortexLayout.RowCount = 6;
-    this.vortexLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 16.66667F));
-    this.vortexLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 16.66667F));
-    this.vortexLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 16.66667F));
-    this.vortexLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 16.66667F));
-    this.vortexLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 16.66667F));
-    this.vortexLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 16.66667F));
-    this.vortexLayout.Size = new Size(291, 159);
-    this.vortexLayout.TabIndex = 0;
+    this.programMailLayout.ColumnCount = 2;
+    this.programMailLayout.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 94F));
+    this.programMailLayout.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
+    this.programMailLayout.Controls.Add(this.programMailServerLabel, 0, 2);
+    this.programMailLayout.Controls.Add(this.programMailPortLabel, 0, 3);
+    this.programMailLayout.Controls.Add(this.programMailUserLabel, 0, 4);
+    this.programMailLayout.Controls.Add(this.programMailPasswordLabel, 0, 5);
+    this.programMailLayout.Controls.Add(this.programMailPortTextBox, 1, 3);
+    this.programMailLayout.Controls.Add(this.programMailUserTextBox, 1, 4);
+    this.programMailLayout.Controls.Add(this.programMailPasswordTextBox, 1, 5);
+    this.programMailLayout.Controls.Add(this.programMailServerTextBox, 1, 2);
+    this.programMailLayout.Controls.Add(this.programMailAddressLabel, 0, 1);
+    this.programMailLayout.Controls.Add(this.programMailAddressTextBox, 1, 1);
+    this.programMailLayout.Controls.Add(this.programMailSenderLabel, 0, 0);
+    this.programMailLayout.Controls.Add(this.programMailSenderTextBox, 1, 0);
+    this.programMailLayout.Location = new Point(18, 27);
+    this.programMailLayout.Name = "TableLayoutPanel3";
+    this.programMailLayout.RowCount = 6;
+    this.programMailLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 16.66667F));
+    this.programMailLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 16.66667F));
+    this.programMailLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 16.66667F));
+    this.programMailLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 16.66667F));
+    this.programMailLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 16.66667F));
+    this.programMailLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 16.66667F));
+    this.programMailLayout.Size = new Size(291, 159);
+    this.programMailLayout.TabIndex = 0;
     // 
     // lbl_SMTP_UserName
     // 
-    this.vortexUserLabel.AutoSize = true;
-    this.vortexUserLabel.Dock = DockStyle.Fill;
-    this.vortexUserLabel.Location = new Point(3, 52);
-    this.vortexUserLabel.Name = "lbl_SMTP_UserName";
-    this.vortexUserLabel.Size = new Size(88, 26);
-    this.vortexUserLabel.TabIndex = 0;
-    this.vortexUserLabel.Text = "";
-    this.vortexUserLabel.TextAlign = ContentAlignment.MiddleLeft;
+    this.programMailServerLabel.AutoSize = true;
+    this.programMailServerLabel.Dock = DockStyle.Fill;
+    this.programMailServerLabel.Location = new Point(3, 52);
+    this.programMailServerLabel.Name = "lbl_SMTP_UserName";
+    this.programMailServerLabel.Size = new Size(88, 26);
+    this.programMailServerLabel.TabIndex = 0;
+    this.programMailServerLabel.Text = "";
+    this.programMailServerLabel.TextAlign = ContentAlignment.MiddleLeft;
     // 
     // lbl_SMTP_Password
     // 
-    this.vortexPasswordLabel.AutoSize = true;
-    this.vortexPasswordLabel.Dock = DockStyle.Fill;
-    this.vortexPasswordLabel.Location = new Point(3, 78);
-    this.vortexPasswordLabel.Name = "lbl_SMTP_Password";
-    this.vortexPasswordLabel.Size = new Size(88, 26);
-    this.vortexPasswordLabel.TabIndex = 1;
-    this.vortexPasswordLabel.Text = "";
-    this.vortexPasswordLabel.TextAlign = ContentAlignment.MiddleLeft;
+    this.programMailPortLabel.AutoSize = true;
+    this.programMailPortLabel.Dock = DockStyle.Fill;
+    this.programMailPortLabel.Location = new Point(3, 78);
+    this.programMailPortLabel.Name = "lbl_SMTP_Password";
+    this.programMailPortLabel.Size = new Size(88, 26);
+    this.programMailPortLabel.TabIndex = 1;
+    this.programMailPortLabel.Text = "";
+    this.programMailPortLabel.TextAlign = ContentAlignment.MiddleLeft;
     // 
     // lbl_SenderAddress
     // 
-    this.vortexUrlLabel.AutoSize = true;
-    this.vortexUrlLabel.Dock = DockStyle.Fill;
-    this.vortexUrlLabel.Location = new Point(3, 104);
-    this.vortexUrlLabel.Name = "lbl_SenderAddress";
-    this.vortexUrlLabel.Size = new Size(88, 26);
-    this.vortexUrlLabel.TabIndex = 2;
-    this.vortexUrlLabel.Text = "";
-    this.vortexUrlLabel.TextAlign = ContentAlignment.MiddleLeft;
+    this.programMailUserLabel.AutoSize = true;
+    this.programMailUserLabel.Dock = DockStyle.Fill;
+    this.programMailUserLabel.Location = new Point(3, 104);
+    this.programMailUserLabel.Name = "lbl_SenderAddress";
+    this.programMailUserLabel.Size = new Size(88, 26);
+    this.programMailUserLabel.TabIndex = 2;
+    this.programMailUserLabel.Text = "";
+    this.programMailUserLabel.TextAlign = ContentAlignment.MiddleLeft;
     // 
     // lbl_SenderAddress2
     // 
-    this.vortexKeyLabel.AutoSize = true;
-    this.vortexKeyLabel.Dock = DockStyle.Fill;
-    this.vortexKeyLabel.Location = new Point(3, 130);
-    this.vortexKeyLabel.Name = "lbl_SenderAddress2";
-    this.vortexKeyLabel.Size = new Size(88, 29);
-    this.vortexKeyLabel.TabIndex = 3;
-    this.vortexKeyLabel.Text = "";
-    this.vortexKeyLabel.TextAlign = ContentAlignment.MiddleLeft;
+    this.programMailPasswordLabel.AutoSize = true;
+    this.programMailPasswordLabel.Dock = DockStyle.Fill;
+    this.programMailPasswordLabel.Location = new Point(3, 130);
+    this.programMailPasswordLabel.Name = "lbl_SenderAddress2";
+    this.programMailPasswordLabel.Size = new Size(88, 29);
+    this.programMailPasswordLabel.TabIndex = 3;
+    this.programMailPasswordLabel.Text = "";
+    this.programMailPasswordLabel.TextAlign = ContentAlignment.MiddleLeft;
     // 
     // txt_SMTP_Port
     // 
-    this.vortexUserTextBox.Dock = DockStyle.Left;
-    this.vortexUserTextBox.Location = new Point(97, 81);
-    this.vortexUserTextBox.Name = "txt_SMTP_Port";
-    this.vortexUserTextBox.Size = new Size(52, 20);
-    this.vortexUserTextBox.TabIndex = 5;
-    this.vortexUserTextBox.TextChanged += new EventHandler((object a, EventArgs @as) => {
+    this.programMailPortTextBox.Dock = DockStyle.Left;
+    this.programMailPortTextBox.Location = new Point(97, 81);
+    this.programMailPortTextBox.Name = "txt_SMTP_Port";
+    this.programMailPortTextBox.Size = new Size(52, 20);
+    this.programMailPortTextBox.TabIndex = 5;
+    this.programMailPortTextBox.TextChanged += new EventHandler((object a, EventArgs @as) => {
       this.UpdateProgramMailTestButton();
     });
     // 
     // txt_SMTP_UserName
     // 
-    this.sensorNameTextBox.Dock = DockStyle.Fill;
-    this.sensorNameTextBox.Location = new Point(97, 107);
-    this.sensorNameTextBox.Name = "txt_SMTP_UserName";
-    this.sensorNameTextBox.Size = new Size(191, 20);
-    this.sensorNameTextBox.TabIndex = 6;
-    this.sensorNameTextBox.TextChanged += new EventHandler((object a, EventArgs @as) => {
+    this.programMailUserTextBox.Dock = DockStyle.Fill;
+    this.programMailUserTextBox.Location = new Point(97, 107);
+    this.programMailUserTextBox.Name = "txt_SMTP_UserName";
+    this.programMailUserTextBox.Size = new Size(191, 20);
+    this.programMailUserTextBox.TabIndex = 6;
+    this.programMailUserTextBox.TextChanged += new EventHandler((object a, EventArgs @as) => {
       this.UpdateProgramMailTestButton();
     });
     // 
     // txt_SMTP_Password
     // 
-    this.sensorNameConfirmTextBox.Dock = DockStyle.Fill;
-    this.sensorNameConfirmTextBox.Location = new Point(97, 133);
-    this.sensorNameConfirmTextBox.Name = "txt_SMTP_Password";
-    this.sensorNameConfirmTextBox.PasswordChar = '*';
-    this.sensorNameConfirmTextBox.Size = new Size(191, 20);
-    this.sensorNameConfirmTextBox.TabIndex = 7;
-    this.sensorNameConfirmTextBox.TextChanged += new EventHandler(this.OnProgramMailFieldChanged);
+    this.programMailPasswordTextBox.Dock = DockStyle.Fill;
+    this.programMailPasswordTextBox.Location = new Point(97, 133);
+    this.programMailPasswordTextBox.Name = "txt_SMTP_Password";
+    this.programMailPasswordTextBox.PasswordChar = '*';
+    this.programMailPasswordTextBox.Size = new Size(191, 20);
+    this.programMailPasswordTextBox.TabIndex = 7;
+    this.programMailPasswordTextBox.TextChanged += new EventHandler(this.OnProgramMailFieldChanged);
     // 
     // txt_SMTP_Server
     // 
-    this.vortexKeyTextBox.Dock = DockStyle.Fill;
-    this.vortexKeyTextBox.Location = new Point(97, 55);
-    this.vortexKeyTextBox.Name = "txt_SMTP_Server";
-    this.vortexKeyTextBox.Size = new Size(191, 20);
-    this.vortexKeyTextBox.TabIndex = 4;
-    this.vortexKeyTextBox.TextChanged += new EventHandler((object a, EventArgs @as) => {
+    this.programMailServerTextBox.Dock = DockStyle.Fill;
+    this.programMailServerTextBox.Location = new Point(97, 55);
+    this.programMailServerTextBox.Name = "txt_SMTP_Server";
+    this.programMailServerTextBox.Size = new Size(191, 20);
+    this.programMailServerTextBox.TabIndex = 4;
+    this.programMailServerTextBox.TextChanged += new EventHandler((object a, EventArgs @as) => {
       this.UpdateProgramMailTestButton();
     });
     // 
     // Label2
     // 
-    this.exportNameLabel.AutoSize = true;
-    this.exportNameLabel.Dock = DockStyle.Fill;
-    this.exportNameLabel.Location = new Point(3, 26);
-    this.exportNameLabel.Name = "Label2";
-    this.exportNameLabel.Size = new Size(88, 26);
-    this.exportNameLabel.TabIndex = 10;
-    this.exportNameLabel.Text = "";
-    this.exportNameLabel.TextAlign = ContentAlignment.MiddleLeft;
+    this.programMailAddressLabel.AutoSize = true;
+    this.programMailAddressLabel.Dock = DockStyle.Fill;
+    this.programMailAddressLabel.Location = new Point(3, 26);
+    this.programMailAddressLabel.Name = "Label2";
+    this.programMailAddressLabel.Size = new Size(88, 26);
+    this.programMailAddressLabel.TabIndex = 10;
+    this.programMailAddressLabel.Text = "";
+    this.programMailAddressLabel.TextAlign = ContentAlignment.MiddleLeft;
     // 
     // txt_SMTP_SendAddress
     // 
-    this.exportNameTextBox.Dock = DockStyle.Fill;
-    this.exportNameTextBox.Location = new Point(97, 29);
-    this.exportNameTextBox.Name = "txt_SMTP_SendAddress";
-    this.exportNameTextBox.Size = new Size(191, 20);
-    this.exportNameTextBox.TabIndex = 11;
-    this.exportNameTextBox.TextChanged += new EventHandler((object a, EventArgs @as) => {
+    this.programMailAddressTextBox.Dock = DockStyle.Fill;
+    this.programMailAddressTextBox.Location = new Point(97, 29);
+    this.programMailAddressTextBox.Name = "txt_SMTP_SendAddress";
+    this.programMailAddressTextBox.Size = new Size(191, 20);
+    this.programMailAddressTextBox.TabIndex = 11;
+    this.programMailAddressTextBox.TextChanged += new EventHandler((object a, EventArgs @as) => {
       this.UpdateProgramMailTestButton();
     });
     // 
     // Label1
     // 
-    this.exportPathLabel.AutoSize = true;
-    this.exportPathLabel.Dock = DockStyle.Fill;
-    this.exportPathLabel.Location = new Point(3, 0);
-    this.exportPathLabel.Name = "Label1";
-    this.exportPathLabel.Size = new Size(88, 26);
-    this.exportPathLabel.TabIndex = 8;
-    this.exportPathLabel.Text = "";
-    this.exportPathLabel.TextAlign = ContentAlignment.MiddleLeft;
+    this.programMailSenderLabel.AutoSize = true;
+    this.programMailSenderLabel.Dock = DockStyle.Fill;
+    this.programMailSenderLabel.Location = new Point(3, 0);
+    this.programMailSenderLabel.Name = "Label1";
+    this.programMailSenderLabel.Size = new Size(88, 26);
+    this.programMailSenderLabel.TabIndex = 8;
+    this.programMailSenderLabel.Text = "";
+    this.programMailSenderLabel.TextAlign = ContentAlignment.MiddleLeft;
     // 
     // txt_SMTP_Server
     // 
-    this.exportPathTextBox.Dock = DockStyle.Fill;
-    this.exportPathTextBox.Location = new Point(97, 3);
-    this.exportPathTextBox.Name = "txt_SMTP_Server";
-    this.exportPathTextBox.Size = new Size(191, 20);
-    this.exportPathTextBox.TabIndex = 9;
-    this.exportPathTextBox.TextChanged += new EventHandler(this.OnProgramMailFieldChanged);
+    this.programMailSenderTextBox.Dock = DockStyle.Fill;
+    this.programMailSenderTextBox.Location = new Point(97, 3);
+    this.programMailSenderTextBox.Name = "txt_SMTP_Server";
+    this.programMailSenderTextBox.Size = new Size(191, 20);
+    this.programMailSenderTextBox.TabIndex = 9;
+    this.programMailSenderTextBox.TextChanged += new EventHandler(this.OnProgramMailFieldChanged);
     // 
     // tbp_DataLookUp
     // 
@@ -2314,7 +2314,7 @@ public sealed partial class SettingsForm : Form {
     // 
     // tbp_Customizacion
     // 
-    this.protocolTab.Controls.Add(this.tokenGroup);
+    this.protocolTab.Controls.Add(this.scriptGroup);
     this.protocolTab.Location = new Point(4, 22);
     this.protocolTab.Name = "tbp_Customizacion";
     this.protocolTab.Padding = new Padding(3);
@@ -2325,54 +2325,54 @@ public sealed partial class SettingsForm : Form {
     // 
     // GB_Logger
     // 
-    this.tokenGroup.Controls.Add(this.loginModeCombo);
-    this.tokenGroup.Controls.Add(this.loginDirectRadio);
-    this.tokenGroup.Controls.Add(this.tokenTestButton);
-    this.tokenGroup.Controls.Add(this.tokenTextBox);
-    this.tokenGroup.Controls.Add(this.tokenPlainRadio);
-    this.tokenGroup.Controls.Add(this.tokenSecureRadio);
-    this.tokenGroup.Location = new Point(7, 6);
-    this.tokenGroup.Name = "GB_Logger";
-    this.tokenGroup.Size = new Size(697, 128);
-    this.tokenGroup.TabIndex = 0;
-    this.tokenGroup.TabStop = false;
-    this.tokenGroup.Text = "GB_Logger";
+    this.scriptGroup.Controls.Add(this.scriptCombo);
+    this.scriptGroup.Controls.Add(this.listedScriptRadio);
+    this.scriptGroup.Controls.Add(this.scriptBrowseButton);
+    this.scriptGroup.Controls.Add(this.scriptPathTextBox);
+    this.scriptGroup.Controls.Add(this.customScriptRadio);
+    this.scriptGroup.Controls.Add(this.defaultScriptRadio);
+    this.scriptGroup.Location = new Point(7, 6);
+    this.scriptGroup.Name = "GB_Logger";
+    this.scriptGroup.Size = new Size(697, 128);
+    this.scriptGroup.TabIndex = 0;
+    this.scriptGroup.TabStop = false;
+    this.scriptGroup.Text = "GB_Logger";
     // 
     // cbx_LoggerLang
     // 
-    this.loginModeCombo.FormattingEnabled = true;
-    this.loginModeCombo.Location = new Point(158, 56);
-    this.loginModeCombo.Name = "cbx_LoggerLang";
-    this.loginModeCombo.Size = new Size(218, 21);
-    this.loginModeCombo.TabIndex = 5;
+    this.scriptCombo.FormattingEnabled = true;
+    this.scriptCombo.Location = new Point(158, 56);
+    this.scriptCombo.Name = "cbx_LoggerLang";
+    this.scriptCombo.Size = new Size(218, 21);
+    this.scriptCombo.TabIndex = 5;
     // 
     // rbtn_LoggerLang_Select
     // 
-    this.loginDirectRadio.Location = new Point(19, 56);
-    this.loginDirectRadio.Name = "rbtn_LoggerLang_Select";
-    this.loginDirectRadio.Size = new Size(134, 17);
-    this.loginDirectRadio.TabIndex = 4;
-    this.loginDirectRadio.TabStop = true;
-    this.loginDirectRadio.Text = "rbtn_LoggerLang_Select";
-    this.loginDirectRadio.UseVisualStyleBackColor = true;
-    this.loginDirectRadio.CheckedChanged += new EventHandler((object a, EventArgs @as) => {
-      this.loginModeCombo.Enabled = this.loginDirectRadio.Checked;
+    this.listedScriptRadio.Location = new Point(19, 56);
+    this.listedScriptRadio.Name = "rbtn_LoggerLang_Select";
+    this.listedScriptRadio.Size = new Size(134, 17);
+    this.listedScriptRadio.TabIndex = 4;
+    this.listedScriptRadio.TabStop = true;
+    this.listedScriptRadio.Text = "rbtn_LoggerLang_Select";
+    this.listedScriptRadio.UseVisualStyleBackColor = true;
+    this.listedScriptRadio.CheckedChanged += new EventHandler((object a, EventArgs @as) => {
+      this.scriptCombo.Enabled = this.listedScriptRadio.Checked;
     });
     // 
     // BUT_Script_Logger
     // 
-    this.tokenTestButton.Location = new Point(524, 84);
-    this.tokenTestButton.Name = "BUT_Script_Logger";
-    this.tokenTestButton.Size = new Size(75, 23);
-    this.tokenTestButton.TabIndex = 3;
-    this.tokenTestButton.Text = "btn_ExplorarTxt";
-    this.tokenTestButton.UseVisualStyleBackColor = true;
-    this.tokenTestButton.Click += new EventHandler((object a, EventArgs @as) => {
+    this.scriptBrowseButton.Location = new Point(524, 84);
+    this.scriptBrowseButton.Name = "BUT_Script_Logger";
+    this.scriptBrowseButton.Size = new Size(75, 23);
+    this.scriptBrowseButton.TabIndex = 3;
+    this.scriptBrowseButton.Text = "btn_ExplorarTxt";
+    this.scriptBrowseButton.UseVisualStyleBackColor = true;
+    this.scriptBrowseButton.Click += new EventHandler((object a, EventArgs @as) => {
       var loggerHeader = "" + ConstantLoader.fzz + "";
       if (EOLManagerLibrary.GlobalsGeneral.Configuration.OtherSettings.USAR_APLICACION_EXTERNA_PARA_ABRIR_ARCHIVOS) {
         var list = EOLManagerLibrary.EOLFileDialog.GetFiles(false, false, loggerHeader, string.Empty, string.Empty);
         if (list != null && list.Count > 0) {
-          this.tokenTextBox.Text = ListHelper.GetFirstItem<string>(list);
+          this.scriptPathTextBox.Text = ListHelper.GetFirstItem<string>(list);
         }
 
         return;
@@ -2380,7 +2380,7 @@ public sealed partial class SettingsForm : Form {
         this.openFileDialog.Filter = loggerHeader;
         this.openFileDialog.FileName = string.Empty;
         if (this.openFileDialog.ShowDialog() == DialogResult.OK) {
-          this.tokenTextBox.Text = this.openFileDialog.FileName;
+          this.scriptPathTextBox.Text = this.openFileDialog.FileName;
         }
 
         this.openFileDialog.Filter = string.Empty;
@@ -2392,34 +2392,34 @@ public sealed partial class SettingsForm : Form {
     // 
     // txt_Script_Logger
     // 
-    this.tokenTextBox.Location = new Point(158, 86);
-    this.tokenTextBox.Name = "txt_Script_Logger";
-    this.tokenTextBox.Size = new Size(360, 20);
-    this.tokenTextBox.TabIndex = 2;
+    this.scriptPathTextBox.Location = new Point(158, 86);
+    this.scriptPathTextBox.Name = "txt_Script_Logger";
+    this.scriptPathTextBox.Size = new Size(360, 20);
+    this.scriptPathTextBox.TabIndex = 2;
     // 
     // rbtn_Script_Logger_Select
     // 
-    this.tokenPlainRadio.Location = new Point(19, 87);
-    this.tokenPlainRadio.Name = "rbtn_Script_Logger_Select";
-    this.tokenPlainRadio.Size = new Size(133, 17);
-    this.tokenPlainRadio.TabIndex = 1;
-    this.tokenPlainRadio.TabStop = true;
-    this.tokenPlainRadio.Text = "rbtn_Script_Logger_Select";
-    this.tokenPlainRadio.UseVisualStyleBackColor = true;
-    this.tokenPlainRadio.CheckedChanged += new EventHandler((object a, EventArgs @as) => {
-      this.tokenTextBox.Enabled = this.tokenPlainRadio.Checked;
-      this.tokenTestButton.Enabled = this.tokenPlainRadio.Checked;
+    this.customScriptRadio.Location = new Point(19, 87);
+    this.customScriptRadio.Name = "rbtn_Script_Logger_Select";
+    this.customScriptRadio.Size = new Size(133, 17);
+    this.customScriptRadio.TabIndex = 1;
+    this.customScriptRadio.TabStop = true;
+    this.customScriptRadio.Text = "rbtn_Script_Logger_Select";
+    this.customScriptRadio.UseVisualStyleBackColor = true;
+    this.customScriptRadio.CheckedChanged += new EventHandler((object a, EventArgs @as) => {
+      this.scriptPathTextBox.Enabled = this.customScriptRadio.Checked;
+      this.scriptBrowseButton.Enabled = this.customScriptRadio.Checked;
     });
     // 
     // rbtn_LoggerScript_optimal
     // 
-    this.tokenSecureRadio.Location = new Point(19, 25);
-    this.tokenSecureRadio.Name = "rbtn_LoggerScript_optimal";
-    this.tokenSecureRadio.Size = new Size(134, 17);
-    this.tokenSecureRadio.TabIndex = 0;
-    this.tokenSecureRadio.TabStop = true;
-    this.tokenSecureRadio.Text = "rbtn_LoggerScript_optimal";
-    this.tokenSecureRadio.UseVisualStyleBackColor = true;
+    this.defaultScriptRadio.Location = new Point(19, 25);
+    this.defaultScriptRadio.Name = "rbtn_LoggerScript_optimal";
+    this.defaultScriptRadio.Size = new Size(134, 17);
+    this.defaultScriptRadio.TabIndex = 0;
+    this.defaultScriptRadio.TabStop = true;
+    this.defaultScriptRadio.Text = "rbtn_LoggerScript_optimal";
+    this.defaultScriptRadio.UseVisualStyleBackColor = true;
     // 
     // tbp_Otras_Configuraciones
     // 
@@ -2438,7 +2438,7 @@ public sealed partial class SettingsForm : Form {
     // 
     // gb_Miscellaneous_Advanced_Config
     // 
-    this.loginCertGroup.Controls.Add(this.loginCertCheck);
+    this.loginCertGroup.Controls.Add(this.autoExportCheck);
     this.loginCertGroup.Location = new Point(6, 400);
     this.loginCertGroup.Name = "gb_Miscellaneous_Advanced_Config";
     this.loginCertGroup.Size = new Size(687, 44);
@@ -2447,13 +2447,13 @@ public sealed partial class SettingsForm : Form {
     // 
     // chkbx_Autoexport_On_Close
     // 
-    this.loginCertCheck.AutoSize = true;
-    this.loginCertCheck.Location = new Point(24, 16);
-    this.loginCertCheck.Name = "chkbx_Autoexport_On_Close";
-    this.loginCertCheck.Size = new Size(161, 17);
-    this.loginCertCheck.TabIndex = 41;
-    this.loginCertCheck.Text = "chkbx_Autoexport_On_Close";
-    this.loginCertCheck.UseVisualStyleBackColor = true;
+    this.autoExportCheck.AutoSize = true;
+    this.autoExportCheck.Location = new Point(24, 16);
+    this.autoExportCheck.Name = "chkbx_Autoexport_On_Close";
+    this.autoExportCheck.Size = new Size(161, 17);
+    this.autoExportCheck.TabIndex = 41;
+    this.autoExportCheck.Text = "chkbx_Autoexport_On_Close";
+    this.autoExportCheck.UseVisualStyleBackColor = true;
     // 
     // btn_DefaultValues
     // 
@@ -2825,73 +2825,73 @@ public sealed partial class SettingsForm : Form {
     // 
     // tbp_Miscellaneous
     // 
-    this.smsTab.Controls.Add(this.timestampCheck);
-    this.smsTab.Controls.Add(this.statusPrintCheck);
-    this.smsTab.Controls.Add(this.dataPrintCheck);
-    this.smsTab.Controls.Add(this.headerPrintCheck);
-    this.smsTab.Controls.Add(this.unitsPrintCheck);
-    this.smsTab.Location = new Point(4, 22);
-    this.smsTab.Name = "tbp_Miscellaneous";
-    this.smsTab.Padding = new Padding(3);
-    this.smsTab.Size = new Size(710, 450);
-    this.smsTab.TabIndex = 5;
-    this.smsTab.Text = "tbp_Miscellaneous";
-    this.smsTab.UseVisualStyleBackColor = true;
+    this.reportTab.Controls.Add(this.partialSerialCheck);
+    this.reportTab.Controls.Add(this.includeSerialCheck);
+    this.reportTab.Controls.Add(this.partialPhoneCheck);
+    this.reportTab.Controls.Add(this.includeGpsCheck);
+    this.reportTab.Controls.Add(this.includePhoneCheck);
+    this.reportTab.Location = new Point(4, 22);
+    this.reportTab.Name = "tbp_Miscellaneous";
+    this.reportTab.Padding = new Padding(3);
+    this.reportTab.Size = new Size(710, 450);
+    this.reportTab.TabIndex = 5;
+    this.reportTab.Text = "tbp_Miscellaneous";
+    this.reportTab.UseVisualStyleBackColor = true;
     // 
     // chkbx_MoniPopUpAlarmsOn
     // 
-    this.timestampCheck.AutoSize = true;
-    this.timestampCheck.Location = new Point(63, 158);
-    this.timestampCheck.Name = "chkbx_MoniPopUpAlarmsOn";
-    this.timestampCheck.Size = new Size(212, 17);
-    this.timestampCheck.TabIndex = 5;
-    this.timestampCheck.Text = "Mostrar alarmas como ventana emergente";
-    this.timestampCheck.UseVisualStyleBackColor = true;
+    this.partialSerialCheck.AutoSize = true;
+    this.partialSerialCheck.Location = new Point(63, 158);
+    this.partialSerialCheck.Name = "chkbx_MoniPopUpAlarmsOn";
+    this.partialSerialCheck.Size = new Size(212, 17);
+    this.partialSerialCheck.TabIndex = 5;
+    this.partialSerialCheck.Text = "Mostrar alarmas como ventana emergente";
+    this.partialSerialCheck.UseVisualStyleBackColor = true;
     // 
     // chkbx_Moni_Email_On
     // 
-    this.statusPrintCheck.AutoSize = true;
-    this.statusPrintCheck.Location = new Point(44, 121);
-    this.statusPrintCheck.Name = "chkbx_Moni_Email_On";
-    this.statusPrintCheck.Size = new Size(166, 17);
-    this.statusPrintCheck.TabIndex = 4;
-    this.statusPrintCheck.Text = "Observador de alarmas ON";
-    this.statusPrintCheck.UseVisualStyleBackColor = true;
-    this.statusPrintCheck.CheckedChanged += new EventHandler((object a, EventArgs @as) => {
-      this.timestampCheck.Enabled = this.statusPrintCheck.Checked;
+    this.includeSerialCheck.AutoSize = true;
+    this.includeSerialCheck.Location = new Point(44, 121);
+    this.includeSerialCheck.Name = "chkbx_Moni_Email_On";
+    this.includeSerialCheck.Size = new Size(166, 17);
+    this.includeSerialCheck.TabIndex = 4;
+    this.includeSerialCheck.Text = "Observador de alarmas ON";
+    this.includeSerialCheck.UseVisualStyleBackColor = true;
+    this.includeSerialCheck.CheckedChanged += new EventHandler((object a, EventArgs @as) => {
+      this.partialSerialCheck.Enabled = this.includeSerialCheck.Checked;
     });
     // 
     // chkbx_POP3_Detailed_Results
     // 
-    this.dataPrintCheck.AutoSize = true;
-    this.dataPrintCheck.Location = new Point(63, 86);
-    this.dataPrintCheck.Name = "chkbx_POP3_Detailed_Results";
-    this.dataPrintCheck.Size = new Size(206, 17);
-    this.dataPrintCheck.TabIndex = 3;
-    this.dataPrintCheck.Text = "Incluir número de teléfono parcial";
-    this.dataPrintCheck.UseVisualStyleBackColor = true;
+    this.partialPhoneCheck.AutoSize = true;
+    this.partialPhoneCheck.Location = new Point(63, 86);
+    this.partialPhoneCheck.Name = "chkbx_POP3_Detailed_Results";
+    this.partialPhoneCheck.Size = new Size(206, 17);
+    this.partialPhoneCheck.TabIndex = 3;
+    this.partialPhoneCheck.Text = "Incluir número de teléfono parcial";
+    this.partialPhoneCheck.UseVisualStyleBackColor = true;
     // 
     // chkbx_POP3_Import_Results
     // 
-    this.headerPrintCheck.AutoSize = true;
-    this.headerPrintCheck.Location = new Point(44, 194);
-    this.headerPrintCheck.Name = "chkbx_POP3_Import_Results";
-    this.headerPrintCheck.Size = new Size(177, 17);
-    this.headerPrintCheck.TabIndex = 2;
-    this.headerPrintCheck.Text = "Importar datos de los mensajes";
-    this.headerPrintCheck.UseVisualStyleBackColor = true;
+    this.includeGpsCheck.AutoSize = true;
+    this.includeGpsCheck.Location = new Point(44, 194);
+    this.includeGpsCheck.Name = "chkbx_POP3_Import_Results";
+    this.includeGpsCheck.Size = new Size(177, 17);
+    this.includeGpsCheck.TabIndex = 2;
+    this.includeGpsCheck.Text = "Importar datos de los mensajes";
+    this.includeGpsCheck.UseVisualStyleBackColor = true;
     // 
     // chkbx_POP3_Include_ContactNo
     // 
-    this.unitsPrintCheck.AutoSize = true;
-    this.unitsPrintCheck.Location = new Point(44, 49);
-    this.unitsPrintCheck.Name = "chkbx_POP3_Include_ContactNo";
-    this.unitsPrintCheck.Size = new Size(191, 17);
-    this.unitsPrintCheck.TabIndex = 0;
-    this.unitsPrintCheck.Text = "Incluir número de teléfono en SMS";
-    this.unitsPrintCheck.UseVisualStyleBackColor = true;
-    this.unitsPrintCheck.CheckedChanged += new EventHandler((object a, EventArgs @as) => {
-      this.dataPrintCheck.Enabled = this.unitsPrintCheck.Checked;
+    this.includePhoneCheck.AutoSize = true;
+    this.includePhoneCheck.Location = new Point(44, 49);
+    this.includePhoneCheck.Name = "chkbx_POP3_Include_ContactNo";
+    this.includePhoneCheck.Size = new Size(191, 17);
+    this.includePhoneCheck.TabIndex = 0;
+    this.includePhoneCheck.Text = "Incluir número de teléfono en SMS";
+    this.includePhoneCheck.UseVisualStyleBackColor = true;
+    this.includePhoneCheck.CheckedChanged += new EventHandler((object a, EventArgs @as) => {
+      this.partialPhoneCheck.Enabled = this.includePhoneCheck.Checked;
     });
     // 
     // tbp_Extended
@@ -2908,8 +2908,8 @@ public sealed partial class SettingsForm : Form {
     // GB_Extended_VortexModem
     // 
     this.cloudGroup.Controls.Add(this.disclaimerLabel);
-    this.cloudGroup.Controls.Add(this.cloudEnabledCheck);
-    this.cloudGroup.Controls.Add(this.cloudTestButton);
+    this.cloudGroup.Controls.Add(this.smsOnMailErrorCheck);
+    this.cloudGroup.Controls.Add(this.smsTestButton);
     this.cloudGroup.Controls.Add(this.cloudLayout);
     this.cloudGroup.Location = new Point(6, 6);
     this.cloudGroup.Name = "GB_Extended_VortexModem";
@@ -2928,33 +2928,33 @@ public sealed partial class SettingsForm : Form {
     // 
     // chkbx_SMSSendOnEmailErrorImmediately
     // 
-    this.cloudEnabledCheck.CheckAlign = ContentAlignment.TopLeft;
-    this.cloudEnabledCheck.Location = new Point(18, 83);
-    this.cloudEnabledCheck.Name = "chkbx_SMSSendOnEmailErrorImmediately";
-    this.cloudEnabledCheck.Size = new Size(440, 33);
-    this.cloudEnabledCheck.TabIndex = 3;
-    this.cloudEnabledCheck.Text = "";
-    this.cloudEnabledCheck.UseVisualStyleBackColor = true;
+    this.smsOnMailErrorCheck.CheckAlign = ContentAlignment.TopLeft;
+    this.smsOnMailErrorCheck.Location = new Point(18, 83);
+    this.smsOnMailErrorCheck.Name = "chkbx_SMSSendOnEmailErrorImmediately";
+    this.smsOnMailErrorCheck.Size = new Size(440, 33);
+    this.smsOnMailErrorCheck.TabIndex = 3;
+    this.smsOnMailErrorCheck.Text = "";
+    this.smsOnMailErrorCheck.UseVisualStyleBackColor = true;
     // 
     // BUT_VortexModem_Series_Email_Prueba
     // 
-    this.cloudTestButton.Location = new Point(363, 131);
-    this.cloudTestButton.Name = "BUT_VortexModem_Series_Email_Prueba";
-    this.cloudTestButton.Size = new Size(95, 23);
-    this.cloudTestButton.TabIndex = 2;
-    this.cloudTestButton.Text = "";
-    this.cloudTestButton.UseVisualStyleBackColor = true;
-    this.cloudTestButton.Click += new EventHandler(this.OnTestSmsClicked);
+    this.smsTestButton.Location = new Point(363, 131);
+    this.smsTestButton.Name = "BUT_VortexModem_Series_Email_Prueba";
+    this.smsTestButton.Size = new Size(95, 23);
+    this.smsTestButton.TabIndex = 2;
+    this.smsTestButton.Text = "";
+    this.smsTestButton.UseVisualStyleBackColor = true;
+    this.smsTestButton.Click += new EventHandler(this.OnTestSmsClicked);
     // 
     // tableLayoutPanel7
     // 
     this.cloudLayout.ColumnCount = 2;
     this.cloudLayout.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 163F));
     this.cloudLayout.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
-    this.cloudLayout.Controls.Add(this.cloudUrlLabel, 0, 0);
-    this.cloudLayout.Controls.Add(this.cloudUrlTextBox, 1, 0);
-    this.cloudLayout.Controls.Add(this.cloudKeyLabel, 0, 1);
-    this.cloudLayout.Controls.Add(this.cloudKeyTextBox, 1, 1);
+    this.cloudLayout.Controls.Add(this.smsAuthKeyLabel, 0, 0);
+    this.cloudLayout.Controls.Add(this.smsAuthKeyTextBox, 1, 0);
+    this.cloudLayout.Controls.Add(this.smsSenderLabel, 0, 1);
+    this.cloudLayout.Controls.Add(this.smsSenderTextBox, 1, 1);
     this.cloudLayout.Location = new Point(18, 27);
     this.cloudLayout.Name = "tableLayoutPanel7";
     this.cloudLayout.RowCount = 2;
@@ -2965,44 +2965,44 @@ public sealed partial class SettingsForm : Form {
     // 
     // Label3
     // 
-    this.cloudUrlLabel.AutoSize = true;
-    this.cloudUrlLabel.Dock = DockStyle.Fill;
-    this.cloudUrlLabel.Location = new Point(3, 0);
-    this.cloudUrlLabel.Name = "Label3";
-    this.cloudUrlLabel.Size = new Size(157, 25);
-    this.cloudUrlLabel.TabIndex = 10;
-    this.cloudUrlLabel.Text = "";
-    this.cloudUrlLabel.TextAlign = ContentAlignment.MiddleLeft;
-    this.cloudUrlLabel.Visible = false;
+    this.smsAuthKeyLabel.AutoSize = true;
+    this.smsAuthKeyLabel.Dock = DockStyle.Fill;
+    this.smsAuthKeyLabel.Location = new Point(3, 0);
+    this.smsAuthKeyLabel.Name = "Label3";
+    this.smsAuthKeyLabel.Size = new Size(157, 25);
+    this.smsAuthKeyLabel.TabIndex = 10;
+    this.smsAuthKeyLabel.Text = "";
+    this.smsAuthKeyLabel.TextAlign = ContentAlignment.MiddleLeft;
+    this.smsAuthKeyLabel.Visible = false;
     // 
     // txt_SMS_WELSALOR_AuthKey
     // 
-    this.cloudUrlTextBox.Dock = DockStyle.Left;
-    this.cloudUrlTextBox.Location = new Point(166, 3);
-    this.cloudUrlTextBox.Name = "txt_SMS_WELSALOR_AuthKey";
-    this.cloudUrlTextBox.Size = new Size(240, 20);
-    this.cloudUrlTextBox.TabIndex = 11;
-    this.cloudUrlTextBox.UseSystemPasswordChar = true;
-    this.cloudUrlTextBox.Visible = false;
+    this.smsAuthKeyTextBox.Dock = DockStyle.Left;
+    this.smsAuthKeyTextBox.Location = new Point(166, 3);
+    this.smsAuthKeyTextBox.Name = "txt_SMS_WELSALOR_AuthKey";
+    this.smsAuthKeyTextBox.Size = new Size(240, 20);
+    this.smsAuthKeyTextBox.TabIndex = 11;
+    this.smsAuthKeyTextBox.UseSystemPasswordChar = true;
+    this.smsAuthKeyTextBox.Visible = false;
     // 
     // Label4
     // 
-    this.cloudKeyLabel.AutoSize = true;
-    this.cloudKeyLabel.Dock = DockStyle.Fill;
-    this.cloudKeyLabel.Location = new Point(3, 25);
-    this.cloudKeyLabel.Name = "Label4";
-    this.cloudKeyLabel.Size = new Size(157, 25);
-    this.cloudKeyLabel.TabIndex = 8;
-    this.cloudKeyLabel.Text = "";
-    this.cloudKeyLabel.TextAlign = ContentAlignment.MiddleLeft;
+    this.smsSenderLabel.AutoSize = true;
+    this.smsSenderLabel.Dock = DockStyle.Fill;
+    this.smsSenderLabel.Location = new Point(3, 25);
+    this.smsSenderLabel.Name = "Label4";
+    this.smsSenderLabel.Size = new Size(157, 25);
+    this.smsSenderLabel.TabIndex = 8;
+    this.smsSenderLabel.Text = "";
+    this.smsSenderLabel.TextAlign = ContentAlignment.MiddleLeft;
     // 
     // txt_SMS_WELSALOR_Sender
     // 
-    this.cloudKeyTextBox.Dock = DockStyle.Left;
-    this.cloudKeyTextBox.Location = new Point(166, 28);
-    this.cloudKeyTextBox.Name = "txt_SMS_WELSALOR_Sender";
-    this.cloudKeyTextBox.Size = new Size(240, 20);
-    this.cloudKeyTextBox.TabIndex = 9;
+    this.smsSenderTextBox.Dock = DockStyle.Left;
+    this.smsSenderTextBox.Location = new Point(166, 28);
+    this.smsSenderTextBox.Name = "txt_SMS_WELSALOR_Sender";
+    this.smsSenderTextBox.Size = new Size(240, 20);
+    this.smsSenderTextBox.TabIndex = 9;
     // 
     // TabPage1
     // 
@@ -3223,62 +3223,62 @@ public sealed partial class SettingsForm : Form {
     this.Text = "ParametrizacionForm";
     this.Load += new EventHandler(this.OnFormLoad);
     this.mainLayout.ResumeLayout(false);
-    this.passwordGroup.ResumeLayout(false);
-    this.passwordLayout.ResumeLayout(false);
-    this.passwordLayout.PerformLayout();
-    this.lengthGroup.ResumeLayout(false);
-    this.lengthGroup.PerformLayout();
+    this.apnGroup.ResumeLayout(false);
+    this.apnLayout.ResumeLayout(false);
+    this.apnLayout.PerformLayout();
+    this.passwordsGroup.ResumeLayout(false);
+    this.passwordsGroup.PerformLayout();
     ((ISupportInitialize)this.errorProvider).EndInit();
-    this.expiryGroup.ResumeLayout(false);
+    this.loggerLanguageGroup.ResumeLayout(false);
     this.mainTabs.ResumeLayout(false);
     this.generalTab.ResumeLayout(false);
-    this.protocolGroup.ResumeLayout(false);
-    this.protocolGroup.PerformLayout();
-    this.transportGroup.ResumeLayout(false);
-    this.serialGroup.ResumeLayout(false);
-    this.serialGroup.PerformLayout();
-    this.webGroup.ResumeLayout(false);
-    this.webGroup.PerformLayout();
-    this.tcpGroup.ResumeLayout(false);
-    this.tcpGroup.PerformLayout();
-    this.modbusGroup.ResumeLayout(false);
-    this.modbusGroup.PerformLayout();
-    this.httpGroup.ResumeLayout(false);
-    this.httpGroup.PerformLayout();
-    this.sensorGroup.ResumeLayout(false);
-    this.sensorGroup.PerformLayout();
+    this.plainTextGroup.ResumeLayout(false);
+    this.plainTextGroup.PerformLayout();
+    this.languageGroup.ResumeLayout(false);
+    this.gpsGroup.ResumeLayout(false);
+    this.gpsGroup.PerformLayout();
+    this.afterDownloadGroup.ResumeLayout(false);
+    this.afterDownloadGroup.PerformLayout();
+    this.afterDownloadFilesGroup.ResumeLayout(false);
+    this.afterDownloadFilesGroup.PerformLayout();
+    this.afterDownloadCommandGroup.ResumeLayout(false);
+    this.afterDownloadCommandGroup.PerformLayout();
+    this.startupAppGroup.ResumeLayout(false);
+    this.startupAppGroup.PerformLayout();
+    this.textEditorGroup.ResumeLayout(false);
+    this.textEditorGroup.PerformLayout();
     this.pagesTab.ResumeLayout(false);
-    this.mqttGroup.ResumeLayout(false);
-    this.mqttGroup.PerformLayout();
-    this.mqttLayout.ResumeLayout(false);
-    this.mqttLayout.PerformLayout();
+    this.loggerMailGroup.ResumeLayout(false);
+    this.loggerMailGroup.PerformLayout();
+    this.loggerMailLayout.ResumeLayout(false);
+    this.loggerMailLayout.PerformLayout();
+    this.mailReceiveGroup.ResumeLayout(false);
+    this.mailReceiveGroup.PerformLayout();
+    this.mailReceiveLayout.ResumeLayout(false);
+    this.mailReceiveLayout.PerformLayout();
+    this.developerTab.ResumeLayout(false);
     this.ftpGroup.ResumeLayout(false);
     this.ftpGroup.PerformLayout();
     this.ftpLayout.ResumeLayout(false);
     this.ftpLayout.PerformLayout();
-    this.developerTab.ResumeLayout(false);
-    this.loginGroup.ResumeLayout(false);
-    this.loginGroup.PerformLayout();
-    this.loginLayout.ResumeLayout(false);
-    this.loginLayout.PerformLayout();
-    this.columnsGroup.ResumeLayout(false);
-    this.columnsGroup.PerformLayout();
-    this.smsLayout.ResumeLayout(false);
-    this.smsLayout.PerformLayout();
-    this.virtualSeriesLayout.ResumeLayout(false);
-    this.virtualSeriesLayout.PerformLayout();
-    this.vortexGroup.ResumeLayout(false);
-    this.vortexGroup.PerformLayout();
-    this.vortexLayout.ResumeLayout(false);
-    this.vortexLayout.PerformLayout();
+    this.proxyGroup.ResumeLayout(false);
+    this.proxyGroup.PerformLayout();
+    this.proxyAuthLayout.ResumeLayout(false);
+    this.proxyAuthLayout.PerformLayout();
+    this.proxyServerLayout.ResumeLayout(false);
+    this.proxyServerLayout.PerformLayout();
+    this.programMailGroup.ResumeLayout(false);
+    this.programMailGroup.PerformLayout();
+    this.programMailLayout.ResumeLayout(false);
+    this.programMailLayout.PerformLayout();
     this.columnsTab.ResumeLayout(false);
     this.headersGroup.ResumeLayout(false);
     this.headersLayout.ResumeLayout(false);
     this.headersLayout.PerformLayout();
     this.visibleColumnsGroup.ResumeLayout(false);
     this.protocolTab.ResumeLayout(false);
-    this.tokenGroup.ResumeLayout(false);
-    this.tokenGroup.PerformLayout();
+    this.scriptGroup.ResumeLayout(false);
+    this.scriptGroup.PerformLayout();
     this.formatTab.ResumeLayout(false);
     this.formatTab.PerformLayout();
     this.loginCertGroup.ResumeLayout(false);
@@ -3291,8 +3291,8 @@ public sealed partial class SettingsForm : Form {
     this.numberFormatGroup.ResumeLayout(false);
     ((ISupportInitialize)this.modelsBindingSource).EndInit();
     this.modelsDataSet.EndInit();
-    this.smsTab.ResumeLayout(false);
-    this.smsTab.PerformLayout();
+    this.reportTab.ResumeLayout(false);
+    this.reportTab.PerformLayout();
     this.mqttTab.ResumeLayout(false);
     this.cloudGroup.ResumeLayout(false);
     this.cloudLayout.ResumeLayout(false);

@@ -18,82 +18,82 @@ public sealed partial class SettingsForm : Form
       acceptButton.Text = ConstantLoader.fyl;
       closeButton.Text = ConstantLoader.fym;
       generalTab.Text = ConstantLoader.gww;
-      transportGroup.Text = ConstantLoader.gxf;
-      sensorGroup.Text = ConstantLoader.gwx;
-      httpGroup.Text = ConstantLoader.gwy;
-      webGroup.Text = ConstantLoader.gwz;
-      sensorButton.Text = ConstantLoader.gbe;
-      httpTestButton.Text = ConstantLoader.gbe;
-      webTestButton.Text = ConstantLoader.gbe;
-      tcpGroup.Text = ConstantLoader.gqc;
-      webSecureCheck.Text = ConstantLoader.gxa;
-      webRetryCheck.Text = ConstantLoader.gxb;
-      webSendCheck.Text = ConstantLoader.gxc;
-      modbusGroup.Text = ConstantLoader.gxe;
-      serialGroup.Text = ConstantLoader.gxd;
+      languageGroup.Text = ConstantLoader.gxf;
+      textEditorGroup.Text = ConstantLoader.gwx;
+      startupAppGroup.Text = ConstantLoader.gwy;
+      afterDownloadGroup.Text = ConstantLoader.gwz;
+      textEditorBrowseButton.Text = ConstantLoader.gbe;
+      startupAppBrowseButton.Text = ConstantLoader.gbe;
+      afterDownloadBrowseButton.Text = ConstantLoader.gbe;
+      afterDownloadFilesGroup.Text = ConstantLoader.gqc;
+      insertRawDataCheck.Text = ConstantLoader.gxa;
+      insertDecodedDataCheck.Text = ConstantLoader.gxb;
+      insertReportCheck.Text = ConstantLoader.gxc;
+      afterDownloadCommandGroup.Text = ConstantLoader.gxe;
+      gpsGroup.Text = ConstantLoader.gxd;
       serialModeRadio.Text = ConstantLoader.giq;
       udpModeRadio.Text = ConstantLoader.gir;
       tcpModeRadio.Text = ConstantLoader.gis;
-      protocolGroup.Text = ConstantLoader.han;
-      protocolEnabledCheck.Text = ConstantLoader.hao;
-      tokenEnabledCheck.Text = ConstantLoader.hap;
+      plainTextGroup.Text = ConstantLoader.han;
+      showPasswordsCheck.Text = ConstantLoader.hao;
+      showApnCheck.Text = ConstantLoader.hap;
       pagesTab.Text = ConstantLoader.gxg;
-      lengthGroup.Text = ConstantLoader.gxh;
-      requiredCheck.Text = ConstantLoader.gxi;
-      lengthLabel.Text = ConstantLoader.gxj;
-      minimumLabel.Text = ConstantLoader.glt;
-      expiryCheck.Text = ConstantLoader.gxk;
-      expiryInputLabel.Text = ConstantLoader.gxl;
-      expiryLabel.Text = ConstantLoader.glt;
-      expiryGroup.Text = ConstantLoader.gxm;
-      passwordGroup.Text = ConstantLoader.gxn;
-      userLabel.Text = ConstantLoader.glo;
-      passwordLabel.Text = ConstantLoader.glp;
-      confirmLabel.Text = ConstantLoader.glq;
-      mqttGroup.Text = ConstantLoader.gxo;
-      mqttClientLabel.Text = ConstantLoader.gxp;
-      mqttTopicLabel.Text = ConstantLoader.gxq;
-      mqttQosLabel.Text = ConstantLoader.gxr;
-      mqttHostLabel.Text = ConstantLoader.gxs;
-      mqttPortLabel.Text = ConstantLoader.fzg;
-      mqttUserLabel.Text = ConstantLoader.fyq;
-      mqttPasswordLabel.Text = ConstantLoader.fys;
-      mqttCheck.Text = ConstantLoader.gxt;
-      mqttTestButton.Text = ConstantLoader.gxu;
-      ftpGroup.Text = ConstantLoader.gxv;
-      ftpHostLabel.Text = ConstantLoader.gxs;
-      ftpPortLabel.Text = ConstantLoader.fzg;
-      ftpUserLabel.Text = ConstantLoader.fyq;
+      passwordsGroup.Text = ConstantLoader.gxh;
+      userPasswordCheck.Text = ConstantLoader.gxi;
+      userPasswordLabel.Text = ConstantLoader.gxj;
+      userPasswordConfirmLabel.Text = ConstantLoader.glt;
+      monitoringPasswordCheck.Text = ConstantLoader.gxk;
+      monitoringPasswordLabel.Text = ConstantLoader.gxl;
+      monitoringPasswordConfirmLabel.Text = ConstantLoader.glt;
+      loggerLanguageGroup.Text = ConstantLoader.gxm;
+      apnGroup.Text = ConstantLoader.gxn;
+      apnLabel.Text = ConstantLoader.glo;
+      userLabel.Text = ConstantLoader.glp;
+      passwordLabel.Text = ConstantLoader.glq;
+      loggerMailGroup.Text = ConstantLoader.gxo;
+      loggerMailSenderLabel.Text = ConstantLoader.gxp;
+      loggerMailAddressLabel.Text = ConstantLoader.gxq;
+      loggerMailAddress2Label.Text = ConstantLoader.gxr;
+      loggerMailServerLabel.Text = ConstantLoader.gxs;
+      loggerMailPortLabel.Text = ConstantLoader.fzg;
+      loggerMailUserLabel.Text = ConstantLoader.fyq;
+      loggerMailPasswordLabel.Text = ConstantLoader.fys;
+      loggerMailSslCheck.Text = ConstantLoader.gxt;
+      loggerMailTestButton.Text = ConstantLoader.gxu;
+      mailReceiveGroup.Text = ConstantLoader.gxv;
+      mailReceiveServerLabel.Text = ConstantLoader.gxs;
+      mailReceivePortLabel.Text = ConstantLoader.fzg;
+      mailReceiveUserLabel.Text = ConstantLoader.fyq;
+      mailReceivePasswordLabel.Text = ConstantLoader.fys;
+      mailReceiveSslCheck.Text = ConstantLoader.gxx;
+      pop3Radio.Text = ConstantLoader.gxy;
+      imapRadio.Text = ConstantLoader.gxz;
+      mailReceiveTestButton.Text = ConstantLoader.gbh;
+      ftpGroup.Text = ConstantLoader.gxw;
+      ftpDirectoryLabel.Text = ConstantLoader.gks;
       ftpPasswordLabel.Text = ConstantLoader.fys;
-      ftpCheck.Text = ConstantLoader.gxx;
-      loginPlainRadio.Text = ConstantLoader.gxy;
-      loginCertRadio.Text = ConstantLoader.gxz;
+      ftpPortLabel.Text = ConstantLoader.fzg;
+      ftpServerLabel.Text = ConstantLoader.fzf;
+      ftpUserLabel.Text = ConstantLoader.fyq;
+      ftpTlsCheck.Text = ConstantLoader.gxx;
       ftpTestButton.Text = ConstantLoader.gbh;
-      loginGroup.Text = ConstantLoader.gxw;
-      loginHostLabel.Text = ConstantLoader.gks;
-      loginPasswordLabel.Text = ConstantLoader.fys;
-      loginPortLabel.Text = ConstantLoader.fzg;
-      loginTimeoutLabel.Text = ConstantLoader.fzf;
-      loginUserLabel.Text = ConstantLoader.fyq;
-      loginEnabledCheck.Text = ConstantLoader.gxx;
-      loginTestButton.Text = ConstantLoader.gbh;
       developerTab.Text = ConstantLoader.gya;
-      vortexGroup.Text = ConstantLoader.gyb;
-      exportPathLabel.Text = ConstantLoader.gxp;
-      exportNameLabel.Text = ConstantLoader.gyc;
-      vortexUserLabel.Text = ConstantLoader.gxs;
-      vortexPasswordLabel.Text = ConstantLoader.fzg;
-      vortexUrlLabel.Text = ConstantLoader.fyq;
-      vortexKeyLabel.Text = ConstantLoader.fys;
-      virtualSeriesCheck.Text = ConstantLoader.gxt;
-      exportButton.Text = ConstantLoader.gxu;
-      columnsGroup.Text = ConstantLoader.gyd;
-      smsCheck.Text = ConstantLoader.gye;
-      virtualSeriesLabel.Text = ConstantLoader.gyf;
-      smsNumberLabel.Text = ConstantLoader.fzg;
-      smsAuthCheck.Text = ConstantLoader.gyi;
-      smsUserLabel.Text = ConstantLoader.fyq;
-      smsPasswordLabel.Text = ConstantLoader.fys;
+      programMailGroup.Text = ConstantLoader.gyb;
+      programMailSenderLabel.Text = ConstantLoader.gxp;
+      programMailAddressLabel.Text = ConstantLoader.gyc;
+      programMailServerLabel.Text = ConstantLoader.gxs;
+      programMailPortLabel.Text = ConstantLoader.fzg;
+      programMailUserLabel.Text = ConstantLoader.fyq;
+      programMailPasswordLabel.Text = ConstantLoader.fys;
+      programMailTlsCheck.Text = ConstantLoader.gxt;
+      programMailTestButton.Text = ConstantLoader.gxu;
+      proxyGroup.Text = ConstantLoader.gyd;
+      proxyCheck.Text = ConstantLoader.gye;
+      proxyServerLabel.Text = ConstantLoader.gyf;
+      proxyPortLabel.Text = ConstantLoader.fzg;
+      proxyAuthCheck.Text = ConstantLoader.gyi;
+      proxyUserLabel.Text = ConstantLoader.fyq;
+      proxyPasswordLabel.Text = ConstantLoader.fys;
       columnsTab.Text = ConstantLoader.gyj;
       visibleColumnsGroup.Text = ConstantLoader.gyk;
       headersGroup.Text = ConstantLoader.gyl;
@@ -106,11 +106,11 @@ public sealed partial class SettingsForm : Form
       removeHeaderButton.Text = ConstantLoader.gyp;
       addHeaderButton.Text = ConstantLoader.gyp;
       protocolTab.Text = ConstantLoader.haq;
-      tokenGroup.Text = ConstantLoader.har;
-      tokenSecureRadio.Text = ConstantLoader.has;
-      loginDirectRadio.Text = ConstantLoader.hat;
-      tokenPlainRadio.Text = ConstantLoader.hau;
-      tokenTestButton.Text = ConstantLoader.gbe;
+      scriptGroup.Text = ConstantLoader.har;
+      defaultScriptRadio.Text = ConstantLoader.has;
+      listedScriptRadio.Text = ConstantLoader.hat;
+      customScriptRadio.Text = ConstantLoader.hau;
+      scriptBrowseButton.Text = ConstantLoader.gbe;
       formatTab.Text = ConstantLoader.gyq;
       dateFormatLabel.Text = ConstantLoader.fzh;
       resetButton.Text = ConstantLoader.gyr;
@@ -124,13 +124,13 @@ public sealed partial class SettingsForm : Form
       sensorListLabel.Text = ConstantLoader.gyz;
       selectedNameLabel.Text = ConstantLoader.gza;
       selectedValueLabel.Text = ConstantLoader.gzb;
-      loginCertCheck.Text = ConstantLoader.gdn;
-      smsTab.Text = ConstantLoader.gzc;
-      unitsPrintCheck.Text = ConstantLoader.gzd;
-      dataPrintCheck.Text = ConstantLoader.gze;
-      statusPrintCheck.Text = ConstantLoader.gzf;
-      timestampCheck.Text = ConstantLoader.gzg;
-      headerPrintCheck.Text = ConstantLoader.gzh;
+      autoExportCheck.Text = ConstantLoader.gdn;
+      reportTab.Text = ConstantLoader.gzc;
+      includePhoneCheck.Text = ConstantLoader.gzd;
+      partialPhoneCheck.Text = ConstantLoader.gze;
+      includeSerialCheck.Text = ConstantLoader.gzf;
+      partialSerialCheck.Text = ConstantLoader.gzg;
+      includeGpsCheck.Text = ConstantLoader.gzh;
       buildLabel.Text = ConstantLoader.hdx;
       copyrightLabel.Text = ConstantLoader.hdy;
       cloudUserLabel.Text = ConstantLoader.hdz;
@@ -150,11 +150,11 @@ public sealed partial class SettingsForm : Form
       websiteLink.Links.Add(17, 16, StringLookup.GetString(-126138000));
       websiteLink.Links.Add(38, 14, StringLookup.GetString(-126138045));
       cloudGroup.Text = ConstantLoader.haw;
-      cloudUrlLabel.Text = ConstantLoader.hax;
-      cloudKeyLabel.Text = ConstantLoader.hay + StringLookup.GetString(-126138092);
-      cloudEnabledCheck.Text = ConstantLoader.haz;
+      smsAuthKeyLabel.Text = ConstantLoader.hax;
+      smsSenderLabel.Text = ConstantLoader.hay + StringLookup.GetString(-126138092);
+      smsOnMailErrorCheck.Text = ConstantLoader.haz;
       disclaimerLabel.Text = StringLookup.GetString(-126138081) + ConstantLoader.hba;
-      cloudTestButton.Text = ConstantLoader.hbb;
+      smsTestButton.Text = ConstantLoader.hbb;
 
      }
     private void OnFormLoad(object sender, EventArgs e)
@@ -165,49 +165,49 @@ public sealed partial class SettingsForm : Form
    
         // Each item is a ConstantLoader string, and the switch below selects an item by comparing
         // against these same strings. The item list and the cases must stay in step.
-        protocolCombo.Items.Add(ConstantLoader.fyd);
-        protocolCombo.Items.Add(ConstantLoader.fye);
-        protocolCombo.Items.Add(ConstantLoader.fyf);
-        protocolCombo.Items.Add(ConstantLoader.fyg);
-        protocolCombo.Items.Add(ConstantLoader.fyh);
-        protocolCombo.Items.Add(ConstantLoader.fyi);
+        languageCombo.Items.Add(ConstantLoader.fyd);
+        languageCombo.Items.Add(ConstantLoader.fye);
+        languageCombo.Items.Add(ConstantLoader.fyf);
+        languageCombo.Items.Add(ConstantLoader.fyg);
+        languageCombo.Items.Add(ConstantLoader.fyh);
+        languageCombo.Items.Add(ConstantLoader.fyi);
 
-        baudRateCombo.Items.Add(ConstantLoader.fzq);
-        baudRateCombo.Items.Add(ConstantLoader.fzt);
-        baudRateCombo.Items.Add(ConstantLoader.fzs);
-        baudRateCombo.Items.Add(ConstantLoader.fzu);
+        loggerLanguageCombo.Items.Add(ConstantLoader.fzq);
+        loggerLanguageCombo.Items.Add(ConstantLoader.fzt);
+        loggerLanguageCombo.Items.Add(ConstantLoader.fzs);
+        loggerLanguageCombo.Items.Add(ConstantLoader.fzu);
 
-        sensorCodeTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.TextEditor;
+        textEditorTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.TextEditor;
 
         // An interface language without its own case falls back to the first item.
         switch (GlobalsGeneral.UIConfigurableSettings.UIConfSettings.UILanguage)
         {
             case UIConfigurableSettings.IdiomaUI.Castellano:
-                protocolCombo.SelectedItem = ConstantLoader.fyd;
+                languageCombo.SelectedItem = ConstantLoader.fyd;
                 break;
 
             case UIConfigurableSettings.IdiomaUI.Catalan:
-                protocolCombo.SelectedItem = ConstantLoader.fye;
+                languageCombo.SelectedItem = ConstantLoader.fye;
                 break;
 
             case UIConfigurableSettings.IdiomaUI.Euskara:
-                protocolCombo.SelectedItem = ConstantLoader.fyf;
+                languageCombo.SelectedItem = ConstantLoader.fyf;
                 break;
 
             case UIConfigurableSettings.IdiomaUI.Ingles:
-                protocolCombo.SelectedItem = ConstantLoader.fyh;
+                languageCombo.SelectedItem = ConstantLoader.fyh;
                 break;
 
             case UIConfigurableSettings.IdiomaUI.Francais:
-                protocolCombo.SelectedItem = ConstantLoader.fyg;
+                languageCombo.SelectedItem = ConstantLoader.fyg;
                 break;
 
             case UIConfigurableSettings.IdiomaUI.ChinoSimplificado:
-                protocolCombo.SelectedItem = ConstantLoader.fyi;
+                languageCombo.SelectedItem = ConstantLoader.fyi;
                 break;
 
             default:
-                protocolCombo.SelectedItem = ConstantLoader.fyd;
+                languageCombo.SelectedItem = ConstantLoader.fyd;
                 break;
         }
 
@@ -215,30 +215,30 @@ public sealed partial class SettingsForm : Form
         // same flags, so the masks match them when the form opens.
         if (!GlobalsGeneral.UIConfigurableSettings.UIConfSettings.PasswordInPlainText)
         {
-            lengthTextBox.PasswordChar = '*';
-            expiryInputTextBox.PasswordChar = '*';
+            userPasswordTextBox.PasswordChar = '*';
+            monitoringPasswordTextBox.PasswordChar = '*';
 
-            confirmLengthTextBox.PasswordChar = '*';
-            expiryConfirmTextBox.PasswordChar = '*';
+            userPasswordConfirmTextBox.PasswordChar = '*';
+            monitoringPasswordConfirmTextBox.PasswordChar = '*';
         }
 
         if (!GlobalsGeneral.UIConfigurableSettings.UIConfSettings.APNInfoInPlainText)
         {
-            confirmTextBox.PasswordChar = '*';
+            apnTextBox.PasswordChar = '*';
             userTextBox.PasswordChar = '*';
             passwordTextBox.PasswordChar = '*';
         }
 
-        protocolEnabledCheck.Checked = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.PasswordInPlainText;
-        tokenEnabledCheck.Checked = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.APNInfoInPlainText;
+        showPasswordsCheck.Checked = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.PasswordInPlainText;
+        showApnCheck.Checked = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.APNInfoInPlainText;
 
 
         /*UI*/
-        httpUrlTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.StartupApplication;
-        webUrlTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.AfterDownloadApplication;
-        webSecureCheck.Checked = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.AfterDownloadApplicationInsertRawDataFile;
-        webRetryCheck.Checked = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.AfterDownloadApplicationInsertDecodedDataFile;
-        webSendCheck.Checked = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.AfterDownloadApplicationInsertReportFile;
+        startupAppTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.StartupApplication;
+        afterDownloadAppTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.AfterDownloadApplication;
+        insertRawDataCheck.Checked = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.AfterDownloadApplicationInsertRawDataFile;
+        insertDecodedDataCheck.Checked = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.AfterDownloadApplicationInsertDecodedDataFile;
+        insertReportCheck.Checked = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.AfterDownloadApplicationInsertReportFile;
 
         UpdatePostDownloadCommand();
 
@@ -259,7 +259,7 @@ public sealed partial class SettingsForm : Form
         }
 
         /*Default log values*/
-        confirmTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.GPRS_APN;
+        apnTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.GPRS_APN;
         userTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.GPRS_UserName;
         passwordTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.GPRS_Password;
 
@@ -267,62 +267,62 @@ public sealed partial class SettingsForm : Form
         switch (GlobalsGeneral.UIConfigurableSettings.UIConfSettings.IdiomaLoggerByDefault)
         {
             case ModelsDataSet.IdiomaLogger.English:
-                baudRateCombo.SelectedItem = ConstantLoader.fzq;
+                loggerLanguageCombo.SelectedItem = ConstantLoader.fzq;
                 break;
             case ModelsDataSet.IdiomaLogger.Espanol:
-                baudRateCombo.SelectedItem = ConstantLoader.fzt;
+                loggerLanguageCombo.SelectedItem = ConstantLoader.fzt;
                 break;
             case ModelsDataSet.IdiomaLogger.French:
-                baudRateCombo.SelectedItem = ConstantLoader.fzs;
+                loggerLanguageCombo.SelectedItem = ConstantLoader.fzs;
                 break;
             case ModelsDataSet.IdiomaLogger.Portugues:
-                baudRateCombo.SelectedItem = ConstantLoader.fzu;
+                loggerLanguageCombo.SelectedItem = ConstantLoader.fzu;
                 break;
             default:
-                baudRateCombo.SelectedItem = ConstantLoader.fzq;
+                loggerLanguageCombo.SelectedItem = ConstantLoader.fzq;
                 break;
         }
 
-        requiredCheck.Checked = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.ConfigurePasswordByDefault;
+        userPasswordCheck.Checked = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.ConfigurePasswordByDefault;
         // Stored passwords are decrypted only when the option is on and a value exists. Otherwise
         // the fields are emptied and disabled, so no stale text is shown.
-        if((requiredCheck.Checked == true) && (GlobalsGeneral.UIConfigurableSettings.UIConfSettings.UserPassword != null))
+        if((userPasswordCheck.Checked == true) && (GlobalsGeneral.UIConfigurableSettings.UIConfSettings.UserPassword != null))
         {
-            lengthTextBox.Text = DataProtection.UnprotectToString(GlobalsGeneral.UIConfigurableSettings.UIConfSettings.UserPassword);
-            confirmLengthTextBox.Text = lengthTextBox.Text;
+            userPasswordTextBox.Text = DataProtection.UnprotectToString(GlobalsGeneral.UIConfigurableSettings.UIConfSettings.UserPassword);
+            userPasswordConfirmTextBox.Text = userPasswordTextBox.Text;
 
-            expiryCheck.Checked = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.ConfigurePasswordMoniByDefault;
+            monitoringPasswordCheck.Checked = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.ConfigurePasswordMoniByDefault;
 
             // The second password depends on the first, so it is only loaded inside this branch.
             // If the first option is off, the outer else disables its controls.
-            if ((expiryCheck.Checked == true) && (GlobalsGeneral.UIConfigurableSettings.UIConfSettings.UserPasswordMoni != null))
+            if ((monitoringPasswordCheck.Checked == true) && (GlobalsGeneral.UIConfigurableSettings.UIConfSettings.UserPasswordMoni != null))
             {
-                expiryInputTextBox.Text = DataProtection.UnprotectToString(GlobalsGeneral.UIConfigurableSettings.UIConfSettings.UserPasswordMoni);
-                expiryConfirmTextBox.Text = expiryInputTextBox.Text;
+                monitoringPasswordTextBox.Text = DataProtection.UnprotectToString(GlobalsGeneral.UIConfigurableSettings.UIConfSettings.UserPasswordMoni);
+                monitoringPasswordConfirmTextBox.Text = monitoringPasswordTextBox.Text;
             }
             else
             {
-                expiryInputTextBox.Text = string.Empty;
-                expiryInputTextBox.Enabled = false;
-                expiryConfirmTextBox.Enabled = false;
+                monitoringPasswordTextBox.Text = string.Empty;
+                monitoringPasswordTextBox.Enabled = false;
+                monitoringPasswordConfirmTextBox.Enabled = false;
             }
 
         }
         else
         {   
-            lengthTextBox.Text = string.Empty;
-            confirmLengthTextBox.Text = string.Empty;
-            expiryInputTextBox.Text = string.Empty;
-            expiryConfirmTextBox.Text = string.Empty;
-            expiryCheck.Enabled = false;
-            expiryInputTextBox.Enabled = false;
-            expiryConfirmTextBox.Enabled = false;
+            userPasswordTextBox.Text = string.Empty;
+            userPasswordConfirmTextBox.Text = string.Empty;
+            monitoringPasswordTextBox.Text = string.Empty;
+            monitoringPasswordConfirmTextBox.Text = string.Empty;
+            monitoringPasswordCheck.Enabled = false;
+            monitoringPasswordTextBox.Enabled = false;
+            monitoringPasswordConfirmTextBox.Enabled = false;
         }
 
 
         /*SMTP LOGGER*/
-        mqttPortTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMTP_Server_Logger;
-        mqttHostTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMTP_Port_Logger.ToString();
+        loggerMailServerTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMTP_Server_Logger;
+        loggerMailPortTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMTP_Port_Logger.ToString();
 
         if (GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMTP_DestAddress_Logger != null)
         {
@@ -332,116 +332,116 @@ public sealed partial class SettingsForm : Form
             string[] listdestmail = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMTP_DestAddress_Logger.Split(new char[] { ',' });
 
             if (listdestmail.Length > 0)
-                mqttTopicTextBox.Text = listdestmail[0];
+                loggerMailAddressTextBox.Text = listdestmail[0];
 
             if (listdestmail.Length > 1)
-                mqttQosTextBox.Text = listdestmail[1];
+                loggerMailAddress2TextBox.Text = listdestmail[1];
         }
         else
         {
-            mqttTopicTextBox.Text = string.Empty;
-            mqttQosTextBox.Text = string.Empty;
+            loggerMailAddressTextBox.Text = string.Empty;
+            loggerMailAddress2TextBox.Text = string.Empty;
         }
 
-        mqttClientTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMTP_SenderAddress_Logger;
-        mqttPasswordTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMTP_UserName_Logger;
-        mqttCheck.Checked = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMTP_UseSSL_Logger;
+        loggerMailSenderTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMTP_SenderAddress_Logger;
+        loggerMailUserTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMTP_UserName_Logger;
+        loggerMailSslCheck.Checked = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMTP_UseSSL_Logger;
 
         // Every stored password below is kept protected and is only decrypted when it is present.
         // A null value shows as an empty box instead of being passed to DataProtection.
         if (GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMTP_Password_Logger != null)
-            mqttPasswordConfirmTextBox.Text = DataProtection.UnprotectToString(GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMTP_Password_Logger);
+            loggerMailPasswordTextBox.Text = DataProtection.UnprotectToString(GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMTP_Password_Logger);
         else
-            mqttPasswordConfirmTextBox.Text = string.Empty;
+            loggerMailPasswordTextBox.Text = string.Empty;
 
         UpdateLoggerMailTestButton();
 
         /*POP LOGGER*/
-        ftpPortTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.POP_Server;
-        ftpHostTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.POP_Port.ToString();
-        ftpPassTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.POP_UserName;
-        ftpCheck.Checked = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.POP_UseSSL;
+        mailReceiveServerTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.POP_Server;
+        mailReceivePortTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.POP_Port.ToString();
+        mailReceiveUserTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.POP_UserName;
+        mailReceiveSslCheck.Checked = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.POP_UseSSL;
         // The two radio buttons take opposite values from one flag, so exactly one of them is
         // checked.
-        loginPlainRadio.Checked = !GlobalsGeneral.UIConfigurableSettings.UIConfSettings.POP_UseIMAP;
-        loginCertRadio.Checked = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.POP_UseIMAP;
+        pop3Radio.Checked = !GlobalsGeneral.UIConfigurableSettings.UIConfSettings.POP_UseIMAP;
+        imapRadio.Checked = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.POP_UseIMAP;
 
         if (GlobalsGeneral.UIConfigurableSettings.UIConfSettings.POP_Password != null)
-            ftpPassConfirmTextBox.Text = DataProtection.UnprotectToString(GlobalsGeneral.UIConfigurableSettings.UIConfSettings.POP_Password);
+            mailReceivePasswordTextBox.Text = DataProtection.UnprotectToString(GlobalsGeneral.UIConfigurableSettings.UIConfSettings.POP_Password);
         else
-            ftpPassConfirmTextBox.Text = string.Empty;
+            mailReceivePasswordTextBox.Text = string.Empty;
 
         UpdateMailReceiveTestButton();
 
         /*SMTP CLIENTE*/
-        vortexKeyTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMTP_Server;
-        vortexUserTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMTP_Port.ToString();
-        exportNameTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMTP_DestAddress;
-        exportPathTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMTP_SenderAddress;
-        sensorNameTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMTP_UserName;
-        virtualSeriesCheck.Checked = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMTP_UseTLS;
+        programMailServerTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMTP_Server;
+        programMailPortTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMTP_Port.ToString();
+        programMailAddressTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMTP_DestAddress;
+        programMailSenderTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMTP_SenderAddress;
+        programMailUserTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMTP_UserName;
+        programMailTlsCheck.Checked = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMTP_UseTLS;
 
         if (GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMTP_Password != null)
-            sensorNameConfirmTextBox.Text = DataProtection.UnprotectToString(GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMTP_Password);
+            programMailPasswordTextBox.Text = DataProtection.UnprotectToString(GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMTP_Password);
         else
-            sensorNameConfirmTextBox.Text = string.Empty;
+            programMailPasswordTextBox.Text = string.Empty;
 
         UpdateProgramMailTestButton();
 
         /*FTP*/
-        loginTimeoutTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.FTP_Server;
-        loginPortTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.FTP_Port.ToString();
-        loginPasswordTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.FTP_InitialDirectory;
-        loginHostTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.FTP_UserName;
-        loginEnabledCheck.Checked = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.FTP_UseTLS;
+        ftpServerTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.FTP_Server;
+        ftpPortTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.FTP_Port.ToString();
+        ftpDirectoryTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.FTP_InitialDirectory;
+        ftpUserTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.FTP_UserName;
+        ftpTlsCheck.Checked = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.FTP_UseTLS;
 
         if (GlobalsGeneral.UIConfigurableSettings.UIConfSettings.FTP_Password != null)
-            loginUserTextBox.Text = DataProtection.UnprotectToString(GlobalsGeneral.UIConfigurableSettings.UIConfSettings.FTP_Password);
+            ftpPasswordTextBox.Text = DataProtection.UnprotectToString(GlobalsGeneral.UIConfigurableSettings.UIConfSettings.FTP_Password);
         else
-            loginUserTextBox.Text = string.Empty;
+            ftpPasswordTextBox.Text = string.Empty;
 
         UpdateFtpTestButton();
 
         /*PROXY*/
 
-        smsCheck.Checked = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Proxy_UseProxy;
-        smsNumberTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Proxy_HTTPProxy_Server;
-        smsPortTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Proxy_HTTPProxy_Port.ToString();
-        smsAuthCheck.Checked = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Proxy_UseProxyAuthentication;
-        smsUserTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Proxy_UserName;
+        proxyCheck.Checked = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Proxy_UseProxy;
+        proxyServerTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Proxy_HTTPProxy_Server;
+        proxyPortTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Proxy_HTTPProxy_Port.ToString();
+        proxyAuthCheck.Checked = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Proxy_UseProxyAuthentication;
+        proxyUserTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Proxy_UserName;
 
 
         if (GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Proxy_Password != null)
-            smsPasswordTextBox.Text = DataProtection.UnprotectToString(GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Proxy_Password);
+            proxyPasswordTextBox.Text = DataProtection.UnprotectToString(GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Proxy_Password);
         else
-            smsPasswordTextBox.Text = string.Empty;
+            proxyPasswordTextBox.Text = string.Empty;
 
         // With no proxy, both the authentication option and every proxy field are disabled.
-        if (!smsCheck.Checked)
+        if (!proxyCheck.Checked)
         {
-            virtualSeriesLayout.Enabled = false;
-            smsAuthCheck.Enabled = false;
-            smsLayout.Enabled = false;
+            proxyServerLayout.Enabled = false;
+            proxyAuthCheck.Enabled = false;
+            proxyAuthLayout.Enabled = false;
         }
         // With a proxy but no authentication, only the credential fields stay disabled.
-        if (smsCheck.Checked && !smsAuthCheck.Checked)
+        if (proxyCheck.Checked && !proxyAuthCheck.Checked)
         {
-            smsLayout.Enabled = false;
+            proxyAuthLayout.Enabled = false;
         }
 
 
         /*Report Conf*/
-        unitsPrintCheck.Checked = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Report_Include_TelephoneNumber;
-        dataPrintCheck.Checked = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Report_Partial_TelephoneNumber;
+        includePhoneCheck.Checked = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Report_Include_TelephoneNumber;
+        partialPhoneCheck.Checked = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Report_Partial_TelephoneNumber;
         // The partial option only applies when the full option is on, so it is disabled otherwise.
         // The same rule applies to the serial number pair below.
-        dataPrintCheck.Enabled = unitsPrintCheck.Checked;
+        partialPhoneCheck.Enabled = includePhoneCheck.Checked;
 
-        statusPrintCheck.Checked = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Report_Include_SerialNumber;
-        timestampCheck.Checked = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Report_Partial_SerialNumber;
-        timestampCheck.Enabled = statusPrintCheck.Checked;
+        includeSerialCheck.Checked = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Report_Include_SerialNumber;
+        partialSerialCheck.Checked = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Report_Partial_SerialNumber;
+        partialSerialCheck.Enabled = includeSerialCheck.Checked;
 
-        headerPrintCheck.Checked = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Report_Include_GPSInfo;
+        includeGpsCheck.Checked = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Report_Include_GPSInfo;
 
         PopulateColumnList();
 
@@ -450,7 +450,7 @@ public sealed partial class SettingsForm : Form
 
         // The built-in script is chosen when the custom option is off or no script path is stored.
         // The loop and the check below can override this choice.
-        tokenSecureRadio.Checked = (!GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Deco_UseCustomSensorDiagnosticsPythonScript) || 
+        defaultScriptRadio.Checked = (!GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Deco_UseCustomSensorDiagnosticsPythonScript) || 
                         (GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Deco_SensorDiagnosticsPythonScript == String.Empty);
 
         // This folder must exist when the form loads, or GetFiles throws. The full path of each
@@ -458,42 +458,42 @@ public sealed partial class SettingsForm : Form
         // listed.
         foreach (string file in Directory.GetFiles(FicherosAsociados.Path_DirectorioPythonScripts))
         {
-            this.loginModeCombo.Items.Add(Path.GetFileNameWithoutExtension(file));
+            this.scriptCombo.Items.Add(Path.GetFileNameWithoutExtension(file));
 
             if (file == GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Deco_SensorDiagnosticsPythonScript)
             {
                 // The radio and the combo box are enabled only when the stored path matches a file
                 // in the scripts folder.
-                loginDirectRadio.Checked = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Deco_UseCustomSensorDiagnosticsPythonScript;
-                loginModeCombo.Enabled = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Deco_UseCustomSensorDiagnosticsPythonScript;
-                loginModeCombo.SelectedItem = Path.GetFileNameWithoutExtension(file);
+                listedScriptRadio.Checked = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Deco_UseCustomSensorDiagnosticsPythonScript;
+                scriptCombo.Enabled = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Deco_UseCustomSensorDiagnosticsPythonScript;
+                scriptCombo.SelectedItem = Path.GetFileNameWithoutExtension(file);
             }
         }
         
         // A custom script stored outside the scripts folder never matches in the loop. It is then
         // shown as a free path in the text box.
-        if (GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Deco_UseCustomSensorDiagnosticsPythonScript && (!loginDirectRadio.Checked)
+        if (GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Deco_UseCustomSensorDiagnosticsPythonScript && (!listedScriptRadio.Checked)
             && (GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Deco_SensorDiagnosticsPythonScript != String.Empty) )
         {
-            tokenPlainRadio.Checked = true;
-            tokenTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Deco_SensorDiagnosticsPythonScript;
+            customScriptRadio.Checked = true;
+            scriptPathTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.Deco_SensorDiagnosticsPythonScript;
         }
 
         // When no listed file matched, the combo box falls back to its first item and is locked.
         // This needs at least one file in the folder, because SelectedIndex 0 on an empty list
         // throws.
-        if (this.loginModeCombo.SelectedItem == null)
+        if (this.scriptCombo.SelectedItem == null)
         {
-            this.loginModeCombo.SelectedIndex = 0;
-            this.loginModeCombo.Enabled = false;
+            this.scriptCombo.SelectedIndex = 0;
+            this.scriptCombo.Enabled = false;
         }
 
         // The free-path controls are usable only while their radio button is checked.
-        tokenTextBox.Enabled = tokenPlainRadio.Checked;
-        tokenTestButton.Enabled = tokenPlainRadio.Checked;
+        scriptPathTextBox.Enabled = customScriptRadio.Checked;
+        scriptBrowseButton.Enabled = customScriptRadio.Checked;
         
         // General Profile Settings
-        loginCertCheck.Checked = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.AutoExportDataToExcel;
+        autoExportCheck.Checked = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.AutoExportDataToExcel;
 
         // Virtual Series Settings
         cloudUserTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.VirtualSeriesUsername;
@@ -504,20 +504,20 @@ public sealed partial class SettingsForm : Form
             cloudPasswordTextBox.Text = string.Empty;
 
         // Global SMS Settings
-        cloudUrlTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMSAuthKey;
-        cloudKeyTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMSSender;
-        cloudEnabledCheck.Checked = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMSSendOnEmailErrorImmediately;
+        smsAuthKeyTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMSAuthKey;
+        smsSenderTextBox.Text = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMSSender;
+        smsOnMailErrorCheck.Checked = GlobalsGeneral.UIConfigurableSettings.UIConfSettings.SMSSendOnEmailErrorImmediately;
 
         // Check developer license
         if (GlobalsGeneral.Licencia.Desarrollador)
         {
-            cloudUrlLabel.Visible = true;
-            cloudUrlTextBox.Visible = true;
+            smsAuthKeyLabel.Visible = true;
+            smsAuthKeyTextBox.Visible = true;
         }
         else
         {
-            cloudUrlLabel.Visible = false;
-            cloudUrlTextBox.Visible = false;
+            smsAuthKeyLabel.Visible = false;
+            smsAuthKeyTextBox.Visible = false;
         }
     }
 
@@ -534,13 +534,13 @@ public sealed partial class SettingsForm : Form
         {
             List<string> files = EOLFileDialog.GetFiles(true, true, string.Empty, string.Empty, string.Empty);
             if (files != null && files.Count > 0)
-                sensorCodeTextBox.Text = ListHelper.GetFirstItem<string>(files);
+                textEditorTextBox.Text = ListHelper.GetFirstItem<string>(files);
             return;
         }
         else
         {
             if (openFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
-                sensorCodeTextBox.Text = openFileDialog.FileName;
+                textEditorTextBox.Text = openFileDialog.FileName;
         }
     }
 
@@ -777,7 +777,7 @@ public sealed partial class SettingsForm : Form
         includeAllSensorsCheck.Checked = false; //No figura por defecto en los datos estandar.
         alignColumnsCheck.Checked = true;  //Figura por defecto en los datos estandar.
         separatorTextBox.Text = ' '.ToString(); //Figura por defecto en los datos estandar.
-        loginCertCheck.Checked = false;
+        autoExportCheck.Checked = false;
     }
 
     private void OnSeparatorValidating(object sender, CancelEventArgs e)

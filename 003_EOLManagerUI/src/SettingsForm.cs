@@ -17,47 +17,47 @@ using EOLManagerLibrary.SeriesVirtuales;
         private TableLayoutPanel mainLayout;
         private Button acceptButton;
         private Button closeButton;
-        private GroupBox passwordGroup;
-        private TableLayoutPanel passwordLayout;
+        private GroupBox apnGroup;
+        private TableLayoutPanel apnLayout;
+        private Label apnLabel;
         private Label userLabel;
         private Label passwordLabel;
-        private Label confirmLabel;
         private TextBox userTextBox;
         private TextBox passwordTextBox;
-        private TextBox confirmTextBox;
-        private GroupBox lengthGroup;
-        private Label lengthLabel;
-        private TextBox lengthTextBox;
-        private CheckBox requiredCheck;
-        private Label minimumLabel;
-        private TextBox confirmLengthTextBox;
+        private TextBox apnTextBox;
+        private GroupBox passwordsGroup;
+        private Label userPasswordLabel;
+        private TextBox userPasswordTextBox;
+        private CheckBox userPasswordCheck;
+        private Label userPasswordConfirmLabel;
+        private TextBox userPasswordConfirmTextBox;
         private ErrorProvider errorProvider;
-        private Label expiryLabel;
-        private TextBox expiryConfirmTextBox;
-        private Label expiryInputLabel;
-        private TextBox expiryInputTextBox;
-        private CheckBox expiryCheck;
-        private GroupBox expiryGroup;
+        private Label monitoringPasswordConfirmLabel;
+        private TextBox monitoringPasswordConfirmTextBox;
+        private Label monitoringPasswordLabel;
+        private TextBox monitoringPasswordTextBox;
+        private CheckBox monitoringPasswordCheck;
+        private GroupBox loggerLanguageGroup;
         private TabControl mainTabs;
         private TabPage generalTab;
         private TabPage pagesTab;
         private TabPage developerTab;
-        private GroupBox vortexGroup;
-        private TableLayoutPanel vortexLayout;
-        private Label vortexUserLabel;
-        private Label vortexPasswordLabel;
-        private Label vortexUrlLabel;
-        private Label vortexKeyLabel;
-        private TextBox vortexUserTextBox;
-        private TextBox sensorNameTextBox;
-        private TextBox sensorNameConfirmTextBox;
-        private TextBox vortexKeyTextBox;
-        private GroupBox sensorGroup;
-        private Button sensorButton;
-        private TextBox sensorCodeTextBox;
+        private GroupBox programMailGroup;
+        private TableLayoutPanel programMailLayout;
+        private Label programMailServerLabel;
+        private Label programMailPortLabel;
+        private Label programMailUserLabel;
+        private Label programMailPasswordLabel;
+        private TextBox programMailPortTextBox;
+        private TextBox programMailUserTextBox;
+        private TextBox programMailPasswordTextBox;
+        private TextBox programMailServerTextBox;
+        private GroupBox textEditorGroup;
+        private Button textEditorBrowseButton;
+        private TextBox textEditorTextBox;
         private TabPage columnsTab;
         private TabPage formatTab;
-        private GroupBox columnsGroup;
+        private GroupBox proxyGroup;
         private GroupBox visibleColumnsGroup;
         private CheckedListBox columnsCheckList;
         private GroupBox headersGroup;
@@ -108,122 +108,122 @@ using EOLManagerLibrary.SeriesVirtuales;
         private BindingSource modelsBindingSource;
         private ModelsDataSet modelsDataSet;
         private EOLManagerLibrary.ModelsDataSetTableAdapters.TablaModelosLoggerTableAdapter modelsLoggerAdapter;
-        private CheckBox virtualSeriesCheck;
-        private TableLayoutPanel virtualSeriesLayout;
-        private Label virtualSeriesLabel;
-        private CheckBox smsCheck;
-        private TextBox smsPortTextBox;
-        private Label smsNumberLabel;
-        private TextBox smsNumberTextBox;
-        private TableLayoutPanel smsLayout;
-        private Label smsUserLabel;
-        private Label smsPasswordLabel;
-        private TextBox smsUserTextBox;
-        private TextBox smsPasswordTextBox;
-        private CheckBox smsAuthCheck;
-        private TabPage smsTab;
-        private CheckBox dataPrintCheck;
-        private CheckBox headerPrintCheck;
-        private CheckBox unitsPrintCheck;
-        private CheckBox timestampCheck;
-        private CheckBox statusPrintCheck;
-        private Button exportButton;
-        private Label exportPathLabel;
-        private TextBox exportPathTextBox;
-        private Label exportNameLabel;
-        private TextBox exportNameTextBox;
+        private CheckBox programMailTlsCheck;
+        private TableLayoutPanel proxyServerLayout;
+        private Label proxyServerLabel;
+        private CheckBox proxyCheck;
+        private TextBox proxyPortTextBox;
+        private Label proxyPortLabel;
+        private TextBox proxyServerTextBox;
+        private TableLayoutPanel proxyAuthLayout;
+        private Label proxyUserLabel;
+        private Label proxyPasswordLabel;
+        private TextBox proxyUserTextBox;
+        private TextBox proxyPasswordTextBox;
+        private CheckBox proxyAuthCheck;
+        private TabPage reportTab;
+        private CheckBox partialPhoneCheck;
+        private CheckBox includeGpsCheck;
+        private CheckBox includePhoneCheck;
+        private CheckBox partialSerialCheck;
+        private CheckBox includeSerialCheck;
+        private Button programMailTestButton;
+        private Label programMailSenderLabel;
+        private TextBox programMailSenderTextBox;
+        private Label programMailAddressLabel;
+        private TextBox programMailAddressTextBox;
         private OpenFileDialog openFileDialog;
         private TableLayoutPanel fileLayout;
         private GroupBox fileGroup;
-        private GroupBox ftpGroup;
-        private Button ftpTestButton;
-        private CheckBox ftpCheck;
-        private TableLayoutPanel ftpLayout;
-        private Label ftpHostLabel;
-        private Label ftpPortLabel;
-        private Label ftpUserLabel;
-        private Label ftpPasswordLabel;
-        private TextBox ftpHostTextBox;
-        private TextBox ftpPassTextBox;
-        private TextBox ftpPassConfirmTextBox;
-        private TextBox ftpPortTextBox;
-        private GroupBox mqttGroup;
-        private Button mqttTestButton;
-        private CheckBox mqttCheck;
-        private TableLayoutPanel mqttLayout;
-        private Label mqttHostLabel;
-        private Label mqttPortLabel;
-        private Label mqttUserLabel;
-        private Label mqttPasswordLabel;
-        private TextBox mqttHostTextBox;
-        private TextBox mqttPasswordTextBox;
-        private TextBox mqttPasswordConfirmTextBox;
-        private TextBox mqttPortTextBox;
-        private Label mqttTopicLabel;
-        private TextBox mqttTopicTextBox;
-        private Label mqttClientLabel;
-        private TextBox mqttClientTextBox;
-        private Label mqttQosLabel;
-        private TextBox mqttQosTextBox;
-        private GroupBox httpGroup;
-        private Button httpTestButton;
-        private TextBox httpUrlTextBox;
-        private GroupBox webGroup;
-        private Button webTestButton;
-        private TextBox webUrlTextBox;
-        private TextBox modbusTextBox;
-        private CheckBox webSendCheck;
-        private CheckBox webRetryCheck;
-        private CheckBox webSecureCheck;
+        private GroupBox mailReceiveGroup;
+        private Button mailReceiveTestButton;
+        private CheckBox mailReceiveSslCheck;
+        private TableLayoutPanel mailReceiveLayout;
+        private Label mailReceiveServerLabel;
+        private Label mailReceivePortLabel;
+        private Label mailReceiveUserLabel;
+        private Label mailReceivePasswordLabel;
+        private TextBox mailReceivePortTextBox;
+        private TextBox mailReceiveUserTextBox;
+        private TextBox mailReceivePasswordTextBox;
+        private TextBox mailReceiveServerTextBox;
+        private GroupBox loggerMailGroup;
+        private Button loggerMailTestButton;
+        private CheckBox loggerMailSslCheck;
+        private TableLayoutPanel loggerMailLayout;
+        private Label loggerMailServerLabel;
+        private Label loggerMailPortLabel;
+        private Label loggerMailUserLabel;
+        private Label loggerMailPasswordLabel;
+        private TextBox loggerMailPortTextBox;
+        private TextBox loggerMailUserTextBox;
+        private TextBox loggerMailPasswordTextBox;
+        private TextBox loggerMailServerTextBox;
+        private Label loggerMailAddressLabel;
+        private TextBox loggerMailAddressTextBox;
+        private Label loggerMailSenderLabel;
+        private TextBox loggerMailSenderTextBox;
+        private Label loggerMailAddress2Label;
+        private TextBox loggerMailAddress2TextBox;
+        private GroupBox startupAppGroup;
+        private Button startupAppBrowseButton;
+        private TextBox startupAppTextBox;
+        private GroupBox afterDownloadGroup;
+        private Button afterDownloadBrowseButton;
+        private TextBox afterDownloadAppTextBox;
+        private TextBox afterDownloadCommandTextBox;
+        private CheckBox insertReportCheck;
+        private CheckBox insertDecodedDataCheck;
+        private CheckBox insertRawDataCheck;
         private TextBox webOptionsTextBox;
-        private GroupBox modbusGroup;
-        private GroupBox tcpGroup;
-        private GroupBox serialGroup;
+        private GroupBox afterDownloadCommandGroup;
+        private GroupBox afterDownloadFilesGroup;
+        private GroupBox gpsGroup;
         private RadioButton serialModeRadio;
         private RadioButton tcpModeRadio;
         private RadioButton udpModeRadio;
-        private GroupBox transportGroup;
-        private GroupBox protocolGroup;
-        private CheckBox protocolEnabledCheck;
-        private ComboBox protocolCombo;
-        private ComboBox baudRateCombo;
+        private GroupBox languageGroup;
+        private GroupBox plainTextGroup;
+        private CheckBox showPasswordsCheck;
+        private ComboBox languageCombo;
+        private ComboBox loggerLanguageCombo;
         private TableLayoutPanel protocolLayout;
         private TabPage protocolTab;
-        private GroupBox tokenGroup;
-        private Button tokenTestButton;
-        private TextBox tokenTextBox;
-        private RadioButton tokenPlainRadio;
-        private RadioButton tokenSecureRadio;
-        private CheckBox tokenEnabledCheck;
-        private GroupBox loginGroup;
-        private Button loginTestButton;
-        private CheckBox loginEnabledCheck;
-        private TableLayoutPanel loginLayout;
-        private Label loginUserLabel;
-        private Label loginPasswordLabel;
-        private Label loginHostLabel;
-        private TextBox loginUserTextBox;
-        private TextBox loginPasswordTextBox;
-        private TextBox loginHostTextBox;
-        private Label loginPortLabel;
-        private TextBox loginPortTextBox;
-        private Label loginTimeoutLabel;
-        private TextBox loginTimeoutTextBox;
-        private ComboBox loginModeCombo;
-        private RadioButton loginDirectRadio;
+        private GroupBox scriptGroup;
+        private Button scriptBrowseButton;
+        private TextBox scriptPathTextBox;
+        private RadioButton customScriptRadio;
+        private RadioButton defaultScriptRadio;
+        private CheckBox showApnCheck;
+        private GroupBox ftpGroup;
+        private Button ftpTestButton;
+        private CheckBox ftpTlsCheck;
+        private TableLayoutPanel ftpLayout;
+        private Label ftpUserLabel;
+        private Label ftpPasswordLabel;
+        private Label ftpDirectoryLabel;
+        private TextBox ftpPasswordTextBox;
+        private TextBox ftpDirectoryTextBox;
+        private TextBox ftpUserTextBox;
+        private Label ftpPortLabel;
+        private TextBox ftpPortTextBox;
+        private Label ftpServerLabel;
+        private TextBox ftpServerTextBox;
+        private ComboBox scriptCombo;
+        private RadioButton listedScriptRadio;
         private GroupBox loginCertGroup;
-        private CheckBox loginCertCheck;
-        private RadioButton loginCertRadio;
-        private RadioButton loginPlainRadio;
+        private CheckBox autoExportCheck;
+        private RadioButton imapRadio;
+        private RadioButton pop3Radio;
         private TabPage mqttTab;
         private GroupBox cloudGroup;
-        private Button cloudTestButton;
-        private CheckBox cloudEnabledCheck;
+        private Button smsTestButton;
+        private CheckBox smsOnMailErrorCheck;
         private TableLayoutPanel cloudLayout;
-        private Label cloudUrlLabel;
-        private TextBox cloudUrlTextBox;
-        private Label cloudKeyLabel;
-        private TextBox cloudKeyTextBox;
+        private Label smsAuthKeyLabel;
+        private TextBox smsAuthKeyTextBox;
+        private Label smsSenderLabel;
+        private TextBox smsSenderTextBox;
         private TabPage aboutTab;
         private LinkLabel websiteLink;
         private PictureBox logoPictureBox;
@@ -621,7 +621,7 @@ using EOLManagerLibrary.SeriesVirtuales;
                 errorProvider.SetError(confirmacion, ConstantLoader.gzl);
                 return false;
             }
-            if (requiredCheck.Checked && palabra.Text == string.Empty)
+            if (userPasswordCheck.Checked && palabra.Text == string.Empty)
             {
                 errorProvider.SetError(palabra, ConstantLoader.gzj);
                 return false;
@@ -642,45 +642,45 @@ using EOLManagerLibrary.SeriesVirtuales;
             // The checks chained with && stop running once one fails, so only the first failure in
             // this chain gets its error shown. The separator and cloud checks further down always
             // run.
-            bRetorno = bRetorno && ValidateInteger(this.vortexUserTextBox);
-            bRetorno = bRetorno && ValidateInteger(this.loginPortTextBox);
+            bRetorno = bRetorno && ValidateInteger(this.programMailPortTextBox);
+            bRetorno = bRetorno && ValidateInteger(this.ftpPortTextBox);
 
-            if (virtualSeriesCheck.Checked)
+            if (programMailTlsCheck.Checked)
             {
-                bRetorno = bRetorno && ValidateRequired(sensorNameTextBox);
-                bRetorno = bRetorno && ValidateRequired(sensorNameConfirmTextBox);
+                bRetorno = bRetorno && ValidateRequired(programMailUserTextBox);
+                bRetorno = bRetorno && ValidateRequired(programMailPasswordTextBox);
             }
 
-            if (mqttCheck.Checked)
+            if (loggerMailSslCheck.Checked)
             {
-                bRetorno = bRetorno && ValidateRequired(mqttPasswordTextBox);
-                bRetorno = bRetorno && ValidateRequired(mqttPasswordConfirmTextBox);
+                bRetorno = bRetorno && ValidateRequired(loggerMailUserTextBox);
+                bRetorno = bRetorno && ValidateRequired(loggerMailPasswordTextBox);
             }
 
-            if (ftpCheck.Checked)
+            if (mailReceiveSslCheck.Checked)
             {
-                bRetorno = bRetorno && ValidateRequired(ftpPassTextBox);
-                bRetorno = bRetorno && ValidateRequired(ftpPassConfirmTextBox);
+                bRetorno = bRetorno && ValidateRequired(mailReceiveUserTextBox);
+                bRetorno = bRetorno && ValidateRequired(mailReceivePasswordTextBox);
             }
 
-            if (smsCheck.Checked)
+            if (proxyCheck.Checked)
             {
-                bRetorno = bRetorno && ValidateInteger(smsPortTextBox);
-                if (smsAuthCheck.Checked)
+                bRetorno = bRetorno && ValidateInteger(proxyPortTextBox);
+                if (proxyAuthCheck.Checked)
                 {
-                    bRetorno = bRetorno && ValidateNotEmpty(smsUserTextBox);
-                    bRetorno = bRetorno && ValidateNotEmpty(smsPasswordTextBox);
+                    bRetorno = bRetorno && ValidateNotEmpty(proxyUserTextBox);
+                    bRetorno = bRetorno && ValidateNotEmpty(proxyPasswordTextBox);
                 }
             }
 
-            if (requiredCheck.Checked)
+            if (userPasswordCheck.Checked)
             {
-                bRetorno = bRetorno && ValidatePasswordPair(lengthTextBox, confirmLengthTextBox);
+                bRetorno = bRetorno && ValidatePasswordPair(userPasswordTextBox, userPasswordConfirmTextBox);
             }
 
-            if (expiryCheck.Checked)
+            if (monitoringPasswordCheck.Checked)
             {
-                bRetorno = bRetorno && ValidatePasswordPair(expiryInputTextBox, expiryConfirmTextBox);
+                bRetorno = bRetorno && ValidatePasswordPair(monitoringPasswordTextBox, monitoringPasswordConfirmTextBox);
             }
             
             // Group and decimal separators must differ. Two empty boxes count as equal and fail.
@@ -762,21 +762,21 @@ using EOLManagerLibrary.SeriesVirtuales;
             }
             
             // El precio de Vortex debe ser positivo
-            if (!string.IsNullOrEmpty(cloudKeyTextBox.Text)) 
+            if (!string.IsNullOrEmpty(smsSenderTextBox.Text)) 
             {
                 // The value must parse as an unsigned 64-bit number. For example, "250" passes and
                 // "2.5" fails. "0" passes, because zero parses as a ulong.
                 ulong price = 0;
-                if (!ulong.TryParse(cloudKeyTextBox.Text, out price))
+                if (!ulong.TryParse(smsSenderTextBox.Text, out price))
                 {
-                    errorProvider.SetError(cloudKeyTextBox, ConstantLoader.hal);
+                    errorProvider.SetError(smsSenderTextBox, ConstantLoader.hal);
                     bRetorno = false;
                 }
                 // A leading minus also fails the parse above. Both errors are then set on the same
                 // control, and this later message replaces the earlier one.
-                if (cloudKeyTextBox.Text.StartsWith("-")) 
+                if (smsSenderTextBox.Text.StartsWith("-")) 
                 {
-                    errorProvider.SetError(cloudKeyTextBox, ConstantLoader.ham);
+                    errorProvider.SetError(smsSenderTextBox, ConstantLoader.ham);
                     bRetorno = false;
                 }
             }
