@@ -104,7 +104,7 @@ namespace Tests
         private static void ComprobarSesion(SensorChartForm ventana)
         {
             Assert.Equal("15", Campo<TextBox>(ventana, "PrimaryAngleDisplay").Text);
-            Assert.True(Campo<CheckBox>(ventana, "logsEnabledCheck").Checked);
+            Assert.True(Campo<CheckBox>(ventana, "YZoomCheck").Checked);
             Assert.True(Campo<RadioButton>(ventana, "LinearScaleRadio").Checked);
         }
 

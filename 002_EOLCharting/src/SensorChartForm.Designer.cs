@@ -230,7 +230,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         this.bottomLayout2 = new TableLayoutPanel();
         this.logsFooterLayout = new TableLayoutPanel();
         this.logsButtonLayout = new TableLayoutPanel();
-        this.logsEnabledCheck = new CheckBox();
+        this.YZoomCheck = new CheckBox();
         this.legendToggle = new CheckBox();
         this.logsStartButton = new Button();
         this.logsStopButton = new Button();
@@ -960,7 +960,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             Row(this.reportFooterButtonA, this.reportFooterButtonB, this.reportFooterButtonC),
             Row(this.reportFooterButtonD, this.reportFooterButtonE, this.reportFooterButtonF), this.reportNoteLabel,
             this.PrimaryAngleDisplay, this.PrimaryLinkedAngleTrack, Row(this.ZoomXCheckBox, this.ResetXButton),
-            this.logsEnabledCheck, this.legendToggle, this.logsCompressCheck, this.logsLabel,
+            this.YZoomCheck, this.legendToggle, this.logsCompressCheck, this.logsLabel,
             Group(this.RawScaleRadio, this.LogScaleRadio, this.LinearScaleRadio, this.PrimaryAxisRadio),
             this.dateStartLabel, this.dateEndPicker, this.dateEndLabel, this.dateStartPicker,
             Row(this.dateRangeButtonB, this.dateRangeButtonA), this.dateMidLabel,
@@ -1188,7 +1188,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         this.ZoomYCheckBox.CheckedChanged += this.UncheckYCursorForSecondary;
         this.ResetXButton.Click += this.UndoPrimaryZoom;
         this.ResetYButton.Click += this.UndoSecondaryZoom;
-        this.logsEnabledCheck.CheckedChanged += this.ToggleYCursor;
+        this.YZoomCheck.CheckedChanged += this.ToggleYCursor;
         this.legendToggle.CheckedChanged += this.RefreshLegendLayout;
         this.logsCompressCheck.CheckedChanged += this.ApplyPrimaryChartAreaLayout;
         this.logsArchiveCheck.CheckedChanged += this.ApplySecondaryChartAreaLayout;

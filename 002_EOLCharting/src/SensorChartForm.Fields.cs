@@ -387,7 +387,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
     private TableLayoutPanel bottomLayout2;
     private TableLayoutPanel logsFooterLayout;
     private TableLayoutPanel logsButtonLayout;
-    private CheckBox logsEnabledCheck;
+    private CheckBox YZoomCheck;
     private CheckBox legendToggle;
     private Button logsStartButton;
     private Button logsStopButton;

@@ -509,12 +509,12 @@ public sealed partial class SensorChartForm : Form, IPageGrid
     }
 
     /// <summary>
-    /// The Y cursor and selection stay on only while the log option is checked and X zoom is off;
+    /// The Y cursor and selection stay on only while the Y zoom option is checked and X zoom is off;
     /// otherwise the Y zoom is fully reset and the option is unchecked.
     /// </summary>
     private void ToggleYCursor(object sender, EventArgs e)
     {
-        if (logsEnabledCheck.Checked && !ZoomXCheckBox.Checked)
+        if (YZoomCheck.Checked && !ZoomXCheckBox.Checked)
         {
             mainChart.ChartAreas[StringLookup.GetString(1528221440)].CursorY.IsUserEnabled = true;
             mainChart.ChartAreas[StringLookup.GetString(1528221440)].CursorY.IsUserSelectionEnabled = true;
@@ -525,7 +525,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             mainChart.ChartAreas[StringLookup.GetString(1528221440)].AxisY.ScaleView.ZoomReset(int.MaxValue);
             mainChart.ChartAreas[StringLookup.GetString(1528221440)].CursorY.IsUserEnabled = false;
             mainChart.ChartAreas[StringLookup.GetString(1528221440)].CursorY.IsUserSelectionEnabled = false;
-            logsEnabledCheck.Checked = false;
+            YZoomCheck.Checked = false;
         }
     }
 
@@ -577,7 +577,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
     {
         if (!ZoomXCheckBox.Checked)
             return;
-        logsEnabledCheck.Checked = false;
+        YZoomCheck.Checked = false;
     }
 
     /// <summary>
@@ -599,7 +599,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
     {
         if (!ZoomYCheckBox.Checked)
             return;
-        logsEnabledCheck.Checked = false;
+        YZoomCheck.Checked = false;
     }
 
     private void UndoSecondaryZoom(object sender, EventArgs e)

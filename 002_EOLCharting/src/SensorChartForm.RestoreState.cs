@@ -234,7 +234,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             logsCompressCheck.Checked = readVariable.checkBoxDataAvailabilityTower1;
             logsArchiveCheck.Checked = readVariable.checkBoxDataAvailabilityTower2;
             legendToggle.Checked = readVariable.checkBoxTower1LegendEnabled;
-            logsEnabledCheck.Checked = readVariable.checkBoxYZoomEnabled;
+            YZoomCheck.Checked = readVariable.checkBoxYZoomEnabled;
             RawScaleRadio.Checked = readVariable.radioButtonMeasuredData;
             LogScaleRadio.Checked = readVariable.radioButtonHourlyMeans;
             LinearScaleRadio.Checked = readVariable.radioButtonDailyMeans;

@@ -70,7 +70,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             state.checkBoxDataAvailabilityTower1 = this.logsCompressCheck.Checked;
             state.checkBoxDataAvailabilityTower2 = this.logsArchiveCheck.Checked;
             state.checkBoxTower1LegendEnabled = this.legendToggle.Checked;
-            state.checkBoxYZoomEnabled = this.logsEnabledCheck.Checked;
+            state.checkBoxYZoomEnabled = this.YZoomCheck.Checked;
             state.radioButtonMeasuredData = this.RawScaleRadio.Checked;
             state.radioButtonHourlyMeans = this.LogScaleRadio.Checked;
             state.radioButtonDailyMeans = this.LinearScaleRadio.Checked;

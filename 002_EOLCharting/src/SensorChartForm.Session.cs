@@ -103,7 +103,7 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
         logsCompressCheck.Text = UiText.LogsCompressText;
         logsArchiveCheck.Text = UiText.LogsArchiveText;
         loggerTab.Text = UiText.LoggerTabText;
-        logsEnabledCheck.Text = UiText.LogsEnabledText;
+        YZoomCheck.Text = UiText.LogsEnabledText;
         legendToggle.Text = UiText.LegendToggleText;
         bodyScrollCheck.Text = UiText.ShowCurrentText;
         LinearScaleRadio.Text = UiText.LinearScaleText;
