@@ -582,7 +582,7 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
         #region "Zoom Chart 1"
         // The same selection can filter the primary set, the secondary set or both, depending on
         // the two check boxes. Each filter is followed by a Reload.
-        if (ZoomXCheckBox.Checked)
+        if (PrimaryZoomCheck.Checked)
         {
             if (e.NewSelectionStart > 0)
             {
@@ -600,11 +600,11 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
                 Reload();
             }
             // The reset buttons are enabled only after a filter has been applied.
-            ResetXButton.Enabled = true;
+            PrimaryZoomResetButton.Enabled = true;
         }
         #endregion
         #region "Zoom Chart 2"
-        if (ZoomYCheckBox.Checked)
+        if (SecondaryZoomCheck.Checked)
         {
             if (e.NewSelectionStart > 0)
             {
@@ -619,7 +619,7 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
                 secondarySeries.FilterSeriesByRange(x, y);
                 Reload();
             }
-            ResetYButton.Enabled = true;
+            SecondaryZoomResetButton.Enabled = true;
         }
         #endregion
     }

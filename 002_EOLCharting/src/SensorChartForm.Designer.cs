@@ -210,8 +210,8 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         this.bottomContainer = new ToolStripContainer();
         this.gridLayout = new TableLayoutPanel();
         this.gridContainerLayout = new TableLayoutPanel();
-        this.ZoomYCheckBox = new CheckBox();
-        this.ResetYButton = new Button();
+        this.SecondaryZoomCheck = new CheckBox();
+        this.SecondaryZoomResetButton = new Button();
         this.secondaryGrid = new DataGridView();
         this.buttonLayout = new TableLayoutPanel();
         this.startButton = new Button();
@@ -699,8 +699,8 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         this.reportOuterContainer = new ToolStripContainer();
         this.reportOuterLayout = new TableLayoutPanel();
         this.reportOuterTable = new TableLayoutPanel();
-        this.ZoomXCheckBox = new CheckBox();
-        this.ResetXButton = new Button();
+        this.PrimaryZoomCheck = new CheckBox();
+        this.PrimaryZoomResetButton = new Button();
         this.primaryGrid = new DataGridView();
         this.reportGridFooterLayout = new TableLayoutPanel();
         this.reportFooterButtonA = new Button();
@@ -959,7 +959,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             this.ShowPrimaryCheck, this.reportCaptionLabel, this.primaryGrid,
             Row(this.reportFooterButtonA, this.reportFooterButtonB, this.reportFooterButtonC),
             Row(this.reportFooterButtonD, this.reportFooterButtonE, this.reportFooterButtonF), this.reportNoteLabel,
-            this.PrimaryAngleDisplay, this.PrimaryLinkedAngleTrack, Row(this.ZoomXCheckBox, this.ResetXButton),
+            this.PrimaryAngleDisplay, this.PrimaryLinkedAngleTrack, Row(this.PrimaryZoomCheck, this.PrimaryZoomResetButton),
             this.YZoomCheck, this.legendToggle, this.logsCompressCheck, this.logsLabel,
             Group(this.RawScaleRadio, this.LogScaleRadio, this.LinearScaleRadio, this.PrimaryAxisRadio),
             this.dateStartLabel, this.dateEndPicker, this.dateEndLabel, this.dateStartPicker,
@@ -972,7 +972,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             this.ShowSecondaryCheck, this.gridLabel, this.secondaryGrid,
             Row(this.startButton, this.stopButton, this.pauseButton),
             Row(this.resumeButton, this.clearButton, this.closeButton), this.gridCaptionLabel, this.SecondaryAngleDisplay,
-            this.SecondaryLinkedAngleTrack, Row(this.ZoomYCheckBox, this.ResetYButton), this.logsArchiveCheck,
+            this.SecondaryLinkedAngleTrack, Row(this.SecondaryZoomCheck, this.SecondaryZoomResetButton), this.logsArchiveCheck,
             this.searchLimitLabel),
             this.gridMenu, this.gridAddItem, this.gridToolMenu, this.gridToolItem, true);
         Tab(this.loggerTab, StringLookup.GetString(1528233667), this.chartLayout, Column(this.bottomLayout2, this.primaryToolContainer, this.bottomToolStripContainer), this.mainChart, this.bottomContainer);
@@ -1184,10 +1184,10 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         this.PrimaryAngleDisplay.Leave += this.ApplyPrimaryAngleText;
         this.SecondaryLinkedAngleTrack.Scroll += this.SyncSecondaryAngleFromTrack;
         this.SecondaryAngleDisplay.Leave += this.ApplySecondaryAngleText;
-        this.ZoomXCheckBox.CheckedChanged += this.UncheckYCursorForPrimary;
-        this.ZoomYCheckBox.CheckedChanged += this.UncheckYCursorForSecondary;
-        this.ResetXButton.Click += this.UndoPrimaryZoom;
-        this.ResetYButton.Click += this.UndoSecondaryZoom;
+        this.PrimaryZoomCheck.CheckedChanged += this.UncheckYCursorForPrimary;
+        this.SecondaryZoomCheck.CheckedChanged += this.UncheckYCursorForSecondary;
+        this.PrimaryZoomResetButton.Click += this.UndoPrimaryZoom;
+        this.SecondaryZoomResetButton.Click += this.UndoSecondaryZoom;
         this.YZoomCheck.CheckedChanged += this.ToggleYCursor;
         this.legendToggle.CheckedChanged += this.RefreshLegendLayout;
         this.logsCompressCheck.CheckedChanged += this.ApplyPrimaryChartAreaLayout;

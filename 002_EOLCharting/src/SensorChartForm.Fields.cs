@@ -367,8 +367,8 @@ public sealed partial class SensorChartForm : Form, IPageGrid
     private ToolStripContainer bottomContainer;
     private TableLayoutPanel gridLayout;
     private TableLayoutPanel gridContainerLayout;
-    private CheckBox ZoomYCheckBox;
-    private Button ResetYButton;
+    private CheckBox SecondaryZoomCheck;
+    private Button SecondaryZoomResetButton;
     private DataGridView secondaryGrid;
     private TableLayoutPanel buttonLayout;
     private Button startButton;
@@ -866,8 +866,8 @@ public sealed partial class SensorChartForm : Form, IPageGrid
     private ToolStripContainer reportOuterContainer;
     private TableLayoutPanel reportOuterLayout;
     private TableLayoutPanel reportOuterTable;
-    private CheckBox ZoomXCheckBox;
-    private Button ResetXButton;
+    private CheckBox PrimaryZoomCheck;
+    private Button PrimaryZoomResetButton;
     private DataGridView primaryGrid;
     private TableLayoutPanel reportGridFooterLayout;
     private Button reportFooterButtonA;

@@ -211,7 +211,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         mainChart.Legends["data"].Position.Height = 10f;
 
         // The reset button starts disabled.
-        ResetXButton.Enabled = false;
+        PrimaryZoomResetButton.Enabled = false;
         dir_legend.Enabled = false;
         // The Temperaturas area stays hidden until ApplyChartLayout shows it.
         mainChart.ChartAreas["Temperaturas"].Visible = false;
@@ -697,7 +697,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             mainChart.Legends["dir_legend"].Enabled = true;
         }
 
-        if (ZoomXCheckBox.Checked || ZoomYCheckBox.Checked)
+        if (PrimaryZoomCheck.Checked || SecondaryZoomCheck.Checked)
         {
             // Passing int.MaxValue undoes every stacked zoom level, not just the last one.
             mainChart.ChartAreas["Rosa de los vientos"].AxisX.ScaleView.ZoomReset(int.MaxValue);

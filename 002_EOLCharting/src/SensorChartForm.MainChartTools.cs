@@ -509,12 +509,12 @@ public sealed partial class SensorChartForm : Form, IPageGrid
     }
 
     /// <summary>
-    /// The Y cursor and selection stay on only while the Y zoom option is checked and X zoom is off;
+    /// The Y cursor and selection stay on only while the Y zoom option is checked and the primary zoom is off;
     /// otherwise the Y zoom is fully reset and the option is unchecked.
     /// </summary>
     private void ToggleYCursor(object sender, EventArgs e)
     {
-        if (YZoomCheck.Checked && !ZoomXCheckBox.Checked)
+        if (YZoomCheck.Checked && !PrimaryZoomCheck.Checked)
         {
             mainChart.ChartAreas[StringLookup.GetString(1528221440)].CursorY.IsUserEnabled = true;
             mainChart.ChartAreas[StringLookup.GetString(1528221440)].CursorY.IsUserSelectionEnabled = true;
@@ -530,14 +530,14 @@ public sealed partial class SensorChartForm : Form, IPageGrid
     }
 
     /// <summary>
-    /// The selection filters the primary set when X zoom is on and the secondary set when Y zoom is
+    /// The selection filters the primary set when the primary zoom is on and the secondary set when the secondary zoom is
     /// on; both can run for a single selection, each with its own reload.
     /// </summary>
     private void ApplyCursorSelection(object sender, CursorEventArgs e)
     {
         double viewMin = e.ChartArea.AxisX.ScaleView.ViewMinimum;
         double viewMax = e.ChartArea.AxisX.ScaleView.ViewMaximum;
-        if (ZoomXCheckBox.Checked)
+        if (PrimaryZoomCheck.Checked)
         {
             // A selection start of 0 or below is treated as no selection, and the visible X view
             // range is used instead.
@@ -553,9 +553,9 @@ public sealed partial class SensorChartForm : Form, IPageGrid
                 primarySeries.FilterSeriesByRange(viewMin, viewMax);
                 Reload();
             }
-            ResetXButton.Enabled = true;
+            PrimaryZoomResetButton.Enabled = true;
         }
-        if (ZoomYCheckBox.Checked)
+        if (SecondaryZoomCheck.Checked)
         {
             if (e.NewSelectionStart > 0.0)
             {
@@ -569,13 +569,13 @@ public sealed partial class SensorChartForm : Form, IPageGrid
                 secondarySeries.FilterSeriesByRange(viewMin, viewMax);
                 Reload();
             }
-            ResetYButton.Enabled = true;
+            SecondaryZoomResetButton.Enabled = true;
         }
     }
 
     private void UncheckYCursorForPrimary(object sender, EventArgs e)
     {
-        if (!ZoomXCheckBox.Checked)
+        if (!PrimaryZoomCheck.Checked)
             return;
         YZoomCheck.Checked = false;
     }
@@ -592,12 +592,12 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         }
         if (primarySeries.FilteredSeriesGroups.Count != 0)
             return;
-        ResetXButton.Enabled = false;
+        PrimaryZoomResetButton.Enabled = false;
     }
 
     private void UncheckYCursorForSecondary(object sender, EventArgs e)
     {
-        if (!ZoomYCheckBox.Checked)
+        if (!SecondaryZoomCheck.Checked)
             return;
         YZoomCheck.Checked = false;
     }
@@ -611,7 +611,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         }
         if (secondarySeries.FilteredSeriesGroups.Count != 0)
             return;
-        ResetYButton.Enabled = false;
+        SecondaryZoomResetButton.Enabled = false;
     }
 
     /// <summary>

@@ -70,8 +70,8 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
         printPreviewMenuItem.Text = UiText.PrintPreviewText;
         licenseMenuItem.Text = UiText.LicenseText;
         selectRowMenuItem.Text = UiText.SelectRowText;
-        ZoomXCheckBox.Text = UiText.ZoomXText;
-        ResetXButton.Text = UiText.ResetXText;
+        PrimaryZoomCheck.Text = UiText.ZoomXText;
+        PrimaryZoomResetButton.Text = UiText.ResetXText;
         reportFooterButtonA.Text = UiText.ReportFooterAText;
         reportFooterButtonB.Text = UiText.ReportFooterBText;
         reportFooterButtonC.Text = UiText.ReportFooterCText;
@@ -87,8 +87,8 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
         reportSideToolItem.Text = UiText.ReportSideToolText;
         searchLimitLabel.Text = UiText.SearchLimitText;
         bodyCloseButton.Text = UiText.BodyCloseText;
-        ZoomYCheckBox.Text = UiText.ZoomYText;
-        ResetYButton.Text = UiText.ResetYText;
+        SecondaryZoomCheck.Text = UiText.ZoomYText;
+        SecondaryZoomResetButton.Text = UiText.ResetYText;
         startButton.Text = UiText.StartText;
         stopButton.Text = UiText.StopButtonText;
         pauseButton.Text = UiText.PauseText;
