@@ -239,8 +239,8 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         this.LogScaleRadio = new RadioButton();
         this.RawScaleRadio = new RadioButton();
         this.logsLabel = new Label();
-        this.logsCompressCheck = new CheckBox();
-        this.logsArchiveCheck = new CheckBox();
+        this.PrimaryAvailabilityCheck = new CheckBox();
+        this.SecondaryAvailabilityCheck = new CheckBox();
         this.PrimaryRowsGrid = new DataGridView();
         this.bottomToolStripContainer = new ToolStripContainer();
         this.logsMenu = new MenuStrip();
@@ -960,7 +960,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             Row(this.reportFooterButtonA, this.reportFooterButtonB, this.reportFooterButtonC),
             Row(this.reportFooterButtonD, this.reportFooterButtonE, this.reportFooterButtonF), this.reportNoteLabel,
             this.PrimaryAngleDisplay, this.PrimaryLinkedAngleTrack, Row(this.PrimaryZoomCheck, this.PrimaryZoomResetButton),
-            this.YZoomCheck, this.legendToggle, this.logsCompressCheck, this.logsLabel,
+            this.YZoomCheck, this.legendToggle, this.PrimaryAvailabilityCheck, this.logsLabel,
             Group(this.RawScaleRadio, this.LogScaleRadio, this.LinearScaleRadio, this.PrimaryAxisRadio),
             this.dateStartLabel, this.dateEndPicker, this.dateEndLabel, this.dateStartPicker,
             Row(this.dateRangeButtonB, this.dateRangeButtonA), this.dateMidLabel,
@@ -972,7 +972,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             this.ShowSecondaryCheck, this.gridLabel, this.secondaryGrid,
             Row(this.startButton, this.stopButton, this.pauseButton),
             Row(this.resumeButton, this.clearButton, this.closeButton), this.gridCaptionLabel, this.SecondaryAngleDisplay,
-            this.SecondaryLinkedAngleTrack, Row(this.SecondaryZoomCheck, this.SecondaryZoomResetButton), this.logsArchiveCheck,
+            this.SecondaryLinkedAngleTrack, Row(this.SecondaryZoomCheck, this.SecondaryZoomResetButton), this.SecondaryAvailabilityCheck,
             this.searchLimitLabel),
             this.gridMenu, this.gridAddItem, this.gridToolMenu, this.gridToolItem, true);
         Tab(this.loggerTab, StringLookup.GetString(1528233667), this.chartLayout, Column(this.bottomLayout2, this.primaryToolContainer, this.bottomToolStripContainer), this.mainChart, this.bottomContainer);
@@ -1190,8 +1190,8 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         this.SecondaryZoomResetButton.Click += this.UndoSecondaryZoom;
         this.YZoomCheck.CheckedChanged += this.ToggleYCursor;
         this.legendToggle.CheckedChanged += this.RefreshLegendLayout;
-        this.logsCompressCheck.CheckedChanged += this.ApplyPrimaryChartAreaLayout;
-        this.logsArchiveCheck.CheckedChanged += this.ApplySecondaryChartAreaLayout;
+        this.PrimaryAvailabilityCheck.CheckedChanged += this.ApplyPrimaryChartAreaLayout;
+        this.SecondaryAvailabilityCheck.CheckedChanged += this.ApplySecondaryChartAreaLayout;
         this.ShowPrimaryCheck.CheckedChanged += this.TogglePrimaryGrid;
         this.ShowSecondaryCheck.CheckedChanged += this.ToggleSecondaryGrid;
         this.RawScaleRadio.CheckedChanged += this.OnFirstModeChecked;

@@ -396,8 +396,8 @@ public sealed partial class SensorChartForm : Form, IPageGrid
     private RadioButton LogScaleRadio;
     private RadioButton RawScaleRadio;
     private Label logsLabel;
-    private CheckBox logsCompressCheck;
-    private CheckBox logsArchiveCheck;
+    private CheckBox PrimaryAvailabilityCheck;
+    private CheckBox SecondaryAvailabilityCheck;
     private DataGridView PrimaryRowsGrid;
     private ToolStripContainer bottomToolStripContainer;
     private MenuStrip logsMenu;

@@ -268,8 +268,8 @@ public sealed partial class SensorChartForm : Form, IPageGrid
 
     void ResetChartView()
     {
-        // Clearing the view also turns log compression back on.
-        logsCompressCheck.Checked = true;
+        // Clearing the view also turns the tower 1 data-availability box back on.
+        PrimaryAvailabilityCheck.Checked = true;
 
         mainChart.ChartAreas["Rosa de los vientos"].BorderDashStyle = ChartDashStyle.Solid;
 

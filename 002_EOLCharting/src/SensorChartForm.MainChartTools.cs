@@ -722,9 +722,9 @@ public sealed partial class SensorChartForm : Form, IPageGrid
     {
         if (this.primaryGrid.Rows.Count <= 0)
             return;
-        if (this.logsCompressCheck.Checked)
+        if (this.PrimaryAvailabilityCheck.Checked)
         {
-            if (this.logsArchiveCheck.Checked)
+            if (this.SecondaryAvailabilityCheck.Checked)
             {
                 this.mainChart.ChartAreas[StringLookup.GetString(1528221440)].Position.Height = 77f;
                 this.mainChart.ChartAreas[StringLookup.GetString(1528221468)].Position.Y = 86f;
@@ -739,7 +739,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         }
         else
         {
-            if (this.logsArchiveCheck.Checked)
+            if (this.SecondaryAvailabilityCheck.Checked)
             {
                 this.mainChart.ChartAreas[StringLookup.GetString(1528221440)].Position.Height = 86f;
                 this.mainChart.ChartAreas[StringLookup.GetString(1528221496)].Position.Y = 95f;
@@ -751,16 +751,16 @@ public sealed partial class SensorChartForm : Form, IPageGrid
     }
 
     /// <summary>
-    /// Same stacking as the primary layout but keyed on the archive option; when only compress is
+    /// Same stacking as the primary layout but keyed on the secondary availability option; when only the primary one is
     /// on, the middle area is also aligned with the main area.
     /// </summary>
     private void ApplySecondaryChartAreaLayout(object sender, EventArgs e)
     {
         if (this.secondaryGrid.Rows.Count <= 0)
             return;
-        if (this.logsArchiveCheck.Checked)
+        if (this.SecondaryAvailabilityCheck.Checked)
         {
-            if (this.logsCompressCheck.Checked)
+            if (this.PrimaryAvailabilityCheck.Checked)
             {
                 this.mainChart.ChartAreas[StringLookup.GetString(1528221440)].Position.Height = 77f;
                 this.mainChart.ChartAreas[StringLookup.GetString(1528221468)].Position.Y = 86f;
@@ -775,7 +775,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         }
         else
         {
-            if (this.logsCompressCheck.Checked)
+            if (this.PrimaryAvailabilityCheck.Checked)
             {
                 this.mainChart.ChartAreas[StringLookup.GetString(1528221440)].Position.Height = 86f;
                 this.mainChart.ChartAreas[StringLookup.GetString(1528221468)].Position.Y = 95f;

@@ -231,8 +231,8 @@ public sealed partial class SensorChartForm : Form, IPageGrid
                 primaryGrid.Rows[line].Cells[3].Value = readVariable.dataGridViewLineChartBoolean_1[line];
             }
             primaryVisible = readVariable.tower1Enabled;
-            logsCompressCheck.Checked = readVariable.checkBoxDataAvailabilityTower1;
-            logsArchiveCheck.Checked = readVariable.checkBoxDataAvailabilityTower2;
+            PrimaryAvailabilityCheck.Checked = readVariable.checkBoxDataAvailabilityTower1;
+            SecondaryAvailabilityCheck.Checked = readVariable.checkBoxDataAvailabilityTower2;
             legendToggle.Checked = readVariable.checkBoxTower1LegendEnabled;
             YZoomCheck.Checked = readVariable.checkBoxYZoomEnabled;
             RawScaleRadio.Checked = readVariable.radioButtonMeasuredData;

@@ -67,8 +67,8 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             // chart overwrites them, so the value that is stored comes from the last loaded chart
             // in this order.
             state.tower1Enabled = this.ShowPrimaryCheck.Checked;
-            state.checkBoxDataAvailabilityTower1 = this.logsCompressCheck.Checked;
-            state.checkBoxDataAvailabilityTower2 = this.logsArchiveCheck.Checked;
+            state.checkBoxDataAvailabilityTower1 = this.PrimaryAvailabilityCheck.Checked;
+            state.checkBoxDataAvailabilityTower2 = this.SecondaryAvailabilityCheck.Checked;
             state.checkBoxTower1LegendEnabled = this.legendToggle.Checked;
             state.checkBoxYZoomEnabled = this.YZoomCheck.Checked;
             state.radioButtonMeasuredData = this.RawScaleRadio.Checked;
@@ -449,7 +449,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         this.overlayFirstRadio.Enabled = false;
         this.overlaySecondRadio.Enabled = false;
         this.overlayFirstRadio.Checked = true;
-        this.logsArchiveCheck.Enabled = false;
+        this.SecondaryAvailabilityCheck.Enabled = false;
         // While two file sets are being loaded, the tab refresh is skipped so the chart is not
         // redrawn before the second tower's data is in place.
         if (!this.isLoadingTwoFileSets)
@@ -500,7 +500,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         this.validationLabel.Enabled = true;
         this.overlayFirstRadio.Enabled = true;
         this.overlaySecondRadio.Enabled = true;
-        this.logsArchiveCheck.Enabled = true;
+        this.SecondaryAvailabilityCheck.Enabled = true;
         // Only tower 2 flags and shared build flags are cleared here. Tower 1 charts keep their
         // loaded state.
         this.SecondaryAngleLinked = false; this.secondaryDualPending = false; this.reactiveDualPending = false; this.frequencyDualPending = false; this.histogramDrawn = false; this.autoExport = false; this.currentDualPending = false; this.compressLogs = false; this.isBusy2 = false; 
@@ -532,7 +532,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         }
         // The tower 2 data-availability box is checked after the tab refresh, so the refresh sees
         // its earlier state.
-        this.logsArchiveCheck.Checked = true;
+        this.SecondaryAvailabilityCheck.Checked = true;
         this.ApplyChartLayout();
         // Column 2 of each chart layout is fixed at 194 pixels for the tower 2 controls. Each
         // matching tool strip container moves its strip from the side panel to the top.

@@ -100,8 +100,8 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
         ShowSecondaryCheck.Text = UiText.ShowSecondaryText;
         gridToolItem.Text = UiText.GridToolText;
         gridAddItem.Text = UiText.GridAddText;
-        logsCompressCheck.Text = UiText.LogsCompressText;
-        logsArchiveCheck.Text = UiText.LogsArchiveText;
+        PrimaryAvailabilityCheck.Text = UiText.LogsCompressText;
+        SecondaryAvailabilityCheck.Text = UiText.LogsArchiveText;
         loggerTab.Text = UiText.LoggerTabText;
         YZoomCheck.Text = UiText.LogsEnabledText;
         legendToggle.Text = UiText.LegendToggleText;
