@@ -105,7 +105,7 @@ namespace Tests
         {
             Assert.Equal("15", Campo<TextBox>(ventana, "PrimaryAngleDisplay").Text);
             Assert.True(Campo<CheckBox>(ventana, "YZoomCheck").Checked);
-            Assert.True(Campo<RadioButton>(ventana, "LinearScaleRadio").Checked);
+            Assert.True(Campo<RadioButton>(ventana, "DailyMeansRadio").Checked);
         }
 
         private static void CargarUltimaSesion(SensorChartForm ventana) =>

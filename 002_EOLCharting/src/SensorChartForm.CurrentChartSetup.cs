@@ -14,7 +14,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         // The mode flags change and the chart is redrawn only when this radio is the checked one
         // and there is primary data. The axis format and rescale below run on every call,
         // including the call made when the radio is unchecked.
-        if (this.RawScaleRadio.Checked && this.primarySeries.SeriesList.Count > 0)
+        if (this.MeasuredDataRadio.Checked && this.primarySeries.SeriesList.Count > 0)
         {
             this.hourlyModeActive = true;
             this.dailyModeActive = false;
@@ -32,7 +32,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
     //Action for the second mode radio button.
     private void OnSecondModeChecked(object sender, EventArgs e)
     {
-        if (this.LogScaleRadio.Checked && this.primarySeries.SeriesList.Count > 0)
+        if (this.HourlyMeansRadio.Checked && this.primarySeries.SeriesList.Count > 0)
         {
             this.hourlyModeActive = false;
             this.dailyModeActive = true;
@@ -50,7 +50,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
     //Action for the third mode radio button.
     private void OnThirdModeChecked(object sender, EventArgs e)
     {
-        if (this.LinearScaleRadio.Checked && this.primarySeries.SeriesList.Count > 0)
+        if (this.DailyMeansRadio.Checked && this.primarySeries.SeriesList.Count > 0)
         {
             this.hourlyModeActive = false;
             this.dailyModeActive = false;
@@ -68,7 +68,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
     //Action for the fourth mode radio button.
     private void OnFourthModeChecked(object sender, EventArgs e)
     {
-        if (this.PrimaryAxisRadio.Checked && this.primarySeries.SeriesList.Count > 0)
+        if (this.MeansByHoursRadio.Checked && this.primarySeries.SeriesList.Count > 0)
         {
             this.hourlyModeActive = false;
             this.dailyModeActive = false;

@@ -235,9 +235,9 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         this.logsStartButton = new Button();
         this.logsStopButton = new Button();
         this.logsPanel = new Panel();
-        this.LinearScaleRadio = new RadioButton();
-        this.LogScaleRadio = new RadioButton();
-        this.RawScaleRadio = new RadioButton();
+        this.DailyMeansRadio = new RadioButton();
+        this.HourlyMeansRadio = new RadioButton();
+        this.MeasuredDataRadio = new RadioButton();
         this.logsLabel = new Label();
         this.PrimaryAvailabilityCheck = new CheckBox();
         this.SecondaryAvailabilityCheck = new CheckBox();
@@ -835,7 +835,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         this.validationFooterButtonA = new Button();
         this.validationFooterButtonB = new Button();
         this.showRegressionCheck = new CheckBox();
-        this.PrimaryAxisRadio = new RadioButton();
+        this.MeansByHoursRadio = new RadioButton();
         this.SecondaryAxisRadio = new RadioButton();
         this.TertiaryAxisRadio = new RadioButton();
         this.QuaternaryAxisRadio = new RadioButton();
@@ -961,7 +961,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             Row(this.reportFooterButtonD, this.reportFooterButtonE, this.reportFooterButtonF), this.reportNoteLabel,
             this.PrimaryAngleDisplay, this.PrimaryLinkedAngleTrack, Row(this.PrimaryZoomCheck, this.PrimaryZoomResetButton),
             this.YZoomCheck, this.legendToggle, this.PrimaryAvailabilityCheck, this.logsLabel,
-            Group(this.RawScaleRadio, this.LogScaleRadio, this.LinearScaleRadio, this.PrimaryAxisRadio),
+            Group(this.MeasuredDataRadio, this.HourlyMeansRadio, this.DailyMeansRadio, this.MeansByHoursRadio),
             this.dateStartLabel, this.dateEndPicker, this.dateEndLabel, this.dateStartPicker,
             Row(this.dateRangeButtonB, this.dateRangeButtonA), this.dateMidLabel,
             Row(this.logsStopButton, this.reportRunButton), this.reportSideLabel, this.colorButton, this.logoPictureBox,
@@ -1194,10 +1194,10 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         this.SecondaryAvailabilityCheck.CheckedChanged += this.ApplySecondaryChartAreaLayout;
         this.ShowPrimaryCheck.CheckedChanged += this.TogglePrimaryGrid;
         this.ShowSecondaryCheck.CheckedChanged += this.ToggleSecondaryGrid;
-        this.RawScaleRadio.CheckedChanged += this.OnFirstModeChecked;
-        this.LogScaleRadio.CheckedChanged += this.OnSecondModeChecked;
-        this.LinearScaleRadio.CheckedChanged += this.OnThirdModeChecked;
-        this.PrimaryAxisRadio.CheckedChanged += this.OnFourthModeChecked;
+        this.MeasuredDataRadio.CheckedChanged += this.OnFirstModeChecked;
+        this.HourlyMeansRadio.CheckedChanged += this.OnSecondModeChecked;
+        this.DailyMeansRadio.CheckedChanged += this.OnThirdModeChecked;
+        this.MeansByHoursRadio.CheckedChanged += this.OnFourthModeChecked;
         this.dateRangeButtonB.Click += this.RefreshDateRange;
         this.dateRangeButtonA.Click += this.ApplyDateRange;
         this.dateEndPicker.ValueChanged += this.ReportStartDateError;

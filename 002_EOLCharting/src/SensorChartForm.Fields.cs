@@ -392,9 +392,9 @@ public sealed partial class SensorChartForm : Form, IPageGrid
     private Button logsStartButton;
     private Button logsStopButton;
     private Panel logsPanel;
-    private RadioButton LinearScaleRadio;
-    private RadioButton LogScaleRadio;
-    private RadioButton RawScaleRadio;
+    private RadioButton DailyMeansRadio;
+    private RadioButton HourlyMeansRadio;
+    private RadioButton MeasuredDataRadio;
     private Label logsLabel;
     private CheckBox PrimaryAvailabilityCheck;
     private CheckBox SecondaryAvailabilityCheck;
@@ -1002,7 +1002,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
     private Button validationFooterButtonA;
     private Button validationFooterButtonB;
     private CheckBox showRegressionCheck;
-    private RadioButton PrimaryAxisRadio;
+    private RadioButton MeansByHoursRadio;
     private RadioButton SecondaryAxisRadio;
     private RadioButton TertiaryAxisRadio;
     private RadioButton QuaternaryAxisRadio;

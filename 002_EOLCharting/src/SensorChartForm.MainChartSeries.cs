@@ -22,47 +22,47 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         {
             for (int index = 0; index < primaryGrid.Rows.Count; index++)
             {
-                if (RawScaleRadio.Checked)
+                if (MeasuredDataRadio.Checked)
                 {
                     primarySeries.SeriesGroups[index].CopiedSeries.Enabled = false;
                 }
 
-                if (LogScaleRadio.Checked)
+                if (HourlyMeansRadio.Checked)
                 {
                     primarySeries.SeriesGroups[index].FirstSeries.Enabled = false;
                 }
 
-                if (LinearScaleRadio.Checked)
+                if (DailyMeansRadio.Checked)
                 {
                     primarySeries.SeriesGroups[index].SecondSeries.Enabled = false;
                 }
 
-                if (PrimaryAxisRadio.Checked)
+                if (MeansByHoursRadio.Checked)
                 {
                     primarySeries.SeriesGroups[index].ThirdSeries.Enabled = false;
                 }
 
                 if ((bool)primaryGrid.Rows[index].Cells[2].Value)
                 {
-                    if (RawScaleRadio.Checked)
+                    if (MeasuredDataRadio.Checked)
                     {
                         primarySeries.SeriesGroups[index].CopiedSeries.Enabled = true;
                         primarySeries.SeriesGroups[index].CopiedSeries.YAxisType = AxisType.Primary;
                     }
 
-                    if (LogScaleRadio.Checked)
+                    if (HourlyMeansRadio.Checked)
                     {
                         primarySeries.SeriesGroups[index].FirstSeries.Enabled = true;
                         primarySeries.SeriesGroups[index].FirstSeries.YAxisType = AxisType.Primary;
                     }
 
-                    if (LinearScaleRadio.Checked)
+                    if (DailyMeansRadio.Checked)
                     {
                         primarySeries.SeriesGroups[index].SecondSeries.Enabled = true;
                         primarySeries.SeriesGroups[index].SecondSeries.YAxisType = AxisType.Primary;
                     }
 
-                    if (PrimaryAxisRadio.Checked)
+                    if (MeansByHoursRadio.Checked)
                     {
                         primarySeries.SeriesGroups[index].ThirdSeries.Enabled = true;
                         primarySeries.SeriesGroups[index].ThirdSeries.YAxisType = AxisType.Primary;
@@ -72,25 +72,25 @@ public sealed partial class SensorChartForm : Form, IPageGrid
                 // ticked ends up on the secondary axis.
                 if ((bool)primaryGrid.Rows[index].Cells[3].Value)
                 {
-                    if (RawScaleRadio.Checked)
+                    if (MeasuredDataRadio.Checked)
                     {
                         primarySeries.SeriesGroups[index].CopiedSeries.Enabled = true;
                         primarySeries.SeriesGroups[index].CopiedSeries.YAxisType = AxisType.Secondary;
                     }
 
-                    if (LogScaleRadio.Checked)
+                    if (HourlyMeansRadio.Checked)
                     {
                         primarySeries.SeriesGroups[index].FirstSeries.Enabled = true;
                         primarySeries.SeriesGroups[index].FirstSeries.YAxisType = AxisType.Secondary;
                     }
 
-                    if (LinearScaleRadio.Checked)
+                    if (DailyMeansRadio.Checked)
                     {
                         primarySeries.SeriesGroups[index].SecondSeries.Enabled = true;
                         primarySeries.SeriesGroups[index].SecondSeries.YAxisType = AxisType.Secondary;
                     }
 
-                    if (PrimaryAxisRadio.Checked)
+                    if (MeansByHoursRadio.Checked)
                     {
                         primarySeries.SeriesGroups[index].ThirdSeries.Enabled = true;
                         primarySeries.SeriesGroups[index].ThirdSeries.YAxisType = AxisType.Secondary;
@@ -104,47 +104,47 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         {
             for (int index = 0; index < secondaryGrid.Rows.Count; index++)
             {
-                if (RawScaleRadio.Checked)
+                if (MeasuredDataRadio.Checked)
                 {
                     secondarySeries.SeriesGroups[index].CopiedSeries.Enabled = false;
                 }
 
-                if (LogScaleRadio.Checked)
+                if (HourlyMeansRadio.Checked)
                 {
                     secondarySeries.SeriesGroups[index].FirstSeries.Enabled = false;
                 }
 
-                if (LinearScaleRadio.Checked)
+                if (DailyMeansRadio.Checked)
                 {
                     secondarySeries.SeriesGroups[index].SecondSeries.Enabled = false;
                 }
 
-                if (PrimaryAxisRadio.Checked)
+                if (MeansByHoursRadio.Checked)
                 {
                     secondarySeries.SeriesGroups[index].ThirdSeries.Enabled = false;
                 }
 
                 if ((bool)secondaryGrid.Rows[index].Cells[2].Value)
                 {
-                    if (RawScaleRadio.Checked)
+                    if (MeasuredDataRadio.Checked)
                     {
                         secondarySeries.SeriesGroups[index].CopiedSeries.Enabled = true;
                         secondarySeries.SeriesGroups[index].CopiedSeries.YAxisType = AxisType.Primary;
                     }
 
-                    if (LogScaleRadio.Checked)
+                    if (HourlyMeansRadio.Checked)
                     {
                         secondarySeries.SeriesGroups[index].FirstSeries.Enabled = true;
                         secondarySeries.SeriesGroups[index].FirstSeries.YAxisType = AxisType.Primary;
                     }
 
-                    if (LinearScaleRadio.Checked)
+                    if (DailyMeansRadio.Checked)
                     {
                         secondarySeries.SeriesGroups[index].SecondSeries.Enabled = true;
                         secondarySeries.SeriesGroups[index].SecondSeries.YAxisType = AxisType.Primary;
                     }
 
-                    if (PrimaryAxisRadio.Checked)
+                    if (MeansByHoursRadio.Checked)
                     {
                         secondarySeries.SeriesGroups[index].ThirdSeries.Enabled = true;
                         secondarySeries.SeriesGroups[index].ThirdSeries.YAxisType = AxisType.Primary;
@@ -152,25 +152,25 @@ public sealed partial class SensorChartForm : Form, IPageGrid
                 }
                 if ((bool)secondaryGrid.Rows[index].Cells[3].Value)
                 {
-                    if (RawScaleRadio.Checked)
+                    if (MeasuredDataRadio.Checked)
                     {
                         secondarySeries.SeriesGroups[index].CopiedSeries.Enabled = true;
                         secondarySeries.SeriesGroups[index].CopiedSeries.YAxisType = AxisType.Secondary;
                     }
 
-                    if (LogScaleRadio.Checked)
+                    if (HourlyMeansRadio.Checked)
                     {
                         secondarySeries.SeriesGroups[index].FirstSeries.Enabled = true;
                         secondarySeries.SeriesGroups[index].FirstSeries.YAxisType = AxisType.Secondary;
                     }
 
-                    if (LinearScaleRadio.Checked)
+                    if (DailyMeansRadio.Checked)
                     {
                         secondarySeries.SeriesGroups[index].SecondSeries.Enabled = true;
                         secondarySeries.SeriesGroups[index].SecondSeries.YAxisType = AxisType.Secondary;
                     }
 
-                    if (PrimaryAxisRadio.Checked)
+                    if (MeansByHoursRadio.Checked)
                     {
                         secondarySeries.SeriesGroups[index].ThirdSeries.Enabled = true;
                         secondarySeries.SeriesGroups[index].ThirdSeries.YAxisType = AxisType.Secondary;
@@ -526,56 +526,56 @@ public sealed partial class SensorChartForm : Form, IPageGrid
                 {
                     if (isPrimaryAxis)
                     {
-                        if (RawScaleRadio.Checked)
+                        if (MeasuredDataRadio.Checked)
                         {
                             primarySeries.SeriesGroups[e.RowIndex].CopiedSeries.YAxisType = AxisType.Primary;
                         }
-                        if (LogScaleRadio.Checked)
+                        if (HourlyMeansRadio.Checked)
                         {
                             primarySeries.SeriesGroups[e.RowIndex].FirstSeries.YAxisType = AxisType.Primary;
                         }
-                        if (LinearScaleRadio.Checked)
+                        if (DailyMeansRadio.Checked)
                         {
                             primarySeries.SeriesGroups[e.RowIndex].SecondSeries.YAxisType = AxisType.Primary;
                         }
-                        if (PrimaryAxisRadio.Checked)
+                        if (MeansByHoursRadio.Checked)
                         {
                             primarySeries.SeriesGroups[e.RowIndex].ThirdSeries.YAxisType = AxisType.Primary;
                         }
                     }
                     else
                     {
-                        if (RawScaleRadio.Checked)
+                        if (MeasuredDataRadio.Checked)
                         {
                             primarySeries.SeriesGroups[e.RowIndex].CopiedSeries.YAxisType = AxisType.Secondary;
                         }
-                        if (LogScaleRadio.Checked)
+                        if (HourlyMeansRadio.Checked)
                         {
                             primarySeries.SeriesGroups[e.RowIndex].FirstSeries.YAxisType = AxisType.Secondary;
                         }
-                        if (LinearScaleRadio.Checked)
+                        if (DailyMeansRadio.Checked)
                         {
                             primarySeries.SeriesGroups[e.RowIndex].SecondSeries.YAxisType = AxisType.Secondary;
                         }
-                        if (PrimaryAxisRadio.Checked)
+                        if (MeansByHoursRadio.Checked)
                         {
                             primarySeries.SeriesGroups[e.RowIndex].ThirdSeries.YAxisType = AxisType.Secondary;
                         }
                     }
 
-                    if (RawScaleRadio.Checked)
+                    if (MeasuredDataRadio.Checked)
                     {
                         primarySeries.SeriesGroups[e.RowIndex].CopiedSeries.Enabled = true;
                     }
-                    if (LogScaleRadio.Checked)
+                    if (HourlyMeansRadio.Checked)
                     {
                         primarySeries.SeriesGroups[e.RowIndex].FirstSeries.Enabled = true;
                     }
-                    if (LinearScaleRadio.Checked)
+                    if (DailyMeansRadio.Checked)
                     {
                         primarySeries.SeriesGroups[e.RowIndex].SecondSeries.Enabled = true;
                     }
-                    if (PrimaryAxisRadio.Checked)
+                    if (MeansByHoursRadio.Checked)
                     {
                         primarySeries.SeriesGroups[e.RowIndex].ThirdSeries.Enabled = true;
                     }
@@ -592,38 +592,38 @@ public sealed partial class SensorChartForm : Form, IPageGrid
                 {
                     if (isPrimaryAxis)
                     {
-                        if (RawScaleRadio.Checked)
+                        if (MeasuredDataRadio.Checked)
                         {
                             primarySeries.SeriesGroups[e.RowIndex].CopiedSeries.YAxisType = AxisType.Secondary;
                         }
-                        if (LogScaleRadio.Checked)
+                        if (HourlyMeansRadio.Checked)
                         {
                             primarySeries.SeriesGroups[e.RowIndex].FirstSeries.YAxisType = AxisType.Secondary;
                         }
-                        if (LinearScaleRadio.Checked)
+                        if (DailyMeansRadio.Checked)
                         {
                             primarySeries.SeriesGroups[e.RowIndex].SecondSeries.YAxisType = AxisType.Secondary;
                         }
-                        if (PrimaryAxisRadio.Checked)
+                        if (MeansByHoursRadio.Checked)
                         {
                             primarySeries.SeriesGroups[e.RowIndex].ThirdSeries.YAxisType = AxisType.Secondary;
                         }
                     }
                     else
                     {
-                        if (RawScaleRadio.Checked)
+                        if (MeasuredDataRadio.Checked)
                         {
                             primarySeries.SeriesGroups[e.RowIndex].CopiedSeries.YAxisType = AxisType.Primary;
                         }
-                        if (LogScaleRadio.Checked)
+                        if (HourlyMeansRadio.Checked)
                         {
                             primarySeries.SeriesGroups[e.RowIndex].FirstSeries.YAxisType = AxisType.Primary;
                         }
-                        if (LinearScaleRadio.Checked)
+                        if (DailyMeansRadio.Checked)
                         {
                             primarySeries.SeriesGroups[e.RowIndex].SecondSeries.YAxisType = AxisType.Primary;
                         }
-                        if (PrimaryAxisRadio.Checked)
+                        if (MeansByHoursRadio.Checked)
                         {
                             primarySeries.SeriesGroups[e.RowIndex].ThirdSeries.YAxisType = AxisType.Primary;
                         }
@@ -642,28 +642,28 @@ public sealed partial class SensorChartForm : Form, IPageGrid
 
                     foreach (SeriesCopy cnll in primarySeries.SeriesGroups)
                     {
-                        if (RawScaleRadio.Checked)
+                        if (MeasuredDataRadio.Checked)
                         {
                             if (cnll.CopiedSeries.Enabled)
                             {
                                 anyPrimarySeriesEnabled = true;
                             }
                         }
-                        if (LogScaleRadio.Checked)
+                        if (HourlyMeansRadio.Checked)
                         {
                             if (cnll.FirstSeries.Enabled)
                             {
                                 anyPrimarySeriesEnabled = true;
                             }
                         }
-                        if (LinearScaleRadio.Checked)
+                        if (DailyMeansRadio.Checked)
                         {
                             if (cnll.SecondSeries.Enabled)
                             {
                                 anyPrimarySeriesEnabled = true;
                             }
                         }
-                        if (PrimaryAxisRadio.Checked)
+                        if (MeansByHoursRadio.Checked)
                         {
                             if (cnll.ThirdSeries.Enabled)
                             {
@@ -679,28 +679,28 @@ public sealed partial class SensorChartForm : Form, IPageGrid
                     {
                         foreach (SeriesCopy cnll in secondarySeries.SeriesGroups)
                         {
-                            if (RawScaleRadio.Checked)
+                            if (MeasuredDataRadio.Checked)
                             {
                                 if (cnll.CopiedSeries.Enabled)
                                 {
                                     anySecondarySeriesEnabled = true;
                                 }
                             }
-                            if (LogScaleRadio.Checked)
+                            if (HourlyMeansRadio.Checked)
                             {
                                 if (cnll.FirstSeries.Enabled)
                                 {
                                     anySecondarySeriesEnabled = true;
                                 }
                             }
-                            if (LinearScaleRadio.Checked)
+                            if (DailyMeansRadio.Checked)
                             {
                                 if (cnll.SecondSeries.Enabled)
                                 {
                                     anySecondarySeriesEnabled = true;
                                 }
                             }
-                            if (PrimaryAxisRadio.Checked)
+                            if (MeansByHoursRadio.Checked)
                             {
                                 if (cnll.ThirdSeries.Enabled)
                                 {

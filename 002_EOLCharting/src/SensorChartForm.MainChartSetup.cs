@@ -489,21 +489,21 @@ public sealed partial class SensorChartForm : Form, IPageGrid
                 // again.
                 try
                 {
-                    // Each checked scale radio adds one series from the group. The series kinds
+                    // Each checked mode radio adds one series from the group. The series kinds
                     // are raw copy, first, second and third.
-                    if (RawScaleRadio.Checked)
+                    if (MeasuredDataRadio.Checked)
                     {
                         mainChart.Series.Add(drawn_series.CopiedSeries);
                     }
-                    if (LogScaleRadio.Checked)
+                    if (HourlyMeansRadio.Checked)
                     {
                         mainChart.Series.Add(drawn_series.FirstSeries);
                     }
-                    if (LinearScaleRadio.Checked)
+                    if (DailyMeansRadio.Checked)
                     {
                         mainChart.Series.Add(drawn_series.SecondSeries);
                     }
-                    if (PrimaryAxisRadio.Checked)
+                    if (MeansByHoursRadio.Checked)
                     {
                         mainChart.Series.Add(drawn_series.ThirdSeries);
                     }
@@ -524,19 +524,19 @@ public sealed partial class SensorChartForm : Form, IPageGrid
                         ((DatosEnColumna)drawn_series.ThirdSeries.Tag).DescripcionUsuario + " " +
                         ((DatosEnColumna)drawn_series.ThirdSeries.Tag).DescripcionFija;
 
-                    if (RawScaleRadio.Checked)
+                    if (MeasuredDataRadio.Checked)
                     {
                         mainChart.Series.Add(drawn_series.CopiedSeries);
                     }
-                    if (LogScaleRadio.Checked)
+                    if (HourlyMeansRadio.Checked)
                     {
                         mainChart.Series.Add(drawn_series.FirstSeries);
                     }
-                    if (LinearScaleRadio.Checked)
+                    if (DailyMeansRadio.Checked)
                     {
                         mainChart.Series.Add(drawn_series.SecondSeries);
                     }
-                    if (PrimaryAxisRadio.Checked)
+                    if (MeansByHoursRadio.Checked)
                     {
                         mainChart.Series.Add(drawn_series.ThirdSeries);
                     }
@@ -599,22 +599,22 @@ public sealed partial class SensorChartForm : Form, IPageGrid
                             ? drawn_series.ThirdSeries.Name
                             : drawn_series.ThirdSeries.Name + " Detalladas";
 
-                    if (RawScaleRadio.Checked)
+                    if (MeasuredDataRadio.Checked)
                     {
                         mainChart.Series.Add(drawn_series.CopiedSeries);
                     }
 
-                    if (LogScaleRadio.Checked)
+                    if (HourlyMeansRadio.Checked)
                     {
                         mainChart.Series.Add(drawn_series.FirstSeries);
                     }
 
-                    if (LinearScaleRadio.Checked)
+                    if (DailyMeansRadio.Checked)
                     {
                         mainChart.Series.Add(drawn_series.SecondSeries);
                     }
 
-                    if (PrimaryAxisRadio.Checked)
+                    if (MeansByHoursRadio.Checked)
                     {
                         mainChart.Series.Add(drawn_series.ThirdSeries);
                     }
@@ -640,22 +640,22 @@ public sealed partial class SensorChartForm : Form, IPageGrid
                     // the loop continues with the next group.
                     try
                     {
-                        if (RawScaleRadio.Checked)
+                        if (MeasuredDataRadio.Checked)
                         {
                             mainChart.Series.Add(drawn_series.CopiedSeries);
                         }
 
-                        if (LogScaleRadio.Checked)
+                        if (HourlyMeansRadio.Checked)
                         {
                             mainChart.Series.Add(drawn_series.FirstSeries);
                         }
 
-                        if (LinearScaleRadio.Checked)
+                        if (DailyMeansRadio.Checked)
                         {
                             mainChart.Series.Add(drawn_series.SecondSeries);
                         }
 
-                        if (PrimaryAxisRadio.Checked)
+                        if (MeansByHoursRadio.Checked)
                         {
                             mainChart.Series.Add(drawn_series.ThirdSeries);
                         }

@@ -25,7 +25,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         // Picks the opposite axis column: when column 3 was clicked this reads column 2, and the
         // other way round.
         bool otherChecked = !toPrimaryAxis ? (bool)this.secondaryGrid.Rows[e.RowIndex].Cells[2].Value : (bool)this.secondaryGrid.Rows[e.RowIndex].Cells[3].Value;
-        // Only the series variant matching the checked scale radio is touched in every branch
+        // Only the series variant matching the checked mode radio is touched in every branch
         // below, so the other three variants of the group keep their axis and enabled state.
         if (cellChecked)
         {
@@ -35,35 +35,35 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             {
                 if (toPrimaryAxis)
                 {
-                    if (this.RawScaleRadio.Checked)
+                    if (this.MeasuredDataRadio.Checked)
                         this.secondarySeries.SeriesGroups[e.RowIndex].CopiedSeries.YAxisType = AxisType.Primary;
-                    if (this.LogScaleRadio.Checked)
+                    if (this.HourlyMeansRadio.Checked)
                         this.secondarySeries.SeriesGroups[e.RowIndex].FirstSeries.YAxisType = AxisType.Primary;
-                    if (this.LinearScaleRadio.Checked)
+                    if (this.DailyMeansRadio.Checked)
                         this.secondarySeries.SeriesGroups[e.RowIndex].SecondSeries.YAxisType = AxisType.Primary;
-                    if (this.PrimaryAxisRadio.Checked)
+                    if (this.MeansByHoursRadio.Checked)
                         this.secondarySeries.SeriesGroups[e.RowIndex].ThirdSeries.YAxisType = AxisType.Primary;
                 }
                 else
                 {
-                    if (this.RawScaleRadio.Checked)
+                    if (this.MeasuredDataRadio.Checked)
                         this.secondarySeries.SeriesGroups[e.RowIndex].CopiedSeries.YAxisType = AxisType.Secondary;
-                    if (this.LogScaleRadio.Checked)
+                    if (this.HourlyMeansRadio.Checked)
                         this.secondarySeries.SeriesGroups[e.RowIndex].FirstSeries.YAxisType = AxisType.Secondary;
-                    if (this.LinearScaleRadio.Checked)
+                    if (this.DailyMeansRadio.Checked)
                         this.secondarySeries.SeriesGroups[e.RowIndex].SecondSeries.YAxisType = AxisType.Secondary;
-                    if (this.PrimaryAxisRadio.Checked)
+                    if (this.MeansByHoursRadio.Checked)
                         this.secondarySeries.SeriesGroups[e.RowIndex].ThirdSeries.YAxisType = AxisType.Secondary;
                 }
                 // Enabling follows the axis assignment so the series first appears already on the
                 // chosen axis.
-                if (this.RawScaleRadio.Checked)
+                if (this.MeasuredDataRadio.Checked)
                     this.secondarySeries.SeriesGroups[e.RowIndex].CopiedSeries.Enabled = true;
-                if (this.LogScaleRadio.Checked)
+                if (this.HourlyMeansRadio.Checked)
                     this.secondarySeries.SeriesGroups[e.RowIndex].FirstSeries.Enabled = true;
-                if (this.LinearScaleRadio.Checked)
+                if (this.DailyMeansRadio.Checked)
                     this.secondarySeries.SeriesGroups[e.RowIndex].SecondSeries.Enabled = true;
-                if (this.PrimaryAxisRadio.Checked)
+                if (this.MeansByHoursRadio.Checked)
                     this.secondarySeries.SeriesGroups[e.RowIndex].ThirdSeries.Enabled = true;
                 this.mainChart.Visible = true;
                 // A solid border on the main area marks that something is plotted; the auto-select
@@ -77,24 +77,24 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             // to the remaining axis and stays enabled.
             if (toPrimaryAxis)
             {
-                if (this.RawScaleRadio.Checked)
+                if (this.MeasuredDataRadio.Checked)
                     this.secondarySeries.SeriesGroups[e.RowIndex].CopiedSeries.YAxisType = AxisType.Secondary;
-                if (this.LogScaleRadio.Checked)
+                if (this.HourlyMeansRadio.Checked)
                     this.secondarySeries.SeriesGroups[e.RowIndex].FirstSeries.YAxisType = AxisType.Secondary;
-                if (this.LinearScaleRadio.Checked)
+                if (this.DailyMeansRadio.Checked)
                     this.secondarySeries.SeriesGroups[e.RowIndex].SecondSeries.YAxisType = AxisType.Secondary;
-                if (this.PrimaryAxisRadio.Checked)
+                if (this.MeansByHoursRadio.Checked)
                     this.secondarySeries.SeriesGroups[e.RowIndex].ThirdSeries.YAxisType = AxisType.Secondary;
             }
             else
             {
-                if (this.RawScaleRadio.Checked)
+                if (this.MeasuredDataRadio.Checked)
                     this.secondarySeries.SeriesGroups[e.RowIndex].CopiedSeries.YAxisType = AxisType.Primary;
-                if (this.LogScaleRadio.Checked)
+                if (this.HourlyMeansRadio.Checked)
                     this.secondarySeries.SeriesGroups[e.RowIndex].FirstSeries.YAxisType = AxisType.Primary;
-                if (this.LinearScaleRadio.Checked)
+                if (this.DailyMeansRadio.Checked)
                     this.secondarySeries.SeriesGroups[e.RowIndex].SecondSeries.YAxisType = AxisType.Primary;
-                if (this.PrimaryAxisRadio.Checked)
+                if (this.MeansByHoursRadio.Checked)
                     this.secondarySeries.SeriesGroups[e.RowIndex].ThirdSeries.YAxisType = AxisType.Primary;
             }
         }
@@ -109,30 +109,30 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             this.secondarySeries.SeriesGroups[e.RowIndex].ThirdSeries.Enabled = false;
             foreach (SeriesCopy group in secondarySeries.SeriesGroups)
             {
-                if (RawScaleRadio.Checked && group.CopiedSeries.Enabled)
+                if (MeasuredDataRadio.Checked && group.CopiedSeries.Enabled)
                     anySecondarySeriesEnabled = true;
-                if (LogScaleRadio.Checked && group.FirstSeries.Enabled)
+                if (HourlyMeansRadio.Checked && group.FirstSeries.Enabled)
                     anySecondarySeriesEnabled = true;
-                if (LinearScaleRadio.Checked && group.SecondSeries.Enabled)
+                if (DailyMeansRadio.Checked && group.SecondSeries.Enabled)
                     anySecondarySeriesEnabled = true;
-                if (PrimaryAxisRadio.Checked && group.ThirdSeries.Enabled)
+                if (MeansByHoursRadio.Checked && group.ThirdSeries.Enabled)
                     anySecondarySeriesEnabled = true;
             }
             // The primary flag is only ever raised here, never reset, so a stale true from an
             // earlier state keeps the chart visible.
             foreach (SeriesCopy group in primarySeries.SeriesGroups)
             {
-                if (RawScaleRadio.Checked && group.CopiedSeries.Enabled)
+                if (MeasuredDataRadio.Checked && group.CopiedSeries.Enabled)
                     anyPrimarySeriesEnabled = true;
-                if (LogScaleRadio.Checked && group.FirstSeries.Enabled)
+                if (HourlyMeansRadio.Checked && group.FirstSeries.Enabled)
                     anyPrimarySeriesEnabled = true;
-                if (LinearScaleRadio.Checked && group.SecondSeries.Enabled)
+                if (DailyMeansRadio.Checked && group.SecondSeries.Enabled)
                     anyPrimarySeriesEnabled = true;
-                if (PrimaryAxisRadio.Checked && group.ThirdSeries.Enabled)
+                if (MeansByHoursRadio.Checked && group.ThirdSeries.Enabled)
                     anyPrimarySeriesEnabled = true;
             }
             // The chart is hidden only when neither set has an enabled series for the current
-            // scale radio.
+            // mode radio.
             if (!this.anyPrimarySeriesEnabled && !this.anySecondarySeriesEnabled)
                 this.mainChart.Visible = false;
         }

@@ -235,14 +235,14 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             SecondaryAvailabilityCheck.Checked = readVariable.checkBoxDataAvailabilityTower2;
             legendToggle.Checked = readVariable.checkBoxTower1LegendEnabled;
             YZoomCheck.Checked = readVariable.checkBoxYZoomEnabled;
-            RawScaleRadio.Checked = readVariable.radioButtonMeasuredData;
-            LogScaleRadio.Checked = readVariable.radioButtonHourlyMeans;
-            LinearScaleRadio.Checked = readVariable.radioButtonDailyMeans;
+            MeasuredDataRadio.Checked = readVariable.radioButtonMeasuredData;
+            HourlyMeansRadio.Checked = readVariable.radioButtonHourlyMeans;
+            DailyMeansRadio.Checked = readVariable.radioButtonDailyMeans;
 
             // The hours-based means option exists only in saves of version 2.0 and later.
             if (version >= 2.0)
             {
-                PrimaryAxisRadio.Checked = readVariable.radioButtonMeansbyHours;
+                MeansByHoursRadio.Checked = readVariable.radioButtonMeansbyHours;
             }
 
             // A legend width of 0 means the legend takes no room, so the three chart areas are

@@ -71,10 +71,10 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             state.checkBoxDataAvailabilityTower2 = this.SecondaryAvailabilityCheck.Checked;
             state.checkBoxTower1LegendEnabled = this.legendToggle.Checked;
             state.checkBoxYZoomEnabled = this.YZoomCheck.Checked;
-            state.radioButtonMeasuredData = this.RawScaleRadio.Checked;
-            state.radioButtonHourlyMeans = this.LogScaleRadio.Checked;
-            state.radioButtonDailyMeans = this.LinearScaleRadio.Checked;
-            state.radioButtonMeansbyHours = this.PrimaryAxisRadio.Checked;
+            state.radioButtonMeasuredData = this.MeasuredDataRadio.Checked;
+            state.radioButtonHourlyMeans = this.HourlyMeansRadio.Checked;
+            state.radioButtonDailyMeans = this.DailyMeansRadio.Checked;
+            state.radioButtonMeansbyHours = this.MeansByHoursRadio.Checked;
             if (this.SecondaryAngleLinked)
             {
                 state.SaveGridColumns(this.secondaryGrid, StringLookup.GetString(1528217834));
@@ -442,9 +442,9 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         }
         this.ClearTower1Selections();
         this.InitializeDateRange();
-        this.RawScaleRadio.Checked = true;
-        this.LogScaleRadio.Checked = false;
-        this.LinearScaleRadio.Checked = false;
+        this.MeasuredDataRadio.Checked = true;
+        this.HourlyMeansRadio.Checked = false;
+        this.DailyMeansRadio.Checked = false;
         this.validationLabel.Enabled = false;
         this.overlayFirstRadio.Enabled = false;
         this.overlaySecondRadio.Enabled = false;
@@ -522,9 +522,9 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         }
         this.ClearTower2Selections();
         this.SyncDateRangeWithTowers();
-        this.RawScaleRadio.Checked = true;
-        this.LogScaleRadio.Checked = false;
-        this.LinearScaleRadio.Checked = false;
+        this.MeasuredDataRadio.Checked = true;
+        this.HourlyMeansRadio.Checked = false;
+        this.DailyMeansRadio.Checked = false;
         // The tab refresh is skipped during a two-file-set load, the same as in ResetChartState.
         if (!this.isLoadingTwoFileSets)
         {

@@ -106,10 +106,10 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
         YZoomCheck.Text = UiText.LogsEnabledText;
         legendToggle.Text = UiText.LegendToggleText;
         bodyScrollCheck.Text = UiText.ShowCurrentText;
-        LinearScaleRadio.Text = UiText.LinearScaleText;
-        LogScaleRadio.Text = UiText.LogScaleText;
-        RawScaleRadio.Text = UiText.RawScaleText;
-        PrimaryAxisRadio.Text = UiText.AxisRadioText;
+        DailyMeansRadio.Text = UiText.LinearScaleText;
+        HourlyMeansRadio.Text = UiText.LogScaleText;
+        MeasuredDataRadio.Text = UiText.RawScaleText;
+        MeansByHoursRadio.Text = UiText.AxisRadioText;
         logsLabel.Text = UiText.LogsLabelText;
         dateStartLabel.Text = UiText.DateStartText;
         dateEndLabel.Text = UiText.DateEndText;

@@ -19,10 +19,10 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
 		{
 			ShowPrimaryCheck.Checked = primaryVisible;
 			ShowSecondaryCheck.Checked = exportPending;
-			RawScaleRadio.Checked = hourlyModeActive;
-			LogScaleRadio.Checked = dailyModeActive;
-			LinearScaleRadio.Checked = isGridVisible;
-			PrimaryAxisRadio.Checked = ShowFullTimestamps;
+			MeasuredDataRadio.Checked = hourlyModeActive;
+			HourlyMeansRadio.Checked = dailyModeActive;
+			DailyMeansRadio.Checked = isGridVisible;
+			MeansByHoursRadio.Checked = ShowFullTimestamps;
 			// The flag is set before the call, so a reset that re-enters this method does not
 			// start a second reset.
 			if (!ChartScaleReady)
