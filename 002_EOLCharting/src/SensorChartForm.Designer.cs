@@ -817,9 +817,9 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         this.validationOptionsTable = new TableLayoutPanel();
         this.validationCheckB = new CheckBox();
         this.validationOptionsPanel = new Panel();
-        this.PrimaryUnitRadio = new RadioButton();
-        this.SecondaryUnitRadio = new RadioButton();
-        this.TertiaryUnitRadio = new RadioButton();
+        this.ScatterDailyMeansRadio = new RadioButton();
+        this.ScatterHourlyMeansRadio = new RadioButton();
+        this.ScatterMeasuredDataRadio = new RadioButton();
         this.validationOptionLabel = new Label();
         this.validationSidePanel = new Panel();
         this.validationSideLayout = new TableLayoutPanel();
@@ -836,7 +836,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         this.validationFooterButtonB = new Button();
         this.showRegressionCheck = new CheckBox();
         this.MeansByHoursRadio = new RadioButton();
-        this.SecondaryAxisRadio = new RadioButton();
+        this.ScatterMeansByHoursRadio = new RadioButton();
         this.TertiaryAxisRadio = new RadioButton();
         this.QuaternaryAxisRadio = new RadioButton();
         this.validationFooterButtonC = new Button();
@@ -992,7 +992,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             this.summaryMenu, this.summaryMenuItem, this.summaryToolMenu, this.summaryToolMenuItem, false);
         Tab(this.chartTab, StringLookup.GetString(1528233691), this.MainLayout, Column(this.ListLayout, this.SidebarContainer, this.ListContainer), this.CurrentChart, this.SecondaryContainer);
         Side(this.toolStripContainer, Flow(
-            Group(this.TertiaryUnitRadio, this.SecondaryUnitRadio, this.PrimaryUnitRadio, this.SecondaryAxisRadio),
+            Group(this.ScatterMeasuredDataRadio, this.ScatterHourlyMeansRadio, this.ScatterDailyMeansRadio, this.ScatterMeansByHoursRadio),
             this.bodyTitleLabel, Group(this.bodyNoRadio, this.bodyYesRadio), this.bodyCombo, this.bodySortLabel,
             Group(this.bodyDescRadio, this.bodyAscRadio), this.bodySortCombo, this.bodyOptionLabel,
             Group(this.bodyOptionNoRadio, this.bodyOptionYesRadio), this.bodyOptionCombo, this.bodyOptionTextBox,
@@ -1234,10 +1234,10 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         this.validationFooterButtonC.Click += this.ShowBuildWindow;
         this.chart.MouseEnter += this.FocusChart;
         this.chart.GetToolTipText += this.FormatDataPointTooltip;
-        this.TertiaryUnitRadio.CheckedChanged += this.EnableModeOne;
-        this.SecondaryUnitRadio.CheckedChanged += this.EnableModeTwo;
-        this.PrimaryUnitRadio.CheckedChanged += this.EnableModeThree;
-        this.SecondaryAxisRadio.CheckedChanged += this.EnableModeFour;
+        this.ScatterMeasuredDataRadio.CheckedChanged += this.EnableModeOne;
+        this.ScatterHourlyMeansRadio.CheckedChanged += this.EnableModeTwo;
+        this.ScatterDailyMeansRadio.CheckedChanged += this.EnableModeThree;
+        this.ScatterMeansByHoursRadio.CheckedChanged += this.EnableModeFour;
         this.bodyNoRadio.CheckedChanged += this.FillPrimaryItemList;
         this.bodyYesRadio.CheckedChanged += this.FillPrimaryItemList;
         this.bodyDescRadio.CheckedChanged += this.FillSecondaryItemList;

@@ -984,9 +984,9 @@ public sealed partial class SensorChartForm : Form, IPageGrid
     private TableLayoutPanel validationOptionsTable;
     private CheckBox validationCheckB;
     private Panel validationOptionsPanel;
-    private RadioButton PrimaryUnitRadio;
-    private RadioButton SecondaryUnitRadio;
-    private RadioButton TertiaryUnitRadio;
+    private RadioButton ScatterDailyMeansRadio;
+    private RadioButton ScatterHourlyMeansRadio;
+    private RadioButton ScatterMeasuredDataRadio;
     private Label validationOptionLabel;
     private Panel validationSidePanel;
     private TableLayoutPanel validationSideLayout;
@@ -1003,7 +1003,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
     private Button validationFooterButtonB;
     private CheckBox showRegressionCheck;
     private RadioButton MeansByHoursRadio;
-    private RadioButton SecondaryAxisRadio;
+    private RadioButton ScatterMeansByHoursRadio;
     private RadioButton TertiaryAxisRadio;
     private RadioButton QuaternaryAxisRadio;
     private Button validationFooterButtonC;

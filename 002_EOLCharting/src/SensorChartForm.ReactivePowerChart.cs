@@ -220,7 +220,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid {
     /// mode flags and ShowFullTimestamps is true only in the fourth, so exactly one mode is active.
     /// </summary>
     private void EnableModeOne(object sender, EventArgs e) {
-        if (TertiaryUnitRadio.Checked && primarySeries.SeriesList.Count > 0) {
+        if (ScatterMeasuredDataRadio.Checked && primarySeries.SeriesList.Count > 0) {
             hourlyModeActive = true;
             dailyModeActive = false;
             isGridVisible = false;
@@ -230,7 +230,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid {
         }
     }
     private void EnableModeTwo(object sender, EventArgs e) {
-        if (SecondaryUnitRadio.Checked && primarySeries.SeriesList.Count > 0) {
+        if (ScatterHourlyMeansRadio.Checked && primarySeries.SeriesList.Count > 0) {
             hourlyModeActive = false;
             dailyModeActive = true;
             isGridVisible = false;
@@ -240,7 +240,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid {
         }
     }
     private void EnableModeThree(object sender, EventArgs e) {
-        if (PrimaryUnitRadio.Checked && primarySeries.SeriesList.Count > 0) {
+        if (ScatterDailyMeansRadio.Checked && primarySeries.SeriesList.Count > 0) {
             hourlyModeActive = false;
             dailyModeActive = false;
             isGridVisible = true;
@@ -250,7 +250,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid {
         }
     }
     private void EnableModeFour(object sender, EventArgs e) {
-        if (SecondaryAxisRadio.Checked && primarySeries.SeriesList.Count > 0) {
+        if (ScatterMeansByHoursRadio.Checked && primarySeries.SeriesList.Count > 0) {
             hourlyModeActive = false;
             dailyModeActive = false;
             isGridVisible = false;

@@ -411,18 +411,18 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
         chart.ChartAreas[StringLookup.GetString(1528221468)].RecalculateAxesScale();
         // Combobox unit
         var unit = string.Empty;
-        // These checks are not exclusive. The last checked radio wins, so SecondaryAxisRadio
-        // overrides the three unit radios.
-        if (TertiaryUnitRadio.Checked) {
+        // These checks are not exclusive. The last checked radio wins, so ScatterMeansByHoursRadio
+        // overrides the other three radios.
+        if (ScatterMeasuredDataRadio.Checked) {
             unit = StringLookup.GetString(1528218362);
         }
-        if (SecondaryUnitRadio.Checked) {
+        if (ScatterHourlyMeansRadio.Checked) {
             unit = StringLookup.GetString(1528218382);
         }
-        if (PrimaryUnitRadio.Checked) {
+        if (ScatterDailyMeansRadio.Checked) {
             unit = StringLookup.GetString(1528218407);
         }
-        if (SecondaryAxisRadio.Checked) {
+        if (ScatterMeansByHoursRadio.Checked) {
             unit = StringLookup.GetString(1528218431);
         }
         // legend coeficients

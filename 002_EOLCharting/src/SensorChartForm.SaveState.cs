@@ -118,9 +118,9 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             state.comboBoxUseColorScale_Correlations = this.overlayCombo.Text;
             state.checkBoxScatterChartShowBestFitLine = this.showRegressionCheck.Checked;
             state.checkBoxZoom_ScatterChart = this.validationFooterCheckB.Checked;
-            state.radioButtonMeasureData__ScatterChart = this.TertiaryUnitRadio.Checked;
-            state.radioButtonHourlyMeans__ScatterChart = this.SecondaryUnitRadio.Checked;
-            state.radioButtonDailyMeans_ScatterChart = this.PrimaryUnitRadio.Checked;
+            state.radioButtonMeasureData__ScatterChart = this.ScatterMeasuredDataRadio.Checked;
+            state.radioButtonHourlyMeans__ScatterChart = this.ScatterHourlyMeansRadio.Checked;
+            state.radioButtonDailyMeans_ScatterChart = this.ScatterDailyMeansRadio.Checked;
             // These radio pairs choose tower 1 or tower 2 for each axis and the threshold. They
             // are saved only when the tower 2 scatter chart is loaded.
             if (this.frequencyDualPending)

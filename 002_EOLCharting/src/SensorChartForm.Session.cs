@@ -155,9 +155,9 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
         showRegressionCheck.Text = UiText.ShowRegressionText;
         showLegendCheck.Text = UiText.ShowLegendText;
         validationCheckB.Text = UiText.ValidationCheckBText;
-        PrimaryUnitRadio.Text = UiText.PrimaryUnitText;
-        SecondaryUnitRadio.Text = UiText.SecondaryUnitText;
-        TertiaryUnitRadio.Text = UiText.TertiaryUnitText;
+        ScatterDailyMeansRadio.Text = UiText.PrimaryUnitText;
+        ScatterHourlyMeansRadio.Text = UiText.SecondaryUnitText;
+        ScatterMeasuredDataRadio.Text = UiText.TertiaryUnitText;
         validationOptionLabel.Text = UiText.ValidationOptionText;
         validationSideLabelA.Text = UiText.ValidationSideLabelAText;
         validationSideLabelB.Text = UiText.ValidationSideLabelBText;
@@ -198,7 +198,7 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
         DailyIntervalRadio.Text = UiText.DailyText;
         WeeklyIntervalRadio.Text = UiText.WeeklyText;
         MonthlyIntervalRadio.Text = UiText.MonthlyText;
-        SecondaryAxisRadio.Text = UiText.AxisRadioText;
+        ScatterMeansByHoursRadio.Text = UiText.AxisRadioText;
         exportPanelLabel.Text = UiText.ExportPanelText;
         dateRangeFooterLabelA.Text = UiText.DateRangeFooterLabelAText;
         dateRangeFooterLabelB.Text = UiText.DateRangeFooterLabelBText;

@@ -106,10 +106,10 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
 		}
 		else if (a == StringLookup.GetString(1528233714))
 		{
-			TertiaryUnitRadio.Checked = hourlyModeActive;
-			SecondaryUnitRadio.Checked = dailyModeActive;
-			PrimaryUnitRadio.Checked = isGridVisible;
-			SecondaryAxisRadio.Checked = ShowFullTimestamps;
+			ScatterMeasuredDataRadio.Checked = hourlyModeActive;
+			ScatterHourlyMeansRadio.Checked = dailyModeActive;
+			ScatterDailyMeansRadio.Checked = isGridVisible;
+			ScatterMeansByHoursRadio.Checked = ShowFullTimestamps;
 			if (!frequencyCurvesBuilt)
 			{
 				frequencyCurvesBuilt = true;
