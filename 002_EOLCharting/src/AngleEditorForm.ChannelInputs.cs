@@ -3,45 +3,45 @@ using System.Windows.Forms;
 
 public sealed partial class AngleEditorForm : Form
 {
-	private void OnSecondInputChanged(object sender, EventArgs e)
+	private void CommitSecondaryChannel5Text(object sender, EventArgs e)
 	{
 		int angle = default;
 		// Only whole numbers from 0 to 359 are accepted; anything else, including empty text,
 		// restores the slider's value so the box and slider stay in step.
-		if (int.TryParse(secondInput.Text, out angle) && angle >= 0 && angle < 360)
+		if (int.TryParse(secondaryChannel5Box.Text, out angle) && angle >= 0 && angle < 360)
 		{
-			secondSlider.Value = angle;
-			controller.InsertRow(angle, secondCaption.Text);
+			secondaryChannel5Slider.Value = angle;
+			controller.InsertRow(angle, secondaryChannel5Label.Text);
 			return;
 		}
 		// Writing Text raises this handler again, but the slider value is always in range, so the
 		// second pass takes the accept branch.
-		secondInput.Text = secondSlider.Value.ToString();
+		secondaryChannel5Box.Text = secondaryChannel5Slider.Value.ToString();
 	}
 
-	private void OnFirstInputChanged(object sender, EventArgs e)
+	private void CommitSecondaryChannel7Text(object sender, EventArgs e)
 	{
 		int angle = default;
-		if (int.TryParse(firstInput.Text, out angle) && angle >= 0 && angle < 360)
+		if (int.TryParse(secondaryChannel7Box.Text, out angle) && angle >= 0 && angle < 360)
 		{
-			firstSlider.Value = angle;
-			controller.InsertRow(angle, firstCaption.Text);
+			secondaryChannel7Slider.Value = angle;
+			controller.InsertRow(angle, secondaryChannel7Label.Text);
 			return;
 		}
-		firstInput.Text = firstSlider.Value.ToString();
+		secondaryChannel7Box.Text = secondaryChannel7Slider.Value.ToString();
 	}
 
-	private void OnFourthCheckChanged(object sender, EventArgs e)
+	private void OnSecondaryChannel1ToggleChanged(object sender, EventArgs e)
 	{
 		// Changes made while events are suppressed are ignored, so no export happens for
 		// programmatic updates.
 		if (!suppressEvents)
 		{
-			fourthInput.Text = StringLookup.GetString(1528218215);
-			flags[1] = fourthCheckBox.Checked;
-			if (fourthCheckBox.Checked)
+			secondaryChannel1Box.Text = StringLookup.GetString(1528218215);
+			flags[1] = secondaryChannel1Check.Checked;
+			if (secondaryChannel1Check.Checked)
 			{
-				controller.ExportFlags(fourthCaption.Text, flags);
+				controller.ExportFlags(secondaryChannel1Label.Text, flags);
 				return;
 			}
 			if (masterCheckBox.Checked)
@@ -56,19 +56,19 @@ public sealed partial class AngleEditorForm : Form
 				flags[0] = masterCheckBox.Checked;
 				suppressEvents = false;
 			}
-			controller.ExportFlags(fourthCaption.Text, flags);
+			controller.ExportFlags(secondaryChannel1Label.Text, flags);
 		}
 	}
 
-	private void OnSecondCheckChanged(object sender, EventArgs e)
+	private void OnSecondaryChannel5ToggleChanged(object sender, EventArgs e)
 	{
 		if (!suppressEvents)
 		{
-			secondInput.Text = StringLookup.GetString(1528218215);
-			flags[5] = secondCheckBox.Checked;
-			if (secondCheckBox.Checked)
+			secondaryChannel5Box.Text = StringLookup.GetString(1528218215);
+			flags[5] = secondaryChannel5Check.Checked;
+			if (secondaryChannel5Check.Checked)
 			{
-				controller.ExportFlags(secondCaption.Text, flags);
+				controller.ExportFlags(secondaryChannel5Label.Text, flags);
 				return;
 			}
 			if (masterCheckBox.Checked)
@@ -78,11 +78,11 @@ public sealed partial class AngleEditorForm : Form
 				flags[0] = masterCheckBox.Checked;
 				suppressEvents = false;
 			}
-			controller.ExportFlags(secondCaption.Text, flags);
+			controller.ExportFlags(secondaryChannel5Label.Text, flags);
 		}
 	}
 
-	private void OnThirdCheckChanged(object sender, EventArgs e)
+	private void OnSecondaryChannel6ToggleChanged(object sender, EventArgs e)
 	{
 		if (!suppressEvents)
 		{

@@ -125,11 +125,11 @@ public sealed partial class AngleEditorForm : Form {
         secondaryChannel7Check = new CheckBox();
         secondaryPanel02 = new Panel();
         secondaryLayout03 = new TableLayoutPanel();
-        firstSlider = new TrackBar();
-        firstInput = new TextBox();
+        secondaryChannel7Slider = new TrackBar();
+        secondaryChannel7Box = new TextBox();
         secondaryPanel03 = new Panel();
         secondaryLayout04 = new TableLayoutPanel();
-        firstCaption = new Label();
+        secondaryChannel7Label = new Label();
         secondaryChannel6Panel = new Panel();
         secondaryLayout05 = new TableLayoutPanel();
         secondaryPanel04 = new Panel();
@@ -155,14 +155,14 @@ public sealed partial class AngleEditorForm : Form {
         secondaryChannel5Panel = new Panel();
         secondaryLayout11 = new TableLayoutPanel();
         secondaryPanel10 = new Panel();
-        secondCheckBox = new CheckBox();
+        secondaryChannel5Check = new CheckBox();
         secondaryPanel11 = new Panel();
         secondaryLayout12 = new TableLayoutPanel();
-        secondSlider = new TrackBar();
-        secondInput = new TextBox();
+        secondaryChannel5Slider = new TrackBar();
+        secondaryChannel5Box = new TextBox();
         secondaryPanel12 = new Panel();
         secondaryLayout13 = new TableLayoutPanel();
-        secondCaption = new Label();
+        secondaryChannel5Label = new Label();
         secondaryChannel3Panel = new Panel();
         secondaryLayout14 = new TableLayoutPanel();
         secondaryPanel13 = new Panel();
@@ -188,14 +188,14 @@ public sealed partial class AngleEditorForm : Form {
         secondaryChannel1Panel = new Panel();
         secondaryLayout20 = new TableLayoutPanel();
         secondaryPanel19 = new Panel();
-        fourthCheckBox = new CheckBox();
+        secondaryChannel1Check = new CheckBox();
         secondaryPanel20 = new Panel();
         secondaryLayout21 = new TableLayoutPanel();
         secondaryChannel1Slider = new TrackBar();
-        fourthInput = new TextBox();
+        secondaryChannel1Box = new TextBox();
         secondaryPanel21 = new Panel();
         secondaryLayout22 = new TableLayoutPanel();
-        fourthCaption = new Label();
+        secondaryChannel1Label = new Label();
         secondaryPanel22 = new Panel();
         secondaryLayout23 = new TableLayoutPanel();
         secondaryPanel23 = new Panel();
@@ -372,7 +372,7 @@ public sealed partial class AngleEditorForm : Form {
         secondaryPanel01.SuspendLayout();
         secondaryPanel02.SuspendLayout();
         secondaryLayout03.SuspendLayout();
-        ((ISupportInitialize)firstSlider).BeginInit();
+        ((ISupportInitialize)secondaryChannel7Slider).BeginInit();
         secondaryPanel03.SuspendLayout();
         secondaryLayout04.SuspendLayout();
         secondaryChannel6Panel.SuspendLayout();
@@ -396,7 +396,7 @@ public sealed partial class AngleEditorForm : Form {
         secondaryPanel10.SuspendLayout();
         secondaryPanel11.SuspendLayout();
         secondaryLayout12.SuspendLayout();
-        ((ISupportInitialize)secondSlider).BeginInit();
+        ((ISupportInitialize)secondaryChannel5Slider).BeginInit();
         secondaryPanel12.SuspendLayout();
         secondaryLayout13.SuspendLayout();
         secondaryChannel3Panel.SuspendLayout();
@@ -1817,10 +1817,10 @@ public sealed partial class AngleEditorForm : Form {
             if (suppressEvents)
                 return;
 
-            firstInput.Text = StringLookup.GetString(1528218215);
+            secondaryChannel7Box.Text = StringLookup.GetString(1528218215);
             flags[7] = secondaryChannel7Check.Checked;
             if (secondaryChannel7Check.Checked)
-                controller.ExportFlags(firstCaption.Text, flags);
+                controller.ExportFlags(secondaryChannel7Label.Text, flags);
             else {
                 if (masterCheckBox.Checked) {
                     suppressEvents = true;
@@ -1828,7 +1828,7 @@ public sealed partial class AngleEditorForm : Form {
                     flags[0] = masterCheckBox.Checked;
                     suppressEvents = false;
                 }
-                controller.ExportFlags(firstCaption.Text, flags);
+                controller.ExportFlags(secondaryChannel7Label.Text, flags);
             }
         };
 
@@ -1844,8 +1844,8 @@ public sealed partial class AngleEditorForm : Form {
         secondaryLayout03.ColumnCount = 2;
         secondaryLayout03.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 80.98156F));
         secondaryLayout03.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 19.01844F));
-        secondaryLayout03.Controls.Add(firstSlider, 0, 0);
-        secondaryLayout03.Controls.Add(firstInput, 1, 0);
+        secondaryLayout03.Controls.Add(secondaryChannel7Slider, 0, 0);
+        secondaryLayout03.Controls.Add(secondaryChannel7Box, 1, 0);
         secondaryLayout03.Dock = DockStyle.Fill;
         secondaryLayout03.Location = new Point(0, 0);
         secondaryLayout03.Margin = new Padding(0);
@@ -1855,26 +1855,26 @@ public sealed partial class AngleEditorForm : Form {
         secondaryLayout03.Size = new Size(163, 33);
         secondaryLayout03.TabIndex = 0;
 
-        firstSlider.Dock = DockStyle.Fill;
-        firstSlider.LargeChange = 15;
-        firstSlider.Location = new Point(0, 0);
-        firstSlider.Margin = new Padding(0);
-        firstSlider.Maximum = 359;
-        firstSlider.Name = StringLookup.GetString(1528197024);
-        firstSlider.Size = new Size(132, 33);
-        firstSlider.SmallChange = 15;
-        firstSlider.TabIndex = 8;
-        firstSlider.TickFrequency = 15;
-        firstSlider.Scroll += (sender, e) => firstInput.Text = firstSlider.Value.ToString();
+        secondaryChannel7Slider.Dock = DockStyle.Fill;
+        secondaryChannel7Slider.LargeChange = 15;
+        secondaryChannel7Slider.Location = new Point(0, 0);
+        secondaryChannel7Slider.Margin = new Padding(0);
+        secondaryChannel7Slider.Maximum = 359;
+        secondaryChannel7Slider.Name = StringLookup.GetString(1528197024);
+        secondaryChannel7Slider.Size = new Size(132, 33);
+        secondaryChannel7Slider.SmallChange = 15;
+        secondaryChannel7Slider.TabIndex = 8;
+        secondaryChannel7Slider.TickFrequency = 15;
+        secondaryChannel7Slider.Scroll += (sender, e) => secondaryChannel7Box.Text = secondaryChannel7Slider.Value.ToString();
 
-        firstInput.Anchor = AnchorStyles.None;
-        firstInput.Location = new Point(135, 6);
-        firstInput.MaxLength = 3;
-        firstInput.Name = StringLookup.GetString(1528197059);
-        firstInput.Size = new Size(25, 20);
-        firstInput.TabIndex = 6;
-        firstInput.TextAlign = HorizontalAlignment.Right;
-        firstInput.TextChanged += this.OnFirstInputChanged;
+        secondaryChannel7Box.Anchor = AnchorStyles.None;
+        secondaryChannel7Box.Location = new Point(135, 6);
+        secondaryChannel7Box.MaxLength = 3;
+        secondaryChannel7Box.Name = StringLookup.GetString(1528197059);
+        secondaryChannel7Box.Size = new Size(25, 20);
+        secondaryChannel7Box.TabIndex = 6;
+        secondaryChannel7Box.TextAlign = HorizontalAlignment.Right;
+        secondaryChannel7Box.TextChanged += this.CommitSecondaryChannel7Text;
 
         secondaryPanel03.BorderStyle = BorderStyle.FixedSingle;
         secondaryPanel03.Controls.Add(secondaryLayout04);
@@ -1888,7 +1888,7 @@ public sealed partial class AngleEditorForm : Form {
         secondaryLayout04.ColumnCount = 1;
         secondaryLayout04.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50F));
         secondaryLayout04.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50F));
-        secondaryLayout04.Controls.Add(firstCaption, 0, 0);
+        secondaryLayout04.Controls.Add(secondaryChannel7Label, 0, 0);
         secondaryLayout04.Dock = DockStyle.Fill;
         secondaryLayout04.Location = new Point(0, 0);
         secondaryLayout04.Margin = new Padding(0);
@@ -1899,14 +1899,14 @@ public sealed partial class AngleEditorForm : Form {
         secondaryLayout04.Size = new Size(89, 33);
         secondaryLayout04.TabIndex = 0;
 
-        firstCaption.AutoSize = true;
-        firstCaption.Dock = DockStyle.Fill;
-        firstCaption.Location = new Point(3, 0);
-        firstCaption.Name = StringLookup.GetString(1528197085);
-        firstCaption.Size = new Size(83, 33);
-        firstCaption.TabIndex = 10;
-        firstCaption.Text = StringLookup.GetString(1528197755);
-        firstCaption.TextAlign = ContentAlignment.MiddleCenter;
+        secondaryChannel7Label.AutoSize = true;
+        secondaryChannel7Label.Dock = DockStyle.Fill;
+        secondaryChannel7Label.Location = new Point(3, 0);
+        secondaryChannel7Label.Name = StringLookup.GetString(1528197085);
+        secondaryChannel7Label.Size = new Size(83, 33);
+        secondaryChannel7Label.TabIndex = 10;
+        secondaryChannel7Label.Text = StringLookup.GetString(1528197755);
+        secondaryChannel7Label.TextAlign = ContentAlignment.MiddleCenter;
 
         secondaryChannel6Panel.BorderStyle = BorderStyle.FixedSingle;
         secondaryChannel6Panel.Controls.Add(secondaryLayout05);
@@ -1952,7 +1952,7 @@ public sealed partial class AngleEditorForm : Form {
         secondaryChannel6Check.Size = new Size(81, 33);
         secondaryChannel6Check.TabIndex = 9;
         secondaryChannel6Check.UseVisualStyleBackColor = true;
-        secondaryChannel6Check.CheckedChanged += this.OnThirdCheckChanged;
+        secondaryChannel6Check.CheckedChanged += this.OnSecondaryChannel6ToggleChanged;
 
         secondaryPanel05.BorderStyle = BorderStyle.FixedSingle;
         secondaryPanel05.Controls.Add(secondaryLayout06);
@@ -2213,7 +2213,7 @@ public sealed partial class AngleEditorForm : Form {
         secondaryLayout11.TabIndex = 0;
 
         secondaryPanel10.BorderStyle = BorderStyle.FixedSingle;
-        secondaryPanel10.Controls.Add(secondCheckBox);
+        secondaryPanel10.Controls.Add(secondaryChannel5Check);
         secondaryPanel10.Dock = DockStyle.Fill;
         secondaryPanel10.Location = new Point(256, 0);
         secondaryPanel10.Margin = new Padding(0);
@@ -2221,15 +2221,15 @@ public sealed partial class AngleEditorForm : Form {
         secondaryPanel10.Size = new Size(83, 35);
         secondaryPanel10.TabIndex = 13;
 
-        secondCheckBox.AutoSize = true;
-        secondCheckBox.CheckAlign = ContentAlignment.MiddleCenter;
-        secondCheckBox.Dock = DockStyle.Fill;
-        secondCheckBox.Location = new Point(0, 0);
-        secondCheckBox.Name = StringLookup.GetString(1528195501);
-        secondCheckBox.Size = new Size(81, 33);
-        secondCheckBox.TabIndex = 9;
-        secondCheckBox.UseVisualStyleBackColor = true;
-        secondCheckBox.CheckedChanged += this.OnSecondCheckChanged;
+        secondaryChannel5Check.AutoSize = true;
+        secondaryChannel5Check.CheckAlign = ContentAlignment.MiddleCenter;
+        secondaryChannel5Check.Dock = DockStyle.Fill;
+        secondaryChannel5Check.Location = new Point(0, 0);
+        secondaryChannel5Check.Name = StringLookup.GetString(1528195501);
+        secondaryChannel5Check.Size = new Size(81, 33);
+        secondaryChannel5Check.TabIndex = 9;
+        secondaryChannel5Check.UseVisualStyleBackColor = true;
+        secondaryChannel5Check.CheckedChanged += this.OnSecondaryChannel5ToggleChanged;
 
         secondaryPanel11.BorderStyle = BorderStyle.FixedSingle;
         secondaryPanel11.Controls.Add(secondaryLayout12);
@@ -2243,8 +2243,8 @@ public sealed partial class AngleEditorForm : Form {
         secondaryLayout12.ColumnCount = 2;
         secondaryLayout12.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 80.98156F));
         secondaryLayout12.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 19.01844F));
-        secondaryLayout12.Controls.Add(secondSlider, 0, 0);
-        secondaryLayout12.Controls.Add(secondInput, 1, 0);
+        secondaryLayout12.Controls.Add(secondaryChannel5Slider, 0, 0);
+        secondaryLayout12.Controls.Add(secondaryChannel5Box, 1, 0);
         secondaryLayout12.Dock = DockStyle.Fill;
         secondaryLayout12.Location = new Point(0, 0);
         secondaryLayout12.Margin = new Padding(0);
@@ -2254,26 +2254,26 @@ public sealed partial class AngleEditorForm : Form {
         secondaryLayout12.Size = new Size(163, 33);
         secondaryLayout12.TabIndex = 0;
 
-        secondSlider.Dock = DockStyle.Fill;
-        secondSlider.LargeChange = 15;
-        secondSlider.Location = new Point(0, 0);
-        secondSlider.Margin = new Padding(0);
-        secondSlider.Maximum = 359;
-        secondSlider.Name = StringLookup.GetString(1528195550);
-        secondSlider.Size = new Size(132, 33);
-        secondSlider.SmallChange = 15;
-        secondSlider.TabIndex = 8;
-        secondSlider.TickFrequency = 15;
-        secondSlider.Scroll += (sender, e) => secondInput.Text = secondSlider.Value.ToString();
+        secondaryChannel5Slider.Dock = DockStyle.Fill;
+        secondaryChannel5Slider.LargeChange = 15;
+        secondaryChannel5Slider.Location = new Point(0, 0);
+        secondaryChannel5Slider.Margin = new Padding(0);
+        secondaryChannel5Slider.Maximum = 359;
+        secondaryChannel5Slider.Name = StringLookup.GetString(1528195550);
+        secondaryChannel5Slider.Size = new Size(132, 33);
+        secondaryChannel5Slider.SmallChange = 15;
+        secondaryChannel5Slider.TabIndex = 8;
+        secondaryChannel5Slider.TickFrequency = 15;
+        secondaryChannel5Slider.Scroll += (sender, e) => secondaryChannel5Box.Text = secondaryChannel5Slider.Value.ToString();
 
-        secondInput.Anchor = AnchorStyles.None;
-        secondInput.Location = new Point(135, 6);
-        secondInput.MaxLength = 3;
-        secondInput.Name = StringLookup.GetString(1528195577);
-        secondInput.Size = new Size(25, 20);
-        secondInput.TabIndex = 6;
-        secondInput.TextAlign = HorizontalAlignment.Right;
-        secondInput.TextChanged += this.OnSecondInputChanged;
+        secondaryChannel5Box.Anchor = AnchorStyles.None;
+        secondaryChannel5Box.Location = new Point(135, 6);
+        secondaryChannel5Box.MaxLength = 3;
+        secondaryChannel5Box.Name = StringLookup.GetString(1528195577);
+        secondaryChannel5Box.Size = new Size(25, 20);
+        secondaryChannel5Box.TabIndex = 6;
+        secondaryChannel5Box.TextAlign = HorizontalAlignment.Right;
+        secondaryChannel5Box.TextChanged += this.CommitSecondaryChannel5Text;
 
         secondaryPanel12.BorderStyle = BorderStyle.FixedSingle;
         secondaryPanel12.Controls.Add(secondaryLayout13);
@@ -2287,7 +2287,7 @@ public sealed partial class AngleEditorForm : Form {
         secondaryLayout13.ColumnCount = 1;
         secondaryLayout13.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50F));
         secondaryLayout13.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50F));
-        secondaryLayout13.Controls.Add(secondCaption, 0, 0);
+        secondaryLayout13.Controls.Add(secondaryChannel5Label, 0, 0);
         secondaryLayout13.Dock = DockStyle.Fill;
         secondaryLayout13.Location = new Point(0, 0);
         secondaryLayout13.Margin = new Padding(0);
@@ -2298,14 +2298,14 @@ public sealed partial class AngleEditorForm : Form {
         secondaryLayout13.Size = new Size(89, 33);
         secondaryLayout13.TabIndex = 0;
 
-        secondCaption.AutoSize = true;
-        secondCaption.Dock = DockStyle.Fill;
-        secondCaption.Location = new Point(3, 0);
-        secondCaption.Name = StringLookup.GetString(1528195621);
-        secondCaption.Size = new Size(83, 33);
-        secondCaption.TabIndex = 10;
-        secondCaption.Text = StringLookup.GetString(1528196142);
-        secondCaption.TextAlign = ContentAlignment.MiddleCenter;
+        secondaryChannel5Label.AutoSize = true;
+        secondaryChannel5Label.Dock = DockStyle.Fill;
+        secondaryChannel5Label.Location = new Point(3, 0);
+        secondaryChannel5Label.Name = StringLookup.GetString(1528195621);
+        secondaryChannel5Label.Size = new Size(83, 33);
+        secondaryChannel5Label.TabIndex = 10;
+        secondaryChannel5Label.Text = StringLookup.GetString(1528196142);
+        secondaryChannel5Label.TextAlign = ContentAlignment.MiddleCenter;
 
         secondaryChannel3Panel.BorderStyle = BorderStyle.FixedSingle;
         secondaryChannel3Panel.Controls.Add(secondaryLayout14);
@@ -2613,7 +2613,7 @@ public sealed partial class AngleEditorForm : Form {
         secondaryLayout20.TabIndex = 0;
 
         secondaryPanel19.BorderStyle = BorderStyle.FixedSingle;
-        secondaryPanel19.Controls.Add(fourthCheckBox);
+        secondaryPanel19.Controls.Add(secondaryChannel1Check);
         secondaryPanel19.Dock = DockStyle.Fill;
         secondaryPanel19.Location = new Point(256, 0);
         secondaryPanel19.Margin = new Padding(0);
@@ -2621,15 +2621,15 @@ public sealed partial class AngleEditorForm : Form {
         secondaryPanel19.Size = new Size(83, 35);
         secondaryPanel19.TabIndex = 13;
 
-        fourthCheckBox.AutoSize = true;
-        fourthCheckBox.CheckAlign = ContentAlignment.MiddleCenter;
-        fourthCheckBox.Dock = DockStyle.Fill;
-        fourthCheckBox.Location = new Point(0, 0);
-        fourthCheckBox.Name = StringLookup.GetString(1528194147);
-        fourthCheckBox.Size = new Size(81, 33);
-        fourthCheckBox.TabIndex = 9;
-        fourthCheckBox.UseVisualStyleBackColor = true;
-        fourthCheckBox.CheckedChanged += this.OnFourthCheckChanged;
+        secondaryChannel1Check.AutoSize = true;
+        secondaryChannel1Check.CheckAlign = ContentAlignment.MiddleCenter;
+        secondaryChannel1Check.Dock = DockStyle.Fill;
+        secondaryChannel1Check.Location = new Point(0, 0);
+        secondaryChannel1Check.Name = StringLookup.GetString(1528194147);
+        secondaryChannel1Check.Size = new Size(81, 33);
+        secondaryChannel1Check.TabIndex = 9;
+        secondaryChannel1Check.UseVisualStyleBackColor = true;
+        secondaryChannel1Check.CheckedChanged += this.OnSecondaryChannel1ToggleChanged;
 
         secondaryPanel20.BorderStyle = BorderStyle.FixedSingle;
         secondaryPanel20.Controls.Add(secondaryLayout21);
@@ -2644,7 +2644,7 @@ public sealed partial class AngleEditorForm : Form {
         secondaryLayout21.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 80.98156F));
         secondaryLayout21.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 19.01844F));
         secondaryLayout21.Controls.Add(secondaryChannel1Slider, 0, 0);
-        secondaryLayout21.Controls.Add(fourthInput, 1, 0);
+        secondaryLayout21.Controls.Add(secondaryChannel1Box, 1, 0);
         secondaryLayout21.Dock = DockStyle.Fill;
         secondaryLayout21.Location = new Point(0, 0);
         secondaryLayout21.Margin = new Padding(0);
@@ -2664,16 +2664,16 @@ public sealed partial class AngleEditorForm : Form {
         secondaryChannel1Slider.SmallChange = 15;
         secondaryChannel1Slider.TabIndex = 8;
         secondaryChannel1Slider.TickFrequency = 15;
-        secondaryChannel1Slider.Scroll += (sender, e) => fourthInput.Text = secondaryChannel1Slider.Value.ToString();
+        secondaryChannel1Slider.Scroll += (sender, e) => secondaryChannel1Box.Text = secondaryChannel1Slider.Value.ToString();
 
-        fourthInput.Anchor = AnchorStyles.None;
-        fourthInput.Location = new Point(135, 6);
-        fourthInput.MaxLength = 3;
-        fourthInput.Name = StringLookup.GetString(1528194244);
-        fourthInput.Size = new Size(25, 20);
-        fourthInput.TabIndex = 6;
-        fourthInput.TextAlign = HorizontalAlignment.Right;
-        fourthInput.TextChanged += this.CommitSecondaryChannel1Text;
+        secondaryChannel1Box.Anchor = AnchorStyles.None;
+        secondaryChannel1Box.Location = new Point(135, 6);
+        secondaryChannel1Box.MaxLength = 3;
+        secondaryChannel1Box.Name = StringLookup.GetString(1528194244);
+        secondaryChannel1Box.Size = new Size(25, 20);
+        secondaryChannel1Box.TabIndex = 6;
+        secondaryChannel1Box.TextAlign = HorizontalAlignment.Right;
+        secondaryChannel1Box.TextChanged += this.CommitSecondaryChannel1Text;
 
         secondaryPanel21.BorderStyle = BorderStyle.FixedSingle;
         secondaryPanel21.Controls.Add(secondaryLayout22);
@@ -2687,7 +2687,7 @@ public sealed partial class AngleEditorForm : Form {
         secondaryLayout22.ColumnCount = 1;
         secondaryLayout22.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50F));
         secondaryLayout22.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50F));
-        secondaryLayout22.Controls.Add(fourthCaption, 0, 0);
+        secondaryLayout22.Controls.Add(secondaryChannel1Label, 0, 0);
         secondaryLayout22.Dock = DockStyle.Fill;
         secondaryLayout22.Location = new Point(0, 0);
         secondaryLayout22.Margin = new Padding(0);
@@ -2698,14 +2698,14 @@ public sealed partial class AngleEditorForm : Form {
         secondaryLayout22.Size = new Size(89, 33);
         secondaryLayout22.TabIndex = 0;
 
-        fourthCaption.AutoSize = true;
-        fourthCaption.Dock = DockStyle.Fill;
-        fourthCaption.Location = new Point(3, 0);
-        fourthCaption.Name = StringLookup.GetString(1528194288);
-        fourthCaption.Size = new Size(83, 33);
-        fourthCaption.TabIndex = 10;
-        fourthCaption.Text = StringLookup.GetString(1528196602);
-        fourthCaption.TextAlign = ContentAlignment.MiddleCenter;
+        secondaryChannel1Label.AutoSize = true;
+        secondaryChannel1Label.Dock = DockStyle.Fill;
+        secondaryChannel1Label.Location = new Point(3, 0);
+        secondaryChannel1Label.Name = StringLookup.GetString(1528194288);
+        secondaryChannel1Label.Size = new Size(83, 33);
+        secondaryChannel1Label.TabIndex = 10;
+        secondaryChannel1Label.Text = StringLookup.GetString(1528196602);
+        secondaryChannel1Label.TextAlign = ContentAlignment.MiddleCenter;
 
         secondaryPanel22.BorderStyle = BorderStyle.FixedSingle;
         secondaryPanel22.Controls.Add(secondaryLayout23);
@@ -2875,7 +2875,7 @@ public sealed partial class AngleEditorForm : Form {
             flags[0] = masterCheckBox.Checked;
             if (masterCheckBox.Checked) {
                 if (secondaryChannel1Panel.Enabled)
-                    fourthCheckBox.Checked = true;
+                    secondaryChannel1Check.Checked = true;
                 if (secondaryChannel2Panel.Enabled)
                     secondaryChannel2Check.Checked = true;
                 if (secondaryChannel3Panel.Enabled)
@@ -2883,14 +2883,14 @@ public sealed partial class AngleEditorForm : Form {
                 if (secondaryChannel4Panel.Enabled)
                     secondaryChannel4Check.Checked = true;
                 if (secondaryChannel5Panel.Enabled)
-                    secondCheckBox.Checked = true;
+                    secondaryChannel5Check.Checked = true;
                 if (secondaryChannel6Panel.Enabled)
                     secondaryChannel6Check.Checked = true;
                 if (secondaryChannel7Panel.Enabled)
                     secondaryChannel7Check.Checked = true;
             } else {
                 if (secondaryChannel1Panel.Enabled)
-                    fourthCheckBox.Checked = false;
+                    secondaryChannel1Check.Checked = false;
                 if (secondaryChannel2Panel.Enabled)
                     secondaryChannel2Check.Checked = false;
                 if (secondaryChannel3Panel.Enabled)
@@ -2898,7 +2898,7 @@ public sealed partial class AngleEditorForm : Form {
                 if (secondaryChannel4Panel.Enabled)
                     secondaryChannel4Check.Checked = false;
                 if (secondaryChannel5Panel.Enabled)
-                    secondCheckBox.Checked = false;
+                    secondaryChannel5Check.Checked = false;
                 if (secondaryChannel6Panel.Enabled)
                     secondaryChannel6Check.Checked = false;
                 if (secondaryChannel7Panel.Enabled)
@@ -3735,7 +3735,7 @@ public sealed partial class AngleEditorForm : Form {
         secondaryPanel02.ResumeLayout(false);
         secondaryLayout03.ResumeLayout(false);
         secondaryLayout03.PerformLayout();
-        ((ISupportInitialize)firstSlider).EndInit();
+        ((ISupportInitialize)secondaryChannel7Slider).EndInit();
         secondaryPanel03.ResumeLayout(false);
         secondaryLayout04.ResumeLayout(false);
         secondaryLayout04.PerformLayout();
@@ -3768,7 +3768,7 @@ public sealed partial class AngleEditorForm : Form {
         secondaryPanel11.ResumeLayout(false);
         secondaryLayout12.ResumeLayout(false);
         secondaryLayout12.PerformLayout();
-        ((ISupportInitialize)secondSlider).EndInit();
+        ((ISupportInitialize)secondaryChannel5Slider).EndInit();
         secondaryPanel12.ResumeLayout(false);
         secondaryLayout13.ResumeLayout(false);
         secondaryLayout13.PerformLayout();

@@ -190,11 +190,11 @@ public sealed partial class AngleEditorForm : Form
     private CheckBox secondaryChannel7Check;
     private Panel secondaryPanel02;
     private TableLayoutPanel secondaryLayout03;
-    private TrackBar firstSlider;
-    private TextBox firstInput;
+    private TrackBar secondaryChannel7Slider;
+    private TextBox secondaryChannel7Box;
     private Panel secondaryPanel03;
     private TableLayoutPanel secondaryLayout04;
-    private Label firstCaption;
+    private Label secondaryChannel7Label;
     private Panel secondaryChannel6Panel;
     private TableLayoutPanel secondaryLayout05;
     private Panel secondaryPanel04;
@@ -220,14 +220,14 @@ public sealed partial class AngleEditorForm : Form
     private Panel secondaryChannel5Panel;
     private TableLayoutPanel secondaryLayout11;
     private Panel secondaryPanel10;
-    private CheckBox secondCheckBox;
+    private CheckBox secondaryChannel5Check;
     private Panel secondaryPanel11;
     private TableLayoutPanel secondaryLayout12;
-    private TrackBar secondSlider;
-    private TextBox secondInput;
+    private TrackBar secondaryChannel5Slider;
+    private TextBox secondaryChannel5Box;
     private Panel secondaryPanel12;
     private TableLayoutPanel secondaryLayout13;
-    private Label secondCaption;
+    private Label secondaryChannel5Label;
     private Panel secondaryChannel3Panel;
     private TableLayoutPanel secondaryLayout14;
     private Panel secondaryPanel13;
@@ -253,14 +253,14 @@ public sealed partial class AngleEditorForm : Form
     private Panel secondaryChannel1Panel;
     private TableLayoutPanel secondaryLayout20;
     private Panel secondaryPanel19;
-    private CheckBox fourthCheckBox;
+    private CheckBox secondaryChannel1Check;
     private Panel secondaryPanel20;
     private TableLayoutPanel secondaryLayout21;
     private TrackBar secondaryChannel1Slider;
-    private TextBox fourthInput;
+    private TextBox secondaryChannel1Box;
     private Panel secondaryPanel21;
     private TableLayoutPanel secondaryLayout22;
-    private Label fourthCaption;
+    private Label secondaryChannel1Label;
     private Panel secondaryPanel22;
     private TableLayoutPanel secondaryLayout23;
     private Panel secondaryPanel23;
@@ -318,13 +318,13 @@ public sealed partial class AngleEditorForm : Form
         primaryHeaderLabel03.Text = UiText.primaryheader3;
         primaryChannel0Label.Text = UiText.primarychannel0;
         secondaryTab.Text = UiText.secondaryaxis;
-        firstCaption.Text = UiText.secondarychannel7;
+        secondaryChannel7Label.Text = UiText.secondarychannel7;
         secondaryChannel6Label.Text = UiText.secondarychannel6;
-        secondCaption.Text = UiText.secondarychannel5;
+        secondaryChannel5Label.Text = UiText.secondarychannel5;
         secondaryChannel4Label.Text = UiText.secondarychannel4;
         secondaryChannel3Label.Text = UiText.secondarychannel3;
         secondaryChannel2Label.Text = UiText.secondarychannel2;
-        fourthCaption.Text = UiText.secondarychannel1;
+        secondaryChannel1Label.Text = UiText.secondarychannel1;
         secondaryHeaderLabel01.Text = UiText.secondaryheader1;
         secondaryHeaderLabel02.Text = UiText.secondaryheader2;
         secondaryHeaderLabel03.Text = UiText.secondaryheader3;
@@ -457,12 +457,12 @@ public sealed partial class AngleEditorForm : Form
                     if (type == StringLookup.GetString(1528197379))
                     {
                         secondaryChannel1Panel.Enabled = true;
-                        fourthCaption.Text = axisright[index, 0].ToString();
-                        fourthInput.Text = degreesright[1].ToString();
+                        secondaryChannel1Label.Text = axisright[index, 0].ToString();
+                        secondaryChannel1Box.Text = degreesright[1].ToString();
                         secondaryChannel1Slider.Value = degreesright[1];
                         // Secondary switches are loaded from axisDefinedParameter, the array that
                         // also backs flags. Primary switches come from axisSelectedParameter.
-                        fourthCheckBox.Checked = axisDefinedParameter[1];
+                        secondaryChannel1Check.Checked = axisDefinedParameter[1];
                     }
                     break;
                 case 1948990403:
@@ -499,10 +499,10 @@ public sealed partial class AngleEditorForm : Form
                     if (type == StringLookup.GetString(1528197425))
                     {
                         secondaryChannel5Panel.Enabled = true;
-                        secondCaption.Text = axisright[index, 0].ToString();
-                        secondInput.Text = degreesright[5].ToString();
-                        secondSlider.Value = degreesright[5];
-                        secondCheckBox.Checked = axisDefinedParameter[5];
+                        secondaryChannel5Label.Text = axisright[index, 0].ToString();
+                        secondaryChannel5Box.Text = degreesright[5].ToString();
+                        secondaryChannel5Slider.Value = degreesright[5];
+                        secondaryChannel5Check.Checked = axisDefinedParameter[5];
                     }
                     break;
                 case 338395249:
@@ -519,9 +519,9 @@ public sealed partial class AngleEditorForm : Form
                     if (type == StringLookup.GetString(1528197455))
                     {
                         secondaryChannel7Panel.Enabled = true;
-                        firstCaption.Text = axisright[index, 0].ToString();
-                        firstInput.Text = degreesright[7].ToString();
-                        firstSlider.Value = degreesright[7];
+                        secondaryChannel7Label.Text = axisright[index, 0].ToString();
+                        secondaryChannel7Box.Text = degreesright[7].ToString();
+                        secondaryChannel7Slider.Value = degreesright[7];
                         secondaryChannel7Check.Checked = axisDefinedParameter[7];
                     }
                     break;
@@ -605,7 +605,7 @@ public sealed partial class AngleEditorForm : Form
         }
         if (secondaryChannel1Panel.Enabled == true)
         {
-            fourthInput.Text = value.ToString();
+            secondaryChannel1Box.Text = value.ToString();
             secondaryChannel1Slider.Value = value;
         }
         if (secondaryChannel2Panel.Enabled == true)
@@ -625,8 +625,8 @@ public sealed partial class AngleEditorForm : Form
         }
         if (secondaryChannel5Panel.Enabled == true)
         {
-            secondInput.Text = value.ToString();
-            secondSlider.Value = value;
+            secondaryChannel5Box.Text = value.ToString();
+            secondaryChannel5Slider.Value = value;
         }
         if (secondaryChannel6Panel.Enabled == true)
         {
@@ -635,8 +635,8 @@ public sealed partial class AngleEditorForm : Form
         }
         if (secondaryChannel7Panel.Enabled == true)
         {
-            firstInput.Text = value.ToString();
-            firstSlider.Value = value;
+            secondaryChannel7Box.Text = value.ToString();
+            secondaryChannel7Slider.Value = value;
         }
     }
 
@@ -938,7 +938,7 @@ public sealed partial class AngleEditorForm : Form
             if (secondaryChannel1Panel.Enabled == true)
             {
                 secondaryChannel1Slider.Value = value;
-                fourthInput.Text = value.ToString();
+                secondaryChannel1Box.Text = value.ToString();
             }
             if (secondaryChannel2Panel.Enabled == true)
             {
@@ -957,8 +957,8 @@ public sealed partial class AngleEditorForm : Form
             }
             if (secondaryChannel5Panel.Enabled == true)
             {
-                secondSlider.Value = value;
-                secondInput.Text = value.ToString();
+                secondaryChannel5Slider.Value = value;
+                secondaryChannel5Box.Text = value.ToString();
             }
             if (secondaryChannel6Panel.Enabled == true)
             {
@@ -967,8 +967,8 @@ public sealed partial class AngleEditorForm : Form
             }
             if (secondaryChannel7Panel.Enabled == true)
             {
-                firstSlider.Value = value;
-                firstInput.Text = value.ToString();
+                secondaryChannel7Slider.Value = value;
+                secondaryChannel7Box.Text = value.ToString();
             }
         }
         else
@@ -989,14 +989,14 @@ public sealed partial class AngleEditorForm : Form
     private void CommitSecondaryChannel1Text(object sender, EventArgs e)
     {
         int value;
-        if (int.TryParse(fourthInput.Text, out value) && value >= 0 && value < 360)
+        if (int.TryParse(secondaryChannel1Box.Text, out value) && value >= 0 && value < 360)
         {
             secondaryChannel1Slider.Value = value;
-            controller.InsertRow(value, fourthCaption.Text);
+            controller.InsertRow(value, secondaryChannel1Label.Text);
         }
         else
         {
-            fourthInput.Text = secondaryChannel1Slider.Value.ToString();
+            secondaryChannel1Box.Text = secondaryChannel1Slider.Value.ToString();
         }
     }
 
