@@ -104,8 +104,8 @@ namespace Tests
         private static void ComprobarSesion(SensorChartForm ventana)
         {
             Assert.Equal("15", Campo<TextBox>(ventana, "PrimaryAngleDisplay").Text);
-            Assert.True(Campo<CheckBox>(ventana, "logsEnabledCheck").Checked);
-            Assert.True(Campo<RadioButton>(ventana, "LinearScaleRadio").Checked);
+            Assert.True(Campo<CheckBox>(ventana, "YZoomCheck").Checked);
+            Assert.True(Campo<RadioButton>(ventana, "DailyMeansRadio").Checked);
         }
 
         private static void CargarUltimaSesion(SensorChartForm ventana) =>

@@ -210,8 +210,8 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         this.bottomContainer = new ToolStripContainer();
         this.gridLayout = new TableLayoutPanel();
         this.gridContainerLayout = new TableLayoutPanel();
-        this.ZoomYCheckBox = new CheckBox();
-        this.ResetYButton = new Button();
+        this.SecondaryZoomCheck = new CheckBox();
+        this.SecondaryZoomResetButton = new Button();
         this.secondaryGrid = new DataGridView();
         this.buttonLayout = new TableLayoutPanel();
         this.startButton = new Button();
@@ -230,17 +230,17 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         this.bottomLayout2 = new TableLayoutPanel();
         this.logsFooterLayout = new TableLayoutPanel();
         this.logsButtonLayout = new TableLayoutPanel();
-        this.logsEnabledCheck = new CheckBox();
+        this.YZoomCheck = new CheckBox();
         this.legendToggle = new CheckBox();
         this.logsStartButton = new Button();
         this.logsStopButton = new Button();
         this.logsPanel = new Panel();
-        this.LinearScaleRadio = new RadioButton();
-        this.LogScaleRadio = new RadioButton();
-        this.RawScaleRadio = new RadioButton();
+        this.DailyMeansRadio = new RadioButton();
+        this.HourlyMeansRadio = new RadioButton();
+        this.MeasuredDataRadio = new RadioButton();
         this.logsLabel = new Label();
-        this.logsCompressCheck = new CheckBox();
-        this.logsArchiveCheck = new CheckBox();
+        this.PrimaryAvailabilityCheck = new CheckBox();
+        this.SecondaryAvailabilityCheck = new CheckBox();
         this.PrimaryRowsGrid = new DataGridView();
         this.bottomToolStripContainer = new ToolStripContainer();
         this.logsMenu = new MenuStrip();
@@ -699,8 +699,8 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         this.reportOuterContainer = new ToolStripContainer();
         this.reportOuterLayout = new TableLayoutPanel();
         this.reportOuterTable = new TableLayoutPanel();
-        this.ZoomXCheckBox = new CheckBox();
-        this.ResetXButton = new Button();
+        this.PrimaryZoomCheck = new CheckBox();
+        this.PrimaryZoomResetButton = new Button();
         this.primaryGrid = new DataGridView();
         this.reportGridFooterLayout = new TableLayoutPanel();
         this.reportFooterButtonA = new Button();
@@ -817,9 +817,9 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         this.validationOptionsTable = new TableLayoutPanel();
         this.validationCheckB = new CheckBox();
         this.validationOptionsPanel = new Panel();
-        this.PrimaryUnitRadio = new RadioButton();
-        this.SecondaryUnitRadio = new RadioButton();
-        this.TertiaryUnitRadio = new RadioButton();
+        this.ScatterDailyMeansRadio = new RadioButton();
+        this.ScatterHourlyMeansRadio = new RadioButton();
+        this.ScatterMeasuredDataRadio = new RadioButton();
         this.validationOptionLabel = new Label();
         this.validationSidePanel = new Panel();
         this.validationSideLayout = new TableLayoutPanel();
@@ -835,8 +835,8 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         this.validationFooterButtonA = new Button();
         this.validationFooterButtonB = new Button();
         this.showRegressionCheck = new CheckBox();
-        this.PrimaryAxisRadio = new RadioButton();
-        this.SecondaryAxisRadio = new RadioButton();
+        this.MeansByHoursRadio = new RadioButton();
+        this.ScatterMeansByHoursRadio = new RadioButton();
         this.TertiaryAxisRadio = new RadioButton();
         this.QuaternaryAxisRadio = new RadioButton();
         this.validationFooterButtonC = new Button();
@@ -959,9 +959,9 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             this.ShowPrimaryCheck, this.reportCaptionLabel, this.primaryGrid,
             Row(this.reportFooterButtonA, this.reportFooterButtonB, this.reportFooterButtonC),
             Row(this.reportFooterButtonD, this.reportFooterButtonE, this.reportFooterButtonF), this.reportNoteLabel,
-            this.PrimaryAngleDisplay, this.PrimaryLinkedAngleTrack, Row(this.ZoomXCheckBox, this.ResetXButton),
-            this.logsEnabledCheck, this.legendToggle, this.logsCompressCheck, this.logsLabel,
-            Group(this.RawScaleRadio, this.LogScaleRadio, this.LinearScaleRadio, this.PrimaryAxisRadio),
+            this.PrimaryAngleDisplay, this.PrimaryLinkedAngleTrack, Row(this.PrimaryZoomCheck, this.PrimaryZoomResetButton),
+            this.YZoomCheck, this.legendToggle, this.PrimaryAvailabilityCheck, this.logsLabel,
+            Group(this.MeasuredDataRadio, this.HourlyMeansRadio, this.DailyMeansRadio, this.MeansByHoursRadio),
             this.dateStartLabel, this.dateEndPicker, this.dateEndLabel, this.dateStartPicker,
             Row(this.dateRangeButtonB, this.dateRangeButtonA), this.dateMidLabel,
             Row(this.logsStopButton, this.reportRunButton), this.reportSideLabel, this.colorButton, this.logoPictureBox,
@@ -972,7 +972,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             this.ShowSecondaryCheck, this.gridLabel, this.secondaryGrid,
             Row(this.startButton, this.stopButton, this.pauseButton),
             Row(this.resumeButton, this.clearButton, this.closeButton), this.gridCaptionLabel, this.SecondaryAngleDisplay,
-            this.SecondaryLinkedAngleTrack, Row(this.ZoomYCheckBox, this.ResetYButton), this.logsArchiveCheck,
+            this.SecondaryLinkedAngleTrack, Row(this.SecondaryZoomCheck, this.SecondaryZoomResetButton), this.SecondaryAvailabilityCheck,
             this.searchLimitLabel),
             this.gridMenu, this.gridAddItem, this.gridToolMenu, this.gridToolItem, true);
         Tab(this.loggerTab, StringLookup.GetString(1528233667), this.chartLayout, Column(this.bottomLayout2, this.primaryToolContainer, this.bottomToolStripContainer), this.mainChart, this.bottomContainer);
@@ -992,7 +992,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             this.summaryMenu, this.summaryMenuItem, this.summaryToolMenu, this.summaryToolMenuItem, false);
         Tab(this.chartTab, StringLookup.GetString(1528233691), this.MainLayout, Column(this.ListLayout, this.SidebarContainer, this.ListContainer), this.CurrentChart, this.SecondaryContainer);
         Side(this.toolStripContainer, Flow(
-            Group(this.TertiaryUnitRadio, this.SecondaryUnitRadio, this.PrimaryUnitRadio, this.SecondaryAxisRadio),
+            Group(this.ScatterMeasuredDataRadio, this.ScatterHourlyMeansRadio, this.ScatterDailyMeansRadio, this.ScatterMeansByHoursRadio),
             this.bodyTitleLabel, Group(this.bodyNoRadio, this.bodyYesRadio), this.bodyCombo, this.bodySortLabel,
             Group(this.bodyDescRadio, this.bodyAscRadio), this.bodySortCombo, this.bodyOptionLabel,
             Group(this.bodyOptionNoRadio, this.bodyOptionYesRadio), this.bodyOptionCombo, this.bodyOptionTextBox,
@@ -1184,20 +1184,20 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         this.PrimaryAngleDisplay.Leave += this.ApplyPrimaryAngleText;
         this.SecondaryLinkedAngleTrack.Scroll += this.SyncSecondaryAngleFromTrack;
         this.SecondaryAngleDisplay.Leave += this.ApplySecondaryAngleText;
-        this.ZoomXCheckBox.CheckedChanged += this.UncheckYCursorForPrimary;
-        this.ZoomYCheckBox.CheckedChanged += this.UncheckYCursorForSecondary;
-        this.ResetXButton.Click += this.UndoPrimaryZoom;
-        this.ResetYButton.Click += this.UndoSecondaryZoom;
-        this.logsEnabledCheck.CheckedChanged += this.ToggleYCursor;
+        this.PrimaryZoomCheck.CheckedChanged += this.UncheckYCursorForPrimary;
+        this.SecondaryZoomCheck.CheckedChanged += this.UncheckYCursorForSecondary;
+        this.PrimaryZoomResetButton.Click += this.UndoPrimaryZoom;
+        this.SecondaryZoomResetButton.Click += this.UndoSecondaryZoom;
+        this.YZoomCheck.CheckedChanged += this.ToggleYCursor;
         this.legendToggle.CheckedChanged += this.RefreshLegendLayout;
-        this.logsCompressCheck.CheckedChanged += this.ApplyPrimaryChartAreaLayout;
-        this.logsArchiveCheck.CheckedChanged += this.ApplySecondaryChartAreaLayout;
+        this.PrimaryAvailabilityCheck.CheckedChanged += this.ApplyPrimaryChartAreaLayout;
+        this.SecondaryAvailabilityCheck.CheckedChanged += this.ApplySecondaryChartAreaLayout;
         this.ShowPrimaryCheck.CheckedChanged += this.TogglePrimaryGrid;
         this.ShowSecondaryCheck.CheckedChanged += this.ToggleSecondaryGrid;
-        this.RawScaleRadio.CheckedChanged += this.OnFirstModeChecked;
-        this.LogScaleRadio.CheckedChanged += this.OnSecondModeChecked;
-        this.LinearScaleRadio.CheckedChanged += this.OnThirdModeChecked;
-        this.PrimaryAxisRadio.CheckedChanged += this.OnFourthModeChecked;
+        this.MeasuredDataRadio.CheckedChanged += this.OnFirstModeChecked;
+        this.HourlyMeansRadio.CheckedChanged += this.OnSecondModeChecked;
+        this.DailyMeansRadio.CheckedChanged += this.OnThirdModeChecked;
+        this.MeansByHoursRadio.CheckedChanged += this.OnFourthModeChecked;
         this.dateRangeButtonB.Click += this.RefreshDateRange;
         this.dateRangeButtonA.Click += this.ApplyDateRange;
         this.dateEndPicker.ValueChanged += this.ReportStartDateError;
@@ -1234,10 +1234,10 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         this.validationFooterButtonC.Click += this.ShowBuildWindow;
         this.chart.MouseEnter += this.FocusChart;
         this.chart.GetToolTipText += this.FormatDataPointTooltip;
-        this.TertiaryUnitRadio.CheckedChanged += this.EnableModeOne;
-        this.SecondaryUnitRadio.CheckedChanged += this.EnableModeTwo;
-        this.PrimaryUnitRadio.CheckedChanged += this.EnableModeThree;
-        this.SecondaryAxisRadio.CheckedChanged += this.EnableModeFour;
+        this.ScatterMeasuredDataRadio.CheckedChanged += this.EnableModeOne;
+        this.ScatterHourlyMeansRadio.CheckedChanged += this.EnableModeTwo;
+        this.ScatterDailyMeansRadio.CheckedChanged += this.EnableModeThree;
+        this.ScatterMeansByHoursRadio.CheckedChanged += this.EnableModeFour;
         this.bodyNoRadio.CheckedChanged += this.FillPrimaryItemList;
         this.bodyYesRadio.CheckedChanged += this.FillPrimaryItemList;
         this.bodyDescRadio.CheckedChanged += this.FillSecondaryItemList;

@@ -211,7 +211,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         mainChart.Legends["data"].Position.Height = 10f;
 
         // The reset button starts disabled.
-        ResetXButton.Enabled = false;
+        PrimaryZoomResetButton.Enabled = false;
         dir_legend.Enabled = false;
         // The Temperaturas area stays hidden until ApplyChartLayout shows it.
         mainChart.ChartAreas["Temperaturas"].Visible = false;
@@ -268,8 +268,8 @@ public sealed partial class SensorChartForm : Form, IPageGrid
 
     void ResetChartView()
     {
-        // Clearing the view also turns log compression back on.
-        logsCompressCheck.Checked = true;
+        // Clearing the view also turns the tower 1 data-availability box back on.
+        PrimaryAvailabilityCheck.Checked = true;
 
         mainChart.ChartAreas["Rosa de los vientos"].BorderDashStyle = ChartDashStyle.Solid;
 
@@ -489,21 +489,21 @@ public sealed partial class SensorChartForm : Form, IPageGrid
                 // again.
                 try
                 {
-                    // Each checked scale radio adds one series from the group. The series kinds
+                    // Each checked mode radio adds one series from the group. The series kinds
                     // are raw copy, first, second and third.
-                    if (RawScaleRadio.Checked)
+                    if (MeasuredDataRadio.Checked)
                     {
                         mainChart.Series.Add(drawn_series.CopiedSeries);
                     }
-                    if (LogScaleRadio.Checked)
+                    if (HourlyMeansRadio.Checked)
                     {
                         mainChart.Series.Add(drawn_series.FirstSeries);
                     }
-                    if (LinearScaleRadio.Checked)
+                    if (DailyMeansRadio.Checked)
                     {
                         mainChart.Series.Add(drawn_series.SecondSeries);
                     }
-                    if (PrimaryAxisRadio.Checked)
+                    if (MeansByHoursRadio.Checked)
                     {
                         mainChart.Series.Add(drawn_series.ThirdSeries);
                     }
@@ -524,19 +524,19 @@ public sealed partial class SensorChartForm : Form, IPageGrid
                         ((DatosEnColumna)drawn_series.ThirdSeries.Tag).DescripcionUsuario + " " +
                         ((DatosEnColumna)drawn_series.ThirdSeries.Tag).DescripcionFija;
 
-                    if (RawScaleRadio.Checked)
+                    if (MeasuredDataRadio.Checked)
                     {
                         mainChart.Series.Add(drawn_series.CopiedSeries);
                     }
-                    if (LogScaleRadio.Checked)
+                    if (HourlyMeansRadio.Checked)
                     {
                         mainChart.Series.Add(drawn_series.FirstSeries);
                     }
-                    if (LinearScaleRadio.Checked)
+                    if (DailyMeansRadio.Checked)
                     {
                         mainChart.Series.Add(drawn_series.SecondSeries);
                     }
-                    if (PrimaryAxisRadio.Checked)
+                    if (MeansByHoursRadio.Checked)
                     {
                         mainChart.Series.Add(drawn_series.ThirdSeries);
                     }
@@ -599,22 +599,22 @@ public sealed partial class SensorChartForm : Form, IPageGrid
                             ? drawn_series.ThirdSeries.Name
                             : drawn_series.ThirdSeries.Name + " Detalladas";
 
-                    if (RawScaleRadio.Checked)
+                    if (MeasuredDataRadio.Checked)
                     {
                         mainChart.Series.Add(drawn_series.CopiedSeries);
                     }
 
-                    if (LogScaleRadio.Checked)
+                    if (HourlyMeansRadio.Checked)
                     {
                         mainChart.Series.Add(drawn_series.FirstSeries);
                     }
 
-                    if (LinearScaleRadio.Checked)
+                    if (DailyMeansRadio.Checked)
                     {
                         mainChart.Series.Add(drawn_series.SecondSeries);
                     }
 
-                    if (PrimaryAxisRadio.Checked)
+                    if (MeansByHoursRadio.Checked)
                     {
                         mainChart.Series.Add(drawn_series.ThirdSeries);
                     }
@@ -640,22 +640,22 @@ public sealed partial class SensorChartForm : Form, IPageGrid
                     // the loop continues with the next group.
                     try
                     {
-                        if (RawScaleRadio.Checked)
+                        if (MeasuredDataRadio.Checked)
                         {
                             mainChart.Series.Add(drawn_series.CopiedSeries);
                         }
 
-                        if (LogScaleRadio.Checked)
+                        if (HourlyMeansRadio.Checked)
                         {
                             mainChart.Series.Add(drawn_series.FirstSeries);
                         }
 
-                        if (LinearScaleRadio.Checked)
+                        if (DailyMeansRadio.Checked)
                         {
                             mainChart.Series.Add(drawn_series.SecondSeries);
                         }
 
-                        if (PrimaryAxisRadio.Checked)
+                        if (MeansByHoursRadio.Checked)
                         {
                             mainChart.Series.Add(drawn_series.ThirdSeries);
                         }
@@ -697,7 +697,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             mainChart.Legends["dir_legend"].Enabled = true;
         }
 
-        if (ZoomXCheckBox.Checked || ZoomYCheckBox.Checked)
+        if (PrimaryZoomCheck.Checked || SecondaryZoomCheck.Checked)
         {
             // Passing int.MaxValue undoes every stacked zoom level, not just the last one.
             mainChart.ChartAreas["Rosa de los vientos"].AxisX.ScaleView.ZoomReset(int.MaxValue);

@@ -25,7 +25,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         // Picks the opposite axis column: when column 3 was clicked this reads column 2, and the
         // other way round.
         bool otherChecked = !toPrimaryAxis ? (bool)this.secondaryGrid.Rows[e.RowIndex].Cells[2].Value : (bool)this.secondaryGrid.Rows[e.RowIndex].Cells[3].Value;
-        // Only the series variant matching the checked scale radio is touched in every branch
+        // Only the series variant matching the checked mode radio is touched in every branch
         // below, so the other three variants of the group keep their axis and enabled state.
         if (cellChecked)
         {
@@ -35,35 +35,35 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             {
                 if (toPrimaryAxis)
                 {
-                    if (this.RawScaleRadio.Checked)
+                    if (this.MeasuredDataRadio.Checked)
                         this.secondarySeries.SeriesGroups[e.RowIndex].CopiedSeries.YAxisType = AxisType.Primary;
-                    if (this.LogScaleRadio.Checked)
+                    if (this.HourlyMeansRadio.Checked)
                         this.secondarySeries.SeriesGroups[e.RowIndex].FirstSeries.YAxisType = AxisType.Primary;
-                    if (this.LinearScaleRadio.Checked)
+                    if (this.DailyMeansRadio.Checked)
                         this.secondarySeries.SeriesGroups[e.RowIndex].SecondSeries.YAxisType = AxisType.Primary;
-                    if (this.PrimaryAxisRadio.Checked)
+                    if (this.MeansByHoursRadio.Checked)
                         this.secondarySeries.SeriesGroups[e.RowIndex].ThirdSeries.YAxisType = AxisType.Primary;
                 }
                 else
                 {
-                    if (this.RawScaleRadio.Checked)
+                    if (this.MeasuredDataRadio.Checked)
                         this.secondarySeries.SeriesGroups[e.RowIndex].CopiedSeries.YAxisType = AxisType.Secondary;
-                    if (this.LogScaleRadio.Checked)
+                    if (this.HourlyMeansRadio.Checked)
                         this.secondarySeries.SeriesGroups[e.RowIndex].FirstSeries.YAxisType = AxisType.Secondary;
-                    if (this.LinearScaleRadio.Checked)
+                    if (this.DailyMeansRadio.Checked)
                         this.secondarySeries.SeriesGroups[e.RowIndex].SecondSeries.YAxisType = AxisType.Secondary;
-                    if (this.PrimaryAxisRadio.Checked)
+                    if (this.MeansByHoursRadio.Checked)
                         this.secondarySeries.SeriesGroups[e.RowIndex].ThirdSeries.YAxisType = AxisType.Secondary;
                 }
                 // Enabling follows the axis assignment so the series first appears already on the
                 // chosen axis.
-                if (this.RawScaleRadio.Checked)
+                if (this.MeasuredDataRadio.Checked)
                     this.secondarySeries.SeriesGroups[e.RowIndex].CopiedSeries.Enabled = true;
-                if (this.LogScaleRadio.Checked)
+                if (this.HourlyMeansRadio.Checked)
                     this.secondarySeries.SeriesGroups[e.RowIndex].FirstSeries.Enabled = true;
-                if (this.LinearScaleRadio.Checked)
+                if (this.DailyMeansRadio.Checked)
                     this.secondarySeries.SeriesGroups[e.RowIndex].SecondSeries.Enabled = true;
-                if (this.PrimaryAxisRadio.Checked)
+                if (this.MeansByHoursRadio.Checked)
                     this.secondarySeries.SeriesGroups[e.RowIndex].ThirdSeries.Enabled = true;
                 this.mainChart.Visible = true;
                 // A solid border on the main area marks that something is plotted; the auto-select
@@ -77,24 +77,24 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             // to the remaining axis and stays enabled.
             if (toPrimaryAxis)
             {
-                if (this.RawScaleRadio.Checked)
+                if (this.MeasuredDataRadio.Checked)
                     this.secondarySeries.SeriesGroups[e.RowIndex].CopiedSeries.YAxisType = AxisType.Secondary;
-                if (this.LogScaleRadio.Checked)
+                if (this.HourlyMeansRadio.Checked)
                     this.secondarySeries.SeriesGroups[e.RowIndex].FirstSeries.YAxisType = AxisType.Secondary;
-                if (this.LinearScaleRadio.Checked)
+                if (this.DailyMeansRadio.Checked)
                     this.secondarySeries.SeriesGroups[e.RowIndex].SecondSeries.YAxisType = AxisType.Secondary;
-                if (this.PrimaryAxisRadio.Checked)
+                if (this.MeansByHoursRadio.Checked)
                     this.secondarySeries.SeriesGroups[e.RowIndex].ThirdSeries.YAxisType = AxisType.Secondary;
             }
             else
             {
-                if (this.RawScaleRadio.Checked)
+                if (this.MeasuredDataRadio.Checked)
                     this.secondarySeries.SeriesGroups[e.RowIndex].CopiedSeries.YAxisType = AxisType.Primary;
-                if (this.LogScaleRadio.Checked)
+                if (this.HourlyMeansRadio.Checked)
                     this.secondarySeries.SeriesGroups[e.RowIndex].FirstSeries.YAxisType = AxisType.Primary;
-                if (this.LinearScaleRadio.Checked)
+                if (this.DailyMeansRadio.Checked)
                     this.secondarySeries.SeriesGroups[e.RowIndex].SecondSeries.YAxisType = AxisType.Primary;
-                if (this.PrimaryAxisRadio.Checked)
+                if (this.MeansByHoursRadio.Checked)
                     this.secondarySeries.SeriesGroups[e.RowIndex].ThirdSeries.YAxisType = AxisType.Primary;
             }
         }
@@ -109,30 +109,30 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             this.secondarySeries.SeriesGroups[e.RowIndex].ThirdSeries.Enabled = false;
             foreach (SeriesCopy group in secondarySeries.SeriesGroups)
             {
-                if (RawScaleRadio.Checked && group.CopiedSeries.Enabled)
+                if (MeasuredDataRadio.Checked && group.CopiedSeries.Enabled)
                     anySecondarySeriesEnabled = true;
-                if (LogScaleRadio.Checked && group.FirstSeries.Enabled)
+                if (HourlyMeansRadio.Checked && group.FirstSeries.Enabled)
                     anySecondarySeriesEnabled = true;
-                if (LinearScaleRadio.Checked && group.SecondSeries.Enabled)
+                if (DailyMeansRadio.Checked && group.SecondSeries.Enabled)
                     anySecondarySeriesEnabled = true;
-                if (PrimaryAxisRadio.Checked && group.ThirdSeries.Enabled)
+                if (MeansByHoursRadio.Checked && group.ThirdSeries.Enabled)
                     anySecondarySeriesEnabled = true;
             }
             // The primary flag is only ever raised here, never reset, so a stale true from an
             // earlier state keeps the chart visible.
             foreach (SeriesCopy group in primarySeries.SeriesGroups)
             {
-                if (RawScaleRadio.Checked && group.CopiedSeries.Enabled)
+                if (MeasuredDataRadio.Checked && group.CopiedSeries.Enabled)
                     anyPrimarySeriesEnabled = true;
-                if (LogScaleRadio.Checked && group.FirstSeries.Enabled)
+                if (HourlyMeansRadio.Checked && group.FirstSeries.Enabled)
                     anyPrimarySeriesEnabled = true;
-                if (LinearScaleRadio.Checked && group.SecondSeries.Enabled)
+                if (DailyMeansRadio.Checked && group.SecondSeries.Enabled)
                     anyPrimarySeriesEnabled = true;
-                if (PrimaryAxisRadio.Checked && group.ThirdSeries.Enabled)
+                if (MeansByHoursRadio.Checked && group.ThirdSeries.Enabled)
                     anyPrimarySeriesEnabled = true;
             }
             // The chart is hidden only when neither set has an enabled series for the current
-            // scale radio.
+            // mode radio.
             if (!this.anyPrimarySeriesEnabled && !this.anySecondarySeriesEnabled)
                 this.mainChart.Visible = false;
         }
@@ -509,12 +509,12 @@ public sealed partial class SensorChartForm : Form, IPageGrid
     }
 
     /// <summary>
-    /// The Y cursor and selection stay on only while the log option is checked and X zoom is off;
+    /// The Y cursor and selection stay on only while the Y zoom option is checked and the primary zoom is off;
     /// otherwise the Y zoom is fully reset and the option is unchecked.
     /// </summary>
     private void ToggleYCursor(object sender, EventArgs e)
     {
-        if (logsEnabledCheck.Checked && !ZoomXCheckBox.Checked)
+        if (YZoomCheck.Checked && !PrimaryZoomCheck.Checked)
         {
             mainChart.ChartAreas[StringLookup.GetString(1528221440)].CursorY.IsUserEnabled = true;
             mainChart.ChartAreas[StringLookup.GetString(1528221440)].CursorY.IsUserSelectionEnabled = true;
@@ -525,19 +525,19 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             mainChart.ChartAreas[StringLookup.GetString(1528221440)].AxisY.ScaleView.ZoomReset(int.MaxValue);
             mainChart.ChartAreas[StringLookup.GetString(1528221440)].CursorY.IsUserEnabled = false;
             mainChart.ChartAreas[StringLookup.GetString(1528221440)].CursorY.IsUserSelectionEnabled = false;
-            logsEnabledCheck.Checked = false;
+            YZoomCheck.Checked = false;
         }
     }
 
     /// <summary>
-    /// The selection filters the primary set when X zoom is on and the secondary set when Y zoom is
+    /// The selection filters the primary set when the primary zoom is on and the secondary set when the secondary zoom is
     /// on; both can run for a single selection, each with its own reload.
     /// </summary>
     private void ApplyCursorSelection(object sender, CursorEventArgs e)
     {
         double viewMin = e.ChartArea.AxisX.ScaleView.ViewMinimum;
         double viewMax = e.ChartArea.AxisX.ScaleView.ViewMaximum;
-        if (ZoomXCheckBox.Checked)
+        if (PrimaryZoomCheck.Checked)
         {
             // A selection start of 0 or below is treated as no selection, and the visible X view
             // range is used instead.
@@ -553,9 +553,9 @@ public sealed partial class SensorChartForm : Form, IPageGrid
                 primarySeries.FilterSeriesByRange(viewMin, viewMax);
                 Reload();
             }
-            ResetXButton.Enabled = true;
+            PrimaryZoomResetButton.Enabled = true;
         }
-        if (ZoomYCheckBox.Checked)
+        if (SecondaryZoomCheck.Checked)
         {
             if (e.NewSelectionStart > 0.0)
             {
@@ -569,15 +569,15 @@ public sealed partial class SensorChartForm : Form, IPageGrid
                 secondarySeries.FilterSeriesByRange(viewMin, viewMax);
                 Reload();
             }
-            ResetYButton.Enabled = true;
+            SecondaryZoomResetButton.Enabled = true;
         }
     }
 
     private void UncheckYCursorForPrimary(object sender, EventArgs e)
     {
-        if (!ZoomXCheckBox.Checked)
+        if (!PrimaryZoomCheck.Checked)
             return;
-        logsEnabledCheck.Checked = false;
+        YZoomCheck.Checked = false;
     }
 
     /// <summary>
@@ -592,14 +592,14 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         }
         if (primarySeries.FilteredSeriesGroups.Count != 0)
             return;
-        ResetXButton.Enabled = false;
+        PrimaryZoomResetButton.Enabled = false;
     }
 
     private void UncheckYCursorForSecondary(object sender, EventArgs e)
     {
-        if (!ZoomYCheckBox.Checked)
+        if (!SecondaryZoomCheck.Checked)
             return;
-        logsEnabledCheck.Checked = false;
+        YZoomCheck.Checked = false;
     }
 
     private void UndoSecondaryZoom(object sender, EventArgs e)
@@ -611,7 +611,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         }
         if (secondarySeries.FilteredSeriesGroups.Count != 0)
             return;
-        ResetYButton.Enabled = false;
+        SecondaryZoomResetButton.Enabled = false;
     }
 
     /// <summary>
@@ -722,9 +722,9 @@ public sealed partial class SensorChartForm : Form, IPageGrid
     {
         if (this.primaryGrid.Rows.Count <= 0)
             return;
-        if (this.logsCompressCheck.Checked)
+        if (this.PrimaryAvailabilityCheck.Checked)
         {
-            if (this.logsArchiveCheck.Checked)
+            if (this.SecondaryAvailabilityCheck.Checked)
             {
                 this.mainChart.ChartAreas[StringLookup.GetString(1528221440)].Position.Height = 77f;
                 this.mainChart.ChartAreas[StringLookup.GetString(1528221468)].Position.Y = 86f;
@@ -739,7 +739,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         }
         else
         {
-            if (this.logsArchiveCheck.Checked)
+            if (this.SecondaryAvailabilityCheck.Checked)
             {
                 this.mainChart.ChartAreas[StringLookup.GetString(1528221440)].Position.Height = 86f;
                 this.mainChart.ChartAreas[StringLookup.GetString(1528221496)].Position.Y = 95f;
@@ -751,16 +751,16 @@ public sealed partial class SensorChartForm : Form, IPageGrid
     }
 
     /// <summary>
-    /// Same stacking as the primary layout but keyed on the archive option; when only compress is
+    /// Same stacking as the primary layout but keyed on the secondary availability option; when only the primary one is
     /// on, the middle area is also aligned with the main area.
     /// </summary>
     private void ApplySecondaryChartAreaLayout(object sender, EventArgs e)
     {
         if (this.secondaryGrid.Rows.Count <= 0)
             return;
-        if (this.logsArchiveCheck.Checked)
+        if (this.SecondaryAvailabilityCheck.Checked)
         {
-            if (this.logsCompressCheck.Checked)
+            if (this.PrimaryAvailabilityCheck.Checked)
             {
                 this.mainChart.ChartAreas[StringLookup.GetString(1528221440)].Position.Height = 77f;
                 this.mainChart.ChartAreas[StringLookup.GetString(1528221468)].Position.Y = 86f;
@@ -775,7 +775,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         }
         else
         {
-            if (this.logsCompressCheck.Checked)
+            if (this.PrimaryAvailabilityCheck.Checked)
             {
                 this.mainChart.ChartAreas[StringLookup.GetString(1528221440)].Position.Height = 86f;
                 this.mainChart.ChartAreas[StringLookup.GetString(1528221468)].Position.Y = 95f;

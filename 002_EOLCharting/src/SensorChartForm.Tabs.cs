@@ -19,10 +19,10 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
 		{
 			ShowPrimaryCheck.Checked = primaryVisible;
 			ShowSecondaryCheck.Checked = exportPending;
-			RawScaleRadio.Checked = hourlyModeActive;
-			LogScaleRadio.Checked = dailyModeActive;
-			LinearScaleRadio.Checked = isGridVisible;
-			PrimaryAxisRadio.Checked = ShowFullTimestamps;
+			MeasuredDataRadio.Checked = hourlyModeActive;
+			HourlyMeansRadio.Checked = dailyModeActive;
+			DailyMeansRadio.Checked = isGridVisible;
+			MeansByHoursRadio.Checked = ShowFullTimestamps;
 			// The flag is set before the call, so a reset that re-enters this method does not
 			// start a second reset.
 			if (!ChartScaleReady)
@@ -106,10 +106,10 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
 		}
 		else if (a == StringLookup.GetString(1528233714))
 		{
-			TertiaryUnitRadio.Checked = hourlyModeActive;
-			SecondaryUnitRadio.Checked = dailyModeActive;
-			PrimaryUnitRadio.Checked = isGridVisible;
-			SecondaryAxisRadio.Checked = ShowFullTimestamps;
+			ScatterMeasuredDataRadio.Checked = hourlyModeActive;
+			ScatterHourlyMeansRadio.Checked = dailyModeActive;
+			ScatterDailyMeansRadio.Checked = isGridVisible;
+			ScatterMeansByHoursRadio.Checked = ShowFullTimestamps;
 			if (!frequencyCurvesBuilt)
 			{
 				frequencyCurvesBuilt = true;
