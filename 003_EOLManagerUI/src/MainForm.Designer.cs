@@ -43,73 +43,73 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
 		System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle33 = new System.Windows.Forms.DataGridViewCellStyle();
 		this.mainMenu = new System.Windows.Forms.MenuStrip();
 		this.fileMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-		this.downloadMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-		this.languageEnglishMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-		this.exportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.newLoggerMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.selectAndEditLoggerMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.editLoggerConfigurationMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.fileSeparator = new System.Windows.Forms.ToolStripSeparator();
-		this.alarmEnableMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-		this.alarmDisableMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-		this.alarmTestMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.importExportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.importConfigurationMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.exportConfigurationMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.eol2020MenuItem = new System.Windows.Forms.ToolStripMenuItem();
-		this.logsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.deleteLoggerMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.logsSeparator = new System.Windows.Forms.ToolStripSeparator();
-		this.helpSupportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-		this.columnsShowMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.exportDataByPeriodMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.exportToExcelMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.helpSeparatorThree = new System.Windows.Forms.ToolStripSeparator();
 		this.periodMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.playMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.pauseMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.intervalMenuComboBox = new System.Windows.Forms.ToolStripComboBox();
 		this.logSeparator = new System.Windows.Forms.ToolStripSeparator();
-		this.refreshMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.closeMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.deleteMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-		this.editMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-		this.copyMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-		this.pasteMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-		this.copyIdMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-		this.printMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.downloadMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.decodingMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.connectionSettingsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.clientManualConfigurationMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.loggerChartMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.viewSeparatorTwo = new System.Windows.Forms.ToolStripSeparator();
-		this.toolsImportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-		this.viewChartMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-		this.helpAboutMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-		this.columnsHideMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.testTypeManualConfigurationMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.dotaDownloadMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.configurationOperationMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.downloadFormMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.printSeparator = new System.Windows.Forms.ToolStripSeparator();
-		this.toolsCheckMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.downloadedDataMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.toolsSeparator = new System.Windows.Forms.ToolStripSeparator();
-		this.settingsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.modemConfigMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.separatorSeven = new System.Windows.Forms.ToolStripSeparator();
-		this.reportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.validateFilesMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.changeLogPasswordMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.exitMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-		this.viewSummaryMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-		this.viewMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-		this.toolsCleanMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.downloadPathMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.settingsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.licenseMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.viewSeparator = new System.Windows.Forms.ToolStripSeparator();
-		this.mapMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-		this.exportAllMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-		this.viewListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.manualMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.whatIsNewMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.aboutMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.developerMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-		this.toolsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-		this.filterApplyMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.developerSettingsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.configurationTextFileMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.toolsRestoreMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.helpSeparator = new System.Windows.Forms.ToolStripSeparator();
-		this.toolsOptionsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.eventsFileMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.helpSeparatorTwo = new System.Windows.Forms.ToolStripSeparator();
-		this.helpUpdateMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-		this.languageMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-		this.helpLicenseMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-		this.languageSpanishMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-		this.helpMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-		this.columnsResetMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-		this.alarmSetMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-		this.filterMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-		this.filterClearMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.repairLogSignatureMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.repairWndSignatureMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.addLogSignatureMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.addWndSignatureMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.decryptLogFilesMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.encryptLogFilesMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.removeLogPasswordMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.exportKtInfoMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.convertXlogMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.separatorFive = new System.Windows.Forms.ToolStripSeparator();
-		this.columnsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.protectedTextMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.helpContentsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-		this.helpLanguageMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-		this.helpHelpMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-		this.novelty2MenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.configurationDownloadMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.smsSenderMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.logRecoveryMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.statusBar = new System.Windows.Forms.StatusStrip();
 		this.folderDialog = new System.Windows.Forms.FolderBrowserDialog();
 		this.saveDialog = new System.Windows.Forms.SaveFileDialog();
@@ -120,31 +120,31 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
 		this.trayExitMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.openFileDialog = new System.Windows.Forms.OpenFileDialog();
 		this.gridContextMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
-		this.gridCopyMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-		this.gridExportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-		this.viewTableMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.gridEditLoggerConfigurationMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.storedConfigurationMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.renewGprsProfileMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.separatorFour = new System.Windows.Forms.ToolStripSeparator();
-		this.sortMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-		this.alarmMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.updateIpMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.pingMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.alarmSeparator = new System.Windows.Forms.ToolStripSeparator();
-		this.alarmEditMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-		this.alarmRemoveMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-		this.editLoggerMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.gridImportExportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.gridExportConfigurationMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.removeLoggerMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.gridSeparator = new System.Windows.Forms.ToolStripSeparator();
-		this.deleteLoggerMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.gridDownloadMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.cancelDownloadMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-		this.gridHideMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-		this.gridShowMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-		this.gridSelectMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.gridDecodingMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.gridConnectionSettingsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.gridChartMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.virtualSeriesMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.gridSeparatorTwo = new System.Windows.Forms.ToolStripSeparator();
-		this.viewOptionMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-		this.gridDetailsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-		this.gridHistoryMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-		this.gridNotesMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-		this.gridLogMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-		this.gridRemoveMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-		this.toolsBackupMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.gridChartWithSuffixMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.dataFileMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.reportFileMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.dataFileFromListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.reportFileFromListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.infoMessageMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		this.loggerFolderMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		this.LoggerGrid = new System.Windows.Forms.DataGridView();
 		this.favoriteColumn = new System.Windows.Forms.DataGridViewImageColumn();
 		this.suspendedColumn = new System.Windows.Forms.DataGridViewCheckBoxColumn();
@@ -201,12 +201,12 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
 		this.toolBar = new System.Windows.Forms.ToolStrip();
 		this.resumeAutomaticButton = new System.Windows.Forms.ToolStripButton();
 		this.pauseAutomaticButton = new System.Windows.Forms.ToolStripButton();
-		this.addLoggerButton = new System.Windows.Forms.ToolStripButton();
-		this.editButton = new System.Windows.Forms.ToolStripButton();
-		this.deleteButton = new System.Windows.Forms.ToolStripButton();
-		this.toolSettingsButton = new System.Windows.Forms.ToolStripButton();
-		this.toolHelpButton = new System.Windows.Forms.ToolStripButton();
-		this.toolSecondButton = new System.Windows.Forms.ToolStripButton();
+		this.editLoggerConfigurationButton = new System.Windows.Forms.ToolStripButton();
+		this.downloadButton = new System.Windows.Forms.ToolStripButton();
+		this.connectionSettingsButton = new System.Windows.Forms.ToolStripButton();
+		this.chartButton = new System.Windows.Forms.ToolStripButton();
+		this.locationButton = new System.Windows.Forms.ToolStripButton();
+		this.manualButton = new System.Windows.Forms.ToolStripButton();
 		this.playButton = new System.Windows.Forms.ToolStripButton();
 		this.pauseButton = new System.Windows.Forms.ToolStripButton();
 		this.intervalComboBox = new System.Windows.Forms.ToolStripComboBox();
@@ -335,74 +335,74 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
 		// fileMenuItem
 		// 
 		this.fileMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.downloadMenuItem,
-            this.languageEnglishMenuItem,
-            this.exportMenuItem,
+            this.newLoggerMenuItem,
+            this.selectAndEditLoggerMenuItem,
+            this.editLoggerConfigurationMenuItem,
             this.fileSeparator,
-            this.alarmEnableMenuItem,
-            this.logsMenuItem,
+            this.importExportMenuItem,
+            this.deleteLoggerMenuItem,
             this.logsSeparator,
-            this.helpSupportMenuItem,
-            this.columnsShowMenuItem,
+            this.exportDataByPeriodMenuItem,
+            this.exportToExcelMenuItem,
             this.helpSeparatorThree,
             this.periodMenuItem,
             this.logSeparator,
-            this.refreshMenuItem});
+            this.closeMenuItem});
 		this.fileMenuItem.Name = StringLookup.GetString(-126194678);
 		this.fileMenuItem.Size = new System.Drawing.Size(37, 20);
 		this.fileMenuItem.Text = StringLookup.GetString(-126121951);
 		this.fileMenuItem.DropDownOpening += new System.EventHandler(UpdateDownloadButtons);
 		// 
-		// downloadMenuItem
+		// newLoggerMenuItem
 		// 
-		this.downloadMenuItem.Name = StringLookup.GetString(-126194458);
-		this.downloadMenuItem.Size = new System.Drawing.Size(285, 22);
-		this.downloadMenuItem.Text = StringLookup.GetString(-126194487);
-		this.downloadMenuItem.Click += new System.EventHandler(NewLoggerClick);
+		this.newLoggerMenuItem.Name = StringLookup.GetString(-126194458);
+		this.newLoggerMenuItem.Size = new System.Drawing.Size(285, 22);
+		this.newLoggerMenuItem.Text = StringLookup.GetString(-126194487);
+		this.newLoggerMenuItem.Click += new System.EventHandler(NewLoggerClick);
 		// 
-		// languageEnglishMenuItem
+		// selectAndEditLoggerMenuItem
 		// 
-		this.languageEnglishMenuItem.Name = StringLookup.GetString(-126194504);
-		this.languageEnglishMenuItem.Size = new System.Drawing.Size(285, 22);
-		this.languageEnglishMenuItem.Text = StringLookup.GetString(-126194545);
-		this.languageEnglishMenuItem.Click += new System.EventHandler(SelectAndEditLoggerClick);
+		this.selectAndEditLoggerMenuItem.Name = StringLookup.GetString(-126194504);
+		this.selectAndEditLoggerMenuItem.Size = new System.Drawing.Size(285, 22);
+		this.selectAndEditLoggerMenuItem.Text = StringLookup.GetString(-126194545);
+		this.selectAndEditLoggerMenuItem.Click += new System.EventHandler(SelectAndEditLoggerClick);
 		// 
-		// exportMenuItem
+		// editLoggerConfigurationMenuItem
 		// 
-		this.exportMenuItem.Image = (System.Drawing.Image)(resources.GetObject(StringLookup.GetString(-126193832)));
-		this.exportMenuItem.Name = StringLookup.GetString(-126193888);
-		this.exportMenuItem.Size = new System.Drawing.Size(285, 22);
-		this.exportMenuItem.Text = StringLookup.GetString(-126193918);
-		this.exportMenuItem.Click += new System.EventHandler(StartLoggerDownloadClick);
+		this.editLoggerConfigurationMenuItem.Image = (System.Drawing.Image)(resources.GetObject(StringLookup.GetString(-126193832)));
+		this.editLoggerConfigurationMenuItem.Name = StringLookup.GetString(-126193888);
+		this.editLoggerConfigurationMenuItem.Size = new System.Drawing.Size(285, 22);
+		this.editLoggerConfigurationMenuItem.Text = StringLookup.GetString(-126193918);
+		this.editLoggerConfigurationMenuItem.Click += new System.EventHandler(StartLoggerDownloadClick);
 		// 
 		// fileSeparator
 		// 
 		this.fileSeparator.Name = StringLookup.GetString(-126193676);
 		this.fileSeparator.Size = new System.Drawing.Size(282, 6);
 		// 
-		// alarmEnableMenuItem
+		// importExportMenuItem
 		// 
-		this.alarmEnableMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.alarmDisableMenuItem,
-            this.alarmTestMenuItem,
+		this.importExportMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.importConfigurationMenuItem,
+            this.exportConfigurationMenuItem,
             this.eol2020MenuItem});
-		this.alarmEnableMenuItem.Name = StringLookup.GetString(-126193682);
-		this.alarmEnableMenuItem.Size = new System.Drawing.Size(285, 22);
-		this.alarmEnableMenuItem.Text = StringLookup.GetString(-126193715);
+		this.importExportMenuItem.Name = StringLookup.GetString(-126193682);
+		this.importExportMenuItem.Size = new System.Drawing.Size(285, 22);
+		this.importExportMenuItem.Text = StringLookup.GetString(-126193715);
 		// 
-		// alarmDisableMenuItem
+		// importConfigurationMenuItem
 		// 
-		this.alarmDisableMenuItem.Name = StringLookup.GetString(-126193735);
-		this.alarmDisableMenuItem.Size = new System.Drawing.Size(270, 22);
-		this.alarmDisableMenuItem.Text = StringLookup.GetString(-126193779);
-		this.alarmDisableMenuItem.Click += new System.EventHandler(ImportConfigurationFilesClick);
+		this.importConfigurationMenuItem.Name = StringLookup.GetString(-126193735);
+		this.importConfigurationMenuItem.Size = new System.Drawing.Size(270, 22);
+		this.importConfigurationMenuItem.Text = StringLookup.GetString(-126193779);
+		this.importConfigurationMenuItem.Click += new System.EventHandler(ImportConfigurationFilesClick);
 		// 
-		// alarmTestMenuItem
+		// exportConfigurationMenuItem
 		// 
-		this.alarmTestMenuItem.Name = StringLookup.GetString(-126194094);
-		this.alarmTestMenuItem.Size = new System.Drawing.Size(270, 22);
-		this.alarmTestMenuItem.Text = StringLookup.GetString(-126194140);
-		this.alarmTestMenuItem.Click += new System.EventHandler(ExportConfigurationClick);
+		this.exportConfigurationMenuItem.Name = StringLookup.GetString(-126194094);
+		this.exportConfigurationMenuItem.Size = new System.Drawing.Size(270, 22);
+		this.exportConfigurationMenuItem.Text = StringLookup.GetString(-126194140);
+		this.exportConfigurationMenuItem.Click += new System.EventHandler(ExportConfigurationClick);
 		// 
 		// eol2020MenuItem
 		// 
@@ -411,31 +411,31 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
 		this.eol2020MenuItem.Text = StringLookup.GetString(-126193984);
 		this.eol2020MenuItem.Click += new System.EventHandler(ImportOldDataFilesClick);
 		// 
-		// logsMenuItem
+		// deleteLoggerMenuItem
 		// 
-		this.logsMenuItem.Name = StringLookup.GetString(-126194003);
-		this.logsMenuItem.Size = new System.Drawing.Size(285, 22);
-		this.logsMenuItem.Text = StringLookup.GetString(-126217859);
-		this.logsMenuItem.Click += new System.EventHandler(DeleteLoggerClick);
+		this.deleteLoggerMenuItem.Name = StringLookup.GetString(-126194003);
+		this.deleteLoggerMenuItem.Size = new System.Drawing.Size(285, 22);
+		this.deleteLoggerMenuItem.Text = StringLookup.GetString(-126217859);
+		this.deleteLoggerMenuItem.Click += new System.EventHandler(DeleteLoggerClick);
 		// 
 		// logsSeparator
 		// 
 		this.logsSeparator.Name = StringLookup.GetString(-126217889);
 		this.logsSeparator.Size = new System.Drawing.Size(282, 6);
 		// 
-		// helpSupportMenuItem
+		// exportDataByPeriodMenuItem
 		// 
-		this.helpSupportMenuItem.Name = StringLookup.GetString(-126217927);
-		this.helpSupportMenuItem.Size = new System.Drawing.Size(285, 22);
-		this.helpSupportMenuItem.Text = StringLookup.GetString(-126217956);
-		this.helpSupportMenuItem.Click += new System.EventHandler(ExportDataByPeriod);
+		this.exportDataByPeriodMenuItem.Name = StringLookup.GetString(-126217927);
+		this.exportDataByPeriodMenuItem.Size = new System.Drawing.Size(285, 22);
+		this.exportDataByPeriodMenuItem.Text = StringLookup.GetString(-126217956);
+		this.exportDataByPeriodMenuItem.Click += new System.EventHandler(ExportDataByPeriod);
 		// 
-		// columnsShowMenuItem
+		// exportToExcelMenuItem
 		// 
-		this.columnsShowMenuItem.Name = StringLookup.GetString(-126217742);
-		this.columnsShowMenuItem.Size = new System.Drawing.Size(285, 22);
-		this.columnsShowMenuItem.Text = StringLookup.GetString(-126217790);
-		this.columnsShowMenuItem.Click += new System.EventHandler(ExportToExcel);
+		this.exportToExcelMenuItem.Name = StringLookup.GetString(-126217742);
+		this.exportToExcelMenuItem.Size = new System.Drawing.Size(285, 22);
+		this.exportToExcelMenuItem.Text = StringLookup.GetString(-126217790);
+		this.exportToExcelMenuItem.Click += new System.EventHandler(ExportToExcel);
 		// 
 		// helpSeparatorThree
 		// 
@@ -486,144 +486,144 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
 		this.logSeparator.Name = StringLookup.GetString(-126217372);
 		this.logSeparator.Size = new System.Drawing.Size(282, 6);
 		// 
-		// refreshMenuItem
+		// closeMenuItem
 		// 
-		this.refreshMenuItem.Name = StringLookup.GetString(-126217407);
-		this.refreshMenuItem.Size = new System.Drawing.Size(285, 22);
-		this.refreshMenuItem.Text = StringLookup.GetString(-126120878);
-		this.refreshMenuItem.Click += new System.EventHandler(CloseFormClick);
+		this.closeMenuItem.Name = StringLookup.GetString(-126217407);
+		this.closeMenuItem.Size = new System.Drawing.Size(285, 22);
+		this.closeMenuItem.Text = StringLookup.GetString(-126120878);
+		this.closeMenuItem.Click += new System.EventHandler(CloseFormClick);
 		// 
 		// deleteMenuItem
 		// 
 		this.deleteMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.editMenuItem,
-            this.copyMenuItem,
-            this.pasteMenuItem,
-            this.copyIdMenuItem,
-            this.printMenuItem,
+            this.downloadMenuItem,
+            this.decodingMenuItem,
+            this.connectionSettingsMenuItem,
+            this.clientManualConfigurationMenuItem,
+            this.loggerChartMenuItem,
             this.viewSeparatorTwo,
-            this.toolsImportMenuItem,
-            this.viewChartMenuItem,
-            this.helpAboutMenuItem,
-            this.columnsHideMenuItem,
+            this.testTypeManualConfigurationMenuItem,
+            this.dotaDownloadMenuItem,
+            this.configurationOperationMenuItem,
+            this.downloadFormMenuItem,
             this.printSeparator,
-            this.toolsCheckMenuItem,
+            this.downloadedDataMenuItem,
             this.toolsSeparator,
-            this.settingsMenuItem,
+            this.modemConfigMenuItem,
             this.separatorSeven,
-            this.reportMenuItem,
+            this.validateFilesMenuItem,
             this.changeLogPasswordMenuItem});
 		this.deleteMenuItem.Name = StringLookup.GetString(-126217411);
 		this.deleteMenuItem.Size = new System.Drawing.Size(47, 20);
 		this.deleteMenuItem.Text = StringLookup.GetString(-126217448);
 		// 
-		// editMenuItem
+		// downloadMenuItem
 		// 
-		this.editMenuItem.Image = (System.Drawing.Image)(resources.GetObject(StringLookup.GetString(-126217468)));
-		this.editMenuItem.Name = StringLookup.GetString(-126217234);
-		this.editMenuItem.Size = new System.Drawing.Size(260, 22);
-		this.editMenuItem.Text = StringLookup.GetString(-126120601);
-		this.editMenuItem.Click += new System.EventHandler(ShowLoggerDetailsClick);
+		this.downloadMenuItem.Image = (System.Drawing.Image)(resources.GetObject(StringLookup.GetString(-126217468)));
+		this.downloadMenuItem.Name = StringLookup.GetString(-126217234);
+		this.downloadMenuItem.Size = new System.Drawing.Size(260, 22);
+		this.downloadMenuItem.Text = StringLookup.GetString(-126120601);
+		this.downloadMenuItem.Click += new System.EventHandler(ShowLoggerDetailsClick);
 		// 
-		// copyMenuItem
+		// decodingMenuItem
 		// 
-		this.copyMenuItem.Name = StringLookup.GetString(-126217294);
-		this.copyMenuItem.Size = new System.Drawing.Size(260, 22);
-		this.copyMenuItem.Text = StringLookup.GetString(-126122373);
-		this.copyMenuItem.Click += new System.EventHandler(ShowLoggerDataClick);
+		this.decodingMenuItem.Name = StringLookup.GetString(-126217294);
+		this.decodingMenuItem.Size = new System.Drawing.Size(260, 22);
+		this.decodingMenuItem.Text = StringLookup.GetString(-126122373);
+		this.decodingMenuItem.Click += new System.EventHandler(ShowLoggerDataClick);
 		// 
-		// pasteMenuItem
+		// connectionSettingsMenuItem
 		// 
-		this.pasteMenuItem.Image = (System.Drawing.Image)(resources.GetObject(StringLookup.GetString(-126217316)));
-		this.pasteMenuItem.Name = StringLookup.GetString(-126217620);
-		this.pasteMenuItem.Size = new System.Drawing.Size(260, 22);
-		this.pasteMenuItem.Text = StringLookup.GetString(-126195585);
-		this.pasteMenuItem.Click += new System.EventHandler(ShowLoggerHistoryClick);
+		this.connectionSettingsMenuItem.Image = (System.Drawing.Image)(resources.GetObject(StringLookup.GetString(-126217316)));
+		this.connectionSettingsMenuItem.Name = StringLookup.GetString(-126217620);
+		this.connectionSettingsMenuItem.Size = new System.Drawing.Size(260, 22);
+		this.connectionSettingsMenuItem.Text = StringLookup.GetString(-126195585);
+		this.connectionSettingsMenuItem.Click += new System.EventHandler(ShowLoggerHistoryClick);
 		// 
-		// copyIdMenuItem
+		// clientManualConfigurationMenuItem
 		// 
-		this.copyIdMenuItem.Name = StringLookup.GetString(-126217674);
-		this.copyIdMenuItem.Size = new System.Drawing.Size(260, 22);
-		this.copyIdMenuItem.Text = StringLookup.GetString(-126217721);
-		this.copyIdMenuItem.Click += new System.EventHandler(OpenDefaultOperationForm);
+		this.clientManualConfigurationMenuItem.Name = StringLookup.GetString(-126217674);
+		this.clientManualConfigurationMenuItem.Size = new System.Drawing.Size(260, 22);
+		this.clientManualConfigurationMenuItem.Text = StringLookup.GetString(-126217721);
+		this.clientManualConfigurationMenuItem.Click += new System.EventHandler(OpenDefaultOperationForm);
 		// 
-		// printMenuItem
+		// loggerChartMenuItem
 		// 
-		this.printMenuItem.Image = (System.Drawing.Image)(resources.GetObject(StringLookup.GetString(-126217504)));
-		this.printMenuItem.Name = StringLookup.GetString(-126217528);
-		this.printMenuItem.Size = new System.Drawing.Size(260, 22);
-		this.printMenuItem.Text = StringLookup.GetString(-126217558);
-		this.printMenuItem.Click += new System.EventHandler(OpenLoggerChartClick);
+		this.loggerChartMenuItem.Image = (System.Drawing.Image)(resources.GetObject(StringLookup.GetString(-126217504)));
+		this.loggerChartMenuItem.Name = StringLookup.GetString(-126217528);
+		this.loggerChartMenuItem.Size = new System.Drawing.Size(260, 22);
+		this.loggerChartMenuItem.Text = StringLookup.GetString(-126217558);
+		this.loggerChartMenuItem.Click += new System.EventHandler(OpenLoggerChartClick);
 		// 
 		// viewSeparatorTwo
 		// 
 		this.viewSeparatorTwo.Name = StringLookup.GetString(-126217572);
 		this.viewSeparatorTwo.Size = new System.Drawing.Size(257, 6);
 		// 
-		// toolsImportMenuItem
+		// testTypeManualConfigurationMenuItem
 		// 
-		this.toolsImportMenuItem.Name = StringLookup.GetString(-126216842);
-		this.toolsImportMenuItem.Size = new System.Drawing.Size(260, 22);
-		this.toolsImportMenuItem.Text = StringLookup.GetString(-126216894);
-		this.toolsImportMenuItem.Click += new System.EventHandler(OpenSelectedOperationForm);
+		this.testTypeManualConfigurationMenuItem.Name = StringLookup.GetString(-126216842);
+		this.testTypeManualConfigurationMenuItem.Size = new System.Drawing.Size(260, 22);
+		this.testTypeManualConfigurationMenuItem.Text = StringLookup.GetString(-126216894);
+		this.testTypeManualConfigurationMenuItem.Click += new System.EventHandler(OpenSelectedOperationForm);
 		// 
-		// viewChartMenuItem
+		// dotaDownloadMenuItem
 		// 
-		this.viewChartMenuItem.Name = StringLookup.GetString(-126216928);
-		this.viewChartMenuItem.Size = new System.Drawing.Size(260, 22);
-		this.viewChartMenuItem.Text = StringLookup.GetString(-126123832);
-		this.viewChartMenuItem.Click += new System.EventHandler(OpenConfigurationListForm);
+		this.dotaDownloadMenuItem.Name = StringLookup.GetString(-126216928);
+		this.dotaDownloadMenuItem.Size = new System.Drawing.Size(260, 22);
+		this.dotaDownloadMenuItem.Text = StringLookup.GetString(-126123832);
+		this.dotaDownloadMenuItem.Click += new System.EventHandler(OpenConfigurationListForm);
 		// 
-		// helpAboutMenuItem
+		// configurationOperationMenuItem
 		// 
-		this.helpAboutMenuItem.Name = StringLookup.GetString(-126216950);
-		this.helpAboutMenuItem.Size = new System.Drawing.Size(260, 22);
-		this.helpAboutMenuItem.Text = StringLookup.GetString(-126216764);
-		this.helpAboutMenuItem.Click += new System.EventHandler(OpenItemForm);
+		this.configurationOperationMenuItem.Name = StringLookup.GetString(-126216950);
+		this.configurationOperationMenuItem.Size = new System.Drawing.Size(260, 22);
+		this.configurationOperationMenuItem.Text = StringLookup.GetString(-126216764);
+		this.configurationOperationMenuItem.Click += new System.EventHandler(OpenItemForm);
 		// 
-		// columnsHideMenuItem
+		// downloadFormMenuItem
 		// 
-		this.columnsHideMenuItem.Name = StringLookup.GetString(-126216795);
-		this.columnsHideMenuItem.Size = new System.Drawing.Size(260, 22);
-		this.columnsHideMenuItem.Text = StringLookup.GetString(-126216818);
-		this.columnsHideMenuItem.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-		this.columnsHideMenuItem.Click += new System.EventHandler(OpenProfileForm);
+		this.downloadFormMenuItem.Name = StringLookup.GetString(-126216795);
+		this.downloadFormMenuItem.Size = new System.Drawing.Size(260, 22);
+		this.downloadFormMenuItem.Text = StringLookup.GetString(-126216818);
+		this.downloadFormMenuItem.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+		this.downloadFormMenuItem.Click += new System.EventHandler(OpenProfileForm);
 		// 
 		// printSeparator
 		// 
 		this.printSeparator.Name = StringLookup.GetString(-126217136);
 		this.printSeparator.Size = new System.Drawing.Size(257, 6);
 		// 
-		// toolsCheckMenuItem
+		// downloadedDataMenuItem
 		// 
-		this.toolsCheckMenuItem.Name = StringLookup.GetString(-126217142);
-		this.toolsCheckMenuItem.Size = new System.Drawing.Size(260, 22);
-		this.toolsCheckMenuItem.Text = StringLookup.GetString(-126123420);
-		this.toolsCheckMenuItem.Click += new System.EventHandler(OpenGroupForm);
+		this.downloadedDataMenuItem.Name = StringLookup.GetString(-126217142);
+		this.downloadedDataMenuItem.Size = new System.Drawing.Size(260, 22);
+		this.downloadedDataMenuItem.Text = StringLookup.GetString(-126123420);
+		this.downloadedDataMenuItem.Click += new System.EventHandler(OpenGroupForm);
 		// 
 		// toolsSeparator
 		// 
 		this.toolsSeparator.Name = StringLookup.GetString(-126217189);
 		this.toolsSeparator.Size = new System.Drawing.Size(257, 6);
 		// 
-		// settingsMenuItem
+		// modemConfigMenuItem
 		// 
-		this.settingsMenuItem.Name = StringLookup.GetString(-126216972);
-		this.settingsMenuItem.Size = new System.Drawing.Size(260, 22);
-		this.settingsMenuItem.Text = StringLookup.GetString(-126217002);
-		this.settingsMenuItem.Click += new System.EventHandler(OpenInfoForm);
+		this.modemConfigMenuItem.Name = StringLookup.GetString(-126216972);
+		this.modemConfigMenuItem.Size = new System.Drawing.Size(260, 22);
+		this.modemConfigMenuItem.Text = StringLookup.GetString(-126217002);
+		this.modemConfigMenuItem.Click += new System.EventHandler(OpenInfoForm);
 		// 
 		// separatorSeven
 		// 
 		this.separatorSeven.Name = StringLookup.GetString(-126217016);
 		this.separatorSeven.Size = new System.Drawing.Size(257, 6);
 		// 
-		// reportMenuItem
+		// validateFilesMenuItem
 		// 
-		this.reportMenuItem.Name = StringLookup.GetString(-126217051);
-		this.reportMenuItem.Size = new System.Drawing.Size(260, 22);
-		this.reportMenuItem.Text = StringLookup.GetString(-126216336);
-		this.reportMenuItem.Click += new System.EventHandler(OnOpenFilesClick);
+		this.validateFilesMenuItem.Name = StringLookup.GetString(-126217051);
+		this.validateFilesMenuItem.Size = new System.Drawing.Size(260, 22);
+		this.validateFilesMenuItem.Text = StringLookup.GetString(-126216336);
+		this.validateFilesMenuItem.Click += new System.EventHandler(OnOpenFilesClick);
 		// 
 		// changeLogPasswordMenuItem
 		// 
@@ -636,106 +636,106 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
 		// exitMenuItem
 		// 
 		this.exitMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.viewSummaryMenuItem,
-            this.viewMenuItem,
-            this.toolsCleanMenuItem,
+            this.downloadPathMenuItem,
+            this.settingsMenuItem,
+            this.licenseMenuItem,
             this.viewSeparator,
-            this.mapMenuItem,
-            this.exportAllMenuItem,
-            this.viewListMenuItem});
+            this.manualMenuItem,
+            this.whatIsNewMenuItem,
+            this.aboutMenuItem});
 		this.exitMenuItem.Name = StringLookup.GetString(-126216425);
 		this.exitMenuItem.Size = new System.Drawing.Size(61, 20);
 		this.exitMenuItem.Text = StringLookup.GetString(-126134031);
 		// 
-		// viewSummaryMenuItem
+		// downloadPathMenuItem
 		// 
-		this.viewSummaryMenuItem.Name = StringLookup.GetString(-126216200);
-		this.viewSummaryMenuItem.Size = new System.Drawing.Size(254, 22);
-		this.viewSummaryMenuItem.Text = StringLookup.GetString(-126135756);
-		this.viewSummaryMenuItem.Click += new System.EventHandler(ShowSettingsDialog);
+		this.downloadPathMenuItem.Name = StringLookup.GetString(-126216200);
+		this.downloadPathMenuItem.Size = new System.Drawing.Size(254, 22);
+		this.downloadPathMenuItem.Text = StringLookup.GetString(-126135756);
+		this.downloadPathMenuItem.Click += new System.EventHandler(ShowSettingsDialog);
 		// 
-		// viewMenuItem
+		// settingsMenuItem
 		// 
-		this.viewMenuItem.Name = StringLookup.GetString(-126216247);
-		this.viewMenuItem.Size = new System.Drawing.Size(254, 22);
-		this.viewMenuItem.Text = StringLookup.GetString(-126128415);
-		this.viewMenuItem.Click += new System.EventHandler(ShowHelpDialog);
+		this.settingsMenuItem.Name = StringLookup.GetString(-126216247);
+		this.settingsMenuItem.Size = new System.Drawing.Size(254, 22);
+		this.settingsMenuItem.Text = StringLookup.GetString(-126128415);
+		this.settingsMenuItem.Click += new System.EventHandler(ShowHelpDialog);
 		// 
-		// toolsCleanMenuItem
+		// licenseMenuItem
 		// 
-		this.toolsCleanMenuItem.Name = StringLookup.GetString(-126216279);
-		this.toolsCleanMenuItem.Size = new System.Drawing.Size(254, 22);
-		this.toolsCleanMenuItem.Text = StringLookup.GetString(-126134238);
-		this.toolsCleanMenuItem.Click += new System.EventHandler(ShowFilterDialog);
+		this.licenseMenuItem.Name = StringLookup.GetString(-126216279);
+		this.licenseMenuItem.Size = new System.Drawing.Size(254, 22);
+		this.licenseMenuItem.Text = StringLookup.GetString(-126134238);
+		this.licenseMenuItem.Click += new System.EventHandler(ShowFilterDialog);
 		// 
 		// viewSeparator
 		// 
 		this.viewSeparator.Name = StringLookup.GetString(-126216314);
 		this.viewSeparator.Size = new System.Drawing.Size(251, 6);
 		// 
-		// mapMenuItem
+		// manualMenuItem
 		// 
-		this.mapMenuItem.Image = (System.Drawing.Image)(resources.GetObject(StringLookup.GetString(-126216608)));
-		this.mapMenuItem.Name = StringLookup.GetString(-126216656);
-		this.mapMenuItem.Size = new System.Drawing.Size(254, 22);
-		this.mapMenuItem.Text = StringLookup.GetString(-126216678);
-		this.mapMenuItem.Click += new System.EventHandler(OnHelpButtonClick);
+		this.manualMenuItem.Image = (System.Drawing.Image)(resources.GetObject(StringLookup.GetString(-126216608)));
+		this.manualMenuItem.Name = StringLookup.GetString(-126216656);
+		this.manualMenuItem.Size = new System.Drawing.Size(254, 22);
+		this.manualMenuItem.Text = StringLookup.GetString(-126216678);
+		this.manualMenuItem.Click += new System.EventHandler(OnHelpButtonClick);
 		// 
-		// exportAllMenuItem
+		// whatIsNewMenuItem
 		// 
-		this.exportAllMenuItem.Name = StringLookup.GetString(-126216458);
-		this.exportAllMenuItem.Size = new System.Drawing.Size(254, 22);
-		this.exportAllMenuItem.Text = StringLookup.GetString(-126216503);
-		this.exportAllMenuItem.Click += new System.EventHandler(OpenWhatIsNew);
+		this.whatIsNewMenuItem.Name = StringLookup.GetString(-126216458);
+		this.whatIsNewMenuItem.Size = new System.Drawing.Size(254, 22);
+		this.whatIsNewMenuItem.Text = StringLookup.GetString(-126216503);
+		this.whatIsNewMenuItem.Click += new System.EventHandler(OpenWhatIsNew);
 		// 
-		// viewListMenuItem
+		// aboutMenuItem
 		// 
-		this.viewListMenuItem.Name = StringLookup.GetString(-126216529);
-		this.viewListMenuItem.Size = new System.Drawing.Size(254, 22);
-		this.viewListMenuItem.Text = StringLookup.GetString(-126216566);
-		this.viewListMenuItem.Click += new System.EventHandler(ShowOptionsDialog);
+		this.aboutMenuItem.Name = StringLookup.GetString(-126216529);
+		this.aboutMenuItem.Size = new System.Drawing.Size(254, 22);
+		this.aboutMenuItem.Text = StringLookup.GetString(-126216566);
+		this.aboutMenuItem.Click += new System.EventHandler(ShowOptionsDialog);
 		// 
 		// developerMenuItem
 		// 
 		this.developerMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.toolsMenuItem,
-            this.filterApplyMenuItem,
+            this.developerSettingsMenuItem,
+            this.configurationTextFileMenuItem,
             this.toolsRestoreMenuItem,
             this.helpSeparator,
-            this.toolsOptionsMenuItem,
+            this.eventsFileMenuItem,
             this.helpSeparatorTwo,
-            this.helpUpdateMenuItem,
-            this.languageMenuItem,
-            this.helpLicenseMenuItem,
-            this.languageSpanishMenuItem,
-            this.helpMenuItem,
-            this.columnsResetMenuItem,
-            this.alarmSetMenuItem,
-            this.filterMenuItem,
-            this.filterClearMenuItem,
+            this.repairLogSignatureMenuItem,
+            this.repairWndSignatureMenuItem,
+            this.addLogSignatureMenuItem,
+            this.addWndSignatureMenuItem,
+            this.decryptLogFilesMenuItem,
+            this.encryptLogFilesMenuItem,
+            this.removeLogPasswordMenuItem,
+            this.exportKtInfoMenuItem,
+            this.convertXlogMenuItem,
             this.separatorFive,
-            this.columnsMenuItem,
+            this.protectedTextMenuItem,
             this.helpContentsMenuItem,
-            this.helpLanguageMenuItem,
-            this.helpHelpMenuItem,
-            this.novelty2MenuItem});
+            this.configurationDownloadMenuItem,
+            this.smsSenderMenuItem,
+            this.logRecoveryMenuItem});
 		this.developerMenuItem.Name = StringLookup.GetString(-126215838);
 		this.developerMenuItem.Size = new System.Drawing.Size(72, 20);
 		this.developerMenuItem.Text = StringLookup.GetString(-126215867);
 		// 
-		// toolsMenuItem
+		// developerSettingsMenuItem
 		// 
-		this.toolsMenuItem.Name = StringLookup.GetString(-126215883);
-		this.toolsMenuItem.Size = new System.Drawing.Size(348, 22);
-		this.toolsMenuItem.Text = StringLookup.GetString(-126134031);
-		this.toolsMenuItem.Click += new System.EventHandler(ShowReportDialog);
+		this.developerSettingsMenuItem.Name = StringLookup.GetString(-126215883);
+		this.developerSettingsMenuItem.Size = new System.Drawing.Size(348, 22);
+		this.developerSettingsMenuItem.Text = StringLookup.GetString(-126134031);
+		this.developerSettingsMenuItem.Click += new System.EventHandler(ShowReportDialog);
 		// 
-		// filterApplyMenuItem
+		// configurationTextFileMenuItem
 		// 
-		this.filterApplyMenuItem.Name = StringLookup.GetString(-126215918);
-		this.filterApplyMenuItem.Size = new System.Drawing.Size(348, 22);
-		this.filterApplyMenuItem.Text = StringLookup.GetString(-126215708);
-		this.filterApplyMenuItem.Click += new System.EventHandler(OpenConfiguration);
+		this.configurationTextFileMenuItem.Name = StringLookup.GetString(-126215918);
+		this.configurationTextFileMenuItem.Size = new System.Drawing.Size(348, 22);
+		this.configurationTextFileMenuItem.Text = StringLookup.GetString(-126215708);
+		this.configurationTextFileMenuItem.Click += new System.EventHandler(OpenConfiguration);
 		// 
 		// toolsRestoreMenuItem
 		// 
@@ -749,92 +749,92 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
 		this.helpSeparator.Name = StringLookup.GetString(-126215804);
 		this.helpSeparator.Size = new System.Drawing.Size(345, 6);
 		// 
-		// toolsOptionsMenuItem
+		// eventsFileMenuItem
 		// 
-		this.toolsOptionsMenuItem.Name = StringLookup.GetString(-126216095);
-		this.toolsOptionsMenuItem.Size = new System.Drawing.Size(348, 22);
-		this.toolsOptionsMenuItem.Text = StringLookup.GetString(-126216121);
-		this.toolsOptionsMenuItem.Click += new System.EventHandler(ShowEventsFile);
+		this.eventsFileMenuItem.Name = StringLookup.GetString(-126216095);
+		this.eventsFileMenuItem.Size = new System.Drawing.Size(348, 22);
+		this.eventsFileMenuItem.Text = StringLookup.GetString(-126216121);
+		this.eventsFileMenuItem.Click += new System.EventHandler(ShowEventsFile);
 		// 
 		// helpSeparatorTwo
 		// 
 		this.helpSeparatorTwo.Name = StringLookup.GetString(-126216132);
 		this.helpSeparatorTwo.Size = new System.Drawing.Size(345, 6);
 		// 
-		// helpUpdateMenuItem
+		// repairLogSignatureMenuItem
 		// 
-		this.helpUpdateMenuItem.Name = StringLookup.GetString(-126216167);
-		this.helpUpdateMenuItem.Size = new System.Drawing.Size(348, 22);
-		this.helpUpdateMenuItem.Text = StringLookup.GetString(-126215966);
-		this.helpUpdateMenuItem.Click += new System.EventHandler(RepairDigitalSignatureInLogFiles);
+		this.repairLogSignatureMenuItem.Name = StringLookup.GetString(-126216167);
+		this.repairLogSignatureMenuItem.Size = new System.Drawing.Size(348, 22);
+		this.repairLogSignatureMenuItem.Text = StringLookup.GetString(-126215966);
+		this.repairLogSignatureMenuItem.Click += new System.EventHandler(RepairDigitalSignatureInLogFiles);
 		// 
-		// languageMenuItem
+		// repairWndSignatureMenuItem
 		// 
-		this.languageMenuItem.Name = StringLookup.GetString(-126215986);
-		this.languageMenuItem.Size = new System.Drawing.Size(348, 22);
-		this.languageMenuItem.Text = StringLookup.GetString(-126216063);
-		this.languageMenuItem.Click += new System.EventHandler(RepairDigitalSignatureInWndFiles);
+		this.repairWndSignatureMenuItem.Name = StringLookup.GetString(-126215986);
+		this.repairWndSignatureMenuItem.Size = new System.Drawing.Size(348, 22);
+		this.repairWndSignatureMenuItem.Text = StringLookup.GetString(-126216063);
+		this.repairWndSignatureMenuItem.Click += new System.EventHandler(RepairDigitalSignatureInWndFiles);
 		// 
-		// helpLicenseMenuItem
+		// addLogSignatureMenuItem
 		// 
-		this.helpLicenseMenuItem.Name = StringLookup.GetString(-126215321);
-		this.helpLicenseMenuItem.Size = new System.Drawing.Size(348, 22);
-		this.helpLicenseMenuItem.Text = StringLookup.GetString(-126215375);
-		this.helpLicenseMenuItem.Click += new System.EventHandler(AddDigitalSignatureToLogFiles);
+		this.addLogSignatureMenuItem.Name = StringLookup.GetString(-126215321);
+		this.addLogSignatureMenuItem.Size = new System.Drawing.Size(348, 22);
+		this.addLogSignatureMenuItem.Text = StringLookup.GetString(-126215375);
+		this.addLogSignatureMenuItem.Click += new System.EventHandler(AddDigitalSignatureToLogFiles);
 		// 
-		// languageSpanishMenuItem
+		// addWndSignatureMenuItem
 		// 
-		this.languageSpanishMenuItem.Name = StringLookup.GetString(-126215400);
-		this.languageSpanishMenuItem.Size = new System.Drawing.Size(348, 22);
-		this.languageSpanishMenuItem.Text = StringLookup.GetString(-126215194);
-		this.languageSpanishMenuItem.Click += new System.EventHandler(AddDigitalSignatureToWndFiles);
+		this.addWndSignatureMenuItem.Name = StringLookup.GetString(-126215400);
+		this.addWndSignatureMenuItem.Size = new System.Drawing.Size(348, 22);
+		this.addWndSignatureMenuItem.Text = StringLookup.GetString(-126215194);
+		this.addWndSignatureMenuItem.Click += new System.EventHandler(AddDigitalSignatureToWndFiles);
 		// 
-		// helpMenuItem
+		// decryptLogFilesMenuItem
 		// 
-		this.helpMenuItem.Name = StringLookup.GetString(-126215221);
-		this.helpMenuItem.Size = new System.Drawing.Size(348, 22);
-		this.helpMenuItem.Text = StringLookup.GetString(-126215288);
-		this.helpMenuItem.Click += new System.EventHandler(RemoveSignatureAndDecryptLogFiles);
+		this.decryptLogFilesMenuItem.Name = StringLookup.GetString(-126215221);
+		this.decryptLogFilesMenuItem.Size = new System.Drawing.Size(348, 22);
+		this.decryptLogFilesMenuItem.Text = StringLookup.GetString(-126215288);
+		this.decryptLogFilesMenuItem.Click += new System.EventHandler(RemoveSignatureAndDecryptLogFiles);
 		// 
-		// columnsResetMenuItem
+		// encryptLogFilesMenuItem
 		// 
-		this.columnsResetMenuItem.Name = StringLookup.GetString(-126215613);
-		this.columnsResetMenuItem.Size = new System.Drawing.Size(348, 22);
-		this.columnsResetMenuItem.Text = StringLookup.GetString(-126215649);
-		this.columnsResetMenuItem.Click += new System.EventHandler(EncryptAndSignLogFiles);
+		this.encryptLogFilesMenuItem.Name = StringLookup.GetString(-126215613);
+		this.encryptLogFilesMenuItem.Size = new System.Drawing.Size(348, 22);
+		this.encryptLogFilesMenuItem.Text = StringLookup.GetString(-126215649);
+		this.encryptLogFilesMenuItem.Click += new System.EventHandler(EncryptAndSignLogFiles);
 		// 
-		// alarmSetMenuItem
+		// removeLogPasswordMenuItem
 		// 
-		this.alarmSetMenuItem.Name = StringLookup.GetString(-126215467);
-		this.alarmSetMenuItem.Size = new System.Drawing.Size(348, 22);
-		this.alarmSetMenuItem.Text = StringLookup.GetString(-126215517);
-		this.alarmSetMenuItem.Click += new System.EventHandler(RemovePasswordFromLogFiles);
+		this.removeLogPasswordMenuItem.Name = StringLookup.GetString(-126215467);
+		this.removeLogPasswordMenuItem.Size = new System.Drawing.Size(348, 22);
+		this.removeLogPasswordMenuItem.Text = StringLookup.GetString(-126215517);
+		this.removeLogPasswordMenuItem.Click += new System.EventHandler(RemovePasswordFromLogFiles);
 		// 
-		// filterMenuItem
+		// exportKtInfoMenuItem
 		// 
-		this.filterMenuItem.Name = StringLookup.GetString(-126215539);
-		this.filterMenuItem.Size = new System.Drawing.Size(348, 22);
-		this.filterMenuItem.Text = StringLookup.GetString(-126214847);
-		this.filterMenuItem.Click += new System.EventHandler(ExportKtInfoToFile);
+		this.exportKtInfoMenuItem.Name = StringLookup.GetString(-126215539);
+		this.exportKtInfoMenuItem.Size = new System.Drawing.Size(348, 22);
+		this.exportKtInfoMenuItem.Text = StringLookup.GetString(-126214847);
+		this.exportKtInfoMenuItem.Click += new System.EventHandler(ExportKtInfoToFile);
 		// 
-		// filterClearMenuItem
+		// convertXlogMenuItem
 		// 
-		this.filterClearMenuItem.Name = StringLookup.GetString(-126214871);
-		this.filterClearMenuItem.Size = new System.Drawing.Size(348, 22);
-		this.filterClearMenuItem.Text = StringLookup.GetString(-126214669);
-		this.filterClearMenuItem.Click += new System.EventHandler(ConvertXlogToLogFiles);
+		this.convertXlogMenuItem.Name = StringLookup.GetString(-126214871);
+		this.convertXlogMenuItem.Size = new System.Drawing.Size(348, 22);
+		this.convertXlogMenuItem.Text = StringLookup.GetString(-126214669);
+		this.convertXlogMenuItem.Click += new System.EventHandler(ConvertXlogToLogFiles);
 		// 
 		// separatorFive
 		// 
 		this.separatorFive.Name = StringLookup.GetString(-126214674);
 		this.separatorFive.Size = new System.Drawing.Size(345, 6);
 		// 
-		// columnsMenuItem
+		// protectedTextMenuItem
 		// 
-		this.columnsMenuItem.Name = StringLookup.GetString(-126214712);
-		this.columnsMenuItem.Size = new System.Drawing.Size(348, 22);
-		this.columnsMenuItem.Text = StringLookup.GetString(-126214783);
-		this.columnsMenuItem.Click += new System.EventHandler(OpenViewerForm);
+		this.protectedTextMenuItem.Name = StringLookup.GetString(-126214712);
+		this.protectedTextMenuItem.Size = new System.Drawing.Size(348, 22);
+		this.protectedTextMenuItem.Text = StringLookup.GetString(-126214783);
+		this.protectedTextMenuItem.Click += new System.EventHandler(OpenViewerForm);
 		// 
 		// helpContentsMenuItem
 		// 
@@ -844,26 +844,26 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
 		this.helpContentsMenuItem.Visible = false;
 		this.helpContentsMenuItem.Click += new System.EventHandler(OnPlaceholderEvent);
 		// 
-		// helpLanguageMenuItem
+		// configurationDownloadMenuItem
 		// 
-		this.helpLanguageMenuItem.Name = StringLookup.GetString(-126215133);
-		this.helpLanguageMenuItem.Size = new System.Drawing.Size(348, 22);
-		this.helpLanguageMenuItem.Text = StringLookup.GetString(-126155468);
-		this.helpLanguageMenuItem.Click += new System.EventHandler(OpenRecordForm);
+		this.configurationDownloadMenuItem.Name = StringLookup.GetString(-126215133);
+		this.configurationDownloadMenuItem.Size = new System.Drawing.Size(348, 22);
+		this.configurationDownloadMenuItem.Text = StringLookup.GetString(-126155468);
+		this.configurationDownloadMenuItem.Click += new System.EventHandler(OpenRecordForm);
 		// 
-		// helpHelpMenuItem
+		// smsSenderMenuItem
 		// 
-		this.helpHelpMenuItem.Name = StringLookup.GetString(-126214915);
-		this.helpHelpMenuItem.Size = new System.Drawing.Size(348, 22);
-		this.helpHelpMenuItem.Text = StringLookup.GetString(-126214950);
-		this.helpHelpMenuItem.Click += new System.EventHandler(OpenListForm);
+		this.smsSenderMenuItem.Name = StringLookup.GetString(-126214915);
+		this.smsSenderMenuItem.Size = new System.Drawing.Size(348, 22);
+		this.smsSenderMenuItem.Text = StringLookup.GetString(-126214950);
+		this.smsSenderMenuItem.Click += new System.EventHandler(OpenListForm);
 		// 
-		// novelty2MenuItem
+		// logRecoveryMenuItem
 		// 
-		this.novelty2MenuItem.Name = StringLookup.GetString(-126214965);
-		this.novelty2MenuItem.Size = new System.Drawing.Size(348, 22);
-		this.novelty2MenuItem.Text = StringLookup.GetString(-126215030);
-		this.novelty2MenuItem.Click += new System.EventHandler(OpenImportForm);
+		this.logRecoveryMenuItem.Name = StringLookup.GetString(-126214965);
+		this.logRecoveryMenuItem.Size = new System.Drawing.Size(348, 22);
+		this.logRecoveryMenuItem.Text = StringLookup.GetString(-126215030);
+		this.logRecoveryMenuItem.Click += new System.EventHandler(OpenImportForm);
 		// 
 		// statusBar
 		// 
@@ -924,114 +924,114 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
 		// gridContextMenu
 		// 
 		this.gridContextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.gridCopyMenuItem,
-            this.gridExportMenuItem,
-            this.viewTableMenuItem,
+            this.gridEditLoggerConfigurationMenuItem,
+            this.storedConfigurationMenuItem,
+            this.renewGprsProfileMenuItem,
             this.separatorFour,
-            this.sortMenuItem,
-            this.alarmMenuItem,
+            this.updateIpMenuItem,
+            this.pingMenuItem,
             this.alarmSeparator,
-            this.alarmEditMenuItem,
-            this.editLoggerMenuItem,
+            this.gridImportExportMenuItem,
+            this.removeLoggerMenuItem,
             this.gridSeparator,
-            this.deleteLoggerMenuItem,
+            this.gridDownloadMenuItem,
             this.cancelDownloadMenuItem,
-            this.gridHideMenuItem,
-            this.gridShowMenuItem,
-            this.gridSelectMenuItem,
+            this.gridDecodingMenuItem,
+            this.gridConnectionSettingsMenuItem,
+            this.gridChartMenuItem,
             this.virtualSeriesMenuItem,
             this.gridSeparatorTwo,
-            this.viewOptionMenuItem,
-            this.gridDetailsMenuItem,
-            this.gridHistoryMenuItem,
-            this.gridNotesMenuItem,
-            this.gridLogMenuItem,
-            this.gridRemoveMenuItem,
-            this.toolsBackupMenuItem});
+            this.gridChartWithSuffixMenuItem,
+            this.dataFileMenuItem,
+            this.reportFileMenuItem,
+            this.dataFileFromListMenuItem,
+            this.reportFileFromListMenuItem,
+            this.infoMessageMenuItem,
+            this.loggerFolderMenuItem});
 		this.gridContextMenu.Name = StringLookup.GetString(-126214246);
 		this.gridContextMenu.Size = new System.Drawing.Size(212, 468);
 		this.gridContextMenu.Opening += new System.ComponentModel.CancelEventHandler(ConfirmClosing);
 		// 
-		// gridCopyMenuItem
+		// gridEditLoggerConfigurationMenuItem
 		// 
-		this.gridCopyMenuItem.Image = (System.Drawing.Image)(resources.GetObject(StringLookup.GetString(-126214541)));
-		this.gridCopyMenuItem.Name = StringLookup.GetString(-126214592);
-		this.gridCopyMenuItem.Size = new System.Drawing.Size(211, 22);
-		this.gridCopyMenuItem.Text = StringLookup.GetString(-126214613);
-		this.gridCopyMenuItem.Click += new System.EventHandler(ShowLoggerStatus);
+		this.gridEditLoggerConfigurationMenuItem.Image = (System.Drawing.Image)(resources.GetObject(StringLookup.GetString(-126214541)));
+		this.gridEditLoggerConfigurationMenuItem.Name = StringLookup.GetString(-126214592);
+		this.gridEditLoggerConfigurationMenuItem.Size = new System.Drawing.Size(211, 22);
+		this.gridEditLoggerConfigurationMenuItem.Text = StringLookup.GetString(-126214613);
+		this.gridEditLoggerConfigurationMenuItem.Click += new System.EventHandler(ShowLoggerStatus);
 		// 
-		// gridExportMenuItem
+		// storedConfigurationMenuItem
 		// 
-		this.gridExportMenuItem.Name = StringLookup.GetString(-126214625);
-		this.gridExportMenuItem.Size = new System.Drawing.Size(211, 22);
-		this.gridExportMenuItem.Text = StringLookup.GetString(-126214422);
-		this.gridExportMenuItem.Click += new System.EventHandler(ApplyScheduleParameters);
+		this.storedConfigurationMenuItem.Name = StringLookup.GetString(-126214625);
+		this.storedConfigurationMenuItem.Size = new System.Drawing.Size(211, 22);
+		this.storedConfigurationMenuItem.Text = StringLookup.GetString(-126214422);
+		this.storedConfigurationMenuItem.Click += new System.EventHandler(ApplyScheduleParameters);
 		// 
-		// viewTableMenuItem
+		// renewGprsProfileMenuItem
 		// 
-		this.viewTableMenuItem.Name = StringLookup.GetString(-126214462);
-		this.viewTableMenuItem.Size = new System.Drawing.Size(211, 22);
-		this.viewTableMenuItem.Text = StringLookup.GetString(-126214481);
-		this.viewTableMenuItem.Click += new System.EventHandler(OpenConfigurationOperation);
+		this.renewGprsProfileMenuItem.Name = StringLookup.GetString(-126214462);
+		this.renewGprsProfileMenuItem.Size = new System.Drawing.Size(211, 22);
+		this.renewGprsProfileMenuItem.Text = StringLookup.GetString(-126214481);
+		this.renewGprsProfileMenuItem.Click += new System.EventHandler(OpenConfigurationOperation);
 		// 
 		// separatorFour
 		// 
 		this.separatorFour.Name = StringLookup.GetString(-126214523);
 		this.separatorFour.Size = new System.Drawing.Size(208, 6);
 		// 
-		// sortMenuItem
+		// updateIpMenuItem
 		// 
-		this.sortMenuItem.Name = StringLookup.GetString(-126221954);
-		this.sortMenuItem.Size = new System.Drawing.Size(211, 22);
-		this.sortMenuItem.Text = StringLookup.GetString(-126222005);
-		this.sortMenuItem.Click += new System.EventHandler(UpdateIpFromServer);
+		this.updateIpMenuItem.Name = StringLookup.GetString(-126221954);
+		this.updateIpMenuItem.Size = new System.Drawing.Size(211, 22);
+		this.updateIpMenuItem.Text = StringLookup.GetString(-126222005);
+		this.updateIpMenuItem.Click += new System.EventHandler(UpdateIpFromServer);
 		// 
-		// alarmMenuItem
+		// pingMenuItem
 		// 
-		this.alarmMenuItem.Name = StringLookup.GetString(-126222041);
-		this.alarmMenuItem.Size = new System.Drawing.Size(211, 22);
-		this.alarmMenuItem.Text = StringLookup.GetString(-126221840);
-		this.alarmMenuItem.Click += new System.EventHandler(PingLogger);
+		this.pingMenuItem.Name = StringLookup.GetString(-126222041);
+		this.pingMenuItem.Size = new System.Drawing.Size(211, 22);
+		this.pingMenuItem.Text = StringLookup.GetString(-126221840);
+		this.pingMenuItem.Click += new System.EventHandler(PingLogger);
 		// 
 		// alarmSeparator
 		// 
 		this.alarmSeparator.Name = StringLookup.GetString(-126221871);
 		this.alarmSeparator.Size = new System.Drawing.Size(208, 6);
 		// 
-		// alarmEditMenuItem
+		// gridImportExportMenuItem
 		// 
-		this.alarmEditMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.alarmRemoveMenuItem});
-		this.alarmEditMenuItem.Name = StringLookup.GetString(-126221878);
-		this.alarmEditMenuItem.Size = new System.Drawing.Size(211, 22);
-		this.alarmEditMenuItem.Text = StringLookup.GetString(-126193715);
+		this.gridImportExportMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.gridExportConfigurationMenuItem});
+		this.gridImportExportMenuItem.Name = StringLookup.GetString(-126221878);
+		this.gridImportExportMenuItem.Size = new System.Drawing.Size(211, 22);
+		this.gridImportExportMenuItem.Text = StringLookup.GetString(-126193715);
 		// 
-		// alarmRemoveMenuItem
+		// gridExportConfigurationMenuItem
 		// 
-		this.alarmRemoveMenuItem.Name = StringLookup.GetString(-126221912);
-		this.alarmRemoveMenuItem.Size = new System.Drawing.Size(229, 22);
-		this.alarmRemoveMenuItem.Text = StringLookup.GetString(-126194140);
-		this.alarmRemoveMenuItem.Click += new System.EventHandler(ExportConfiguration);
+		this.gridExportConfigurationMenuItem.Name = StringLookup.GetString(-126221912);
+		this.gridExportConfigurationMenuItem.Size = new System.Drawing.Size(229, 22);
+		this.gridExportConfigurationMenuItem.Text = StringLookup.GetString(-126194140);
+		this.gridExportConfigurationMenuItem.Click += new System.EventHandler(ExportConfiguration);
 		// 
-		// editLoggerMenuItem
+		// removeLoggerMenuItem
 		// 
-		this.editLoggerMenuItem.Name = StringLookup.GetString(-126222211);
-		this.editLoggerMenuItem.Size = new System.Drawing.Size(211, 22);
-		this.editLoggerMenuItem.Text = StringLookup.GetString(-126222265);
-		this.editLoggerMenuItem.Click += new System.EventHandler(RemoveLogger);
+		this.removeLoggerMenuItem.Name = StringLookup.GetString(-126222211);
+		this.removeLoggerMenuItem.Size = new System.Drawing.Size(211, 22);
+		this.removeLoggerMenuItem.Text = StringLookup.GetString(-126222265);
+		this.removeLoggerMenuItem.Click += new System.EventHandler(RemoveLogger);
 		// 
 		// gridSeparator
 		// 
 		this.gridSeparator.Name = StringLookup.GetString(-126222304);
 		this.gridSeparator.Size = new System.Drawing.Size(208, 6);
 		// 
-		// deleteLoggerMenuItem
+		// gridDownloadMenuItem
 		// 
-		this.deleteLoggerMenuItem.Image = (System.Drawing.Image)(resources.GetObject(StringLookup.GetString(-126222310)));
-		this.deleteLoggerMenuItem.Name = StringLookup.GetString(-126222106);
-		this.deleteLoggerMenuItem.Size = new System.Drawing.Size(211, 22);
-		this.deleteLoggerMenuItem.Text = StringLookup.GetString(-126222132);
-		this.deleteLoggerMenuItem.Click += new System.EventHandler(OpenDownloadForm);
+		this.gridDownloadMenuItem.Image = (System.Drawing.Image)(resources.GetObject(StringLookup.GetString(-126222310)));
+		this.gridDownloadMenuItem.Name = StringLookup.GetString(-126222106);
+		this.gridDownloadMenuItem.Size = new System.Drawing.Size(211, 22);
+		this.gridDownloadMenuItem.Text = StringLookup.GetString(-126222132);
+		this.gridDownloadMenuItem.Click += new System.EventHandler(OpenDownloadForm);
 		// 
 		// cancelDownloadMenuItem
 		// 
@@ -1040,28 +1040,28 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
 		this.cancelDownloadMenuItem.Text = StringLookup.GetString(-126222201);
 		this.cancelDownloadMenuItem.Click += new System.EventHandler(CancelLoggerDownload);
 		// 
-		// gridHideMenuItem
+		// gridDecodingMenuItem
 		// 
-		this.gridHideMenuItem.Name = StringLookup.GetString(-126221443);
-		this.gridHideMenuItem.Size = new System.Drawing.Size(211, 22);
-		this.gridHideMenuItem.Text = StringLookup.GetString(-126221497);
-		this.gridHideMenuItem.Click += new System.EventHandler(OpenLoggerDetail);
+		this.gridDecodingMenuItem.Name = StringLookup.GetString(-126221443);
+		this.gridDecodingMenuItem.Size = new System.Drawing.Size(211, 22);
+		this.gridDecodingMenuItem.Text = StringLookup.GetString(-126221497);
+		this.gridDecodingMenuItem.Click += new System.EventHandler(OpenLoggerDetail);
 		// 
-		// gridShowMenuItem
+		// gridConnectionSettingsMenuItem
 		// 
-		this.gridShowMenuItem.Image = (System.Drawing.Image)(resources.GetObject(StringLookup.GetString(-126221535)));
-		this.gridShowMenuItem.Name = StringLookup.GetString(-126221559);
-		this.gridShowMenuItem.Size = new System.Drawing.Size(211, 22);
-		this.gridShowMenuItem.Text = StringLookup.GetString(-126113752);
-		this.gridShowMenuItem.Click += new System.EventHandler(OpenLoggerSettings);
+		this.gridConnectionSettingsMenuItem.Image = (System.Drawing.Image)(resources.GetObject(StringLookup.GetString(-126221535)));
+		this.gridConnectionSettingsMenuItem.Name = StringLookup.GetString(-126221559);
+		this.gridConnectionSettingsMenuItem.Size = new System.Drawing.Size(211, 22);
+		this.gridConnectionSettingsMenuItem.Text = StringLookup.GetString(-126113752);
+		this.gridConnectionSettingsMenuItem.Click += new System.EventHandler(OpenLoggerSettings);
 		// 
-		// gridSelectMenuItem
+		// gridChartMenuItem
 		// 
-		this.gridSelectMenuItem.Image = (System.Drawing.Image)(resources.GetObject(StringLookup.GetString(-126221333)));
-		this.gridSelectMenuItem.Name = StringLookup.GetString(-126221361);
-		this.gridSelectMenuItem.Size = new System.Drawing.Size(211, 22);
-		this.gridSelectMenuItem.Text = StringLookup.GetString(-126221395);
-		this.gridSelectMenuItem.Click += new System.EventHandler(CopyLoggerId);
+		this.gridChartMenuItem.Image = (System.Drawing.Image)(resources.GetObject(StringLookup.GetString(-126221333)));
+		this.gridChartMenuItem.Name = StringLookup.GetString(-126221361);
+		this.gridChartMenuItem.Size = new System.Drawing.Size(211, 22);
+		this.gridChartMenuItem.Text = StringLookup.GetString(-126221395);
+		this.gridChartMenuItem.Click += new System.EventHandler(CopyLoggerId);
 		// 
 		// virtualSeriesMenuItem
 		// 
@@ -1076,55 +1076,55 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
 		this.gridSeparatorTwo.Name = StringLookup.GetString(-126221752);
 		this.gridSeparatorTwo.Size = new System.Drawing.Size(208, 6);
 		// 
-		// viewOptionMenuItem
+		// gridChartWithSuffixMenuItem
 		// 
-		this.viewOptionMenuItem.Name = StringLookup.GetString(-126221790);
-		this.viewOptionMenuItem.Size = new System.Drawing.Size(211, 22);
-		this.viewOptionMenuItem.Text = StringLookup.GetString(-126221580);
-		this.viewOptionMenuItem.Click += new System.EventHandler(CopyLoggerIdWithSuffix);
+		this.gridChartWithSuffixMenuItem.Name = StringLookup.GetString(-126221790);
+		this.gridChartWithSuffixMenuItem.Size = new System.Drawing.Size(211, 22);
+		this.gridChartWithSuffixMenuItem.Text = StringLookup.GetString(-126221580);
+		this.gridChartWithSuffixMenuItem.Click += new System.EventHandler(CopyLoggerIdWithSuffix);
 		// 
-		// gridDetailsMenuItem
+		// dataFileMenuItem
 		// 
-		this.gridDetailsMenuItem.Name = StringLookup.GetString(-126221587);
-		this.gridDetailsMenuItem.Size = new System.Drawing.Size(211, 22);
-		this.gridDetailsMenuItem.Text = StringLookup.GetString(-126221637);
-		this.gridDetailsMenuItem.Click += new System.EventHandler(OpenDataFile);
+		this.dataFileMenuItem.Name = StringLookup.GetString(-126221587);
+		this.dataFileMenuItem.Size = new System.Drawing.Size(211, 22);
+		this.dataFileMenuItem.Text = StringLookup.GetString(-126221637);
+		this.dataFileMenuItem.Click += new System.EventHandler(OpenDataFile);
 		// 
-		// gridHistoryMenuItem
+		// reportFileMenuItem
 		// 
-		this.gridHistoryMenuItem.Name = StringLookup.GetString(-126221653);
-		this.gridHistoryMenuItem.Size = new System.Drawing.Size(211, 22);
-		this.gridHistoryMenuItem.Text = StringLookup.GetString(-126220935);
-		this.gridHistoryMenuItem.Click += new System.EventHandler(OpenReportFile);
+		this.reportFileMenuItem.Name = StringLookup.GetString(-126221653);
+		this.reportFileMenuItem.Size = new System.Drawing.Size(211, 22);
+		this.reportFileMenuItem.Text = StringLookup.GetString(-126220935);
+		this.reportFileMenuItem.Click += new System.EventHandler(OpenReportFile);
 		// 
-		// gridNotesMenuItem
+		// dataFileFromListMenuItem
 		// 
-		this.gridNotesMenuItem.Name = StringLookup.GetString(-126220949);
-		this.gridNotesMenuItem.Size = new System.Drawing.Size(211, 22);
-		this.gridNotesMenuItem.Text = StringLookup.GetString(-126221003);
-		this.gridNotesMenuItem.Click += new System.EventHandler(OpenDataFileFromList);
+		this.dataFileFromListMenuItem.Name = StringLookup.GetString(-126220949);
+		this.dataFileFromListMenuItem.Size = new System.Drawing.Size(211, 22);
+		this.dataFileFromListMenuItem.Text = StringLookup.GetString(-126221003);
+		this.dataFileFromListMenuItem.Click += new System.EventHandler(OpenDataFileFromList);
 		// 
-		// gridLogMenuItem
+		// reportFileFromListMenuItem
 		// 
-		this.gridLogMenuItem.Name = StringLookup.GetString(-126221017);
-		this.gridLogMenuItem.Size = new System.Drawing.Size(211, 22);
-		this.gridLogMenuItem.Text = StringLookup.GetString(-126220815);
-		this.gridLogMenuItem.Click += new System.EventHandler(OpenReportFileFromList);
+		this.reportFileFromListMenuItem.Name = StringLookup.GetString(-126221017);
+		this.reportFileFromListMenuItem.Size = new System.Drawing.Size(211, 22);
+		this.reportFileFromListMenuItem.Text = StringLookup.GetString(-126220815);
+		this.reportFileFromListMenuItem.Click += new System.EventHandler(OpenReportFileFromList);
 		// 
-		// gridRemoveMenuItem
+		// infoMessageMenuItem
 		// 
-		this.gridRemoveMenuItem.Name = StringLookup.GetString(-126220827);
-		this.gridRemoveMenuItem.Size = new System.Drawing.Size(211, 22);
-		this.gridRemoveMenuItem.Text = StringLookup.GetString(-126220850);
-		this.gridRemoveMenuItem.Visible = false;
-		this.gridRemoveMenuItem.Click += new System.EventHandler(ShowInfoMessage);
+		this.infoMessageMenuItem.Name = StringLookup.GetString(-126220827);
+		this.infoMessageMenuItem.Size = new System.Drawing.Size(211, 22);
+		this.infoMessageMenuItem.Text = StringLookup.GetString(-126220850);
+		this.infoMessageMenuItem.Visible = false;
+		this.infoMessageMenuItem.Click += new System.EventHandler(ShowInfoMessage);
 		// 
-		// toolsBackupMenuItem
+		// loggerFolderMenuItem
 		// 
-		this.toolsBackupMenuItem.Name = StringLookup.GetString(-126220889);
-		this.toolsBackupMenuItem.Size = new System.Drawing.Size(211, 22);
-		this.toolsBackupMenuItem.Text = StringLookup.GetString(-126221198);
-		this.toolsBackupMenuItem.Click += new System.EventHandler(OpenLoggerFolder);
+		this.loggerFolderMenuItem.Name = StringLookup.GetString(-126220889);
+		this.loggerFolderMenuItem.Size = new System.Drawing.Size(211, 22);
+		this.loggerFolderMenuItem.Text = StringLookup.GetString(-126221198);
+		this.loggerFolderMenuItem.Click += new System.EventHandler(OpenLoggerFolder);
 		// 
 		// LoggerGrid
 		// 
@@ -1705,12 +1705,12 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
 		this.toolBar.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.resumeAutomaticButton,
             this.pauseAutomaticButton,
-            this.addLoggerButton,
-            this.editButton,
-            this.deleteButton,
-            this.toolSettingsButton,
-            this.toolHelpButton,
-            this.toolSecondButton,
+            this.editLoggerConfigurationButton,
+            this.downloadButton,
+            this.connectionSettingsButton,
+            this.chartButton,
+            this.locationButton,
+            this.manualButton,
             this.playButton,
             this.pauseButton,
             this.intervalComboBox,
@@ -1746,62 +1746,62 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
 		this.pauseAutomaticButton.ToolTipText = StringLookup.GetString(-126218633);
 		this.pauseAutomaticButton.Click += new System.EventHandler(ToggleAutomaticDownloads);
 		// 
-		// addLoggerButton
+		// editLoggerConfigurationButton
 		// 
-		this.addLoggerButton.Image = (System.Drawing.Image)(resources.GetObject(StringLookup.GetString(-126218670)));
-		this.addLoggerButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-		this.addLoggerButton.Name = StringLookup.GetString(-126218698);
-		this.addLoggerButton.Size = new System.Drawing.Size(78, 29);
-		this.addLoggerButton.Text = StringLookup.GetString(-126218732);
-		this.addLoggerButton.Click += new System.EventHandler(RefreshSelectedStatus);
+		this.editLoggerConfigurationButton.Image = (System.Drawing.Image)(resources.GetObject(StringLookup.GetString(-126218670)));
+		this.editLoggerConfigurationButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+		this.editLoggerConfigurationButton.Name = StringLookup.GetString(-126218698);
+		this.editLoggerConfigurationButton.Size = new System.Drawing.Size(78, 29);
+		this.editLoggerConfigurationButton.Text = StringLookup.GetString(-126218732);
+		this.editLoggerConfigurationButton.Click += new System.EventHandler(RefreshSelectedStatus);
 		// 
-		// editButton
+		// downloadButton
 		// 
-		this.editButton.Image = (System.Drawing.Image)(resources.GetObject(StringLookup.GetString(-126218747)));
-		this.editButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-		this.editButton.Name = StringLookup.GetString(-126218519);
-		this.editButton.Size = new System.Drawing.Size(90, 29);
-		this.editButton.Text = StringLookup.GetString(-126095352);
-		this.editButton.Click += new System.EventHandler(OpenDownloadFormFromGrid);
+		this.downloadButton.Image = (System.Drawing.Image)(resources.GetObject(StringLookup.GetString(-126218747)));
+		this.downloadButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+		this.downloadButton.Name = StringLookup.GetString(-126218519);
+		this.downloadButton.Size = new System.Drawing.Size(90, 29);
+		this.downloadButton.Text = StringLookup.GetString(-126095352);
+		this.downloadButton.Click += new System.EventHandler(OpenDownloadFormFromGrid);
 		// 
-		// deleteButton
+		// connectionSettingsButton
 		// 
-		this.deleteButton.Image = (System.Drawing.Image)(resources.GetObject(StringLookup.GetString(-126218553)));
-		this.deleteButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-		this.deleteButton.Name = StringLookup.GetString(-126218577);
-		this.deleteButton.Size = new System.Drawing.Size(115, 29);
-		this.deleteButton.Text = StringLookup.GetString(-126113752);
-		this.deleteButton.Click += new System.EventHandler(OpenLoggerSettingsFromGrid);
+		this.connectionSettingsButton.Image = (System.Drawing.Image)(resources.GetObject(StringLookup.GetString(-126218553)));
+		this.connectionSettingsButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+		this.connectionSettingsButton.Name = StringLookup.GetString(-126218577);
+		this.connectionSettingsButton.Size = new System.Drawing.Size(115, 29);
+		this.connectionSettingsButton.Text = StringLookup.GetString(-126113752);
+		this.connectionSettingsButton.Click += new System.EventHandler(OpenLoggerSettingsFromGrid);
 		// 
-		// toolSettingsButton
+		// chartButton
 		// 
-		this.toolSettingsButton.Image = (System.Drawing.Image)(resources.GetObject(StringLookup.GetString(-126209679)));
-		this.toolSettingsButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-		this.toolSettingsButton.Name = StringLookup.GetString(-126209709);
-		this.toolSettingsButton.Size = new System.Drawing.Size(70, 29);
-		this.toolSettingsButton.Text = StringLookup.GetString(-126221395);
-		this.toolSettingsButton.Click += new System.EventHandler(CopyLoggerIdFromGrid);
+		this.chartButton.Image = (System.Drawing.Image)(resources.GetObject(StringLookup.GetString(-126209679)));
+		this.chartButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+		this.chartButton.Name = StringLookup.GetString(-126209709);
+		this.chartButton.Size = new System.Drawing.Size(70, 29);
+		this.chartButton.Text = StringLookup.GetString(-126221395);
+		this.chartButton.Click += new System.EventHandler(CopyLoggerIdFromGrid);
 		// 
-		// toolHelpButton
+		// locationButton
 		// 
-		this.toolHelpButton.Image = (System.Drawing.Image)(resources.GetObject(StringLookup.GetString(-126209713)));
-		this.toolHelpButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-		this.toolHelpButton.Name = StringLookup.GetString(-126209772);
-		this.toolHelpButton.Size = new System.Drawing.Size(104, 29);
-		this.toolHelpButton.Text = StringLookup.GetString(-126146076);
-		this.toolHelpButton.Click += new System.EventHandler(ShowLoggerLocation);
+		this.locationButton.Image = (System.Drawing.Image)(resources.GetObject(StringLookup.GetString(-126209713)));
+		this.locationButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+		this.locationButton.Name = StringLookup.GetString(-126209772);
+		this.locationButton.Size = new System.Drawing.Size(104, 29);
+		this.locationButton.Text = StringLookup.GetString(-126146076);
+		this.locationButton.Click += new System.EventHandler(ShowLoggerLocation);
 		// 
-		// toolSecondButton
+		// manualButton
 		// 
-		this.toolSecondButton.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
-		this.toolSecondButton.Image = (System.Drawing.Image)(resources.GetObject(StringLookup.GetString(-126209545)));
-		this.toolSecondButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-		this.toolSecondButton.Name = StringLookup.GetString(-126209595);
-		this.toolSecondButton.Size = new System.Drawing.Size(154, 29);
-		this.toolSecondButton.Text = StringLookup.GetString(-126216678);
-		this.toolSecondButton.ToolTipText = StringLookup.GetString(-126216678);
-		this.toolSecondButton.Visible = false;
-		this.toolSecondButton.Click += new System.EventHandler(OnHelpMenuClick);
+		this.manualButton.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
+		this.manualButton.Image = (System.Drawing.Image)(resources.GetObject(StringLookup.GetString(-126209545)));
+		this.manualButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+		this.manualButton.Name = StringLookup.GetString(-126209595);
+		this.manualButton.Size = new System.Drawing.Size(154, 29);
+		this.manualButton.Text = StringLookup.GetString(-126216678);
+		this.manualButton.ToolTipText = StringLookup.GetString(-126216678);
+		this.manualButton.Visible = false;
+		this.manualButton.Click += new System.EventHandler(OnHelpMenuClick);
 		// 
 		// playButton
 		// 
@@ -3020,72 +3020,72 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
 
 	private System.Windows.Forms.MenuStrip mainMenu;
 	private System.Windows.Forms.ToolStripMenuItem fileMenuItem;
-	private System.Windows.Forms.ToolStripMenuItem downloadMenuItem;
-	private System.Windows.Forms.ToolStripMenuItem languageEnglishMenuItem;
-	private System.Windows.Forms.ToolStripMenuItem exportMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem newLoggerMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem selectAndEditLoggerMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem editLoggerConfigurationMenuItem;
 	private System.Windows.Forms.ToolStripSeparator fileSeparator;
-	private System.Windows.Forms.ToolStripMenuItem alarmEnableMenuItem;
-	private System.Windows.Forms.ToolStripMenuItem alarmDisableMenuItem;
-	private System.Windows.Forms.ToolStripMenuItem alarmTestMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem importExportMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem importConfigurationMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem exportConfigurationMenuItem;
 	private System.Windows.Forms.ToolStripMenuItem eol2020MenuItem;
-	private System.Windows.Forms.ToolStripMenuItem logsMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem deleteLoggerMenuItem;
 	private System.Windows.Forms.ToolStripSeparator logsSeparator;
-	private System.Windows.Forms.ToolStripMenuItem helpSupportMenuItem;
-	private System.Windows.Forms.ToolStripMenuItem columnsShowMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem exportDataByPeriodMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem exportToExcelMenuItem;
 	private System.Windows.Forms.ToolStripSeparator helpSeparatorThree;
 	private System.Windows.Forms.ToolStripMenuItem periodMenuItem;
 	private System.Windows.Forms.ToolStripMenuItem playMenuItem;
 	private System.Windows.Forms.ToolStripMenuItem pauseMenuItem;
 	private System.Windows.Forms.ToolStripComboBox intervalMenuComboBox;
 	private System.Windows.Forms.ToolStripSeparator logSeparator;
-	private System.Windows.Forms.ToolStripMenuItem refreshMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem closeMenuItem;
 	private System.Windows.Forms.ToolStripMenuItem deleteMenuItem;
-	private System.Windows.Forms.ToolStripMenuItem editMenuItem;
-	private System.Windows.Forms.ToolStripMenuItem copyMenuItem;
-	private System.Windows.Forms.ToolStripMenuItem pasteMenuItem;
-	private System.Windows.Forms.ToolStripMenuItem copyIdMenuItem;
-	private System.Windows.Forms.ToolStripMenuItem printMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem downloadMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem decodingMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem connectionSettingsMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem clientManualConfigurationMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem loggerChartMenuItem;
 	private System.Windows.Forms.ToolStripSeparator viewSeparatorTwo;
-	private System.Windows.Forms.ToolStripMenuItem toolsImportMenuItem;
-	private System.Windows.Forms.ToolStripMenuItem viewChartMenuItem;
-	private System.Windows.Forms.ToolStripMenuItem helpAboutMenuItem;
-	private System.Windows.Forms.ToolStripMenuItem columnsHideMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem testTypeManualConfigurationMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem dotaDownloadMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem configurationOperationMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem downloadFormMenuItem;
 	private System.Windows.Forms.ToolStripSeparator printSeparator;
-	private System.Windows.Forms.ToolStripMenuItem toolsCheckMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem downloadedDataMenuItem;
 	private System.Windows.Forms.ToolStripSeparator toolsSeparator;
-	private System.Windows.Forms.ToolStripMenuItem settingsMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem modemConfigMenuItem;
 	private System.Windows.Forms.ToolStripSeparator separatorSeven;
-	private System.Windows.Forms.ToolStripMenuItem reportMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem validateFilesMenuItem;
 	private System.Windows.Forms.ToolStripMenuItem changeLogPasswordMenuItem;
 	private System.Windows.Forms.ToolStripMenuItem exitMenuItem;
-	private System.Windows.Forms.ToolStripMenuItem viewSummaryMenuItem;
-	private System.Windows.Forms.ToolStripMenuItem viewMenuItem;
-	private System.Windows.Forms.ToolStripMenuItem toolsCleanMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem downloadPathMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem settingsMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem licenseMenuItem;
 	private System.Windows.Forms.ToolStripSeparator viewSeparator;
-	private System.Windows.Forms.ToolStripMenuItem mapMenuItem;
-	private System.Windows.Forms.ToolStripMenuItem exportAllMenuItem;
-	private System.Windows.Forms.ToolStripMenuItem viewListMenuItem;
-	private System.Windows.Forms.ToolStripMenuItem toolsMenuItem;
-	private System.Windows.Forms.ToolStripMenuItem filterApplyMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem manualMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem whatIsNewMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem aboutMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem developerSettingsMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem configurationTextFileMenuItem;
 	private System.Windows.Forms.ToolStripMenuItem toolsRestoreMenuItem;
 	private System.Windows.Forms.ToolStripSeparator helpSeparator;
-	private System.Windows.Forms.ToolStripMenuItem toolsOptionsMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem eventsFileMenuItem;
 	private System.Windows.Forms.ToolStripSeparator helpSeparatorTwo;
-	private System.Windows.Forms.ToolStripMenuItem helpUpdateMenuItem;
-	private System.Windows.Forms.ToolStripMenuItem languageMenuItem;
-	private System.Windows.Forms.ToolStripMenuItem helpLicenseMenuItem;
-	private System.Windows.Forms.ToolStripMenuItem languageSpanishMenuItem;
-	private System.Windows.Forms.ToolStripMenuItem helpMenuItem;
-	private System.Windows.Forms.ToolStripMenuItem columnsResetMenuItem;
-	private System.Windows.Forms.ToolStripMenuItem alarmSetMenuItem;
-	private System.Windows.Forms.ToolStripMenuItem filterMenuItem;
-	private System.Windows.Forms.ToolStripMenuItem filterClearMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem repairLogSignatureMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem repairWndSignatureMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem addLogSignatureMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem addWndSignatureMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem decryptLogFilesMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem encryptLogFilesMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem removeLogPasswordMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem exportKtInfoMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem convertXlogMenuItem;
 	private System.Windows.Forms.ToolStripSeparator separatorFive;
-	private System.Windows.Forms.ToolStripMenuItem columnsMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem protectedTextMenuItem;
 	private System.Windows.Forms.ToolStripMenuItem helpContentsMenuItem;
-	private System.Windows.Forms.ToolStripMenuItem helpLanguageMenuItem;
-	private System.Windows.Forms.ToolStripMenuItem helpHelpMenuItem;
-	private System.Windows.Forms.ToolStripMenuItem novelty2MenuItem;
+	private System.Windows.Forms.ToolStripMenuItem configurationDownloadMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem smsSenderMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem logRecoveryMenuItem;
 	private System.Windows.Forms.StatusStrip statusBar;
 	private System.Windows.Forms.FolderBrowserDialog folderDialog;
 	private System.Windows.Forms.SaveFileDialog saveDialog;
@@ -3095,31 +3095,31 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
 	private System.Windows.Forms.ToolStripSeparator traySeparator;
 	private System.Windows.Forms.ToolStripMenuItem trayExitMenuItem;
 	private System.Windows.Forms.ContextMenuStrip gridContextMenu;
-	private System.Windows.Forms.ToolStripMenuItem gridCopyMenuItem;
-	private System.Windows.Forms.ToolStripMenuItem gridExportMenuItem;
-	private System.Windows.Forms.ToolStripMenuItem viewTableMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem gridEditLoggerConfigurationMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem storedConfigurationMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem renewGprsProfileMenuItem;
 	private System.Windows.Forms.ToolStripSeparator separatorFour;
-	private System.Windows.Forms.ToolStripMenuItem sortMenuItem;
-	private System.Windows.Forms.ToolStripMenuItem alarmMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem updateIpMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem pingMenuItem;
 	private System.Windows.Forms.ToolStripSeparator alarmSeparator;
-	private System.Windows.Forms.ToolStripMenuItem alarmEditMenuItem;
-	private System.Windows.Forms.ToolStripMenuItem alarmRemoveMenuItem;
-	private System.Windows.Forms.ToolStripMenuItem editLoggerMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem gridImportExportMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem gridExportConfigurationMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem removeLoggerMenuItem;
 	private System.Windows.Forms.ToolStripSeparator gridSeparator;
-	private System.Windows.Forms.ToolStripMenuItem deleteLoggerMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem gridDownloadMenuItem;
 	private System.Windows.Forms.ToolStripMenuItem cancelDownloadMenuItem;
-	private System.Windows.Forms.ToolStripMenuItem gridHideMenuItem;
-	private System.Windows.Forms.ToolStripMenuItem gridShowMenuItem;
-	private System.Windows.Forms.ToolStripMenuItem gridSelectMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem gridDecodingMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem gridConnectionSettingsMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem gridChartMenuItem;
 	private System.Windows.Forms.ToolStripMenuItem virtualSeriesMenuItem;
 	private System.Windows.Forms.ToolStripSeparator gridSeparatorTwo;
-	private System.Windows.Forms.ToolStripMenuItem viewOptionMenuItem;
-	private System.Windows.Forms.ToolStripMenuItem gridDetailsMenuItem;
-	private System.Windows.Forms.ToolStripMenuItem gridHistoryMenuItem;
-	private System.Windows.Forms.ToolStripMenuItem gridNotesMenuItem;
-	private System.Windows.Forms.ToolStripMenuItem gridLogMenuItem;
-	private System.Windows.Forms.ToolStripMenuItem gridRemoveMenuItem;
-	private System.Windows.Forms.ToolStripMenuItem toolsBackupMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem gridChartWithSuffixMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem dataFileMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem reportFileMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem dataFileFromListMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem reportFileFromListMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem infoMessageMenuItem;
+	private System.Windows.Forms.ToolStripMenuItem loggerFolderMenuItem;
 	private System.Windows.Forms.DataGridViewImageColumn favoriteColumn;
 	private System.Windows.Forms.DataGridViewCheckBoxColumn suspendedColumn;
 	private System.Windows.Forms.DataGridViewImageColumn columnImageEightyEight;
@@ -3175,12 +3175,12 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
 	private System.Windows.Forms.ToolStrip toolBar;
 	private System.Windows.Forms.ToolStripButton resumeAutomaticButton;
 	private System.Windows.Forms.ToolStripButton pauseAutomaticButton;
-	private System.Windows.Forms.ToolStripButton addLoggerButton;
-	private System.Windows.Forms.ToolStripButton editButton;
-	private System.Windows.Forms.ToolStripButton deleteButton;
-	private System.Windows.Forms.ToolStripButton toolSettingsButton;
-	private System.Windows.Forms.ToolStripButton toolHelpButton;
-	private System.Windows.Forms.ToolStripButton toolSecondButton;
+	private System.Windows.Forms.ToolStripButton editLoggerConfigurationButton;
+	private System.Windows.Forms.ToolStripButton downloadButton;
+	private System.Windows.Forms.ToolStripButton connectionSettingsButton;
+	private System.Windows.Forms.ToolStripButton chartButton;
+	private System.Windows.Forms.ToolStripButton locationButton;
+	private System.Windows.Forms.ToolStripButton manualButton;
 	private System.Windows.Forms.ToolStripButton playButton;
 	private System.Windows.Forms.ToolStripButton pauseButton;
 	private System.Windows.Forms.ToolStripComboBox intervalComboBox;

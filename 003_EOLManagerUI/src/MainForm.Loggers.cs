@@ -450,45 +450,45 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
 
 	private void SetControlsEnabled(bool enabled)
 	{
-		languageEnglishMenuItem.Enabled = enabled;
-		exportMenuItem.Enabled = enabled;
-		alarmTestMenuItem.Enabled = enabled;
-		logsMenuItem.Enabled = enabled;
-		editMenuItem.Enabled = enabled;
-		copyMenuItem.Enabled = enabled;
-		pasteMenuItem.Enabled = enabled;
-		copyIdMenuItem.Enabled = enabled;
-		printMenuItem.Enabled = enabled;
-		toolsImportMenuItem.Enabled = enabled;
-		viewChartMenuItem.Enabled = enabled;
-		helpAboutMenuItem.Enabled = enabled;
-		toolsCheckMenuItem.Enabled = enabled;
+		selectAndEditLoggerMenuItem.Enabled = enabled;
+		editLoggerConfigurationMenuItem.Enabled = enabled;
+		exportConfigurationMenuItem.Enabled = enabled;
+		deleteLoggerMenuItem.Enabled = enabled;
+		downloadMenuItem.Enabled = enabled;
+		decodingMenuItem.Enabled = enabled;
+		connectionSettingsMenuItem.Enabled = enabled;
+		clientManualConfigurationMenuItem.Enabled = enabled;
+		loggerChartMenuItem.Enabled = enabled;
+		testTypeManualConfigurationMenuItem.Enabled = enabled;
+		dotaDownloadMenuItem.Enabled = enabled;
+		configurationOperationMenuItem.Enabled = enabled;
+		downloadedDataMenuItem.Enabled = enabled;
 		toolsRestoreMenuItem.Enabled = enabled;
-		editButton.Enabled = enabled;
-		deleteButton.Enabled = enabled;
-		toolSettingsButton.Enabled = enabled;
-		toolHelpButton.Enabled = enabled;
-		addLoggerButton.Enabled = enabled;
-		columnsHideMenuItem.Enabled = enabled;
+		downloadButton.Enabled = enabled;
+		connectionSettingsButton.Enabled = enabled;
+		chartButton.Enabled = enabled;
+		locationButton.Enabled = enabled;
+		editLoggerConfigurationButton.Enabled = enabled;
+		downloadFormMenuItem.Enabled = enabled;
 	}
 
 	/// <summary>
-	/// While an edit is open, download and export stay disabled. With no rows, the current state is
+	/// While an edit is open, new logger and edit configuration stay disabled. With no rows, the current state is
 	/// left as it is rather than being disabled.
 	/// </summary>
 	private void UpdateDownloadButtons(object sender, EventArgs e)
 	{
 		if (isBusy)
 		{
-			downloadMenuItem.Enabled = false;
-			exportMenuItem.Enabled = false;
+			newLoggerMenuItem.Enabled = false;
+			editLoggerConfigurationMenuItem.Enabled = false;
 			return;
 		}
 
 		if (LoggerGrid.RowCount > 0)
 		{
-			downloadMenuItem.Enabled = true;
-			exportMenuItem.Enabled = true;
+			newLoggerMenuItem.Enabled = true;
+			editLoggerConfigurationMenuItem.Enabled = true;
 		}
 	}
 

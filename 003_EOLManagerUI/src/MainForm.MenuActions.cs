@@ -229,33 +229,33 @@ public sealed partial class MainForm : Form, IFormPrincipal, IFormDescarga
                 EOLManagerLibrary.LoggerDownloadDataSet.LoggerListRow loggerRow = (EOLManagerLibrary.LoggerDownloadDataSet.LoggerListRow)(rowView.Row);
                 if (IsSelectedLoggerBusy() || IsSelectedLoggerBeingEdited())
                 {
-                    this.editLoggerMenuItem.Enabled = false;
-                    this.deleteLoggerMenuItem.Enabled = false;
-                    this.gridShowMenuItem.Enabled = false;
-                    this.copyIdMenuItem.Enabled = false;
+                    this.removeLoggerMenuItem.Enabled = false;
+                    this.gridDownloadMenuItem.Enabled = false;
+                    this.gridConnectionSettingsMenuItem.Enabled = false;
+                    this.clientManualConfigurationMenuItem.Enabled = false;
                 }
                 else
                 {
-                    this.editLoggerMenuItem.Enabled = true;
-                    this.deleteLoggerMenuItem.Enabled = true;
-                    this.gridShowMenuItem.Enabled = true;
-                    this.copyIdMenuItem.Enabled = true;
+                    this.removeLoggerMenuItem.Enabled = true;
+                    this.gridDownloadMenuItem.Enabled = true;
+                    this.gridConnectionSettingsMenuItem.Enabled = true;
+                    this.clientManualConfigurationMenuItem.Enabled = true;
                 }
                 if (IsSelectedLoggerBeingEdited())
                 {
-                    this.alarmEditMenuItem.Enabled = false;
+                    this.gridImportExportMenuItem.Enabled = false;
                 }
                 else
                 {
-                    this.alarmEditMenuItem.Enabled = true;
+                    this.gridImportExportMenuItem.Enabled = true;
                 }
                 if (isBusy || IsSelectedLoggerBusy())
                 {
-                    this.gridCopyMenuItem.Enabled = false;
+                    this.gridEditLoggerConfigurationMenuItem.Enabled = false;
                 }
                 else
                 {
-                    this.gridCopyMenuItem.Enabled = true;
+                    this.gridEditLoggerConfigurationMenuItem.Enabled = true;
                 }
                 if (loggerRow.Downloading)
                 {
@@ -274,24 +274,24 @@ public sealed partial class MainForm : Form, IFormPrincipal, IFormDescarga
                     {
                         if (loggerInfo.LoggerConfiguration.GPRS_Mode_Enabled)
                         {
-                            this.alarmMenuItem.Enabled = true;
+                            this.pingMenuItem.Enabled = true;
                             if (!loggerInfo.Logger.Static_IP_Address)
                             {
-                                this.sortMenuItem.Enabled = true;
+                                this.updateIpMenuItem.Enabled = true;
                             }
                             else
                             {
-                                this.sortMenuItem.Enabled = false;
+                                this.updateIpMenuItem.Enabled = false;
                             }
                         }
                         else
                         {
-                            this.alarmMenuItem.Enabled = false;
+                            this.pingMenuItem.Enabled = false;
                         }
                     }
                     else
                     {
-                        this.alarmMenuItem.Enabled = false;
+                        this.pingMenuItem.Enabled = false;
                     }
                 }
             }
@@ -761,21 +761,21 @@ public sealed partial class MainForm : Form, IFormPrincipal, IFormDescarga
         EOLManagerLibrary.LoggerDownloadDataSet.LoggerListRow loggerRow = (EOLManagerLibrary.LoggerDownloadDataSet.LoggerListRow)(((System.Data.DataRowView)(this.loggerBindingSource.Current)).Row);
         if (IsSelectedLoggerBusy() || IsSelectedLoggerBeingEdited())
         {
-            this.editButton.Enabled = false;
-            this.deleteButton.Enabled = false;
+            this.downloadButton.Enabled = false;
+            this.connectionSettingsButton.Enabled = false;
         }
         else
         {
-            this.editButton.Enabled = true;
-            this.deleteButton.Enabled = true;
+            this.downloadButton.Enabled = true;
+            this.connectionSettingsButton.Enabled = true;
         }
         if ((isBusy && this.loggerBindingSource.Count > 1) || IsSelectedLoggerBusy())
         {
-            this.addLoggerButton.Enabled = false;
+            this.editLoggerConfigurationButton.Enabled = false;
         }
         else
         {
-            this.addLoggerButton.Enabled = true;
+            this.editLoggerConfigurationButton.Enabled = true;
         }
     }
 
