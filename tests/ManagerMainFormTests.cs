@@ -244,7 +244,7 @@ namespace Tests
             Application.ThreadException += anotar; // la carga se para en el filtro oculto de la lista (-126116648)
             try
             {
-                Llamar(typeof(MainForm), principal, "OpenConfigurationListForm", null, EventArgs.Empty);
+                Llamar(typeof(MainForm), principal, "OpenDotaDownloadForm", null, EventArgs.Empty);
                 using (DotaDownloadForm ventana = Application.OpenForms.OfType<DotaDownloadForm>().Single())
                 {
                     Assert.True(ventana.Visible);
@@ -261,7 +261,7 @@ namespace Tests
         public void TheConnectionWindowOpenedForTheSecondLoggerListsThatLogger()
         {
             Seleccionar(1);
-            Llamar(typeof(MainForm), principal, "ShowLoggerHistoryClick", null, EventArgs.Empty);
+            Llamar(typeof(MainForm), principal, "OpenConnectionSettingsClick", null, EventArgs.Empty);
             using (ConnectionSettingsForm ventana = Application.OpenForms.OfType<ConnectionSettingsForm>().Single())
                 Assert.Equal(IdDeLaFila(1), Campo<ComboBox>(ventana, "loggerComboBox").SelectedValue);
         }
@@ -320,7 +320,7 @@ namespace Tests
                 int fila = Enumerable.Range(0, 3).Single(f => IdDeLaFila(f) == ids[1]);
                 Seleccionar(fila);
 
-                Llamar(typeof(MainForm), principal, "OpenItemFromMenu", null, EventArgs.Empty);
+                Llamar(typeof(MainForm), principal, "OpenItemFromButton", null, EventArgs.Empty);
                 Application.OpenForms.OfType<ItemDetailForm>().Single().Dispose();
 
                 // la celda de la serie virtual pinta el estado que lee de esta columna

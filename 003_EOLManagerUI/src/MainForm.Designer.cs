@@ -351,7 +351,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
 		this.fileMenuItem.Name = StringLookup.GetString(-126194678);
 		this.fileMenuItem.Size = new System.Drawing.Size(37, 20);
 		this.fileMenuItem.Text = StringLookup.GetString(-126121951);
-		this.fileMenuItem.DropDownOpening += new System.EventHandler(UpdateDownloadButtons);
+		this.fileMenuItem.DropDownOpening += new System.EventHandler(UpdateFileMenuItems);
 		// 
 		// newLoggerMenuItem
 		// 
@@ -373,7 +373,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
 		this.editLoggerConfigurationMenuItem.Name = StringLookup.GetString(-126193888);
 		this.editLoggerConfigurationMenuItem.Size = new System.Drawing.Size(285, 22);
 		this.editLoggerConfigurationMenuItem.Text = StringLookup.GetString(-126193918);
-		this.editLoggerConfigurationMenuItem.Click += new System.EventHandler(StartLoggerDownloadClick);
+		this.editLoggerConfigurationMenuItem.Click += new System.EventHandler(EditLoggerConfigurationClick);
 		// 
 		// fileSeparator
 		// 
@@ -538,7 +538,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
 		this.connectionSettingsMenuItem.Name = StringLookup.GetString(-126217620);
 		this.connectionSettingsMenuItem.Size = new System.Drawing.Size(260, 22);
 		this.connectionSettingsMenuItem.Text = StringLookup.GetString(-126195585);
-		this.connectionSettingsMenuItem.Click += new System.EventHandler(ShowLoggerHistoryClick);
+		this.connectionSettingsMenuItem.Click += new System.EventHandler(OpenConnectionSettingsClick);
 		// 
 		// clientManualConfigurationMenuItem
 		// 
@@ -572,7 +572,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
 		this.dotaDownloadMenuItem.Name = StringLookup.GetString(-126216928);
 		this.dotaDownloadMenuItem.Size = new System.Drawing.Size(260, 22);
 		this.dotaDownloadMenuItem.Text = StringLookup.GetString(-126123832);
-		this.dotaDownloadMenuItem.Click += new System.EventHandler(OpenConfigurationListForm);
+		this.dotaDownloadMenuItem.Click += new System.EventHandler(OpenDotaDownloadForm);
 		// 
 		// configurationOperationMenuItem
 		// 
@@ -599,7 +599,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
 		this.downloadedDataMenuItem.Name = StringLookup.GetString(-126217142);
 		this.downloadedDataMenuItem.Size = new System.Drawing.Size(260, 22);
 		this.downloadedDataMenuItem.Text = StringLookup.GetString(-126123420);
-		this.downloadedDataMenuItem.Click += new System.EventHandler(OpenGroupForm);
+		this.downloadedDataMenuItem.Click += new System.EventHandler(OpenDownloadedDataForm);
 		// 
 		// toolsSeparator
 		// 
@@ -611,7 +611,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
 		this.modemConfigMenuItem.Name = StringLookup.GetString(-126216972);
 		this.modemConfigMenuItem.Size = new System.Drawing.Size(260, 22);
 		this.modemConfigMenuItem.Text = StringLookup.GetString(-126217002);
-		this.modemConfigMenuItem.Click += new System.EventHandler(OpenInfoForm);
+		this.modemConfigMenuItem.Click += new System.EventHandler(OpenModemConfigForm);
 		// 
 		// separatorSeven
 		// 
@@ -652,21 +652,21 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
 		this.downloadPathMenuItem.Name = StringLookup.GetString(-126216200);
 		this.downloadPathMenuItem.Size = new System.Drawing.Size(254, 22);
 		this.downloadPathMenuItem.Text = StringLookup.GetString(-126135756);
-		this.downloadPathMenuItem.Click += new System.EventHandler(ShowSettingsDialog);
+		this.downloadPathMenuItem.Click += new System.EventHandler(ShowDownloadPathDialog);
 		// 
 		// settingsMenuItem
 		// 
 		this.settingsMenuItem.Name = StringLookup.GetString(-126216247);
 		this.settingsMenuItem.Size = new System.Drawing.Size(254, 22);
 		this.settingsMenuItem.Text = StringLookup.GetString(-126128415);
-		this.settingsMenuItem.Click += new System.EventHandler(ShowHelpDialog);
+		this.settingsMenuItem.Click += new System.EventHandler(ShowSettingsDialog);
 		// 
 		// licenseMenuItem
 		// 
 		this.licenseMenuItem.Name = StringLookup.GetString(-126216279);
 		this.licenseMenuItem.Size = new System.Drawing.Size(254, 22);
 		this.licenseMenuItem.Text = StringLookup.GetString(-126134238);
-		this.licenseMenuItem.Click += new System.EventHandler(ShowFilterDialog);
+		this.licenseMenuItem.Click += new System.EventHandler(ShowLicenseDialog);
 		// 
 		// viewSeparator
 		// 
@@ -679,7 +679,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
 		this.manualMenuItem.Name = StringLookup.GetString(-126216656);
 		this.manualMenuItem.Size = new System.Drawing.Size(254, 22);
 		this.manualMenuItem.Text = StringLookup.GetString(-126216678);
-		this.manualMenuItem.Click += new System.EventHandler(OnHelpButtonClick);
+		this.manualMenuItem.Click += new System.EventHandler(OnHelpMenuClick);
 		// 
 		// whatIsNewMenuItem
 		// 
@@ -693,7 +693,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
 		this.aboutMenuItem.Name = StringLookup.GetString(-126216529);
 		this.aboutMenuItem.Size = new System.Drawing.Size(254, 22);
 		this.aboutMenuItem.Text = StringLookup.GetString(-126216566);
-		this.aboutMenuItem.Click += new System.EventHandler(ShowOptionsDialog);
+		this.aboutMenuItem.Click += new System.EventHandler(ShowAboutDialog);
 		// 
 		// developerMenuItem
 		// 
@@ -728,7 +728,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
 		this.developerSettingsMenuItem.Name = StringLookup.GetString(-126215883);
 		this.developerSettingsMenuItem.Size = new System.Drawing.Size(348, 22);
 		this.developerSettingsMenuItem.Text = StringLookup.GetString(-126134031);
-		this.developerSettingsMenuItem.Click += new System.EventHandler(ShowReportDialog);
+		this.developerSettingsMenuItem.Click += new System.EventHandler(ShowDeveloperSettingsDialog);
 		// 
 		// configurationTextFileMenuItem
 		// 
@@ -856,14 +856,14 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
 		this.smsSenderMenuItem.Name = StringLookup.GetString(-126214915);
 		this.smsSenderMenuItem.Size = new System.Drawing.Size(348, 22);
 		this.smsSenderMenuItem.Text = StringLookup.GetString(-126214950);
-		this.smsSenderMenuItem.Click += new System.EventHandler(OpenListForm);
+		this.smsSenderMenuItem.Click += new System.EventHandler(OpenSmsSenderForm);
 		// 
 		// logRecoveryMenuItem
 		// 
 		this.logRecoveryMenuItem.Name = StringLookup.GetString(-126214965);
 		this.logRecoveryMenuItem.Size = new System.Drawing.Size(348, 22);
 		this.logRecoveryMenuItem.Text = StringLookup.GetString(-126215030);
-		this.logRecoveryMenuItem.Click += new System.EventHandler(OpenImportForm);
+		this.logRecoveryMenuItem.Click += new System.EventHandler(OpenLogRecoveryForm);
 		// 
 		// statusBar
 		// 
@@ -958,14 +958,14 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
 		this.gridEditLoggerConfigurationMenuItem.Name = StringLookup.GetString(-126214592);
 		this.gridEditLoggerConfigurationMenuItem.Size = new System.Drawing.Size(211, 22);
 		this.gridEditLoggerConfigurationMenuItem.Text = StringLookup.GetString(-126214613);
-		this.gridEditLoggerConfigurationMenuItem.Click += new System.EventHandler(ShowLoggerStatus);
+		this.gridEditLoggerConfigurationMenuItem.Click += new System.EventHandler(EditSelectedLoggerConfiguration);
 		// 
 		// storedConfigurationMenuItem
 		// 
 		this.storedConfigurationMenuItem.Name = StringLookup.GetString(-126214625);
 		this.storedConfigurationMenuItem.Size = new System.Drawing.Size(211, 22);
 		this.storedConfigurationMenuItem.Text = StringLookup.GetString(-126214422);
-		this.storedConfigurationMenuItem.Click += new System.EventHandler(ApplyScheduleParameters);
+		this.storedConfigurationMenuItem.Click += new System.EventHandler(OpenStoredConfiguration);
 		// 
 		// renewGprsProfileMenuItem
 		// 
@@ -1045,7 +1045,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
 		this.gridDecodingMenuItem.Name = StringLookup.GetString(-126221443);
 		this.gridDecodingMenuItem.Size = new System.Drawing.Size(211, 22);
 		this.gridDecodingMenuItem.Text = StringLookup.GetString(-126221497);
-		this.gridDecodingMenuItem.Click += new System.EventHandler(OpenLoggerDetail);
+		this.gridDecodingMenuItem.Click += new System.EventHandler(OpenDecodingForm);
 		// 
 		// gridConnectionSettingsMenuItem
 		// 
@@ -1061,7 +1061,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
 		this.gridChartMenuItem.Name = StringLookup.GetString(-126221361);
 		this.gridChartMenuItem.Size = new System.Drawing.Size(211, 22);
 		this.gridChartMenuItem.Text = StringLookup.GetString(-126221395);
-		this.gridChartMenuItem.Click += new System.EventHandler(CopyLoggerId);
+		this.gridChartMenuItem.Click += new System.EventHandler(OpenLoggerChart);
 		// 
 		// virtualSeriesMenuItem
 		// 
@@ -1069,7 +1069,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
 		this.virtualSeriesMenuItem.Name = StringLookup.GetString(-126221723);
 		this.virtualSeriesMenuItem.Size = new System.Drawing.Size(211, 22);
 		this.virtualSeriesMenuItem.Text = StringLookup.GetString(-126129261);
-		this.virtualSeriesMenuItem.Click += new System.EventHandler(OpenItemFromButton);
+		this.virtualSeriesMenuItem.Click += new System.EventHandler(OpenItemFromMenu);
 		// 
 		// gridSeparatorTwo
 		// 
@@ -1081,7 +1081,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
 		this.gridChartWithSuffixMenuItem.Name = StringLookup.GetString(-126221790);
 		this.gridChartWithSuffixMenuItem.Size = new System.Drawing.Size(211, 22);
 		this.gridChartWithSuffixMenuItem.Text = StringLookup.GetString(-126221580);
-		this.gridChartWithSuffixMenuItem.Click += new System.EventHandler(CopyLoggerIdWithSuffix);
+		this.gridChartWithSuffixMenuItem.Click += new System.EventHandler(OpenLoggerChartWithSuffix);
 		// 
 		// dataFileMenuItem
 		// 
@@ -1753,7 +1753,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
 		this.editLoggerConfigurationButton.Name = StringLookup.GetString(-126218698);
 		this.editLoggerConfigurationButton.Size = new System.Drawing.Size(78, 29);
 		this.editLoggerConfigurationButton.Text = StringLookup.GetString(-126218732);
-		this.editLoggerConfigurationButton.Click += new System.EventHandler(RefreshSelectedStatus);
+		this.editLoggerConfigurationButton.Click += new System.EventHandler(EditSelectedLoggerConfigurationFromGrid);
 		// 
 		// downloadButton
 		// 
@@ -1780,7 +1780,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
 		this.chartButton.Name = StringLookup.GetString(-126209709);
 		this.chartButton.Size = new System.Drawing.Size(70, 29);
 		this.chartButton.Text = StringLookup.GetString(-126221395);
-		this.chartButton.Click += new System.EventHandler(CopyLoggerIdFromGrid);
+		this.chartButton.Click += new System.EventHandler(OpenLoggerChartFromGrid);
 		// 
 		// locationButton
 		// 
@@ -1801,7 +1801,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
 		this.manualButton.Text = StringLookup.GetString(-126216678);
 		this.manualButton.ToolTipText = StringLookup.GetString(-126216678);
 		this.manualButton.Visible = false;
-		this.manualButton.Click += new System.EventHandler(OnHelpMenuClick);
+		this.manualButton.Click += new System.EventHandler(OnHelpButtonClick);
 		// 
 		// playButton
 		// 
@@ -1871,7 +1871,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
 		this.virtualSeriesButton.Name = StringLookup.GetString(-126209262);
 		this.virtualSeriesButton.Size = new System.Drawing.Size(142, 29);
 		this.virtualSeriesButton.Text = StringLookup.GetString(-126104161);
-		this.virtualSeriesButton.Click += new System.EventHandler(OpenItemFromMenu);
+		this.virtualSeriesButton.Click += new System.EventHandler(OpenItemFromButton);
 		// 
 		// separatorSix
 		// 

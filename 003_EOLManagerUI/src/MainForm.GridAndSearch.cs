@@ -73,12 +73,12 @@ public sealed partial class MainForm : Form, IFormPrincipal, IFormDescarga
         }
     }
 
-    private void OnHelpButtonClick (object sender, EventArgs e)
+    private void OnHelpMenuClick (object sender, EventArgs e)
     {
         ShowManual();
     }
 
-    private void OnHelpMenuClick (object sender, EventArgs e)
+    private void OnHelpButtonClick (object sender, EventArgs e)
     {
         ShowManual();
     }
@@ -469,7 +469,7 @@ public sealed partial class MainForm : Form, IFormPrincipal, IFormDescarga
         }
     }
 
-    private void OpenItemFromButton (object sender, EventArgs e)
+    private void OpenItemFromMenu (object sender, EventArgs e)
     {
         if (!HasSelectedRow())
         {
@@ -483,7 +483,7 @@ public sealed partial class MainForm : Form, IFormPrincipal, IFormDescarga
         }
     }
 
-    private void OpenItemFromMenu (object sender, EventArgs e)
+    private void OpenItemFromButton (object sender, EventArgs e)
     {
         if (!HasSelectedRow())
         {
@@ -603,7 +603,7 @@ public sealed partial class MainForm : Form, IFormPrincipal, IFormDescarga
         FormAlarmas.Show ();
     }
     
-    private void OpenListForm (object sender, EventArgs e)
+    private void OpenSmsSenderForm (object sender, EventArgs e)
     {
         if (HasSelectedRow() && !IsSelectedLoggerBusy())
         {
@@ -617,7 +617,7 @@ public sealed partial class MainForm : Form, IFormPrincipal, IFormDescarga
         }
     }
 
-    private void OpenImportForm (object sender, EventArgs e)
+    private void OpenLogRecoveryForm (object sender, EventArgs e)
     {
         if (HasSelectedRow() && !IsSelectedLoggerBusy())
         {

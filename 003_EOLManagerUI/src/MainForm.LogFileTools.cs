@@ -26,7 +26,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form, IFormPrincipal
         form.Show();
     }
 
-    private void OpenConfigurationListForm(object sender, EventArgs e)
+    private void OpenDotaDownloadForm(object sender, EventArgs e)
     {
         // Same rule as the other launchers: bind to the selected logger only when a row exists and
         // that logger is not busy, otherwise pass false and -1.
@@ -74,7 +74,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form, IFormPrincipal
         frm.Show();
     }
 
-    private void OpenGroupForm(object sender, EventArgs e)
+    private void OpenDownloadedDataForm(object sender, EventArgs e)
     {
         // Unbound (false, -1) unless a selected logger is idle, as in the other launchers.
         DownloadedDataForm frm;
@@ -85,26 +85,26 @@ public sealed partial class MainForm : System.Windows.Forms.Form, IFormPrincipal
         frm.Show();
     }
 
-    private void OpenInfoForm(object sender, EventArgs e)
+    private void OpenModemConfigForm(object sender, EventArgs e)
     {
         ModemConfigForm frm = new ModemConfigForm();
         frm.Show();
     }
 
-    private void ShowSettingsDialog(object sender, EventArgs e)
+    private void ShowDownloadPathDialog(object sender, EventArgs e)
     {
         DownloadPathForm frm = new DownloadPathForm();
         // ShowDialog blocks the main window until the dialog closes, unlike the Show calls above.
         frm.ShowDialog();
     }
 
-    private void ShowHelpDialog(object sender, EventArgs e)
+    private void ShowSettingsDialog(object sender, EventArgs e)
     {
         SettingsForm frm = new SettingsForm();
         frm.ShowDialog();
     }
 
-    private void ShowReportDialog(object sender, EventArgs e)
+    private void ShowDeveloperSettingsDialog(object sender, EventArgs e)
     {
         SettingsForm2 frm = new SettingsForm2();
         frm.ShowDialog();
@@ -714,14 +714,14 @@ public sealed partial class MainForm : System.Windows.Forms.Form, IFormPrincipal
         EOLManagerLibrary.ModuloUtilesGeneral.MostrarFichero(FicherosAsociados.Path_FicheroEvents);
     }
 
-    private void ShowOptionsDialog(object sender, System.EventArgs e)
+    private void ShowAboutDialog(object sender, System.EventArgs e)
     {
         // Create a new instance 
         AboutForm frm = new AboutForm();
         frm.ShowDialog();
     }
 
-    private void ShowFilterDialog(object sender, System.EventArgs e)
+    private void ShowLicenseDialog(object sender, System.EventArgs e)
     {
         // Create a new instance 
         LicenseForm frm = new LicenseForm();

@@ -476,7 +476,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
 	/// While an edit is open, new logger and edit configuration stay disabled. With no rows, the current state is
 	/// left as it is rather than being disabled.
 	/// </summary>
-	private void UpdateDownloadButtons(object sender, EventArgs e)
+	private void UpdateFileMenuItems(object sender, EventArgs e)
 	{
 		if (isBusy)
 		{
@@ -544,7 +544,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
 		}
 	}
 
-	private void StartLoggerDownloadClick(object sender, EventArgs e)
+	private void EditLoggerConfigurationClick(object sender, EventArgs e)
 	{
 		if (!isBusy)
 		{
@@ -972,7 +972,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form, EOLManagerLibr
 		fm.Show();
 	}
 
-	private void ShowLoggerHistoryClick(object sender, EventArgs e)
+	private void OpenConnectionSettingsClick(object sender, EventArgs e)
 	{
 		ConnectionSettingsForm fh;
 

@@ -298,7 +298,7 @@ public sealed partial class MainForm : Form, IFormPrincipal, IFormDescarga
         }
     }
 
-    private void ShowLoggerStatus(object sender, System.EventArgs e)
+    private void EditSelectedLoggerConfiguration(object sender, System.EventArgs e)
     {
         if (HasSelectedRow ())
         {
@@ -374,7 +374,7 @@ public sealed partial class MainForm : Form, IFormPrincipal, IFormDescarga
         EOLManagerLibrary.GlobalsGestores.GestorDescargasAutomaticas.CancelDownload(loggerId);
     }
 
-    private void OpenLoggerDetail(object sender, System.EventArgs e)
+    private void OpenDecodingForm(object sender, System.EventArgs e)
     {
         if (!HasSelectedRow ())
         {
@@ -387,7 +387,7 @@ public sealed partial class MainForm : Form, IFormPrincipal, IFormDescarga
         }
     }
 
-    private void CopyLoggerId(object sender, System.EventArgs e)
+    private void OpenLoggerChart(object sender, System.EventArgs e)
     {
         if (HasSelectedRow())
         {
@@ -408,7 +408,7 @@ public sealed partial class MainForm : Form, IFormPrincipal, IFormDescarga
         }
     }
 
-    private void CopyLoggerIdWithSuffix(object sender, System.EventArgs e)
+    private void OpenLoggerChartWithSuffix(object sender, System.EventArgs e)
     {
         if (HasSelectedRow())
         {
@@ -512,7 +512,7 @@ public sealed partial class MainForm : Form, IFormPrincipal, IFormDescarga
         }
     }
 
-    private void ApplyScheduleParameters(object sender, System.EventArgs e)
+    private void OpenStoredConfiguration(object sender, System.EventArgs e)
     {
         if (HasSelectedRow ())
         {
@@ -779,7 +779,7 @@ public sealed partial class MainForm : Form, IFormPrincipal, IFormDescarga
         }
     }
 
-    private void RefreshSelectedStatus(object sender, System.EventArgs e)
+    private void EditSelectedLoggerConfigurationFromGrid(object sender, System.EventArgs e)
     {
         if (HasSelectedRow ())
         {
@@ -814,7 +814,7 @@ public sealed partial class MainForm : Form, IFormPrincipal, IFormDescarga
         }
     }
 
-    private void CopyLoggerIdFromGrid(object sender, System.EventArgs e)
+    private void OpenLoggerChartFromGrid(object sender, System.EventArgs e)
     {
         if (HasSelectedRow())
         {
