@@ -553,9 +553,9 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
             }
             else
             {
-                // The X value is an OLE date. With ShowFullTimestamps set, it is formatted with an
+                // The X value is an OLE date. With meansByHoursMode set, it is formatted with an
                 // explicit format instead of the default ToString.
-                if (!ShowFullTimestamps)
+                if (!meansByHoursMode)
                 {
                     e.Text = UiText.GraphLabel + StringLookup.GetString(1528219269) + ((DatosEnColumna)e.HitTestResult.Series.Tag).DescripcionUsuario + StringLookup.GetString(1528219294) + UiText.ValueLabel + StringLookup.GetString(1528219269) + e.HitTestResult.Series.Points[e.HitTestResult.PointIndex].YValues[0].ToString(StringLookup.GetString(1528218675)) + StringLookup.GetString(1528219294) + UiText.TestPoint + StringLookup.GetString(1528219269) + DateTime.FromOADate(e.HitTestResult.Series.Points[e.HitTestResult.PointIndex].XValue).ToString();
                 }

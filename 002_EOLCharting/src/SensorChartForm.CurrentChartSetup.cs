@@ -16,10 +16,10 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         // including the call made when the radio is unchecked.
         if (this.MeasuredDataRadio.Checked && this.primarySeries.SeriesList.Count > 0)
         {
-            this.hourlyModeActive = true;
-            this.dailyModeActive = false;
-            this.isGridVisible = false;
-            this.ShowFullTimestamps = false;
+            this.measuredDataMode = true;
+            this.hourlyMeansMode = false;
+            this.dailyMeansMode = false;
+            this.meansByHoursMode = false;
             DisableAllSensorsFirst();
             Refresh();
         }
@@ -34,10 +34,10 @@ public sealed partial class SensorChartForm : Form, IPageGrid
     {
         if (this.HourlyMeansRadio.Checked && this.primarySeries.SeriesList.Count > 0)
         {
-            this.hourlyModeActive = false;
-            this.dailyModeActive = true;
-            this.isGridVisible = false;
-            this.ShowFullTimestamps = false;
+            this.measuredDataMode = false;
+            this.hourlyMeansMode = true;
+            this.dailyMeansMode = false;
+            this.meansByHoursMode = false;
             DisableAllSensorsSecond();
             Refresh();
         }
@@ -52,10 +52,10 @@ public sealed partial class SensorChartForm : Form, IPageGrid
     {
         if (this.DailyMeansRadio.Checked && this.primarySeries.SeriesList.Count > 0)
         {
-            this.hourlyModeActive = false;
-            this.dailyModeActive = false;
-            this.isGridVisible = true;
-            this.ShowFullTimestamps = false;
+            this.measuredDataMode = false;
+            this.hourlyMeansMode = false;
+            this.dailyMeansMode = true;
+            this.meansByHoursMode = false;
             DisableAllSensorsThird();
             Refresh();
         }
@@ -70,10 +70,10 @@ public sealed partial class SensorChartForm : Form, IPageGrid
     {
         if (this.MeansByHoursRadio.Checked && this.primarySeries.SeriesList.Count > 0)
         {
-            this.hourlyModeActive = false;
-            this.dailyModeActive = false;
-            this.isGridVisible = false;
-            this.ShowFullTimestamps = true;
+            this.measuredDataMode = false;
+            this.hourlyMeansMode = false;
+            this.dailyMeansMode = false;
+            this.meansByHoursMode = true;
             // In this mode the X label format is set only inside the branch, unlike the other
             // three modes, which set it every time.
             this.mainChart.ChartAreas[StringLookup.GetString(1528221440)].AxisX.LabelStyle.Format = StringLookup.GetString(1528218223);

@@ -105,9 +105,9 @@ public sealed partial class SensorChartForm : Form, IPageGrid
     private int errorCount;
     private int densityChartCount;
     private bool isLoadingTwoFileSets;
-    private bool dailyModeActive;
-    private bool isGridVisible;
-    private bool ShowFullTimestamps;
+    private bool hourlyMeansMode;
+    private bool dailyMeansMode;
+    private bool meansByHoursMode;
     private bool rangeChanged;
     private bool isTitleVisible;
     private bool isAxisLabeled;

@@ -230,7 +230,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
     /// <summary>
     /// Builds the data-point tooltip for the three summary chart areas. A series with no Tag has no
     /// column data, so its tooltip shows only value and time. Otherwise the series description
-    /// comes first, and ShowFullTimestamps selects the explicit time format instead of the default
+    /// comes first, and meansByHoursMode selects the explicit time format instead of the default
     /// DateTime text.
     /// </summary>
     void FormatTooltip(object sender, ToolTipEventArgs e)
@@ -242,7 +242,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             if (e.HitTestResult.Series.Tag == null)
                 e.Text = UiText.Value + StringLookup.GetString(1528219269) + e.HitTestResult.Series.Points[e.HitTestResult.PointIndex].YValues[0].ToString(StringLookup.GetString(1528218675)) + StringLookup.GetString(1528219294) +
                     UiText.DateTime + StringLookup.GetString(1528219269) + DateTime.FromOADate(e.HitTestResult.Series.Points[e.HitTestResult.PointIndex].XValue).ToString();
-            else if (!ShowFullTimestamps)
+            else if (!meansByHoursMode)
                 e.Text = UiText.Series + StringLookup.GetString(1528219269) + ((DatosEnColumna)e.HitTestResult.Series.Tag).DescripcionUsuario + StringLookup.GetString(1528219294) +
                     UiText.Value + StringLookup.GetString(1528219269) + e.HitTestResult.Series.Points[e.HitTestResult.PointIndex].YValues[0].ToString(StringLookup.GetString(1528218675)) + StringLookup.GetString(1528219294) +
                     UiText.DateTime + StringLookup.GetString(1528219269) + DateTime.FromOADate(e.HitTestResult.Series.Points[e.HitTestResult.PointIndex].XValue).ToString();
@@ -256,7 +256,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             if (e.HitTestResult.Series.Tag == null)
                 e.Text = UiText.Value + StringLookup.GetString(1528219269) + e.HitTestResult.Series.Points[e.HitTestResult.PointIndex].YValues[0].ToString(StringLookup.GetString(1528218675)) + StringLookup.GetString(1528219294) +
                     UiText.DateTime + StringLookup.GetString(1528219269) + DateTime.FromOADate(e.HitTestResult.Series.Points[e.HitTestResult.PointIndex].XValue).ToString();
-            else if (!ShowFullTimestamps)
+            else if (!meansByHoursMode)
                 e.Text = UiText.Series + StringLookup.GetString(1528219269) + ((DatosEnColumna)e.HitTestResult.Series.Tag).DescripcionUsuario + StringLookup.GetString(1528219294) +
                     UiText.Value + StringLookup.GetString(1528219269) + e.HitTestResult.Series.Points[e.HitTestResult.PointIndex].YValues[0].ToString(StringLookup.GetString(1528218675)) + StringLookup.GetString(1528219294) +
                     UiText.DateTime + StringLookup.GetString(1528219269) + DateTime.FromOADate(e.HitTestResult.Series.Points[e.HitTestResult.PointIndex].XValue).ToString();
@@ -270,7 +270,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             if (e.HitTestResult.Series.Tag == null)
                 e.Text = UiText.Value + StringLookup.GetString(1528219269) + e.HitTestResult.Series.Points[e.HitTestResult.PointIndex].YValues[0].ToString(StringLookup.GetString(1528218675)) + StringLookup.GetString(1528219294) +
                     UiText.DateTime + StringLookup.GetString(1528219269) + DateTime.FromOADate(e.HitTestResult.Series.Points[e.HitTestResult.PointIndex].XValue).ToString();
-            else if (!ShowFullTimestamps)
+            else if (!meansByHoursMode)
                 e.Text = UiText.Series + StringLookup.GetString(1528219269) + ((DatosEnColumna)e.HitTestResult.Series.Tag).DescripcionUsuario + StringLookup.GetString(1528219294) +
                     UiText.Value + StringLookup.GetString(1528219269) + e.HitTestResult.Series.Points[e.HitTestResult.PointIndex].YValues[0].ToString(StringLookup.GetString(1528218675)) + StringLookup.GetString(1528219294) +
                     UiText.DateTime + StringLookup.GetString(1528219269) + DateTime.FromOADate(e.HitTestResult.Series.Points[e.HitTestResult.PointIndex].XValue).ToString();

@@ -202,7 +202,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         if (e.HitTestResult.Series.Tag == null)
             e.Text = UiText.ctt + StringLookup.GetString(1528219269) + e.HitTestResult.Series.Points[e.HitTestResult.PointIndex].YValues[0].ToString(StringLookup.GetString(1528218675)) + StringLookup.GetString(1528219294)
                 + UiText.cuu + StringLookup.GetString(1528219269) + DateTime.FromOADate(e.HitTestResult.Series.Points[e.HitTestResult.PointIndex].XValue).ToString();
-        else if (!ShowFullTimestamps)
+        else if (!meansByHoursMode)
             e.Text = UiText.ctx + StringLookup.GetString(1528219269) + ((DatosEnColumna)e.HitTestResult.Series.Tag).DescripcionUsuario + StringLookup.GetString(1528219294) + UiText.ctt + StringLookup.GetString(1528219269)
                 + e.HitTestResult.Series.Points[e.HitTestResult.PointIndex].YValues[0].ToString(StringLookup.GetString(1528218675)) + StringLookup.GetString(1528219294) + UiText.cuu + StringLookup.GetString(1528219269)
                 + DateTime.FromOADate(e.HitTestResult.Series.Points[e.HitTestResult.PointIndex].XValue).ToString();

@@ -30,7 +30,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid {
                 e.HitTestResult.Series.ChartType == SeriesChartType.FastPoint) {
                 // In this mode the time part uses the default DateTime format; otherwise it uses
                 // the fixed format string below.
-                if (!ShowFullTimestamps) {
+                if (!meansByHoursMode) {
                     e.Text = StringLookup.GetString(1528219260) + UiText.ValueUnit + StringLookup.GetString(1528219269) +
                     e.HitTestResult.Series.Points[e.HitTestResult.PointIndex].XValue.ToString(StringLookup.GetString(1528218675)) +
                     StringLookup.GetString(1528219283) + UiText.ValueUnit + StringLookup.GetString(1528219269) + e.HitTestResult.Series.Points[e.HitTestResult.PointIndex].YValues[0].ToString(StringLookup.GetString(1528218675)) +
@@ -217,44 +217,44 @@ public sealed partial class SensorChartForm : Form, IPageGrid {
 
     /// <summary>
     /// Does nothing until the primary run has records. Each mode handler sets exactly one of the
-    /// mode flags and ShowFullTimestamps is true only in the fourth, so exactly one mode is active.
+    /// mode flags and meansByHoursMode is true only in the fourth, so exactly one mode is active.
     /// </summary>
     private void EnableModeOne(object sender, EventArgs e) {
         if (ScatterMeasuredDataRadio.Checked && primarySeries.SeriesList.Count > 0) {
-            hourlyModeActive = true;
-            dailyModeActive = false;
-            isGridVisible = false;
-            ShowFullTimestamps = false;
+            measuredDataMode = true;
+            hourlyMeansMode = false;
+            dailyMeansMode = false;
+            meansByHoursMode = false;
             DisableAllSensorsFirst();
             Refresh();
         }
     }
     private void EnableModeTwo(object sender, EventArgs e) {
         if (ScatterHourlyMeansRadio.Checked && primarySeries.SeriesList.Count > 0) {
-            hourlyModeActive = false;
-            dailyModeActive = true;
-            isGridVisible = false;
-            ShowFullTimestamps = false;
+            measuredDataMode = false;
+            hourlyMeansMode = true;
+            dailyMeansMode = false;
+            meansByHoursMode = false;
             DisableAllSensorsSecond();
             Refresh();
         }
     }
     private void EnableModeThree(object sender, EventArgs e) {
         if (ScatterDailyMeansRadio.Checked && primarySeries.SeriesList.Count > 0) {
-            hourlyModeActive = false;
-            dailyModeActive = false;
-            isGridVisible = true;
-            ShowFullTimestamps = false;
+            measuredDataMode = false;
+            hourlyMeansMode = false;
+            dailyMeansMode = true;
+            meansByHoursMode = false;
             DisableAllSensorsThird();
             Refresh();
         }
     }
     private void EnableModeFour(object sender, EventArgs e) {
         if (ScatterMeansByHoursRadio.Checked && primarySeries.SeriesList.Count > 0) {
-            hourlyModeActive = false;
-            dailyModeActive = false;
-            isGridVisible = false;
-            ShowFullTimestamps = true;
+            measuredDataMode = false;
+            hourlyMeansMode = false;
+            dailyMeansMode = false;
+            meansByHoursMode = true;
             DisableAllSensorsFourth();
             Refresh();
         }
@@ -576,7 +576,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid {
     /// ToolTip 
     private void FormatChartToolTip(object sender, ToolTipEventArgs e) {
         if (e.HitTestResult.ChartElementType == ChartElementType.DataPoint) {
-            if (!ShowFullTimestamps) {
+            if (!meansByHoursMode) {
                 e.Text = StringLookup.GetString(1528219260) + UiText.ValueUnit + StringLookup.GetString(1528219269) +
                     e.HitTestResult.Series.Points[e.HitTestResult.PointIndex].XValue.ToString(StringLookup.GetString(1528218675)) +
                     StringLookup.GetString(1528219283) + UiText.ValueUnit + StringLookup.GetString(1528219269) + e.HitTestResult.Series.Points[e.HitTestResult.PointIndex].YValues[0].ToString(StringLookup.GetString(1528218675)) +
@@ -622,40 +622,40 @@ public sealed partial class SensorChartForm : Form, IPageGrid {
     /// </summary>
     private void SelectSeriesModeOne(object sender, EventArgs e) {
         if (MonthlyIntervalRadio.Checked && primarySeries.SeriesList.Count > 0) {
-            hourlyModeActive = true;
-            dailyModeActive = false;
-            isGridVisible = false;
-            ShowFullTimestamps = false;
+            measuredDataMode = true;
+            hourlyMeansMode = false;
+            dailyMeansMode = false;
+            meansByHoursMode = false;
             DisableAllSensorsFirst();
             Refresh();
         }
     }
     private void SelectSeriesModeTwo(object sender, EventArgs e) {
         if (WeeklyIntervalRadio.Checked && primarySeries.SeriesList.Count > 0) {
-            hourlyModeActive = false;
-            dailyModeActive = true;
-            isGridVisible = false;
-            ShowFullTimestamps = false;
+            measuredDataMode = false;
+            hourlyMeansMode = true;
+            dailyMeansMode = false;
+            meansByHoursMode = false;
             DisableAllSensorsSecond();
             Refresh();
         }
     }
     private void SelectSeriesModeThree(object sender, EventArgs e) {
         if (DailyIntervalRadio.Checked && primarySeries.SeriesList.Count > 0) {
-            hourlyModeActive = false;
-            dailyModeActive = false;
-            isGridVisible = true;
-            ShowFullTimestamps = false;
+            measuredDataMode = false;
+            hourlyMeansMode = false;
+            dailyMeansMode = true;
+            meansByHoursMode = false;
             DisableAllSensorsThird();
             Refresh();
         }
     }
     private void SelectSeriesModeFour(object sender, EventArgs e) {
         if (TertiaryAxisRadio.Checked && primarySeries.SeriesList.Count > 0) {
-            hourlyModeActive = false;
-            dailyModeActive = false;
-            isGridVisible = false;
-            ShowFullTimestamps = true;
+            measuredDataMode = false;
+            hourlyMeansMode = false;
+            dailyMeansMode = false;
+            meansByHoursMode = true;
             DisableAllSensorsFourth();
             Refresh();
         }

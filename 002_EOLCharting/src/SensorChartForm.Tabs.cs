@@ -19,10 +19,10 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
 		{
 			ShowPrimaryCheck.Checked = primaryVisible;
 			ShowSecondaryCheck.Checked = exportPending;
-			MeasuredDataRadio.Checked = hourlyModeActive;
-			HourlyMeansRadio.Checked = dailyModeActive;
-			DailyMeansRadio.Checked = isGridVisible;
-			MeansByHoursRadio.Checked = ShowFullTimestamps;
+			MeasuredDataRadio.Checked = measuredDataMode;
+			HourlyMeansRadio.Checked = hourlyMeansMode;
+			DailyMeansRadio.Checked = dailyMeansMode;
+			MeansByHoursRadio.Checked = meansByHoursMode;
 			// The flag is set before the call, so a reset that re-enters this method does not
 			// start a second reset.
 			if (!ChartScaleReady)
@@ -106,10 +106,10 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
 		}
 		else if (a == StringLookup.GetString(1528233714))
 		{
-			ScatterMeasuredDataRadio.Checked = hourlyModeActive;
-			ScatterHourlyMeansRadio.Checked = dailyModeActive;
-			ScatterDailyMeansRadio.Checked = isGridVisible;
-			ScatterMeansByHoursRadio.Checked = ShowFullTimestamps;
+			ScatterMeasuredDataRadio.Checked = measuredDataMode;
+			ScatterHourlyMeansRadio.Checked = hourlyMeansMode;
+			ScatterDailyMeansRadio.Checked = dailyMeansMode;
+			ScatterMeansByHoursRadio.Checked = meansByHoursMode;
 			if (!frequencyCurvesBuilt)
 			{
 				frequencyCurvesBuilt = true;
@@ -138,10 +138,10 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
 		{
 			ShowSpeedCheck.Checked = primaryVisible;
 			ShowDeviationCheck.Checked = exportPending;
-			MonthlyIntervalRadio.Checked = hourlyModeActive;
-			WeeklyIntervalRadio.Checked = dailyModeActive;
-			DailyIntervalRadio.Checked = isGridVisible;
-			TertiaryAxisRadio.Checked = ShowFullTimestamps;
+			MonthlyIntervalRadio.Checked = measuredDataMode;
+			WeeklyIntervalRadio.Checked = hourlyMeansMode;
+			DailyIntervalRadio.Checked = dailyMeansMode;
+			TertiaryAxisRadio.Checked = meansByHoursMode;
 			if (!primaryStage3Done)
 			{
 				primaryStage3Done = true;
@@ -198,10 +198,10 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
 		{
 			ShowFrequencyCheck.Checked = primaryVisible;
 			ShowVoltageCheck.Checked = exportPending;
-			AllIntervalRadio.Checked = hourlyModeActive;
-			CustomIntervalRadio.Checked = dailyModeActive;
-			YearlyIntervalRadio.Checked = isGridVisible;
-			QuaternaryAxisRadio.Checked = ShowFullTimestamps;
+			AllIntervalRadio.Checked = measuredDataMode;
+			CustomIntervalRadio.Checked = hourlyMeansMode;
+			YearlyIntervalRadio.Checked = dailyMeansMode;
+			QuaternaryAxisRadio.Checked = meansByHoursMode;
 			if (!autoScroll)
 			{
 				autoScroll = true;

@@ -36,7 +36,7 @@ using EOLCharting;
         private bool[] SelectedSecondarySensors = new bool[8];
         private bool primaryVisible = true;
         private bool exportPending = true;
-        private bool hourlyModeActive = true;
+        private bool measuredDataMode = true;
         private int chartMargin = 36;
         private int chartLineWidth = 4;
         private int chartPointSize = 16;
