@@ -426,8 +426,8 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         this.rangeEndTrack = new TrackBar();
         this.axisLayout = new TableLayoutPanel();
         this.summaryRangePanel = new Panel();
-        this.sensorOtherRadio = new RadioButton();
-        this.sensorDefaultRadio = new RadioButton();
+        this.windReferenceTower2Radio = new RadioButton();
+        this.windReferenceTower1Radio = new RadioButton();
         this.summaryContainer = new ToolStripContainer();
         this.summaryExportMenu = new MenuStrip();
         this.summaryExportMenuItem = new ToolStripMenuItem();
@@ -448,23 +448,23 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         this.bodyCombo = new ComboBox();
         this.bodyTitleLabel = new Label();
         this.bodySidePanel = new Panel();
-        this.bodyYesRadio = new RadioButton();
-        this.bodyNoRadio = new RadioButton();
+        this.xAxisTower2Radio = new RadioButton();
+        this.xAxisTower1Radio = new RadioButton();
         this.bodyOptionsLayout = new TableLayoutPanel();
         this.bodyOptionLabel = new Label();
         this.bodyOptionTextBox = new TextBox();
         this.bodyOptionCombo = new ComboBox();
         this.bodyOptionPanel = new Panel();
-        this.bodyOptionYesRadio = new RadioButton();
-        this.bodyOptionNoRadio = new RadioButton();
+        this.thresholdTower2Radio = new RadioButton();
+        this.thresholdTower1Radio = new RadioButton();
         this.bodyFooterLabel = new Label();
         this.bodyFooterLayout = new TableLayoutPanel();
         this.bodyLeftPanel = new Panel();
         this.bodyRightPanel = new Panel();
         this.bodyBottomLayout = new TableLayoutPanel();
         this.bodyBottomPanel = new Panel();
-        this.bodyAscRadio = new RadioButton();
-        this.bodyDescRadio = new RadioButton();
+        this.yAxisTower2Radio = new RadioButton();
+        this.yAxisTower1Radio = new RadioButton();
         this.bodySortCombo = new ComboBox();
         this.bodySortLabel = new Label();
         this.bodySortPanel = new Panel();
@@ -809,8 +809,8 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         this.validationTable = new TableLayoutPanel();
         this.validationPanelTwo = new Panel();
         this.validationLabel = new Label();
-        this.overlaySecondRadio = new RadioButton();
-        this.overlayFirstRadio = new RadioButton();
+        this.colorScaleTower2Radio = new RadioButton();
+        this.colorScaleTower1Radio = new RadioButton();
         this.showLegendCheck = new CheckBox();
         this.overlayCombo = new ComboBox();
         this.validationOptionsLayout = new TableLayoutPanel();
@@ -993,13 +993,13 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         Tab(this.chartTab, StringLookup.GetString(1528233691), this.MainLayout, Column(this.ListLayout, this.SidebarContainer, this.ListContainer), this.CurrentChart, this.SecondaryContainer);
         Side(this.toolStripContainer, Flow(
             Group(this.ScatterMeasuredDataRadio, this.ScatterHourlyMeansRadio, this.ScatterDailyMeansRadio, this.ScatterMeansByHoursRadio),
-            this.bodyTitleLabel, Group(this.bodyNoRadio, this.bodyYesRadio), this.bodyCombo, this.bodySortLabel,
-            Group(this.bodyDescRadio, this.bodyAscRadio), this.bodySortCombo, this.bodyOptionLabel,
-            Group(this.bodyOptionNoRadio, this.bodyOptionYesRadio), this.bodyOptionCombo, this.bodyOptionTextBox,
-            this.bodyFooterLabel, Group(this.sensorDefaultRadio, this.sensorOtherRadio), this.sensorCombo,
+            this.bodyTitleLabel, Group(this.xAxisTower1Radio, this.xAxisTower2Radio), this.bodyCombo, this.bodySortLabel,
+            Group(this.yAxisTower1Radio, this.yAxisTower2Radio), this.bodySortCombo, this.bodyOptionLabel,
+            Group(this.thresholdTower1Radio, this.thresholdTower2Radio), this.bodyOptionCombo, this.bodyOptionTextBox,
+            this.bodyFooterLabel, Group(this.windReferenceTower1Radio, this.windReferenceTower2Radio), this.sensorCombo,
             this.summaryHeaderLabel, this.rangeStartBox, this.rangeStartTrack, this.summaryFooterLabel, this.rangeEndBox,
             this.rangeEndTrack, this.showLegendCheck, this.validationLabel,
-            Group(this.overlayFirstRadio, this.overlaySecondRadio), this.overlayCombo, this.showRegressionCheck,
+            Group(this.colorScaleTower1Radio, this.colorScaleTower2Radio), this.overlayCombo, this.showRegressionCheck,
             this.validationFooterCheckB, this.summaryFilterLabel, this.validationSideLabelA, this.validationSidePickerA,
             this.validationSideLabelB, this.validationSidePickerB,
             Row(this.validationSideButtonA, this.validationSideButtonB), this.validationSideLabelC,
@@ -1238,16 +1238,16 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         this.ScatterHourlyMeansRadio.CheckedChanged += this.EnableModeTwo;
         this.ScatterDailyMeansRadio.CheckedChanged += this.EnableModeThree;
         this.ScatterMeansByHoursRadio.CheckedChanged += this.EnableModeFour;
-        this.bodyNoRadio.CheckedChanged += this.FillPrimaryItemList;
-        this.bodyYesRadio.CheckedChanged += this.FillPrimaryItemList;
-        this.bodyDescRadio.CheckedChanged += this.FillSecondaryItemList;
-        this.bodyAscRadio.CheckedChanged += this.FillSecondaryItemList;
-        this.bodyOptionNoRadio.CheckedChanged += this.FillFilteredSensorList;
-        this.bodyOptionYesRadio.CheckedChanged += this.FillFilteredSensorList;
-        this.sensorDefaultRadio.CheckedChanged += this.FillSensorTypeFourList;
-        this.sensorOtherRadio.CheckedChanged += this.FillSensorTypeFourList;
-        this.overlayFirstRadio.CheckedChanged += this.FillSourceList;
-        this.overlaySecondRadio.CheckedChanged += this.FillSourceList;
+        this.xAxisTower1Radio.CheckedChanged += this.FillPrimaryItemList;
+        this.xAxisTower2Radio.CheckedChanged += this.FillPrimaryItemList;
+        this.yAxisTower1Radio.CheckedChanged += this.FillSecondaryItemList;
+        this.yAxisTower2Radio.CheckedChanged += this.FillSecondaryItemList;
+        this.thresholdTower1Radio.CheckedChanged += this.FillFilteredSensorList;
+        this.thresholdTower2Radio.CheckedChanged += this.FillFilteredSensorList;
+        this.windReferenceTower1Radio.CheckedChanged += this.FillSensorTypeFourList;
+        this.windReferenceTower2Radio.CheckedChanged += this.FillSensorTypeFourList;
+        this.colorScaleTower1Radio.CheckedChanged += this.FillSourceList;
+        this.colorScaleTower2Radio.CheckedChanged += this.FillSourceList;
         this.bodyCombo.SelectedIndexChanged += this.OnSourceChanged;
         this.bodySortCombo.SelectedIndexChanged += this.OnSensorChanged;
         this.bodyOptionCombo.SelectedIndexChanged += this.OnFilterChanged;

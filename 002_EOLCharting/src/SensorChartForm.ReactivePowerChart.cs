@@ -100,10 +100,10 @@ public sealed partial class SensorChartForm : Form, IPageGrid {
         bodyCombo.SelectedIndex = -1;
         bodyCombo.Items.Clear();
         int index, selected;
-        if (bodyNoRadio.Checked) {
+        if (xAxisTower1Radio.Checked) {
             foreach (SeriesCopy column in primarySeries.SeriesGroups)
                 bodyCombo.Items.Add(column);
-        } else if (bodyYesRadio.Checked) {
+        } else if (xAxisTower2Radio.Checked) {
             foreach (SeriesCopy column in secondarySeries.SeriesGroups)
                 bodyCombo.Items.Add(column);
         }
@@ -122,10 +122,10 @@ public sealed partial class SensorChartForm : Form, IPageGrid {
         bodySortCombo.SelectedIndex = -1;
         bodySortCombo.Items.Clear();
         int index, matches, selected;
-        if (bodyDescRadio.Checked) {
+        if (yAxisTower1Radio.Checked) {
             foreach (SeriesCopy column in primarySeries.SeriesGroups)
                 bodySortCombo.Items.Add(column);
-        } else if (bodyAscRadio.Checked) {
+        } else if (yAxisTower2Radio.Checked) {
             foreach (SeriesCopy column in secondarySeries.SeriesGroups)
                 bodySortCombo.Items.Add(column);
         }
@@ -154,14 +154,14 @@ public sealed partial class SensorChartForm : Form, IPageGrid {
     private void FillFilteredSensorList(object sender, EventArgs e) {
         bodyOptionCombo.SelectedIndex = -1;
         bodyOptionCombo.Items.Clear();
-        if (bodyOptionNoRadio.Checked) {
+        if (thresholdTower1Radio.Checked) {
             foreach (SeriesCopy column in primarySeries.SeriesGroups) {
                 if ((((DatosEnColumna)column.CopiedSeries.Tag).TipoSensor == DatosEnColumna.SensorType.Temperatura) &&
                     (((DatosEnColumna)column.CopiedSeries.Tag).TipoDato == DatosEnColumna.DataType.Numerico)) {
                     bodyOptionCombo.Items.Add(column);
                 }
             }
-        } else if (bodyOptionYesRadio.Checked) {
+        } else if (thresholdTower2Radio.Checked) {
             foreach (SeriesCopy column in secondarySeries.SeriesGroups) {
                 if ((((DatosEnColumna)column.CopiedSeries.Tag).TipoSensor == DatosEnColumna.SensorType.Temperatura) &&
                     (((DatosEnColumna)column.CopiedSeries.Tag).TipoDato == DatosEnColumna.DataType.Numerico)) {
@@ -179,14 +179,14 @@ public sealed partial class SensorChartForm : Form, IPageGrid {
     private void FillSensorTypeFourList(object sender, EventArgs e) {
         sensorCombo.SelectedIndex = -1;
         sensorCombo.Items.Clear();
-        if (sensorDefaultRadio.Checked) {
+        if (windReferenceTower1Radio.Checked) {
             foreach (SeriesCopy column in primarySeries.SeriesGroups) {
                 if ((((DatosEnColumna)column.CopiedSeries.Tag).TipoSensor == DatosEnColumna.SensorType.Voltaje) &&
                     (((DatosEnColumna)column.CopiedSeries.Tag).TipoDato == DatosEnColumna.DataType.Numerico)) {
                     sensorCombo.Items.Add(column);
                 }
             }
-        } else if (sensorOtherRadio.Checked) {
+        } else if (windReferenceTower2Radio.Checked) {
             foreach (SeriesCopy column in secondarySeries.SeriesGroups) {
                 if ((((DatosEnColumna)column.CopiedSeries.Tag).TipoSensor == DatosEnColumna.SensorType.Voltaje) &&
                     (((DatosEnColumna)column.CopiedSeries.Tag).TipoDato == DatosEnColumna.DataType.Numerico)) {
@@ -204,10 +204,10 @@ public sealed partial class SensorChartForm : Form, IPageGrid {
         // This fixed entry always sits at index 0, so Count is never zero here and index 0 is
         // always selected.
         overlayCombo.Items.Add(StringLookup.GetString(1528218342));
-        if (overlayFirstRadio.Checked) {
+        if (colorScaleTower1Radio.Checked) {
             foreach (SeriesCopy column in primarySeries.SeriesGroups)
                 overlayCombo.Items.Add(column);
-        } else if (overlaySecondRadio.Checked) {
+        } else if (colorScaleTower2Radio.Checked) {
             foreach (SeriesCopy column in secondarySeries.SeriesGroups)
                 overlayCombo.Items.Add(column);
         }

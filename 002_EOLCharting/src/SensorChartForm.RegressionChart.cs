@@ -212,10 +212,10 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
         // The radios are set before the combos are filled, so the branches below always take the
         // first option, the primary source. The second branches run only if that assignment fails
         // to check the radio.
-        this.bodyNoRadio.Checked = true;
-        this.bodyDescRadio.Checked = true;
-        this.bodyOptionNoRadio.Checked = true;
-        this.sensorDefaultRadio.Checked = true;
+        this.xAxisTower1Radio.Checked = true;
+        this.yAxisTower1Radio.Checked = true;
+        this.thresholdTower1Radio.Checked = true;
+        this.windReferenceTower1Radio.Checked = true;
         this.bodyCombo.SelectedIndex = -1;
         this.bodySortCombo.SelectedIndex = -1;
         this.sensorCombo.SelectedIndex = -1;
@@ -228,31 +228,31 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
         bodyOptionCombo.Items.Clear();
         overlayCombo.Items.Clear();
         // types X   if displays "REAL jobs", if displays "JOBS INSIDE RECIPEGROUP" their period
-        if (bodyNoRadio.Checked) {
+        if (xAxisTower1Radio.Checked) {
             // request all REAL jobs during the period selected            
             foreach (SeriesCopy column in primarySeries.SeriesGroups) {
                 bodyCombo.Items.Add(column);
             }
-        } else if (bodyYesRadio.Checked) {
+        } else if (xAxisTower2Radio.Checked) {
             // request all jobs inside recipegroup                         
             foreach (SeriesCopy column in secondarySeries.SeriesGroups) {
                 bodyCombo.Items.Add(column);
             }
         }
         // types Y   if displays "REAL jobs", if displays "JOBS INSIDE RECIPEGROUP" their period
-        if (bodyDescRadio.Checked) {
+        if (yAxisTower1Radio.Checked) {
             // request all REAL jobs during the period selected            
             foreach (SeriesCopy column in primarySeries.SeriesGroups) {
                 bodySortCombo.Items.Add(column);
             }
-        } else if (bodyAscRadio.Checked) {
+        } else if (yAxisTower2Radio.Checked) {
             // request all jobs inside recipegroup                         
             foreach (SeriesCopy column in secondarySeries.SeriesGroups) {
                 bodySortCombo.Items.Add(column);
             }
         }
         // data Y   if displays "REAL jobs", if displays "JOBS INSIDE RECIPEGROUP" their period
-        if (bodyOptionNoRadio.Checked) {
+        if (thresholdTower1Radio.Checked) {
             // request all REAL jobs during the period selected
             foreach (SeriesCopy column in primarySeries.SeriesGroups) {
                 // float data type
@@ -260,7 +260,7 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
                     bodyOptionCombo.Items.Add(column);
                 }
             }
-        } else if (bodyOptionYesRadio.Checked) {
+        } else if (thresholdTower2Radio.Checked) {
             // request all jobs inside recipegroup
             foreach (SeriesCopy column in secondarySeries.SeriesGroups) {
                 // float data type and inductive type sensor
@@ -270,14 +270,14 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
             }
         }
         // data  X   if displays "REAL jobs", if displays "JOBS INSIDE RECIPEGROUP" their period
-        if (sensorDefaultRadio.Checked) {
+        if (windReferenceTower1Radio.Checked) {
             // Angle  type sensor
             foreach (SeriesCopy column in primarySeries.SeriesGroups) {
                 if (((DatosEnColumna)column.CopiedSeries.Tag).TipoSensor == DatosEnColumna.SensorType.Angle && ((DatosEnColumna)column.CopiedSeries.Tag).TipoDato == DatosEnColumna.DataType.Float) { // float data type
                     sensorCombo.Items.Add(column);
                 }
             }
-        } else if (sensorOtherRadio.Checked) {
+        } else if (windReferenceTower2Radio.Checked) {
             // Angle  type sensor
             foreach (SeriesCopy column in secondarySeries.SeriesGroups) {
                 if (((DatosEnColumna)column.CopiedSeries.Tag).TipoSensor == DatosEnColumna.SensorType.Angle && ((DatosEnColumna)column.CopiedSeries.Tag).TipoDato == DatosEnColumna.DataType.Float) { // float data type
@@ -305,11 +305,11 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
         }
         // Z   NOT displays parameter
         this.overlayCombo.Items.Add(StringLookup.GetString(1528218342));
-        if (overlayFirstRadio.Checked) {
+        if (colorScaleTower1Radio.Checked) {
             foreach (SeriesCopy column in primarySeries.SeriesGroups) { //  REAL jobs
                 this.overlayCombo.Items.Add(column);
             }
-        } else if (overlaySecondRadio.Checked) {
+        } else if (colorScaleTower2Radio.Checked) {
             foreach (SeriesCopy column in secondarySeries.SeriesGroups) { //  JOBS INSIDE RECIPEGROUP
                 this.overlayCombo.Items.Add(column);
             }

@@ -343,14 +343,14 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             // scatter data was saved.
             if (readVariable.ScatterChartIsLoadData_Tower2)
             {
-                bodyNoRadio.Checked = readVariable.radioButtonXAxis_Tower1;
-                bodyYesRadio.Checked = readVariable.radioButtonXAxis_Tower2;
-                bodyDescRadio.Checked = readVariable.radioButtonYAxis_Tower1;
-                bodyAscRadio.Checked = readVariable.radioButtonYAxis_Tower2;
-                bodyOptionNoRadio.Checked = readVariable.radioButtonThreshold_Tower1;
-                bodyOptionYesRadio.Checked = readVariable.radioButtonThreshold_Tower2;
-                sensorDefaultRadio.Checked = readVariable.radioButtonWindReference_Tower1;
-                sensorOtherRadio.Checked = readVariable.radioButtonWindReference_Tower2;
+                xAxisTower1Radio.Checked = readVariable.radioButtonXAxis_Tower1;
+                xAxisTower2Radio.Checked = readVariable.radioButtonXAxis_Tower2;
+                yAxisTower1Radio.Checked = readVariable.radioButtonYAxis_Tower1;
+                yAxisTower2Radio.Checked = readVariable.radioButtonYAxis_Tower2;
+                thresholdTower1Radio.Checked = readVariable.radioButtonThreshold_Tower1;
+                thresholdTower2Radio.Checked = readVariable.radioButtonThreshold_Tower2;
+                windReferenceTower1Radio.Checked = readVariable.radioButtonWindReference_Tower1;
+                windReferenceTower2Radio.Checked = readVariable.radioButtonWindReference_Tower2;
             }
 
             int num7;
@@ -400,8 +400,8 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             // later.
             if (version >= 2.0)
             {
-                overlayFirstRadio.Checked = readVariable.radioButtonColorsScale_Tower1;
-                overlaySecondRadio.Checked = readVariable.radioButtonColorsScale_Tower2;
+                colorScaleTower1Radio.Checked = readVariable.radioButtonColorsScale_Tower1;
+                colorScaleTower2Radio.Checked = readVariable.radioButtonColorsScale_Tower2;
                 for (num7 = 0; num7 < overlayCombo.Items.Count; num7++)
                 {
                     if (overlayCombo.Items[num7].ToString() == readVariable.comboBoxUseColorScale_Correlations)

@@ -113,8 +113,8 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             state.textBoxScatterChartInitialAngle = this.rangeStartBox.Text;
             state.textBoxScatterChartFinalAngle = this.rangeEndBox.Text;
             state.checkBoxScatterChartUseColors = this.showLegendCheck.Checked;
-            state.radioButtonColorsScale_Tower1 = this.overlayFirstRadio.Checked;
-            state.radioButtonColorsScale_Tower2 = this.overlaySecondRadio.Checked;
+            state.radioButtonColorsScale_Tower1 = this.colorScaleTower1Radio.Checked;
+            state.radioButtonColorsScale_Tower2 = this.colorScaleTower2Radio.Checked;
             state.comboBoxUseColorScale_Correlations = this.overlayCombo.Text;
             state.checkBoxScatterChartShowBestFitLine = this.showRegressionCheck.Checked;
             state.checkBoxZoom_ScatterChart = this.validationFooterCheckB.Checked;
@@ -125,14 +125,14 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             // are saved only when the tower 2 scatter chart is loaded.
             if (this.frequencyDualPending)
             {
-                state.radioButtonXAxis_Tower1 = this.bodyNoRadio.Checked;
-                state.radioButtonXAxis_Tower2 = this.bodyYesRadio.Checked;
-                state.radioButtonYAxis_Tower1 = this.bodyDescRadio.Checked;
-                state.radioButtonYAxis_Tower2 = this.bodyAscRadio.Checked;
-                state.radioButtonThreshold_Tower1 = this.bodyOptionNoRadio.Checked;
-                state.radioButtonThreshold_Tower2 = this.bodyOptionYesRadio.Checked;
-                state.radioButtonWindReference_Tower1 = this.sensorDefaultRadio.Checked;
-                state.radioButtonWindReference_Tower2 = this.sensorOtherRadio.Checked;
+                state.radioButtonXAxis_Tower1 = this.xAxisTower1Radio.Checked;
+                state.radioButtonXAxis_Tower2 = this.xAxisTower2Radio.Checked;
+                state.radioButtonYAxis_Tower1 = this.yAxisTower1Radio.Checked;
+                state.radioButtonYAxis_Tower2 = this.yAxisTower2Radio.Checked;
+                state.radioButtonThreshold_Tower1 = this.thresholdTower1Radio.Checked;
+                state.radioButtonThreshold_Tower2 = this.thresholdTower2Radio.Checked;
+                state.radioButtonWindReference_Tower1 = this.windReferenceTower1Radio.Checked;
+                state.radioButtonWindReference_Tower2 = this.windReferenceTower2Radio.Checked;
             }
         }
         if (this.isVisibleLog)
@@ -446,9 +446,9 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         this.HourlyMeansRadio.Checked = false;
         this.DailyMeansRadio.Checked = false;
         this.validationLabel.Enabled = false;
-        this.overlayFirstRadio.Enabled = false;
-        this.overlaySecondRadio.Enabled = false;
-        this.overlayFirstRadio.Checked = true;
+        this.colorScaleTower1Radio.Enabled = false;
+        this.colorScaleTower2Radio.Enabled = false;
+        this.colorScaleTower1Radio.Checked = true;
         this.SecondaryAvailabilityCheck.Enabled = false;
         // While two file sets are being loaded, the tab refresh is skipped so the chart is not
         // redrawn before the second tower's data is in place.
@@ -498,8 +498,8 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         this.filterLayout.RowStyles[2].Height = 38f;
         this.bodySortPanel.Height = 235;
         this.validationLabel.Enabled = true;
-        this.overlayFirstRadio.Enabled = true;
-        this.overlaySecondRadio.Enabled = true;
+        this.colorScaleTower1Radio.Enabled = true;
+        this.colorScaleTower2Radio.Enabled = true;
         this.SecondaryAvailabilityCheck.Enabled = true;
         // Only tower 2 flags and shared build flags are cleared here. Tower 1 charts keep their
         // loaded state.
