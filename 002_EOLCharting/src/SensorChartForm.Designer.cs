@@ -637,14 +637,14 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         this.exportSideToolMenu = new MenuStrip();
         this.exportSideToolItem = new ToolStripMenuItem();
         this.exportPanel = new Panel();
-        this.DailyIntervalRadio = new RadioButton();
-        this.WeeklyIntervalRadio = new RadioButton();
-        this.MonthlyIntervalRadio = new RadioButton();
+        this.PolarDailyMeansRadio = new RadioButton();
+        this.PolarHourlyMeansRadio = new RadioButton();
+        this.PolarMeasuredDataRadio = new RadioButton();
         this.exportPanelLabel = new Label();
         this.exportPanelTwo = new Panel();
-        this.YearlyIntervalRadio = new RadioButton();
-        this.CustomIntervalRadio = new RadioButton();
-        this.AllIntervalRadio = new RadioButton();
+        this.ShadingDailyMeansRadio = new RadioButton();
+        this.ShadingHourlyMeansRadio = new RadioButton();
+        this.ShadingMeasuredDataRadio = new RadioButton();
         this.exportPanelLabel2 = new Label();
         this.exportPanelThree = new Panel();
         this.exportRadioG = new RadioButton();
@@ -837,8 +837,8 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         this.showRegressionCheck = new CheckBox();
         this.MeansByHoursRadio = new RadioButton();
         this.ScatterMeansByHoursRadio = new RadioButton();
-        this.TertiaryAxisRadio = new RadioButton();
-        this.QuaternaryAxisRadio = new RadioButton();
+        this.PolarMeansByHoursRadio = new RadioButton();
+        this.ShadingMeansByHoursRadio = new RadioButton();
         this.validationFooterButtonC = new Button();
         this.validationFooterCheckB = new CheckBox();
         this.validationFooterButtonD = new Button();
@@ -1010,7 +1010,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         Side(this.previewContainer, Flow(
             this.ShowSpeedCheck, this.sortByLabel, this.sortByCombo, this.sortOrderLabel, this.sortOrderCombo,
             this.bodySortCheck, this.exportIncludeCheck,
-            Group(this.MonthlyIntervalRadio, this.WeeklyIntervalRadio, this.DailyIntervalRadio, this.TertiaryAxisRadio),
+            Group(this.PolarMeasuredDataRadio, this.PolarHourlyMeansRadio, this.PolarDailyMeansRadio, this.PolarMeansByHoursRadio),
             this.exportPanelLabel, this.dateRangeFooterLabelA, this.dateRangeFooterPickerA, this.dateRangeFooterLabelB,
             this.dateRangeFooterPickerB, Row(this.dateRangeFooterButtonA, this.dateRangeFooterButtonB),
             this.dateRangeFooterLabelC),
@@ -1036,7 +1036,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             this.ShowFrequencyCheck, this.machineLabel, this.machineCombo, this.categoryCombo, this.primaryPolarAngleBox,
             this.dateLabel, this.levelCombo, this.statusLabel, this.primaryPolarOffsetBox, this.autoRefreshCheck,
             this.detailOptionCheck,
-            Group(this.AllIntervalRadio, this.CustomIntervalRadio, this.YearlyIntervalRadio, this.QuaternaryAxisRadio),
+            Group(this.ShadingMeasuredDataRadio, this.ShadingHourlyMeansRadio, this.ShadingDailyMeansRadio, this.ShadingMeansByHoursRadio),
             this.exportPanelLabel2, this.dateRangeExtraLabelA, this.dateRangeExtraPickerA, this.dateRangeExtraLabelB,
             this.dateRangeExtraPickerB, Row(this.dateRangeExtraButtonA, this.dateRangeExtraButtonB),
             this.dateRangeExtraLabelC),
@@ -1270,10 +1270,10 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         this.ReactivePowerChart.GetToolTipText += this.FormatChartToolTip;
         this.ShowSpeedCheck.CheckedChanged += this.ShowPrimaryView;
         this.ShowDeviationCheck.CheckedChanged += this.ShowSecondaryView;
-        this.MonthlyIntervalRadio.CheckedChanged += this.SelectSeriesModeOne;
-        this.WeeklyIntervalRadio.CheckedChanged += this.SelectSeriesModeTwo;
-        this.DailyIntervalRadio.CheckedChanged += this.SelectSeriesModeThree;
-        this.TertiaryAxisRadio.CheckedChanged += this.SelectSeriesModeFour;
+        this.PolarMeasuredDataRadio.CheckedChanged += this.SelectSeriesModeOne;
+        this.PolarHourlyMeansRadio.CheckedChanged += this.SelectSeriesModeTwo;
+        this.PolarDailyMeansRadio.CheckedChanged += this.SelectSeriesModeThree;
+        this.PolarMeansByHoursRadio.CheckedChanged += this.SelectSeriesModeFour;
         this.sortByCombo.SelectedIndexChanged += this.RedrawOnChangeA;
         this.sortOrderCombo.SelectedIndexChanged += this.RedrawOnChangeB;
         this.bodySortCheck.CheckedChanged += this.RedrawOnChangeC;
@@ -1471,10 +1471,10 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         this.exportComboC.SelectedIndexChanged += (s, e) => RedrawPolarCharts();
         this.exportComboD.SelectedIndexChanged += (s, e) => RedrawPolarCharts();
         this.exportOptionText.Leave += (s, e) => RedrawPolarCharts();
-        this.AllIntervalRadio.CheckedChanged += (s, e) => { if (((RadioButton)s).Checked) RedrawPolarCharts(); };
-        this.CustomIntervalRadio.CheckedChanged += (s, e) => { if (((RadioButton)s).Checked) RedrawPolarCharts(); };
-        this.YearlyIntervalRadio.CheckedChanged += (s, e) => { if (((RadioButton)s).Checked) RedrawPolarCharts(); };
-        this.QuaternaryAxisRadio.CheckedChanged += (s, e) => { if (((RadioButton)s).Checked) RedrawPolarCharts(); };
+        this.ShadingMeasuredDataRadio.CheckedChanged += (s, e) => { if (((RadioButton)s).Checked) RedrawPolarCharts(); };
+        this.ShadingHourlyMeansRadio.CheckedChanged += (s, e) => { if (((RadioButton)s).Checked) RedrawPolarCharts(); };
+        this.ShadingDailyMeansRadio.CheckedChanged += (s, e) => { if (((RadioButton)s).Checked) RedrawPolarCharts(); };
+        this.ShadingMeansByHoursRadio.CheckedChanged += (s, e) => { if (((RadioButton)s).Checked) RedrawPolarCharts(); };
         this.dateRangeBottomButtonA.Click += (s, e) => { SetDateRange(this.dateRangeBottomPickerA.Value, this.dateRangeBottomPickerB.Value); RedrawColumnCharts(); };
         this.dateRangeBottomButtonB.Click += (s, e) => { SetDateRange(savedStartDate, savedEndDate); RedrawColumnCharts(); };
         this.dateRangeExtraButtonA.Click += (s, e) => { SetDateRange(this.dateRangeExtraPickerA.Value, this.dateRangeExtraPickerB.Value); RedrawPolarCharts(); };

@@ -157,13 +157,13 @@ public sealed partial class SensorChartForm : Form, IPageGrid
     {
         VoltageChart.Series.Clear();
         string mode = string.Empty;
-        if (AllIntervalRadio.Checked)
+        if (ShadingMeasuredDataRadio.Checked)
             mode = StringLookup.GetString(1528218362);
-        if (CustomIntervalRadio.Checked)
+        if (ShadingHourlyMeansRadio.Checked)
             mode = StringLookup.GetString(1528218382);
-        if (YearlyIntervalRadio.Checked)
+        if (ShadingDailyMeansRadio.Checked)
             mode = StringLookup.GetString(1528218407);
-        if (QuaternaryAxisRadio.Checked)
+        if (ShadingMeansByHoursRadio.Checked)
             mode = StringLookup.GetString(1528218431);
         if (ShowFrequencyCheck.Checked)
             AddShadingSeries(primarySeries, machineCombo, categoryCombo, primaryPolarAngleBox, levelCombo, primaryPolarOffsetBox, mode, string.Empty);

@@ -472,13 +472,13 @@ public sealed partial class SensorChartForm : Form, IPageGrid {
         // The radios are checked in order and the last checked one wins; with none checked, mode
         // stays empty.
         string mode = string.Empty;
-        if (MonthlyIntervalRadio.Checked)
+        if (PolarMeasuredDataRadio.Checked)
             mode = StringLookup.GetString(1528218362);
-        if (WeeklyIntervalRadio.Checked)
+        if (PolarHourlyMeansRadio.Checked)
             mode = StringLookup.GetString(1528218382);
-        if (DailyIntervalRadio.Checked)
+        if (PolarDailyMeansRadio.Checked)
             mode = StringLookup.GetString(1528218407);
-        if (TertiaryAxisRadio.Checked)
+        if (PolarMeansByHoursRadio.Checked)
             mode = StringLookup.GetString(1528218431);
         if (ShowSpeedCheck.Checked) {
             // Both sensors must be chosen. Returning here skips the secondary block as well.
@@ -617,11 +617,11 @@ public sealed partial class SensorChartForm : Form, IPageGrid {
     }
 
     /// <summary>
-    /// Same mode rules as EnableModeOne to EnableModeFour, driven by the interval radios of the
+    /// Same mode rules as EnableModeOne to EnableModeFour, driven by the mode radios of the
     /// polar view.
     /// </summary>
     private void SelectSeriesModeOne(object sender, EventArgs e) {
-        if (MonthlyIntervalRadio.Checked && primarySeries.SeriesList.Count > 0) {
+        if (PolarMeasuredDataRadio.Checked && primarySeries.SeriesList.Count > 0) {
             measuredDataMode = true;
             hourlyMeansMode = false;
             dailyMeansMode = false;
@@ -631,7 +631,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid {
         }
     }
     private void SelectSeriesModeTwo(object sender, EventArgs e) {
-        if (WeeklyIntervalRadio.Checked && primarySeries.SeriesList.Count > 0) {
+        if (PolarHourlyMeansRadio.Checked && primarySeries.SeriesList.Count > 0) {
             measuredDataMode = false;
             hourlyMeansMode = true;
             dailyMeansMode = false;
@@ -641,7 +641,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid {
         }
     }
     private void SelectSeriesModeThree(object sender, EventArgs e) {
-        if (DailyIntervalRadio.Checked && primarySeries.SeriesList.Count > 0) {
+        if (PolarDailyMeansRadio.Checked && primarySeries.SeriesList.Count > 0) {
             measuredDataMode = false;
             hourlyMeansMode = false;
             dailyMeansMode = true;
@@ -651,7 +651,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid {
         }
     }
     private void SelectSeriesModeFour(object sender, EventArgs e) {
-        if (TertiaryAxisRadio.Checked && primarySeries.SeriesList.Count > 0) {
+        if (PolarMeansByHoursRadio.Checked && primarySeries.SeriesList.Count > 0) {
             measuredDataMode = false;
             hourlyMeansMode = false;
             dailyMeansMode = false;

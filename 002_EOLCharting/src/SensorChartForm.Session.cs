@@ -195,9 +195,9 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
         tableTab.Text = UiText.TableTabText;
         exportIncludeCheck.Text = UiText.ExportIncludeText;
         bodySortCheck.Text = UiText.BodySortCheckText;
-        DailyIntervalRadio.Text = UiText.DailyText;
-        WeeklyIntervalRadio.Text = UiText.WeeklyText;
-        MonthlyIntervalRadio.Text = UiText.MonthlyText;
+        PolarDailyMeansRadio.Text = UiText.DailyText;
+        PolarHourlyMeansRadio.Text = UiText.WeeklyText;
+        PolarMeasuredDataRadio.Text = UiText.MonthlyText;
         ScatterMeansByHoursRadio.Text = UiText.AxisRadioText;
         exportPanelLabel.Text = UiText.ExportPanelText;
         dateRangeFooterLabelA.Text = UiText.DateRangeFooterLabelAText;
@@ -243,10 +243,10 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
         settingsTab.Text = UiText.SettingsTabText;
         detailOptionCheck.Text = UiText.DetailOptionText;
         autoRefreshCheck.Text = UiText.AutoRefreshText;
-        YearlyIntervalRadio.Text = UiText.YearlyText;
-        CustomIntervalRadio.Text = UiText.CustomText;
-        AllIntervalRadio.Text = UiText.AllText;
-        TertiaryAxisRadio.Text = UiText.AxisRadioText;
+        ShadingDailyMeansRadio.Text = UiText.YearlyText;
+        ShadingHourlyMeansRadio.Text = UiText.CustomText;
+        ShadingMeasuredDataRadio.Text = UiText.AllText;
+        PolarMeansByHoursRadio.Text = UiText.AxisRadioText;
         exportPanelLabel2.Text = UiText.ExportPanel2Text;
         dateRangeExtraLabelA.Text = UiText.RangeLabelAText;
         dateRangeExtraLabelB.Text = UiText.RangeLabelBText;

@@ -138,10 +138,10 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
 		{
 			ShowSpeedCheck.Checked = primaryVisible;
 			ShowDeviationCheck.Checked = exportPending;
-			MonthlyIntervalRadio.Checked = measuredDataMode;
-			WeeklyIntervalRadio.Checked = hourlyMeansMode;
-			DailyIntervalRadio.Checked = dailyMeansMode;
-			TertiaryAxisRadio.Checked = meansByHoursMode;
+			PolarMeasuredDataRadio.Checked = measuredDataMode;
+			PolarHourlyMeansRadio.Checked = hourlyMeansMode;
+			PolarDailyMeansRadio.Checked = dailyMeansMode;
+			PolarMeansByHoursRadio.Checked = meansByHoursMode;
 			if (!primaryStage3Done)
 			{
 				primaryStage3Done = true;
@@ -198,10 +198,10 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
 		{
 			ShowFrequencyCheck.Checked = primaryVisible;
 			ShowVoltageCheck.Checked = exportPending;
-			AllIntervalRadio.Checked = measuredDataMode;
-			CustomIntervalRadio.Checked = hourlyMeansMode;
-			YearlyIntervalRadio.Checked = dailyMeansMode;
-			QuaternaryAxisRadio.Checked = meansByHoursMode;
+			ShadingMeasuredDataRadio.Checked = measuredDataMode;
+			ShadingHourlyMeansRadio.Checked = hourlyMeansMode;
+			ShadingDailyMeansRadio.Checked = dailyMeansMode;
+			ShadingMeansByHoursRadio.Checked = meansByHoursMode;
 			if (!autoScroll)
 			{
 				autoScroll = true;
