@@ -30,7 +30,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid {
                 e.HitTestResult.Series.ChartType == SeriesChartType.FastPoint) {
                 // In this mode the time part uses the default DateTime format; otherwise it uses
                 // the fixed format string below.
-                if (!ShowFullTimestamps) {
+                if (!meansByHoursMode) {
                     e.Text = StringLookup.GetString(1528219260) + UiText.ValueUnit + StringLookup.GetString(1528219269) +
                     e.HitTestResult.Series.Points[e.HitTestResult.PointIndex].XValue.ToString(StringLookup.GetString(1528218675)) +
                     StringLookup.GetString(1528219283) + UiText.ValueUnit + StringLookup.GetString(1528219269) + e.HitTestResult.Series.Points[e.HitTestResult.PointIndex].YValues[0].ToString(StringLookup.GetString(1528218675)) +
@@ -100,10 +100,10 @@ public sealed partial class SensorChartForm : Form, IPageGrid {
         bodyCombo.SelectedIndex = -1;
         bodyCombo.Items.Clear();
         int index, selected;
-        if (bodyNoRadio.Checked) {
+        if (xAxisTower1Radio.Checked) {
             foreach (SeriesCopy column in primarySeries.SeriesGroups)
                 bodyCombo.Items.Add(column);
-        } else if (bodyYesRadio.Checked) {
+        } else if (xAxisTower2Radio.Checked) {
             foreach (SeriesCopy column in secondarySeries.SeriesGroups)
                 bodyCombo.Items.Add(column);
         }
@@ -122,10 +122,10 @@ public sealed partial class SensorChartForm : Form, IPageGrid {
         bodySortCombo.SelectedIndex = -1;
         bodySortCombo.Items.Clear();
         int index, matches, selected;
-        if (bodyDescRadio.Checked) {
+        if (yAxisTower1Radio.Checked) {
             foreach (SeriesCopy column in primarySeries.SeriesGroups)
                 bodySortCombo.Items.Add(column);
-        } else if (bodyAscRadio.Checked) {
+        } else if (yAxisTower2Radio.Checked) {
             foreach (SeriesCopy column in secondarySeries.SeriesGroups)
                 bodySortCombo.Items.Add(column);
         }
@@ -154,14 +154,14 @@ public sealed partial class SensorChartForm : Form, IPageGrid {
     private void FillFilteredSensorList(object sender, EventArgs e) {
         bodyOptionCombo.SelectedIndex = -1;
         bodyOptionCombo.Items.Clear();
-        if (bodyOptionNoRadio.Checked) {
+        if (thresholdTower1Radio.Checked) {
             foreach (SeriesCopy column in primarySeries.SeriesGroups) {
                 if ((((DatosEnColumna)column.CopiedSeries.Tag).TipoSensor == DatosEnColumna.SensorType.Temperatura) &&
                     (((DatosEnColumna)column.CopiedSeries.Tag).TipoDato == DatosEnColumna.DataType.Numerico)) {
                     bodyOptionCombo.Items.Add(column);
                 }
             }
-        } else if (bodyOptionYesRadio.Checked) {
+        } else if (thresholdTower2Radio.Checked) {
             foreach (SeriesCopy column in secondarySeries.SeriesGroups) {
                 if ((((DatosEnColumna)column.CopiedSeries.Tag).TipoSensor == DatosEnColumna.SensorType.Temperatura) &&
                     (((DatosEnColumna)column.CopiedSeries.Tag).TipoDato == DatosEnColumna.DataType.Numerico)) {
@@ -179,14 +179,14 @@ public sealed partial class SensorChartForm : Form, IPageGrid {
     private void FillSensorTypeFourList(object sender, EventArgs e) {
         sensorCombo.SelectedIndex = -1;
         sensorCombo.Items.Clear();
-        if (sensorDefaultRadio.Checked) {
+        if (windReferenceTower1Radio.Checked) {
             foreach (SeriesCopy column in primarySeries.SeriesGroups) {
                 if ((((DatosEnColumna)column.CopiedSeries.Tag).TipoSensor == DatosEnColumna.SensorType.Voltaje) &&
                     (((DatosEnColumna)column.CopiedSeries.Tag).TipoDato == DatosEnColumna.DataType.Numerico)) {
                     sensorCombo.Items.Add(column);
                 }
             }
-        } else if (sensorOtherRadio.Checked) {
+        } else if (windReferenceTower2Radio.Checked) {
             foreach (SeriesCopy column in secondarySeries.SeriesGroups) {
                 if ((((DatosEnColumna)column.CopiedSeries.Tag).TipoSensor == DatosEnColumna.SensorType.Voltaje) &&
                     (((DatosEnColumna)column.CopiedSeries.Tag).TipoDato == DatosEnColumna.DataType.Numerico)) {
@@ -204,10 +204,10 @@ public sealed partial class SensorChartForm : Form, IPageGrid {
         // This fixed entry always sits at index 0, so Count is never zero here and index 0 is
         // always selected.
         overlayCombo.Items.Add(StringLookup.GetString(1528218342));
-        if (overlayFirstRadio.Checked) {
+        if (colorScaleTower1Radio.Checked) {
             foreach (SeriesCopy column in primarySeries.SeriesGroups)
                 overlayCombo.Items.Add(column);
-        } else if (overlaySecondRadio.Checked) {
+        } else if (colorScaleTower2Radio.Checked) {
             foreach (SeriesCopy column in secondarySeries.SeriesGroups)
                 overlayCombo.Items.Add(column);
         }
@@ -217,44 +217,44 @@ public sealed partial class SensorChartForm : Form, IPageGrid {
 
     /// <summary>
     /// Does nothing until the primary run has records. Each mode handler sets exactly one of the
-    /// mode flags and ShowFullTimestamps is true only in the fourth, so exactly one mode is active.
+    /// mode flags and meansByHoursMode is true only in the fourth, so exactly one mode is active.
     /// </summary>
     private void EnableModeOne(object sender, EventArgs e) {
         if (ScatterMeasuredDataRadio.Checked && primarySeries.SeriesList.Count > 0) {
-            hourlyModeActive = true;
-            dailyModeActive = false;
-            isGridVisible = false;
-            ShowFullTimestamps = false;
+            measuredDataMode = true;
+            hourlyMeansMode = false;
+            dailyMeansMode = false;
+            meansByHoursMode = false;
             DisableAllSensorsFirst();
             Refresh();
         }
     }
     private void EnableModeTwo(object sender, EventArgs e) {
         if (ScatterHourlyMeansRadio.Checked && primarySeries.SeriesList.Count > 0) {
-            hourlyModeActive = false;
-            dailyModeActive = true;
-            isGridVisible = false;
-            ShowFullTimestamps = false;
+            measuredDataMode = false;
+            hourlyMeansMode = true;
+            dailyMeansMode = false;
+            meansByHoursMode = false;
             DisableAllSensorsSecond();
             Refresh();
         }
     }
     private void EnableModeThree(object sender, EventArgs e) {
         if (ScatterDailyMeansRadio.Checked && primarySeries.SeriesList.Count > 0) {
-            hourlyModeActive = false;
-            dailyModeActive = false;
-            isGridVisible = true;
-            ShowFullTimestamps = false;
+            measuredDataMode = false;
+            hourlyMeansMode = false;
+            dailyMeansMode = true;
+            meansByHoursMode = false;
             DisableAllSensorsThird();
             Refresh();
         }
     }
     private void EnableModeFour(object sender, EventArgs e) {
         if (ScatterMeansByHoursRadio.Checked && primarySeries.SeriesList.Count > 0) {
-            hourlyModeActive = false;
-            dailyModeActive = false;
-            isGridVisible = false;
-            ShowFullTimestamps = true;
+            measuredDataMode = false;
+            hourlyMeansMode = false;
+            dailyMeansMode = false;
+            meansByHoursMode = true;
             DisableAllSensorsFourth();
             Refresh();
         }
@@ -472,13 +472,13 @@ public sealed partial class SensorChartForm : Form, IPageGrid {
         // The radios are checked in order and the last checked one wins; with none checked, mode
         // stays empty.
         string mode = string.Empty;
-        if (MonthlyIntervalRadio.Checked)
+        if (PolarMeasuredDataRadio.Checked)
             mode = StringLookup.GetString(1528218362);
-        if (WeeklyIntervalRadio.Checked)
+        if (PolarHourlyMeansRadio.Checked)
             mode = StringLookup.GetString(1528218382);
-        if (DailyIntervalRadio.Checked)
+        if (PolarDailyMeansRadio.Checked)
             mode = StringLookup.GetString(1528218407);
-        if (TertiaryAxisRadio.Checked)
+        if (PolarMeansByHoursRadio.Checked)
             mode = StringLookup.GetString(1528218431);
         if (ShowSpeedCheck.Checked) {
             // Both sensors must be chosen. Returning here skips the secondary block as well.
@@ -576,7 +576,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid {
     /// ToolTip 
     private void FormatChartToolTip(object sender, ToolTipEventArgs e) {
         if (e.HitTestResult.ChartElementType == ChartElementType.DataPoint) {
-            if (!ShowFullTimestamps) {
+            if (!meansByHoursMode) {
                 e.Text = StringLookup.GetString(1528219260) + UiText.ValueUnit + StringLookup.GetString(1528219269) +
                     e.HitTestResult.Series.Points[e.HitTestResult.PointIndex].XValue.ToString(StringLookup.GetString(1528218675)) +
                     StringLookup.GetString(1528219283) + UiText.ValueUnit + StringLookup.GetString(1528219269) + e.HitTestResult.Series.Points[e.HitTestResult.PointIndex].YValues[0].ToString(StringLookup.GetString(1528218675)) +
@@ -617,45 +617,45 @@ public sealed partial class SensorChartForm : Form, IPageGrid {
     }
 
     /// <summary>
-    /// Same mode rules as EnableModeOne to EnableModeFour, driven by the interval radios of the
+    /// Same mode rules as EnableModeOne to EnableModeFour, driven by the mode radios of the
     /// polar view.
     /// </summary>
     private void SelectSeriesModeOne(object sender, EventArgs e) {
-        if (MonthlyIntervalRadio.Checked && primarySeries.SeriesList.Count > 0) {
-            hourlyModeActive = true;
-            dailyModeActive = false;
-            isGridVisible = false;
-            ShowFullTimestamps = false;
+        if (PolarMeasuredDataRadio.Checked && primarySeries.SeriesList.Count > 0) {
+            measuredDataMode = true;
+            hourlyMeansMode = false;
+            dailyMeansMode = false;
+            meansByHoursMode = false;
             DisableAllSensorsFirst();
             Refresh();
         }
     }
     private void SelectSeriesModeTwo(object sender, EventArgs e) {
-        if (WeeklyIntervalRadio.Checked && primarySeries.SeriesList.Count > 0) {
-            hourlyModeActive = false;
-            dailyModeActive = true;
-            isGridVisible = false;
-            ShowFullTimestamps = false;
+        if (PolarHourlyMeansRadio.Checked && primarySeries.SeriesList.Count > 0) {
+            measuredDataMode = false;
+            hourlyMeansMode = true;
+            dailyMeansMode = false;
+            meansByHoursMode = false;
             DisableAllSensorsSecond();
             Refresh();
         }
     }
     private void SelectSeriesModeThree(object sender, EventArgs e) {
-        if (DailyIntervalRadio.Checked && primarySeries.SeriesList.Count > 0) {
-            hourlyModeActive = false;
-            dailyModeActive = false;
-            isGridVisible = true;
-            ShowFullTimestamps = false;
+        if (PolarDailyMeansRadio.Checked && primarySeries.SeriesList.Count > 0) {
+            measuredDataMode = false;
+            hourlyMeansMode = false;
+            dailyMeansMode = true;
+            meansByHoursMode = false;
             DisableAllSensorsThird();
             Refresh();
         }
     }
     private void SelectSeriesModeFour(object sender, EventArgs e) {
-        if (TertiaryAxisRadio.Checked && primarySeries.SeriesList.Count > 0) {
-            hourlyModeActive = false;
-            dailyModeActive = false;
-            isGridVisible = false;
-            ShowFullTimestamps = true;
+        if (PolarMeansByHoursRadio.Checked && primarySeries.SeriesList.Count > 0) {
+            measuredDataMode = false;
+            hourlyMeansMode = false;
+            dailyMeansMode = false;
+            meansByHoursMode = true;
             DisableAllSensorsFourth();
             Refresh();
         }
