@@ -138,20 +138,20 @@ public sealed partial class SettingsForm : Form {
     this.programMailSenderLabel = new Label();
     this.programMailSenderTextBox = new TextBox();
     this.columnsTab = new TabPage();
-    this.headersGroup = new GroupBox();
-    this.headersLayout = new TableLayoutPanel();
+    this.flagColorsGroup = new GroupBox();
+    this.flagColorsLayout = new TableLayoutPanel();
     this.headerLabel = new Label();
     this.headerNameLabel = new Label();
-    this.addHeaderButton = new Button();
+    this.lowFlagColorButton = new Button();
     this.headerValueLabel = new Label();
-    this.removeHeaderButton = new Button();
-    this.headerTextBox = new TextBox();
-    this.moveUpButton = new Button();
+    this.mediumFlagColorButton = new Button();
+    this.lowFlagColorTextBox = new TextBox();
+    this.highFlagColorButton = new Button();
     this.separatorLabel = new Label();
-    this.moveDownButton = new Button();
-    this.fixedTextBox = new TextBox();
-    this.fixedValueTextBox = new TextBox();
-    this.fixedDescriptionTextBox = new TextBox();
+    this.criticalFlagColorButton = new Button();
+    this.criticalFlagColorTextBox = new TextBox();
+    this.mediumFlagColorTextBox = new TextBox();
+    this.highFlagColorTextBox = new TextBox();
     this.visibleColumnsGroup = new GroupBox();
     this.columnsCheckList = new CheckedListBox();
     this.protocolTab = new TabPage();
@@ -266,8 +266,8 @@ public sealed partial class SettingsForm : Form {
     this.programMailGroup.SuspendLayout();
     this.programMailLayout.SuspendLayout();
     this.columnsTab.SuspendLayout();
-    this.headersGroup.SuspendLayout();
-    this.headersLayout.SuspendLayout();
+    this.flagColorsGroup.SuspendLayout();
+    this.flagColorsLayout.SuspendLayout();
     this.visibleColumnsGroup.SuspendLayout();
     this.protocolTab.SuspendLayout();
     this.scriptGroup.SuspendLayout();
@@ -2096,7 +2096,7 @@ public sealed partial class SettingsForm : Form {
     // 
     // tbp_DataLookUp
     // 
-    this.columnsTab.Controls.Add(this.headersGroup);
+    this.columnsTab.Controls.Add(this.flagColorsGroup);
     this.columnsTab.Controls.Add(this.visibleColumnsGroup);
     this.columnsTab.Location = new Point(4, 22);
     this.columnsTab.Name = "tbp_DataLookUp";
@@ -2108,43 +2108,43 @@ public sealed partial class SettingsForm : Form {
     // 
     // GroupBox1
     // 
-    this.headersGroup.Controls.Add(this.headersLayout);
-    this.headersGroup.Location = new Point(301, 15);
-    this.headersGroup.Name = "GroupBox1";
-    this.headersGroup.Size = new Size(258, 170);
-    this.headersGroup.TabIndex = 36;
-    this.headersGroup.TabStop = false;
-    this.headersGroup.Text = "GroupBox1";
-    this.headersGroup.Visible = false;
+    this.flagColorsGroup.Controls.Add(this.flagColorsLayout);
+    this.flagColorsGroup.Location = new Point(301, 15);
+    this.flagColorsGroup.Name = "GroupBox1";
+    this.flagColorsGroup.Size = new Size(258, 170);
+    this.flagColorsGroup.TabIndex = 36;
+    this.flagColorsGroup.TabStop = false;
+    this.flagColorsGroup.Text = "GroupBox1";
+    this.flagColorsGroup.Visible = false;
     // 
     // TableLayoutPanel6
     // 
-    this.headersLayout.ColumnCount = 4;
-    this.headersLayout.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
-    this.headersLayout.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 50F));
-    this.headersLayout.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 20F));
-    this.headersLayout.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 75F));
-    this.headersLayout.Controls.Add(this.headerLabel, 0, 0);
-    this.headersLayout.Controls.Add(this.headerNameLabel, 0, 1);
-    this.headersLayout.Controls.Add(this.addHeaderButton, 3, 3);
-    this.headersLayout.Controls.Add(this.headerValueLabel, 0, 2);
-    this.headersLayout.Controls.Add(this.removeHeaderButton, 3, 2);
-    this.headersLayout.Controls.Add(this.headerTextBox, 1, 3);
-    this.headersLayout.Controls.Add(this.moveUpButton, 3, 1);
-    this.headersLayout.Controls.Add(this.separatorLabel, 0, 3);
-    this.headersLayout.Controls.Add(this.moveDownButton, 3, 0);
-    this.headersLayout.Controls.Add(this.fixedTextBox, 1, 0);
-    this.headersLayout.Controls.Add(this.fixedValueTextBox, 1, 2);
-    this.headersLayout.Controls.Add(this.fixedDescriptionTextBox, 1, 1);
-    this.headersLayout.Location = new Point(18, 33);
-    this.headersLayout.Name = "TableLayoutPanel6";
-    this.headersLayout.RowCount = 4;
-    this.headersLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 25F));
-    this.headersLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 25F));
-    this.headersLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 25F));
-    this.headersLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 25F));
-    this.headersLayout.Size = new Size(212, 111);
-    this.headersLayout.TabIndex = 31;
+    this.flagColorsLayout.ColumnCount = 4;
+    this.flagColorsLayout.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
+    this.flagColorsLayout.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 50F));
+    this.flagColorsLayout.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 20F));
+    this.flagColorsLayout.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 75F));
+    this.flagColorsLayout.Controls.Add(this.headerLabel, 0, 0);
+    this.flagColorsLayout.Controls.Add(this.headerNameLabel, 0, 1);
+    this.flagColorsLayout.Controls.Add(this.lowFlagColorButton, 3, 3);
+    this.flagColorsLayout.Controls.Add(this.headerValueLabel, 0, 2);
+    this.flagColorsLayout.Controls.Add(this.mediumFlagColorButton, 3, 2);
+    this.flagColorsLayout.Controls.Add(this.lowFlagColorTextBox, 1, 3);
+    this.flagColorsLayout.Controls.Add(this.highFlagColorButton, 3, 1);
+    this.flagColorsLayout.Controls.Add(this.separatorLabel, 0, 3);
+    this.flagColorsLayout.Controls.Add(this.criticalFlagColorButton, 3, 0);
+    this.flagColorsLayout.Controls.Add(this.criticalFlagColorTextBox, 1, 0);
+    this.flagColorsLayout.Controls.Add(this.mediumFlagColorTextBox, 1, 2);
+    this.flagColorsLayout.Controls.Add(this.highFlagColorTextBox, 1, 1);
+    this.flagColorsLayout.Location = new Point(18, 33);
+    this.flagColorsLayout.Name = "TableLayoutPanel6";
+    this.flagColorsLayout.RowCount = 4;
+    this.flagColorsLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 25F));
+    this.flagColorsLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 25F));
+    this.flagColorsLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 25F));
+    this.flagColorsLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 25F));
+    this.flagColorsLayout.Size = new Size(212, 111);
+    this.flagColorsLayout.TabIndex = 31;
     // 
     // Label7
     // 
@@ -2170,17 +2170,17 @@ public sealed partial class SettingsForm : Form {
     // 
     // btn_SHP_Color
     // 
-    this.addHeaderButton.Dock = DockStyle.Fill;
-    this.addHeaderButton.Location = new Point(140, 84);
-    this.addHeaderButton.Name = "btn_SHP_Color";
-    this.addHeaderButton.Size = new Size(69, 24);
-    this.addHeaderButton.TabIndex = 29;
-    this.addHeaderButton.Text = "btn_SHP_Color";
-    this.addHeaderButton.UseVisualStyleBackColor = true;
-    this.addHeaderButton.Click += new EventHandler((object a, EventArgs @as) => {
+    this.lowFlagColorButton.Dock = DockStyle.Fill;
+    this.lowFlagColorButton.Location = new Point(140, 84);
+    this.lowFlagColorButton.Name = "btn_SHP_Color";
+    this.lowFlagColorButton.Size = new Size(69, 24);
+    this.lowFlagColorButton.TabIndex = 29;
+    this.lowFlagColorButton.Text = "btn_SHP_Color";
+    this.lowFlagColorButton.UseVisualStyleBackColor = true;
+    this.lowFlagColorButton.Click += new EventHandler((object a, EventArgs @as) => {
       if (this.colorDialog.ShowDialog() == DialogResult.OK) {
         ((MainForm)EOLManagerLibrary.GlobalsGeneral.FormPrincipal).LowFlagColor = this.colorDialog.Color;
-        this.headerTextBox.BackColor = ((MainForm)EOLManagerLibrary.GlobalsGeneral.FormPrincipal).LowFlagColor;
+        this.lowFlagColorTextBox.BackColor = ((MainForm)EOLManagerLibrary.GlobalsGeneral.FormPrincipal).LowFlagColor;
         ((MainForm)EOLManagerLibrary.GlobalsGeneral.FormPrincipal).Refresh();
       }
     });
@@ -2198,44 +2198,44 @@ public sealed partial class SettingsForm : Form {
     // 
     // btn_OverSell_Color
     // 
-    this.removeHeaderButton.Dock = DockStyle.Fill;
-    this.removeHeaderButton.Location = new Point(140, 57);
-    this.removeHeaderButton.Name = "btn_OverSell_Color";
-    this.removeHeaderButton.Size = new Size(69, 21);
-    this.removeHeaderButton.TabIndex = 26;
-    this.removeHeaderButton.Text = "btn_SHP_Color";
-    this.removeHeaderButton.UseVisualStyleBackColor = true;
-    this.removeHeaderButton.Click += new EventHandler((object a, EventArgs @as) => {
+    this.mediumFlagColorButton.Dock = DockStyle.Fill;
+    this.mediumFlagColorButton.Location = new Point(140, 57);
+    this.mediumFlagColorButton.Name = "btn_OverSell_Color";
+    this.mediumFlagColorButton.Size = new Size(69, 21);
+    this.mediumFlagColorButton.TabIndex = 26;
+    this.mediumFlagColorButton.Text = "btn_SHP_Color";
+    this.mediumFlagColorButton.UseVisualStyleBackColor = true;
+    this.mediumFlagColorButton.Click += new EventHandler((object a, EventArgs @as) => {
       if (this.colorDialog.ShowDialog() == DialogResult.OK) {
         ((MainForm)EOLManagerLibrary.GlobalsGeneral.FormPrincipal).MediumFlagColor = this.colorDialog.Color;
-        this.fixedValueTextBox.BackColor = ((MainForm)EOLManagerLibrary.GlobalsGeneral.FormPrincipal).MediumFlagColor;
+        this.mediumFlagColorTextBox.BackColor = ((MainForm)EOLManagerLibrary.GlobalsGeneral.FormPrincipal).MediumFlagColor;
         ((MainForm)EOLManagerLibrary.GlobalsGeneral.FormPrincipal).Refresh();
       }
     });
     // 
     // txt_SHP_Color
     // 
-    this.headerTextBox.BorderStyle = BorderStyle.FixedSingle;
-    this.headerTextBox.Dock = DockStyle.Fill;
-    this.headerTextBox.Location = new Point(70, 84);
-    this.headerTextBox.Name = "txt_SHP_Color";
-    this.headerTextBox.ReadOnly = true;
-    this.headerTextBox.Size = new Size(44, 20);
-    this.headerTextBox.TabIndex = 28;
+    this.lowFlagColorTextBox.BorderStyle = BorderStyle.FixedSingle;
+    this.lowFlagColorTextBox.Dock = DockStyle.Fill;
+    this.lowFlagColorTextBox.Location = new Point(70, 84);
+    this.lowFlagColorTextBox.Name = "txt_SHP_Color";
+    this.lowFlagColorTextBox.ReadOnly = true;
+    this.lowFlagColorTextBox.Size = new Size(44, 20);
+    this.lowFlagColorTextBox.TabIndex = 28;
     // 
     // btn_Sell_Color
     // 
-    this.moveUpButton.Dock = DockStyle.Fill;
-    this.moveUpButton.Location = new Point(140, 30);
-    this.moveUpButton.Name = "btn_Sell_Color";
-    this.moveUpButton.Size = new Size(69, 21);
-    this.moveUpButton.TabIndex = 23;
-    this.moveUpButton.Text = "btn_SHP_Color";
-    this.moveUpButton.UseVisualStyleBackColor = true;
-    this.moveUpButton.Click += new EventHandler((object a, EventArgs @as) => {
+    this.highFlagColorButton.Dock = DockStyle.Fill;
+    this.highFlagColorButton.Location = new Point(140, 30);
+    this.highFlagColorButton.Name = "btn_Sell_Color";
+    this.highFlagColorButton.Size = new Size(69, 21);
+    this.highFlagColorButton.TabIndex = 23;
+    this.highFlagColorButton.Text = "btn_SHP_Color";
+    this.highFlagColorButton.UseVisualStyleBackColor = true;
+    this.highFlagColorButton.Click += new EventHandler((object a, EventArgs @as) => {
       if (this.colorDialog.ShowDialog() == DialogResult.OK) {
         ((MainForm)EOLManagerLibrary.GlobalsGeneral.FormPrincipal).HighFlagColor = this.colorDialog.Color;
-        this.fixedDescriptionTextBox.BackColor = ((MainForm)EOLManagerLibrary.GlobalsGeneral.FormPrincipal).HighFlagColor;
+        this.highFlagColorTextBox.BackColor = ((MainForm)EOLManagerLibrary.GlobalsGeneral.FormPrincipal).HighFlagColor;
         ((MainForm)EOLManagerLibrary.GlobalsGeneral.FormPrincipal).Refresh();
       }
     });
@@ -2253,44 +2253,44 @@ public sealed partial class SettingsForm : Form {
     // 
     // btn_Service_Color
     // 
-    this.moveDownButton.Dock = DockStyle.Fill;
-    this.moveDownButton.Location = new Point(140, 3);
-    this.moveDownButton.Name = "btn_Service_Color";
-    this.moveDownButton.Size = new Size(69, 21);
-    this.moveDownButton.TabIndex = 20;
-    this.moveDownButton.Text = "btn_SHP_Color";
-    this.moveDownButton.UseVisualStyleBackColor = true;
-    this.moveDownButton.Click += new EventHandler(this.OnPickColorClicked);
+    this.criticalFlagColorButton.Dock = DockStyle.Fill;
+    this.criticalFlagColorButton.Location = new Point(140, 3);
+    this.criticalFlagColorButton.Name = "btn_Service_Color";
+    this.criticalFlagColorButton.Size = new Size(69, 21);
+    this.criticalFlagColorButton.TabIndex = 20;
+    this.criticalFlagColorButton.Text = "btn_SHP_Color";
+    this.criticalFlagColorButton.UseVisualStyleBackColor = true;
+    this.criticalFlagColorButton.Click += new EventHandler(this.OnPickColorClicked);
     // 
     // txt_Service_Color
     // 
-    this.fixedTextBox.BorderStyle = BorderStyle.FixedSingle;
-    this.fixedTextBox.Dock = DockStyle.Fill;
-    this.fixedTextBox.Location = new Point(70, 3);
-    this.fixedTextBox.Name = "txt_Service_Color";
-    this.fixedTextBox.ReadOnly = true;
-    this.fixedTextBox.Size = new Size(44, 20);
-    this.fixedTextBox.TabIndex = 19;
+    this.criticalFlagColorTextBox.BorderStyle = BorderStyle.FixedSingle;
+    this.criticalFlagColorTextBox.Dock = DockStyle.Fill;
+    this.criticalFlagColorTextBox.Location = new Point(70, 3);
+    this.criticalFlagColorTextBox.Name = "txt_Service_Color";
+    this.criticalFlagColorTextBox.ReadOnly = true;
+    this.criticalFlagColorTextBox.Size = new Size(44, 20);
+    this.criticalFlagColorTextBox.TabIndex = 19;
     // 
     // txt_OverSell_Color
     // 
-    this.fixedValueTextBox.BorderStyle = BorderStyle.FixedSingle;
-    this.fixedValueTextBox.Dock = DockStyle.Fill;
-    this.fixedValueTextBox.Location = new Point(70, 57);
-    this.fixedValueTextBox.Name = "txt_OverSell_Color";
-    this.fixedValueTextBox.ReadOnly = true;
-    this.fixedValueTextBox.Size = new Size(44, 20);
-    this.fixedValueTextBox.TabIndex = 25;
+    this.mediumFlagColorTextBox.BorderStyle = BorderStyle.FixedSingle;
+    this.mediumFlagColorTextBox.Dock = DockStyle.Fill;
+    this.mediumFlagColorTextBox.Location = new Point(70, 57);
+    this.mediumFlagColorTextBox.Name = "txt_OverSell_Color";
+    this.mediumFlagColorTextBox.ReadOnly = true;
+    this.mediumFlagColorTextBox.Size = new Size(44, 20);
+    this.mediumFlagColorTextBox.TabIndex = 25;
     // 
     // txt_Sell_Color
     // 
-    this.fixedDescriptionTextBox.BorderStyle = BorderStyle.FixedSingle;
-    this.fixedDescriptionTextBox.Dock = DockStyle.Fill;
-    this.fixedDescriptionTextBox.Location = new Point(70, 30);
-    this.fixedDescriptionTextBox.Name = "txt_Sell_Color";
-    this.fixedDescriptionTextBox.ReadOnly = true;
-    this.fixedDescriptionTextBox.Size = new Size(44, 20);
-    this.fixedDescriptionTextBox.TabIndex = 22;
+    this.highFlagColorTextBox.BorderStyle = BorderStyle.FixedSingle;
+    this.highFlagColorTextBox.Dock = DockStyle.Fill;
+    this.highFlagColorTextBox.Location = new Point(70, 30);
+    this.highFlagColorTextBox.Name = "txt_Sell_Color";
+    this.highFlagColorTextBox.ReadOnly = true;
+    this.highFlagColorTextBox.Size = new Size(44, 20);
+    this.highFlagColorTextBox.TabIndex = 22;
     // 
     // GB_Estadisticas
     // 
@@ -3272,9 +3272,9 @@ public sealed partial class SettingsForm : Form {
     this.programMailLayout.ResumeLayout(false);
     this.programMailLayout.PerformLayout();
     this.columnsTab.ResumeLayout(false);
-    this.headersGroup.ResumeLayout(false);
-    this.headersLayout.ResumeLayout(false);
-    this.headersLayout.PerformLayout();
+    this.flagColorsGroup.ResumeLayout(false);
+    this.flagColorsLayout.ResumeLayout(false);
+    this.flagColorsLayout.PerformLayout();
     this.visibleColumnsGroup.ResumeLayout(false);
     this.protocolTab.ResumeLayout(false);
     this.scriptGroup.ResumeLayout(false);

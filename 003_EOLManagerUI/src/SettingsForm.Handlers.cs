@@ -96,15 +96,15 @@ public sealed partial class SettingsForm : Form
       proxyPasswordLabel.Text = ConstantLoader.fys;
       columnsTab.Text = ConstantLoader.gyj;
       visibleColumnsGroup.Text = ConstantLoader.gyk;
-      headersGroup.Text = ConstantLoader.gyl;
+      flagColorsGroup.Text = ConstantLoader.gyl;
       headerLabel.Text = ConstantLoader.gym;
       headerNameLabel.Text = ConstantLoader.gyn;
       headerValueLabel.Text = ConstantLoader.fyl;
       separatorLabel.Text = ConstantLoader.gyo;
-      moveDownButton.Text = ConstantLoader.gyp;
-      moveUpButton.Text = ConstantLoader.gyp;
-      removeHeaderButton.Text = ConstantLoader.gyp;
-      addHeaderButton.Text = ConstantLoader.gyp;
+      criticalFlagColorButton.Text = ConstantLoader.gyp;
+      highFlagColorButton.Text = ConstantLoader.gyp;
+      mediumFlagColorButton.Text = ConstantLoader.gyp;
+      lowFlagColorButton.Text = ConstantLoader.gyp;
       protocolTab.Text = ConstantLoader.haq;
       scriptGroup.Text = ConstantLoader.har;
       defaultScriptRadio.Text = ConstantLoader.has;
@@ -552,7 +552,7 @@ public sealed partial class SettingsForm : Form
         if (colorDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
         {
             ((MainForm)(object)EOLManagerLibrary.GlobalsGeneral.FormPrincipal).CriticalFlagColor = colorDialog.Color;
-            fixedTextBox.BackColor = ((MainForm)(object)EOLManagerLibrary.GlobalsGeneral.FormPrincipal).CriticalFlagColor;
+            criticalFlagColorTextBox.BackColor = ((MainForm)(object)EOLManagerLibrary.GlobalsGeneral.FormPrincipal).CriticalFlagColor;
             ((MainForm)(object)EOLManagerLibrary.GlobalsGeneral.FormPrincipal).Refresh();
         }
     }
