@@ -167,20 +167,20 @@ public sealed partial class SettingsForm : Form {
     this.autoExportCheck = new CheckBox();
     this.resetButton = new Button();
     this.headersListGroup = new GroupBox();
-    this.protocolLayout = new TableLayoutPanel();
+    this.selectedColumnLayout = new TableLayoutPanel();
     this.selectedNameTextBox = new TextBox();
     this.selectedValueTextBox = new TextBox();
     this.selectedNameLabel = new Label();
     this.selectedValueLabel = new Label();
     this.headerListLabel = new Label();
-    this.sensorsListBox = new ListBox();
-    this.addSensorButton = new Button();
-    this.removeSensorButton = new Button();
+    this.columnsListBox = new ListBox();
+    this.removeAllColumnsButton = new Button();
+    this.removeColumnButton = new Button();
     this.sensorListLabel = new Label();
-    this.sensorUpButton = new Button();
-    this.sensorDownButton = new Button();
-    this.sensorLeftButton = new Button();
-    this.sensorRightButton = new Button();
+    this.moveColumnDownButton = new Button();
+    this.addAllColumnsButton = new Button();
+    this.moveColumnUpButton = new Button();
+    this.addColumnButton = new Button();
     this.selectedListBox = new ListBox();
     this.separatorGroup = new GroupBox();
     this.alignColumnsCheck = new CheckBox();
@@ -274,7 +274,7 @@ public sealed partial class SettingsForm : Form {
     this.formatTab.SuspendLayout();
     this.loginCertGroup.SuspendLayout();
     this.headersListGroup.SuspendLayout();
-    this.protocolLayout.SuspendLayout();
+    this.selectedColumnLayout.SuspendLayout();
     this.separatorGroup.SuspendLayout();
     this.numberFormatGroup.SuspendLayout();
     ((ISupportInitialize)this.modelsBindingSource).BeginInit();
@@ -2468,16 +2468,16 @@ public sealed partial class SettingsForm : Form {
     // 
     // GroupBox3
     // 
-    this.headersListGroup.Controls.Add(this.protocolLayout);
+    this.headersListGroup.Controls.Add(this.selectedColumnLayout);
     this.headersListGroup.Controls.Add(this.headerListLabel);
-    this.headersListGroup.Controls.Add(this.sensorsListBox);
-    this.headersListGroup.Controls.Add(this.addSensorButton);
-    this.headersListGroup.Controls.Add(this.removeSensorButton);
+    this.headersListGroup.Controls.Add(this.columnsListBox);
+    this.headersListGroup.Controls.Add(this.removeAllColumnsButton);
+    this.headersListGroup.Controls.Add(this.removeColumnButton);
     this.headersListGroup.Controls.Add(this.sensorListLabel);
-    this.headersListGroup.Controls.Add(this.sensorUpButton);
-    this.headersListGroup.Controls.Add(this.sensorDownButton);
-    this.headersListGroup.Controls.Add(this.sensorLeftButton);
-    this.headersListGroup.Controls.Add(this.sensorRightButton);
+    this.headersListGroup.Controls.Add(this.moveColumnDownButton);
+    this.headersListGroup.Controls.Add(this.addAllColumnsButton);
+    this.headersListGroup.Controls.Add(this.moveColumnUpButton);
+    this.headersListGroup.Controls.Add(this.addColumnButton);
     this.headersListGroup.Controls.Add(this.selectedListBox);
     this.headersListGroup.Location = new Point(6, 134);
     this.headersListGroup.Name = "GroupBox3";
@@ -2487,20 +2487,20 @@ public sealed partial class SettingsForm : Form {
     // 
     // tableLayoutPanel4
     // 
-    this.protocolLayout.ColumnCount = 2;
-    this.protocolLayout.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50F));
-    this.protocolLayout.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50F));
-    this.protocolLayout.Controls.Add(this.selectedNameTextBox, 1, 0);
-    this.protocolLayout.Controls.Add(this.selectedValueTextBox, 1, 1);
-    this.protocolLayout.Controls.Add(this.selectedNameLabel, 0, 0);
-    this.protocolLayout.Controls.Add(this.selectedValueLabel, 0, 1);
-    this.protocolLayout.Location = new Point(462, 109);
-    this.protocolLayout.Name = "tableLayoutPanel4";
-    this.protocolLayout.RowCount = 2;
-    this.protocolLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 50F));
-    this.protocolLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 50F));
-    this.protocolLayout.Size = new Size(219, 56);
-    this.protocolLayout.TabIndex = 32;
+    this.selectedColumnLayout.ColumnCount = 2;
+    this.selectedColumnLayout.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50F));
+    this.selectedColumnLayout.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50F));
+    this.selectedColumnLayout.Controls.Add(this.selectedNameTextBox, 1, 0);
+    this.selectedColumnLayout.Controls.Add(this.selectedValueTextBox, 1, 1);
+    this.selectedColumnLayout.Controls.Add(this.selectedNameLabel, 0, 0);
+    this.selectedColumnLayout.Controls.Add(this.selectedValueLabel, 0, 1);
+    this.selectedColumnLayout.Location = new Point(462, 109);
+    this.selectedColumnLayout.Name = "tableLayoutPanel4";
+    this.selectedColumnLayout.RowCount = 2;
+    this.selectedColumnLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 50F));
+    this.selectedColumnLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 50F));
+    this.selectedColumnLayout.Size = new Size(219, 56);
+    this.selectedColumnLayout.TabIndex = 32;
     // 
     // txt_ExecCustomApp_Title
     // 
@@ -2551,24 +2551,24 @@ public sealed partial class SettingsForm : Form {
     // 
     // lbx_ExecCustomApp_List
     // 
-    this.sensorsListBox.FormattingEnabled = true;
-    this.sensorsListBox.Location = new Point(24, 43);
-    this.sensorsListBox.Name = "lbx_ExecCustomApp_List";
-    this.sensorsListBox.Size = new Size(154, 199);
-    this.sensorsListBox.TabIndex = 0;
+    this.columnsListBox.FormattingEnabled = true;
+    this.columnsListBox.Location = new Point(24, 43);
+    this.columnsListBox.Name = "lbx_ExecCustomApp_List";
+    this.columnsListBox.Size = new Size(154, 199);
+    this.columnsListBox.TabIndex = 0;
     // 
     // BUT_VolverIgualLee
     // 
-    this.addSensorButton.BackColor = SystemColors.Control;
-    this.addSensorButton.BackgroundImage = (System.Drawing.Image)resources.GetObject("");
-    this.addSensorButton.BackgroundImageLayout = ImageLayout.Stretch;
-    this.addSensorButton.FlatAppearance.BorderSize = 0;
-    this.addSensorButton.Location = new Point(197, 199);
-    this.addSensorButton.Name = "BUT_VolverIgualLee";
-    this.addSensorButton.Size = new Size(28, 28);
-    this.addSensorButton.TabIndex = 31;
-    this.addSensorButton.UseVisualStyleBackColor = false;
-    this.addSensorButton.Click += new EventHandler((object a, EventArgs @as) => {
+    this.removeAllColumnsButton.BackColor = SystemColors.Control;
+    this.removeAllColumnsButton.BackgroundImage = (System.Drawing.Image)resources.GetObject("");
+    this.removeAllColumnsButton.BackgroundImageLayout = ImageLayout.Stretch;
+    this.removeAllColumnsButton.FlatAppearance.BorderSize = 0;
+    this.removeAllColumnsButton.Location = new Point(197, 199);
+    this.removeAllColumnsButton.Name = "BUT_VolverIgualLee";
+    this.removeAllColumnsButton.Size = new Size(28, 28);
+    this.removeAllColumnsButton.TabIndex = 31;
+    this.removeAllColumnsButton.UseVisualStyleBackColor = false;
+    this.removeAllColumnsButton.Click += new EventHandler((object a, EventArgs @as) => {
       foreach (Object item in this.selectedBindingSource) {
         this.columnsBindingSource.Add(item);
       }
@@ -2580,16 +2580,16 @@ public sealed partial class SettingsForm : Form {
     // 
     // but_LeerArriba
     // 
-    this.removeSensorButton.BackColor = SystemColors.Control;
-    this.removeSensorButton.BackgroundImage = (System.Drawing.Image)resources.GetObject("");
-    this.removeSensorButton.BackgroundImageLayout = ImageLayout.Stretch;
-    this.removeSensorButton.FlatAppearance.BorderSize = 0;
-    this.removeSensorButton.Location = new Point(197, 109);
-    this.removeSensorButton.Name = "but_LeerArriba";
-    this.removeSensorButton.Size = new Size(28, 28);
-    this.removeSensorButton.TabIndex = 30;
-    this.removeSensorButton.UseVisualStyleBackColor = false;
-    this.removeSensorButton.Click += new EventHandler(this.OnAddItemClicked);
+    this.removeColumnButton.BackColor = SystemColors.Control;
+    this.removeColumnButton.BackgroundImage = (System.Drawing.Image)resources.GetObject("");
+    this.removeColumnButton.BackgroundImageLayout = ImageLayout.Stretch;
+    this.removeColumnButton.FlatAppearance.BorderSize = 0;
+    this.removeColumnButton.Location = new Point(197, 109);
+    this.removeColumnButton.Name = "but_LeerArriba";
+    this.removeColumnButton.Size = new Size(28, 28);
+    this.removeColumnButton.TabIndex = 30;
+    this.removeColumnButton.UseVisualStyleBackColor = false;
+    this.removeColumnButton.Click += new EventHandler(this.OnRemoveItemClicked);
     // 
     // lbl_Leer
     // 
@@ -2602,16 +2602,16 @@ public sealed partial class SettingsForm : Form {
     // 
     // btn_Abajo
     // 
-    this.sensorUpButton.BackColor = SystemColors.Control;
-    this.sensorUpButton.BackgroundImage = (System.Drawing.Image)resources.GetObject("");
-    this.sensorUpButton.BackgroundImageLayout = ImageLayout.Stretch;
-    this.sensorUpButton.FlatAppearance.BorderSize = 0;
-    this.sensorUpButton.Location = new Point(413, 151);
-    this.sensorUpButton.Name = "btn_Abajo";
-    this.sensorUpButton.Size = new Size(28, 28);
-    this.sensorUpButton.TabIndex = 27;
-    this.sensorUpButton.UseVisualStyleBackColor = false;
-    this.sensorUpButton.Click += new EventHandler((object a, EventArgs @as) => {
+    this.moveColumnDownButton.BackColor = SystemColors.Control;
+    this.moveColumnDownButton.BackgroundImage = (System.Drawing.Image)resources.GetObject("");
+    this.moveColumnDownButton.BackgroundImageLayout = ImageLayout.Stretch;
+    this.moveColumnDownButton.FlatAppearance.BorderSize = 0;
+    this.moveColumnDownButton.Location = new Point(413, 151);
+    this.moveColumnDownButton.Name = "btn_Abajo";
+    this.moveColumnDownButton.Size = new Size(28, 28);
+    this.moveColumnDownButton.TabIndex = 27;
+    this.moveColumnDownButton.UseVisualStyleBackColor = false;
+    this.moveColumnDownButton.Click += new EventHandler((object a, EventArgs @as) => {
       if (this.selectedBindingSource.Count >= 2) {
         object current = this.selectedBindingSource.Current;
         this.selectedBindingSource.RemoveCurrent();
@@ -2622,42 +2622,42 @@ public sealed partial class SettingsForm : Form {
     // 
     // btn_IgualLee
     // 
-    this.sensorDownButton.BackColor = SystemColors.Control;
-    this.sensorDownButton.BackgroundImage = (System.Drawing.Image)resources.GetObject("");
-    this.sensorDownButton.BackgroundImageLayout = ImageLayout.Stretch;
-    this.sensorDownButton.FlatAppearance.BorderSize = 0;
-    this.sensorDownButton.Location = new Point(197, 156);
-    this.sensorDownButton.Name = "btn_IgualLee";
-    this.sensorDownButton.Size = new Size(28, 28);
-    this.sensorDownButton.TabIndex = 28;
-    this.sensorDownButton.UseVisualStyleBackColor = false;
-    this.sensorDownButton.Click += new EventHandler(this.OnAddAllClicked);
+    this.addAllColumnsButton.BackColor = SystemColors.Control;
+    this.addAllColumnsButton.BackgroundImage = (System.Drawing.Image)resources.GetObject("");
+    this.addAllColumnsButton.BackgroundImageLayout = ImageLayout.Stretch;
+    this.addAllColumnsButton.FlatAppearance.BorderSize = 0;
+    this.addAllColumnsButton.Location = new Point(197, 156);
+    this.addAllColumnsButton.Name = "btn_IgualLee";
+    this.addAllColumnsButton.Size = new Size(28, 28);
+    this.addAllColumnsButton.TabIndex = 28;
+    this.addAllColumnsButton.UseVisualStyleBackColor = false;
+    this.addAllColumnsButton.Click += new EventHandler(this.OnAddAllClicked);
     // 
     // btn_Arriba
     // 
-    this.sensorLeftButton.BackColor = SystemColors.Control;
-    this.sensorLeftButton.BackgroundImage = (System.Drawing.Image)resources.GetObject("");
-    this.sensorLeftButton.BackgroundImageLayout = ImageLayout.Stretch;
-    this.sensorLeftButton.FlatAppearance.BorderSize = 0;
-    this.sensorLeftButton.Location = new Point(413, 99);
-    this.sensorLeftButton.Name = "btn_Arriba";
-    this.sensorLeftButton.Size = new Size(28, 28);
-    this.sensorLeftButton.TabIndex = 25;
-    this.sensorLeftButton.UseVisualStyleBackColor = false;
-    this.sensorLeftButton.Click += new EventHandler(this.OnMoveUpClicked);
+    this.moveColumnUpButton.BackColor = SystemColors.Control;
+    this.moveColumnUpButton.BackgroundImage = (System.Drawing.Image)resources.GetObject("");
+    this.moveColumnUpButton.BackgroundImageLayout = ImageLayout.Stretch;
+    this.moveColumnUpButton.FlatAppearance.BorderSize = 0;
+    this.moveColumnUpButton.Location = new Point(413, 99);
+    this.moveColumnUpButton.Name = "btn_Arriba";
+    this.moveColumnUpButton.Size = new Size(28, 28);
+    this.moveColumnUpButton.TabIndex = 25;
+    this.moveColumnUpButton.UseVisualStyleBackColor = false;
+    this.moveColumnUpButton.Click += new EventHandler(this.OnMoveUpClicked);
     // 
     // BUT_LeerIgual
     // 
-    this.sensorRightButton.BackColor = SystemColors.Control;
-    this.sensorRightButton.BackgroundImage = (System.Drawing.Image)resources.GetObject("");
-    this.sensorRightButton.BackgroundImageLayout = ImageLayout.Stretch;
-    this.sensorRightButton.FlatAppearance.BorderSize = 0;
-    this.sensorRightButton.Location = new Point(197, 64);
-    this.sensorRightButton.Name = "BUT_LeerIgual";
-    this.sensorRightButton.Size = new Size(28, 28);
-    this.sensorRightButton.TabIndex = 29;
-    this.sensorRightButton.UseVisualStyleBackColor = false;
-    this.sensorRightButton.Click += new EventHandler((object a, EventArgs @as) => {
+    this.addColumnButton.BackColor = SystemColors.Control;
+    this.addColumnButton.BackgroundImage = (System.Drawing.Image)resources.GetObject("");
+    this.addColumnButton.BackgroundImageLayout = ImageLayout.Stretch;
+    this.addColumnButton.FlatAppearance.BorderSize = 0;
+    this.addColumnButton.Location = new Point(197, 64);
+    this.addColumnButton.Name = "BUT_LeerIgual";
+    this.addColumnButton.Size = new Size(28, 28);
+    this.addColumnButton.TabIndex = 29;
+    this.addColumnButton.UseVisualStyleBackColor = false;
+    this.addColumnButton.Click += new EventHandler((object a, EventArgs @as) => {
       if (this.columnsBindingSource.Current != null) {
         this.selectedBindingSource.Add(this.columnsBindingSource.Current);
         this.columnsBindingSource.RemoveCurrent();
@@ -3284,8 +3284,8 @@ public sealed partial class SettingsForm : Form {
     this.loginCertGroup.ResumeLayout(false);
     this.loginCertGroup.PerformLayout();
     this.headersListGroup.ResumeLayout(false);
-    this.protocolLayout.ResumeLayout(false);
-    this.protocolLayout.PerformLayout();
+    this.selectedColumnLayout.ResumeLayout(false);
+    this.selectedColumnLayout.PerformLayout();
     this.separatorGroup.ResumeLayout(false);
     this.separatorGroup.PerformLayout();
     this.numberFormatGroup.ResumeLayout(false);

@@ -586,9 +586,9 @@ public sealed partial class SettingsForm : Form
 
         // DisplayMember is set before DataSource, so the lists bind once with the right text
         // instead of first showing the type name.
-        sensorsListBox.DisplayMember = "DescripcionFija";
+        columnsListBox.DisplayMember = "DescripcionFija";
         selectedListBox.DisplayMember = "DescripcionFija";
-        sensorsListBox.DataSource = columnsBindingSource;
+        columnsListBox.DataSource = columnsBindingSource;
         selectedListBox.DataSource = selectedBindingSource;
     }
 
@@ -596,7 +596,7 @@ public sealed partial class SettingsForm : Form
     /// The current item moves from the selected list back into the list of available columns.
     /// Nothing happens when the selected list is empty.
     /// </summary>
-    private void OnAddItemClicked(object sender, EventArgs e)
+    private void OnRemoveItemClicked(object sender, EventArgs e)
     {
         if (selectedBindingSource.Current != null)
         {
