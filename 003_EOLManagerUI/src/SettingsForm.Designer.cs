@@ -163,7 +163,7 @@ public sealed partial class SettingsForm : Form {
     this.customScriptRadio = new RadioButton();
     this.defaultScriptRadio = new RadioButton();
     this.formatTab = new TabPage();
-    this.loginCertGroup = new GroupBox();
+    this.autoExportGroup = new GroupBox();
     this.autoExportCheck = new CheckBox();
     this.resetButton = new Button();
     this.headersListGroup = new GroupBox();
@@ -193,9 +193,9 @@ public sealed partial class SettingsForm : Form {
     this.columnSeparatorLabel = new Label();
     this.decimalSeparatorTextBox = new TextBox();
     this.groupSeparatorTextBox = new TextBox();
-    this.numberFormatGroup = new GroupBox();
+    this.modelGroup = new GroupBox();
     this.dateFormatLabel = new Label();
-    this.numberFormatCombo = new ComboBox();
+    this.modelCombo = new ComboBox();
     this.modelsBindingSource = new BindingSource(this.components);
     this.modelsDataSet = new EOLManagerLibrary.ModelsDataSet();
     this.reportTab = new TabPage();
@@ -272,11 +272,11 @@ public sealed partial class SettingsForm : Form {
     this.protocolTab.SuspendLayout();
     this.scriptGroup.SuspendLayout();
     this.formatTab.SuspendLayout();
-    this.loginCertGroup.SuspendLayout();
+    this.autoExportGroup.SuspendLayout();
     this.headersListGroup.SuspendLayout();
     this.selectedColumnLayout.SuspendLayout();
     this.separatorGroup.SuspendLayout();
-    this.numberFormatGroup.SuspendLayout();
+    this.modelGroup.SuspendLayout();
     ((ISupportInitialize)this.modelsBindingSource).BeginInit();
     this.modelsDataSet.BeginInit();
     this.reportTab.SuspendLayout();
@@ -2423,11 +2423,11 @@ public sealed partial class SettingsForm : Form {
     // 
     // tbp_Otras_Configuraciones
     // 
-    this.formatTab.Controls.Add(this.loginCertGroup);
+    this.formatTab.Controls.Add(this.autoExportGroup);
     this.formatTab.Controls.Add(this.resetButton);
     this.formatTab.Controls.Add(this.headersListGroup);
     this.formatTab.Controls.Add(this.separatorGroup);
-    this.formatTab.Controls.Add(this.numberFormatGroup);
+    this.formatTab.Controls.Add(this.modelGroup);
     this.formatTab.Location = new Point(4, 22);
     this.formatTab.Name = "tbp_Otras_Configuraciones";
     this.formatTab.Padding = new Padding(3);
@@ -2438,12 +2438,12 @@ public sealed partial class SettingsForm : Form {
     // 
     // gb_Miscellaneous_Advanced_Config
     // 
-    this.loginCertGroup.Controls.Add(this.autoExportCheck);
-    this.loginCertGroup.Location = new Point(6, 400);
-    this.loginCertGroup.Name = "gb_Miscellaneous_Advanced_Config";
-    this.loginCertGroup.Size = new Size(687, 44);
-    this.loginCertGroup.TabIndex = 42;
-    this.loginCertGroup.TabStop = false;
+    this.autoExportGroup.Controls.Add(this.autoExportCheck);
+    this.autoExportGroup.Location = new Point(6, 400);
+    this.autoExportGroup.Name = "gb_Miscellaneous_Advanced_Config";
+    this.autoExportGroup.Size = new Size(687, 44);
+    this.autoExportGroup.TabIndex = 42;
+    this.autoExportGroup.TabStop = false;
     // 
     // chkbx_Autoexport_On_Close
     // 
@@ -2783,13 +2783,13 @@ public sealed partial class SettingsForm : Form {
     // 
     // GB_SELECT_MODEL
     // 
-    this.numberFormatGroup.Controls.Add(this.dateFormatLabel);
-    this.numberFormatGroup.Controls.Add(this.numberFormatCombo);
-    this.numberFormatGroup.Location = new Point(6, 2);
-    this.numberFormatGroup.Name = "GB_SELECT_MODEL";
-    this.numberFormatGroup.Size = new Size(215, 51);
-    this.numberFormatGroup.TabIndex = 37;
-    this.numberFormatGroup.TabStop = false;
+    this.modelGroup.Controls.Add(this.dateFormatLabel);
+    this.modelGroup.Controls.Add(this.modelCombo);
+    this.modelGroup.Location = new Point(6, 2);
+    this.modelGroup.Name = "GB_SELECT_MODEL";
+    this.modelGroup.Size = new Size(215, 51);
+    this.modelGroup.TabIndex = 37;
+    this.modelGroup.TabStop = false;
     // 
     // lbl_Model_Select
     // 
@@ -2802,16 +2802,16 @@ public sealed partial class SettingsForm : Form {
     // 
     // cbx_Model_Select
     // 
-    this.numberFormatCombo.DataSource = this.modelsBindingSource;
-    this.numberFormatCombo.DisplayMember = "Description";
-    this.numberFormatCombo.DropDownStyle = ComboBoxStyle.DropDownList;
-    this.numberFormatCombo.FormattingEnabled = true;
-    this.numberFormatCombo.Location = new Point(61, 17);
-    this.numberFormatCombo.Name = "cbx_Model_Select";
-    this.numberFormatCombo.Size = new Size(121, 21);
-    this.numberFormatCombo.TabIndex = 33;
-    this.numberFormatCombo.ValueMember = "Id";
-    this.numberFormatCombo.SelectedIndexChanged += new EventHandler(this.OnModelChanged);
+    this.modelCombo.DataSource = this.modelsBindingSource;
+    this.modelCombo.DisplayMember = "Description";
+    this.modelCombo.DropDownStyle = ComboBoxStyle.DropDownList;
+    this.modelCombo.FormattingEnabled = true;
+    this.modelCombo.Location = new Point(61, 17);
+    this.modelCombo.Name = "cbx_Model_Select";
+    this.modelCombo.Size = new Size(121, 21);
+    this.modelCombo.TabIndex = 33;
+    this.modelCombo.ValueMember = "Id";
+    this.modelCombo.SelectedIndexChanged += new EventHandler(this.OnModelChanged);
     // 
     // TablaModelosLoggerBindingSource
     // 
@@ -3281,14 +3281,14 @@ public sealed partial class SettingsForm : Form {
     this.scriptGroup.PerformLayout();
     this.formatTab.ResumeLayout(false);
     this.formatTab.PerformLayout();
-    this.loginCertGroup.ResumeLayout(false);
-    this.loginCertGroup.PerformLayout();
+    this.autoExportGroup.ResumeLayout(false);
+    this.autoExportGroup.PerformLayout();
     this.headersListGroup.ResumeLayout(false);
     this.selectedColumnLayout.ResumeLayout(false);
     this.selectedColumnLayout.PerformLayout();
     this.separatorGroup.ResumeLayout(false);
     this.separatorGroup.PerformLayout();
-    this.numberFormatGroup.ResumeLayout(false);
+    this.modelGroup.ResumeLayout(false);
     ((ISupportInitialize)this.modelsBindingSource).EndInit();
     this.modelsDataSet.EndInit();
     this.reportTab.ResumeLayout(false);

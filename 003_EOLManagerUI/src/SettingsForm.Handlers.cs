@@ -561,7 +561,7 @@ public sealed partial class SettingsForm : Form
     {
         // SelectedValue must be a ModelosLogger. A model without a case keeps the lists of the
         // previously selected model.
-        switch ((ModelsDataSet.ModelosLogger)numberFormatCombo.SelectedValue)
+        switch ((ModelsDataSet.ModelosLogger)modelCombo.SelectedValue)
         {
             case ModelsDataSet.ModelosLogger.CU_TempHumLog:
                 columnsBindingSource.DataSource = modelOneExtraColumns;

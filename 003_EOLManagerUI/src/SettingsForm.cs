@@ -74,9 +74,9 @@ using EOLManagerLibrary.SeriesVirtuales;
         private TextBox criticalFlagColorTextBox;
         private TextBox mediumFlagColorTextBox;
         private TextBox highFlagColorTextBox;
-        private GroupBox numberFormatGroup;
+        private GroupBox modelGroup;
         private Label dateFormatLabel;
-        private ComboBox numberFormatCombo;
+        private ComboBox modelCombo;
         private GroupBox separatorGroup;
         private CheckBox alignColumnsCheck;
         private Label separatorCharLabel;
@@ -211,7 +211,7 @@ using EOLManagerLibrary.SeriesVirtuales;
         private TextBox ftpServerTextBox;
         private ComboBox scriptCombo;
         private RadioButton listedScriptRadio;
-        private GroupBox loginCertGroup;
+        private GroupBox autoExportGroup;
         private CheckBox autoExportCheck;
         private RadioButton imapRadio;
         private RadioButton pop3Radio;
@@ -528,8 +528,8 @@ using EOLManagerLibrary.SeriesVirtuales;
             includeAllSensorsCheck.Checked = !GlobalsGeneral.OuputDataFormat.FormatoSalida.IncluirTodosSensores;
             // Selects the last model entry and then calls the change handler directly, so the
             // lists and editors are filled for that entry without waiting for a user event.
-            numberFormatCombo.SelectedIndex = numberFormatCombo.Items.Count - 1 ;
-            OnModelChanged(numberFormatCombo, null);
+            modelCombo.SelectedIndex = modelCombo.Items.Count - 1 ;
+            OnModelChanged(modelCombo, null);
         }
 
         /// <summary>
