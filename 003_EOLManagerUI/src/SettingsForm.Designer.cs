@@ -60,7 +60,7 @@ public sealed partial class SettingsForm : Form {
     this.textEditorGroup = new GroupBox();
     this.textEditorBrowseButton = new Button();
     this.textEditorTextBox = new TextBox();
-    this.pagesTab = new TabPage();
+    this.loggersTab = new TabPage();
     this.loggerMailGroup = new GroupBox();
     this.loggerMailTestButton = new Button();
     this.loggerMailSslCheck = new CheckBox();
@@ -93,7 +93,7 @@ public sealed partial class SettingsForm : Form {
     this.mailReceiveUserTextBox = new TextBox();
     this.mailReceivePasswordTextBox = new TextBox();
     this.mailReceiveServerTextBox = new TextBox();
-    this.developerTab = new TabPage();
+    this.connectionsTab = new TabPage();
     this.ftpGroup = new GroupBox();
     this.ftpTestButton = new Button();
     this.ftpTlsCheck = new CheckBox();
@@ -154,7 +154,7 @@ public sealed partial class SettingsForm : Form {
     this.highFlagColorTextBox = new TextBox();
     this.visibleColumnsGroup = new GroupBox();
     this.columnsCheckList = new CheckedListBox();
-    this.protocolTab = new TabPage();
+    this.scriptTab = new TabPage();
     this.scriptGroup = new GroupBox();
     this.scriptCombo = new ComboBox();
     this.listedScriptRadio = new RadioButton();
@@ -252,12 +252,12 @@ public sealed partial class SettingsForm : Form {
     this.afterDownloadCommandGroup.SuspendLayout();
     this.startupAppGroup.SuspendLayout();
     this.textEditorGroup.SuspendLayout();
-    this.pagesTab.SuspendLayout();
+    this.loggersTab.SuspendLayout();
     this.loggerMailGroup.SuspendLayout();
     this.loggerMailLayout.SuspendLayout();
     this.mailReceiveGroup.SuspendLayout();
     this.mailReceiveLayout.SuspendLayout();
-    this.developerTab.SuspendLayout();
+    this.connectionsTab.SuspendLayout();
     this.ftpGroup.SuspendLayout();
     this.ftpLayout.SuspendLayout();
     this.proxyGroup.SuspendLayout();
@@ -269,7 +269,7 @@ public sealed partial class SettingsForm : Form {
     this.flagColorsGroup.SuspendLayout();
     this.flagColorsLayout.SuspendLayout();
     this.visibleColumnsGroup.SuspendLayout();
-    this.protocolTab.SuspendLayout();
+    this.scriptTab.SuspendLayout();
     this.scriptGroup.SuspendLayout();
     this.formatTab.SuspendLayout();
     this.autoExportGroup.SuspendLayout();
@@ -754,10 +754,10 @@ public sealed partial class SettingsForm : Form {
     // TabControl1
     // 
     this.mainTabs.Controls.Add(this.generalTab);
-    this.mainTabs.Controls.Add(this.pagesTab);
-    this.mainTabs.Controls.Add(this.developerTab);
+    this.mainTabs.Controls.Add(this.loggersTab);
+    this.mainTabs.Controls.Add(this.connectionsTab);
     this.mainTabs.Controls.Add(this.columnsTab);
-    this.mainTabs.Controls.Add(this.protocolTab);
+    this.mainTabs.Controls.Add(this.scriptTab);
     this.mainTabs.Controls.Add(this.formatTab);
     this.mainTabs.Controls.Add(this.reportTab);
     this.mainTabs.Controls.Add(this.mqttTab);
@@ -1082,18 +1082,18 @@ public sealed partial class SettingsForm : Form {
     // 
     // tbp_RelCompTAB
     // 
-    this.pagesTab.Controls.Add(this.loggerMailGroup);
-    this.pagesTab.Controls.Add(this.mailReceiveGroup);
-    this.pagesTab.Controls.Add(this.passwordsGroup);
-    this.pagesTab.Controls.Add(this.apnGroup);
-    this.pagesTab.Controls.Add(this.loggerLanguageGroup);
-    this.pagesTab.Location = new Point(4, 22);
-    this.pagesTab.Name = "tbp_RelCompTAB";
-    this.pagesTab.Padding = new Padding(3);
-    this.pagesTab.Size = new Size(710, 450);
-    this.pagesTab.TabIndex = 1;
-    this.pagesTab.Text = "tbp_RelCompTAB";
-    this.pagesTab.UseVisualStyleBackColor = true;
+    this.loggersTab.Controls.Add(this.loggerMailGroup);
+    this.loggersTab.Controls.Add(this.mailReceiveGroup);
+    this.loggersTab.Controls.Add(this.passwordsGroup);
+    this.loggersTab.Controls.Add(this.apnGroup);
+    this.loggersTab.Controls.Add(this.loggerLanguageGroup);
+    this.loggersTab.Location = new Point(4, 22);
+    this.loggersTab.Name = "tbp_RelCompTAB";
+    this.loggersTab.Padding = new Padding(3);
+    this.loggersTab.Size = new Size(710, 450);
+    this.loggersTab.TabIndex = 1;
+    this.loggersTab.Text = "tbp_RelCompTAB";
+    this.loggersTab.UseVisualStyleBackColor = true;
     // 
     // GB_EMAIL_SEND
     // 
@@ -1535,16 +1535,16 @@ public sealed partial class SettingsForm : Form {
     // 
     // tbp_InformesRemotos
     // 
-    this.developerTab.Controls.Add(this.ftpGroup);
-    this.developerTab.Controls.Add(this.proxyGroup);
-    this.developerTab.Controls.Add(this.programMailGroup);
-    this.developerTab.Location = new Point(4, 22);
-    this.developerTab.Name = "tbp_InformesRemotos";
-    this.developerTab.Padding = new Padding(3);
-    this.developerTab.Size = new Size(710, 450);
-    this.developerTab.TabIndex = 2;
-    this.developerTab.Text = "tbp_InformesRemotos";
-    this.developerTab.UseVisualStyleBackColor = true;
+    this.connectionsTab.Controls.Add(this.ftpGroup);
+    this.connectionsTab.Controls.Add(this.proxyGroup);
+    this.connectionsTab.Controls.Add(this.programMailGroup);
+    this.connectionsTab.Location = new Point(4, 22);
+    this.connectionsTab.Name = "tbp_InformesRemotos";
+    this.connectionsTab.Padding = new Padding(3);
+    this.connectionsTab.Size = new Size(710, 450);
+    this.connectionsTab.TabIndex = 2;
+    this.connectionsTab.Text = "tbp_InformesRemotos";
+    this.connectionsTab.UseVisualStyleBackColor = true;
     // 
     // GB_FPTs
     // 
@@ -2314,14 +2314,14 @@ public sealed partial class SettingsForm : Form {
     // 
     // tbp_Customizacion
     // 
-    this.protocolTab.Controls.Add(this.scriptGroup);
-    this.protocolTab.Location = new Point(4, 22);
-    this.protocolTab.Name = "tbp_Customizacion";
-    this.protocolTab.Padding = new Padding(3);
-    this.protocolTab.Size = new Size(710, 450);
-    this.protocolTab.TabIndex = 6;
-    this.protocolTab.Text = "tbp_Customizacion";
-    this.protocolTab.UseVisualStyleBackColor = true;
+    this.scriptTab.Controls.Add(this.scriptGroup);
+    this.scriptTab.Location = new Point(4, 22);
+    this.scriptTab.Name = "tbp_Customizacion";
+    this.scriptTab.Padding = new Padding(3);
+    this.scriptTab.Size = new Size(710, 450);
+    this.scriptTab.TabIndex = 6;
+    this.scriptTab.Text = "tbp_Customizacion";
+    this.scriptTab.UseVisualStyleBackColor = true;
     // 
     // GB_Logger
     // 
@@ -3247,7 +3247,7 @@ public sealed partial class SettingsForm : Form {
     this.startupAppGroup.PerformLayout();
     this.textEditorGroup.ResumeLayout(false);
     this.textEditorGroup.PerformLayout();
-    this.pagesTab.ResumeLayout(false);
+    this.loggersTab.ResumeLayout(false);
     this.loggerMailGroup.ResumeLayout(false);
     this.loggerMailGroup.PerformLayout();
     this.loggerMailLayout.ResumeLayout(false);
@@ -3256,7 +3256,7 @@ public sealed partial class SettingsForm : Form {
     this.mailReceiveGroup.PerformLayout();
     this.mailReceiveLayout.ResumeLayout(false);
     this.mailReceiveLayout.PerformLayout();
-    this.developerTab.ResumeLayout(false);
+    this.connectionsTab.ResumeLayout(false);
     this.ftpGroup.ResumeLayout(false);
     this.ftpGroup.PerformLayout();
     this.ftpLayout.ResumeLayout(false);
@@ -3276,7 +3276,7 @@ public sealed partial class SettingsForm : Form {
     this.flagColorsLayout.ResumeLayout(false);
     this.flagColorsLayout.PerformLayout();
     this.visibleColumnsGroup.ResumeLayout(false);
-    this.protocolTab.ResumeLayout(false);
+    this.scriptTab.ResumeLayout(false);
     this.scriptGroup.ResumeLayout(false);
     this.scriptGroup.PerformLayout();
     this.formatTab.ResumeLayout(false);

@@ -37,7 +37,7 @@ public sealed partial class SettingsForm : Form
       plainTextGroup.Text = ConstantLoader.han;
       showPasswordsCheck.Text = ConstantLoader.hao;
       showApnCheck.Text = ConstantLoader.hap;
-      pagesTab.Text = ConstantLoader.gxg;
+      loggersTab.Text = ConstantLoader.gxg;
       passwordsGroup.Text = ConstantLoader.gxh;
       userPasswordCheck.Text = ConstantLoader.gxi;
       userPasswordLabel.Text = ConstantLoader.gxj;
@@ -77,7 +77,7 @@ public sealed partial class SettingsForm : Form
       ftpUserLabel.Text = ConstantLoader.fyq;
       ftpTlsCheck.Text = ConstantLoader.gxx;
       ftpTestButton.Text = ConstantLoader.gbh;
-      developerTab.Text = ConstantLoader.gya;
+      connectionsTab.Text = ConstantLoader.gya;
       programMailGroup.Text = ConstantLoader.gyb;
       programMailSenderLabel.Text = ConstantLoader.gxp;
       programMailAddressLabel.Text = ConstantLoader.gyc;
@@ -105,7 +105,7 @@ public sealed partial class SettingsForm : Form
       highFlagColorButton.Text = ConstantLoader.gyp;
       mediumFlagColorButton.Text = ConstantLoader.gyp;
       lowFlagColorButton.Text = ConstantLoader.gyp;
-      protocolTab.Text = ConstantLoader.haq;
+      scriptTab.Text = ConstantLoader.haq;
       scriptGroup.Text = ConstantLoader.har;
       defaultScriptRadio.Text = ConstantLoader.has;
       listedScriptRadio.Text = ConstantLoader.hat;
