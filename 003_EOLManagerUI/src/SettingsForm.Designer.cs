@@ -42,9 +42,9 @@ public sealed partial class SettingsForm : Form {
     this.languageGroup = new GroupBox();
     this.languageCombo = new ComboBox();
     this.gpsGroup = new GroupBox();
-    this.tcpModeRadio = new RadioButton();
-    this.udpModeRadio = new RadioButton();
-    this.serialModeRadio = new RadioButton();
+    this.dmsGpsRadio = new RadioButton();
+    this.dmmGpsRadio = new RadioButton();
+    this.nmeaGpsRadio = new RadioButton();
     this.afterDownloadGroup = new GroupBox();
     this.afterDownloadFilesGroup = new GroupBox();
     this.insertRawDataCheck = new CheckBox();
@@ -337,11 +337,11 @@ public sealed partial class SettingsForm : Form {
       EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.AfterDownloadApplicationInsertRawDataFile = this.insertRawDataCheck.Checked;
       EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.AfterDownloadApplicationInsertDecodedDataFile = this.insertDecodedDataCheck.Checked;
       EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.AfterDownloadApplicationInsertReportFile = this.insertReportCheck.Checked;
-      if (this.tcpModeRadio.Checked) {
+      if (this.dmsGpsRadio.Checked) {
         EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.GPSInfoType = EOLManagerLibrary.UtilesGPS.TiposInformacionGeografica.DMSorDDD;
-      } else if (this.udpModeRadio.Checked) {
+      } else if (this.dmmGpsRadio.Checked) {
         EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.GPSInfoType = EOLManagerLibrary.UtilesGPS.TiposInformacionGeografica.DMM;
-      } else if (this.serialModeRadio.Checked) {
+      } else if (this.nmeaGpsRadio.Checked) {
         EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.GPSInfoType = EOLManagerLibrary.UtilesGPS.TiposInformacionGeografica.NMEA0183;
       }
       this.loggerLanguageCombo.Items.Add(ConstantLoader.fzq);
@@ -850,9 +850,9 @@ public sealed partial class SettingsForm : Form {
     // 
     // GB_Unidades_Medida
     // 
-    this.gpsGroup.Controls.Add(this.tcpModeRadio);
-    this.gpsGroup.Controls.Add(this.udpModeRadio);
-    this.gpsGroup.Controls.Add(this.serialModeRadio);
+    this.gpsGroup.Controls.Add(this.dmsGpsRadio);
+    this.gpsGroup.Controls.Add(this.dmmGpsRadio);
+    this.gpsGroup.Controls.Add(this.nmeaGpsRadio);
     this.gpsGroup.Location = new Point(6, 370);
     this.gpsGroup.Name = "GB_Unidades_Medida";
     this.gpsGroup.Size = new Size(689, 69);
@@ -862,36 +862,36 @@ public sealed partial class SettingsForm : Form {
     // 
     // rbtn_DMMyDMS
     // 
-    this.tcpModeRadio.AutoSize = true;
-    this.tcpModeRadio.Location = new Point(482, 26);
-    this.tcpModeRadio.Name = "rbtn_DMMyDMS";
-    this.tcpModeRadio.Size = new Size(156, 17);
-    this.tcpModeRadio.TabIndex = 2;
-    this.tcpModeRadio.TabStop = true;
-    this.tcpModeRadio.Text = "rbtn_DMMyDMS";
-    this.tcpModeRadio.UseVisualStyleBackColor = true;
+    this.dmsGpsRadio.AutoSize = true;
+    this.dmsGpsRadio.Location = new Point(482, 26);
+    this.dmsGpsRadio.Name = "rbtn_DMMyDMS";
+    this.dmsGpsRadio.Size = new Size(156, 17);
+    this.dmsGpsRadio.TabIndex = 2;
+    this.dmsGpsRadio.TabStop = true;
+    this.dmsGpsRadio.Text = "rbtn_DMMyDMS";
+    this.dmsGpsRadio.UseVisualStyleBackColor = true;
     // 
     // rbtn_NMEA0183
     // 
-    this.udpModeRadio.AutoSize = true;
-    this.udpModeRadio.Location = new Point(245, 26);
-    this.udpModeRadio.Name = "rbtn_NMEA0183";
-    this.udpModeRadio.Size = new Size(149, 17);
-    this.udpModeRadio.TabIndex = 1;
-    this.udpModeRadio.TabStop = true;
-    this.udpModeRadio.Text = "rbtn_NMEA0183";
-    this.udpModeRadio.UseVisualStyleBackColor = true;
+    this.dmmGpsRadio.AutoSize = true;
+    this.dmmGpsRadio.Location = new Point(245, 26);
+    this.dmmGpsRadio.Name = "rbtn_NMEA0183";
+    this.dmmGpsRadio.Size = new Size(149, 17);
+    this.dmmGpsRadio.TabIndex = 1;
+    this.dmmGpsRadio.TabStop = true;
+    this.dmmGpsRadio.Text = "rbtn_NMEA0183";
+    this.dmmGpsRadio.UseVisualStyleBackColor = true;
     // 
     // rbtn_GraciaMinuto
     // 
-    this.serialModeRadio.AutoSize = true;
-    this.serialModeRadio.Location = new Point(51, 26);
-    this.serialModeRadio.Name = "rbtn_GraciaMinuto";
-    this.serialModeRadio.Size = new Size(106, 17);
-    this.serialModeRadio.TabIndex = 0;
-    this.serialModeRadio.TabStop = true;
-    this.serialModeRadio.Text = "rbtn_GraciaMinuto";
-    this.serialModeRadio.UseVisualStyleBackColor = true;
+    this.nmeaGpsRadio.AutoSize = true;
+    this.nmeaGpsRadio.Location = new Point(51, 26);
+    this.nmeaGpsRadio.Name = "rbtn_GraciaMinuto";
+    this.nmeaGpsRadio.Size = new Size(106, 17);
+    this.nmeaGpsRadio.TabIndex = 0;
+    this.nmeaGpsRadio.TabStop = true;
+    this.nmeaGpsRadio.Text = "rbtn_GraciaMinuto";
+    this.nmeaGpsRadio.UseVisualStyleBackColor = true;
     // 
     // GB_Graficas
     // 

@@ -31,9 +31,9 @@ public sealed partial class SettingsForm : Form
       insertReportCheck.Text = ConstantLoader.gxc;
       afterDownloadCommandGroup.Text = ConstantLoader.gxe;
       gpsGroup.Text = ConstantLoader.gxd;
-      serialModeRadio.Text = ConstantLoader.giq;
-      udpModeRadio.Text = ConstantLoader.gir;
-      tcpModeRadio.Text = ConstantLoader.gis;
+      nmeaGpsRadio.Text = ConstantLoader.giq;
+      dmmGpsRadio.Text = ConstantLoader.gir;
+      dmsGpsRadio.Text = ConstantLoader.gis;
       plainTextGroup.Text = ConstantLoader.han;
       showPasswordsCheck.Text = ConstantLoader.hao;
       showApnCheck.Text = ConstantLoader.hap;
@@ -245,16 +245,16 @@ public sealed partial class SettingsForm : Form
         switch (GlobalsGeneral.UIConfigurableSettings.UIConfSettings.GPSInfoType)
         {
             case UtilesGPS.TiposInformacionGeografica.None:
-                serialModeRadio.Checked = true;
+                nmeaGpsRadio.Checked = true;
                 break;
             case UtilesGPS.TiposInformacionGeografica.Simple:
-                udpModeRadio.Checked = true;
+                dmmGpsRadio.Checked = true;
                 break;
             case UtilesGPS.TiposInformacionGeografica.Full:
-                tcpModeRadio.Checked = true;
+                dmsGpsRadio.Checked = true;
                 break;
             default:
-                tcpModeRadio.Checked = true;
+                dmsGpsRadio.Checked = true;
                 break;
         }
 
