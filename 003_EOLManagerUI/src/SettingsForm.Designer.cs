@@ -205,11 +205,11 @@ public sealed partial class SettingsForm : Form {
     this.includeGpsCheck = new CheckBox();
     this.includePhoneCheck = new CheckBox();
     this.mqttTab = new TabPage();
-    this.cloudGroup = new GroupBox();
+    this.smsGroup = new GroupBox();
     this.disclaimerLabel = new Label();
     this.smsOnMailErrorCheck = new CheckBox();
     this.smsTestButton = new Button();
-    this.cloudLayout = new TableLayoutPanel();
+    this.smsLayout = new TableLayoutPanel();
     this.smsAuthKeyLabel = new Label();
     this.smsAuthKeyTextBox = new TextBox();
     this.smsSenderLabel = new Label();
@@ -281,8 +281,8 @@ public sealed partial class SettingsForm : Form {
     this.modelsDataSet.BeginInit();
     this.reportTab.SuspendLayout();
     this.mqttTab.SuspendLayout();
-    this.cloudGroup.SuspendLayout();
-    this.cloudLayout.SuspendLayout();
+    this.smsGroup.SuspendLayout();
+    this.smsLayout.SuspendLayout();
     this.aboutTab.SuspendLayout();
     ((ISupportInitialize)this.logoPictureBox).BeginInit();
     this.SuspendLayout();
@@ -2896,7 +2896,7 @@ public sealed partial class SettingsForm : Form {
     // 
     // tbp_Extended
     // 
-    this.mqttTab.Controls.Add(this.cloudGroup);
+    this.mqttTab.Controls.Add(this.smsGroup);
     this.mqttTab.Location = new Point(4, 22);
     this.mqttTab.Name = "tbp_Extended";
     this.mqttTab.Padding = new Padding(3);
@@ -2907,16 +2907,16 @@ public sealed partial class SettingsForm : Form {
     // 
     // GB_Extended_VortexModem
     // 
-    this.cloudGroup.Controls.Add(this.disclaimerLabel);
-    this.cloudGroup.Controls.Add(this.smsOnMailErrorCheck);
-    this.cloudGroup.Controls.Add(this.smsTestButton);
-    this.cloudGroup.Controls.Add(this.cloudLayout);
-    this.cloudGroup.Location = new Point(6, 6);
-    this.cloudGroup.Name = "GB_Extended_VortexModem";
-    this.cloudGroup.Size = new Size(698, 160);
-    this.cloudGroup.TabIndex = 4;
-    this.cloudGroup.TabStop = false;
-    this.cloudGroup.Text = "GB_Extended_VortexModem";
+    this.smsGroup.Controls.Add(this.disclaimerLabel);
+    this.smsGroup.Controls.Add(this.smsOnMailErrorCheck);
+    this.smsGroup.Controls.Add(this.smsTestButton);
+    this.smsGroup.Controls.Add(this.smsLayout);
+    this.smsGroup.Location = new Point(6, 6);
+    this.smsGroup.Name = "GB_Extended_VortexModem";
+    this.smsGroup.Size = new Size(698, 160);
+    this.smsGroup.TabIndex = 4;
+    this.smsGroup.TabStop = false;
+    this.smsGroup.Text = "GB_Extended_VortexModem";
     // 
     // Label8
     // 
@@ -2948,20 +2948,20 @@ public sealed partial class SettingsForm : Form {
     // 
     // tableLayoutPanel7
     // 
-    this.cloudLayout.ColumnCount = 2;
-    this.cloudLayout.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 163F));
-    this.cloudLayout.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
-    this.cloudLayout.Controls.Add(this.smsAuthKeyLabel, 0, 0);
-    this.cloudLayout.Controls.Add(this.smsAuthKeyTextBox, 1, 0);
-    this.cloudLayout.Controls.Add(this.smsSenderLabel, 0, 1);
-    this.cloudLayout.Controls.Add(this.smsSenderTextBox, 1, 1);
-    this.cloudLayout.Location = new Point(18, 27);
-    this.cloudLayout.Name = "tableLayoutPanel7";
-    this.cloudLayout.RowCount = 2;
-    this.cloudLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 16.66667F));
-    this.cloudLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 16.66667F));
-    this.cloudLayout.Size = new Size(440, 50);
-    this.cloudLayout.TabIndex = 0;
+    this.smsLayout.ColumnCount = 2;
+    this.smsLayout.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 163F));
+    this.smsLayout.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
+    this.smsLayout.Controls.Add(this.smsAuthKeyLabel, 0, 0);
+    this.smsLayout.Controls.Add(this.smsAuthKeyTextBox, 1, 0);
+    this.smsLayout.Controls.Add(this.smsSenderLabel, 0, 1);
+    this.smsLayout.Controls.Add(this.smsSenderTextBox, 1, 1);
+    this.smsLayout.Location = new Point(18, 27);
+    this.smsLayout.Name = "tableLayoutPanel7";
+    this.smsLayout.RowCount = 2;
+    this.smsLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 16.66667F));
+    this.smsLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 16.66667F));
+    this.smsLayout.Size = new Size(440, 50);
+    this.smsLayout.TabIndex = 0;
     // 
     // Label3
     // 
@@ -3294,9 +3294,9 @@ public sealed partial class SettingsForm : Form {
     this.reportTab.ResumeLayout(false);
     this.reportTab.PerformLayout();
     this.mqttTab.ResumeLayout(false);
-    this.cloudGroup.ResumeLayout(false);
-    this.cloudLayout.ResumeLayout(false);
-    this.cloudLayout.PerformLayout();
+    this.smsGroup.ResumeLayout(false);
+    this.smsLayout.ResumeLayout(false);
+    this.smsLayout.PerformLayout();
     this.aboutTab.ResumeLayout(false);
     this.aboutTab.PerformLayout();
     ((ISupportInitialize)this.logoPictureBox).EndInit();

@@ -149,7 +149,7 @@ public sealed partial class SettingsForm : Form
       // position 38. If the wording of the text changes, these ranges must be moved to match.
       websiteLink.Links.Add(17, 16, StringLookup.GetString(-126138000));
       websiteLink.Links.Add(38, 14, StringLookup.GetString(-126138045));
-      cloudGroup.Text = ConstantLoader.haw;
+      smsGroup.Text = ConstantLoader.haw;
       smsAuthKeyLabel.Text = ConstantLoader.hax;
       smsSenderLabel.Text = ConstantLoader.hay + StringLookup.GetString(-126138092);
       smsOnMailErrorCheck.Text = ConstantLoader.haz;
