@@ -140,14 +140,14 @@ public sealed partial class SettingsForm : Form {
     this.columnsTab = new TabPage();
     this.flagColorsGroup = new GroupBox();
     this.flagColorsLayout = new TableLayoutPanel();
-    this.headerLabel = new Label();
-    this.headerNameLabel = new Label();
+    this.criticalFlagColorLabel = new Label();
+    this.highFlagColorLabel = new Label();
     this.lowFlagColorButton = new Button();
-    this.headerValueLabel = new Label();
+    this.mediumFlagColorLabel = new Label();
     this.mediumFlagColorButton = new Button();
     this.lowFlagColorTextBox = new TextBox();
     this.highFlagColorButton = new Button();
-    this.separatorLabel = new Label();
+    this.lowFlagColorLabel = new Label();
     this.criticalFlagColorButton = new Button();
     this.criticalFlagColorTextBox = new TextBox();
     this.mediumFlagColorTextBox = new TextBox();
@@ -172,11 +172,11 @@ public sealed partial class SettingsForm : Form {
     this.selectedValueTextBox = new TextBox();
     this.selectedNameLabel = new Label();
     this.selectedValueLabel = new Label();
-    this.headerListLabel = new Label();
+    this.columnsListLabel = new Label();
     this.columnsListBox = new ListBox();
     this.removeAllColumnsButton = new Button();
     this.removeColumnButton = new Button();
-    this.sensorListLabel = new Label();
+    this.selectedListLabel = new Label();
     this.moveColumnDownButton = new Button();
     this.addAllColumnsButton = new Button();
     this.moveColumnUpButton = new Button();
@@ -188,13 +188,13 @@ public sealed partial class SettingsForm : Form {
     this.separatorTextBox = new TextBox();
     this.includeAllSensorsCheck = new CheckBox();
     this.dateFormatCombo = new ComboBox();
-    this.groupSeparatorLabel = new Label();
     this.decimalSeparatorLabel = new Label();
-    this.columnSeparatorLabel = new Label();
+    this.groupSeparatorLabel = new Label();
+    this.dateFormatLabel = new Label();
     this.decimalSeparatorTextBox = new TextBox();
     this.groupSeparatorTextBox = new TextBox();
     this.modelGroup = new GroupBox();
-    this.dateFormatLabel = new Label();
+    this.modelLabel = new Label();
     this.modelCombo = new ComboBox();
     this.modelsBindingSource = new BindingSource(this.components);
     this.modelsDataSet = new EOLManagerLibrary.ModelsDataSet();
@@ -2124,14 +2124,14 @@ public sealed partial class SettingsForm : Form {
     this.flagColorsLayout.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 50F));
     this.flagColorsLayout.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 20F));
     this.flagColorsLayout.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 75F));
-    this.flagColorsLayout.Controls.Add(this.headerLabel, 0, 0);
-    this.flagColorsLayout.Controls.Add(this.headerNameLabel, 0, 1);
+    this.flagColorsLayout.Controls.Add(this.criticalFlagColorLabel, 0, 0);
+    this.flagColorsLayout.Controls.Add(this.highFlagColorLabel, 0, 1);
     this.flagColorsLayout.Controls.Add(this.lowFlagColorButton, 3, 3);
-    this.flagColorsLayout.Controls.Add(this.headerValueLabel, 0, 2);
+    this.flagColorsLayout.Controls.Add(this.mediumFlagColorLabel, 0, 2);
     this.flagColorsLayout.Controls.Add(this.mediumFlagColorButton, 3, 2);
     this.flagColorsLayout.Controls.Add(this.lowFlagColorTextBox, 1, 3);
     this.flagColorsLayout.Controls.Add(this.highFlagColorButton, 3, 1);
-    this.flagColorsLayout.Controls.Add(this.separatorLabel, 0, 3);
+    this.flagColorsLayout.Controls.Add(this.lowFlagColorLabel, 0, 3);
     this.flagColorsLayout.Controls.Add(this.criticalFlagColorButton, 3, 0);
     this.flagColorsLayout.Controls.Add(this.criticalFlagColorTextBox, 1, 0);
     this.flagColorsLayout.Controls.Add(this.mediumFlagColorTextBox, 1, 2);
@@ -2148,25 +2148,25 @@ public sealed partial class SettingsForm : Form {
     // 
     // Label7
     // 
-    this.headerLabel.AutoSize = true;
-    this.headerLabel.Dock = DockStyle.Fill;
-    this.headerLabel.Location = new Point(3, 0);
-    this.headerLabel.Name = "Label7";
-    this.headerLabel.Size = new Size(61, 27);
-    this.headerLabel.TabIndex = 18;
-    this.headerLabel.Text = "";
-    this.headerLabel.TextAlign = ContentAlignment.MiddleLeft;
+    this.criticalFlagColorLabel.AutoSize = true;
+    this.criticalFlagColorLabel.Dock = DockStyle.Fill;
+    this.criticalFlagColorLabel.Location = new Point(3, 0);
+    this.criticalFlagColorLabel.Name = "Label7";
+    this.criticalFlagColorLabel.Size = new Size(61, 27);
+    this.criticalFlagColorLabel.TabIndex = 18;
+    this.criticalFlagColorLabel.Text = "";
+    this.criticalFlagColorLabel.TextAlign = ContentAlignment.MiddleLeft;
     // 
     // Label9
     // 
-    this.headerNameLabel.AutoSize = true;
-    this.headerNameLabel.Dock = DockStyle.Fill;
-    this.headerNameLabel.Location = new Point(3, 27);
-    this.headerNameLabel.Name = "Label9";
-    this.headerNameLabel.Size = new Size(61, 27);
-    this.headerNameLabel.TabIndex = 21;
-    this.headerNameLabel.Text = "";
-    this.headerNameLabel.TextAlign = ContentAlignment.MiddleLeft;
+    this.highFlagColorLabel.AutoSize = true;
+    this.highFlagColorLabel.Dock = DockStyle.Fill;
+    this.highFlagColorLabel.Location = new Point(3, 27);
+    this.highFlagColorLabel.Name = "Label9";
+    this.highFlagColorLabel.Size = new Size(61, 27);
+    this.highFlagColorLabel.TabIndex = 21;
+    this.highFlagColorLabel.Text = "";
+    this.highFlagColorLabel.TextAlign = ContentAlignment.MiddleLeft;
     // 
     // btn_SHP_Color
     // 
@@ -2187,14 +2187,14 @@ public sealed partial class SettingsForm : Form {
     // 
     // Label6
     // 
-    this.headerValueLabel.AutoSize = true;
-    this.headerValueLabel.Dock = DockStyle.Fill;
-    this.headerValueLabel.Location = new Point(3, 54);
-    this.headerValueLabel.Name = "Label6";
-    this.headerValueLabel.Size = new Size(61, 27);
-    this.headerValueLabel.TabIndex = 24;
-    this.headerValueLabel.Text = "btn_Aceptar";
-    this.headerValueLabel.TextAlign = ContentAlignment.MiddleLeft;
+    this.mediumFlagColorLabel.AutoSize = true;
+    this.mediumFlagColorLabel.Dock = DockStyle.Fill;
+    this.mediumFlagColorLabel.Location = new Point(3, 54);
+    this.mediumFlagColorLabel.Name = "Label6";
+    this.mediumFlagColorLabel.Size = new Size(61, 27);
+    this.mediumFlagColorLabel.TabIndex = 24;
+    this.mediumFlagColorLabel.Text = "btn_Aceptar";
+    this.mediumFlagColorLabel.TextAlign = ContentAlignment.MiddleLeft;
     // 
     // btn_OverSell_Color
     // 
@@ -2242,14 +2242,14 @@ public sealed partial class SettingsForm : Form {
     // 
     // Label5
     // 
-    this.separatorLabel.AutoSize = true;
-    this.separatorLabel.Dock = DockStyle.Fill;
-    this.separatorLabel.Location = new Point(3, 81);
-    this.separatorLabel.Name = "Label5";
-    this.separatorLabel.Size = new Size(61, 30);
-    this.separatorLabel.TabIndex = 27;
-    this.separatorLabel.Text = "";
-    this.separatorLabel.TextAlign = ContentAlignment.MiddleLeft;
+    this.lowFlagColorLabel.AutoSize = true;
+    this.lowFlagColorLabel.Dock = DockStyle.Fill;
+    this.lowFlagColorLabel.Location = new Point(3, 81);
+    this.lowFlagColorLabel.Name = "Label5";
+    this.lowFlagColorLabel.Size = new Size(61, 30);
+    this.lowFlagColorLabel.TabIndex = 27;
+    this.lowFlagColorLabel.Text = "";
+    this.lowFlagColorLabel.TextAlign = ContentAlignment.MiddleLeft;
     // 
     // btn_Service_Color
     // 
@@ -2469,11 +2469,11 @@ public sealed partial class SettingsForm : Form {
     // GroupBox3
     // 
     this.headersListGroup.Controls.Add(this.selectedColumnLayout);
-    this.headersListGroup.Controls.Add(this.headerListLabel);
+    this.headersListGroup.Controls.Add(this.columnsListLabel);
     this.headersListGroup.Controls.Add(this.columnsListBox);
     this.headersListGroup.Controls.Add(this.removeAllColumnsButton);
     this.headersListGroup.Controls.Add(this.removeColumnButton);
-    this.headersListGroup.Controls.Add(this.sensorListLabel);
+    this.headersListGroup.Controls.Add(this.selectedListLabel);
     this.headersListGroup.Controls.Add(this.moveColumnDownButton);
     this.headersListGroup.Controls.Add(this.addAllColumnsButton);
     this.headersListGroup.Controls.Add(this.moveColumnUpButton);
@@ -2542,12 +2542,12 @@ public sealed partial class SettingsForm : Form {
     // 
     // lbl_ExecCustomApp_Description
     // 
-    this.headerListLabel.Location = new Point(21, 16);
-    this.headerListLabel.Name = "lbl_ExecCustomApp_Description";
-    this.headerListLabel.Size = new Size(157, 13);
-    this.headerListLabel.TabIndex = 14;
-    this.headerListLabel.Text = "";
-    this.headerListLabel.TextAlign = ContentAlignment.MiddleLeft;
+    this.columnsListLabel.Location = new Point(21, 16);
+    this.columnsListLabel.Name = "lbl_ExecCustomApp_Description";
+    this.columnsListLabel.Size = new Size(157, 13);
+    this.columnsListLabel.TabIndex = 14;
+    this.columnsListLabel.Text = "";
+    this.columnsListLabel.TextAlign = ContentAlignment.MiddleLeft;
     // 
     // lbx_ExecCustomApp_List
     // 
@@ -2593,12 +2593,12 @@ public sealed partial class SettingsForm : Form {
     // 
     // lbl_Leer
     // 
-    this.sensorListLabel.Location = new Point(240, 16);
-    this.sensorListLabel.Name = "lbl_Leer";
-    this.sensorListLabel.Size = new Size(157, 13);
-    this.sensorListLabel.TabIndex = 15;
-    this.sensorListLabel.Text = "";
-    this.sensorListLabel.TextAlign = ContentAlignment.MiddleLeft;
+    this.selectedListLabel.Location = new Point(240, 16);
+    this.selectedListLabel.Name = "lbl_Leer";
+    this.selectedListLabel.Size = new Size(157, 13);
+    this.selectedListLabel.TabIndex = 15;
+    this.selectedListLabel.Text = "";
+    this.selectedListLabel.TextAlign = ContentAlignment.MiddleLeft;
     // 
     // btn_Abajo
     // 
@@ -2679,9 +2679,9 @@ public sealed partial class SettingsForm : Form {
     this.separatorGroup.Controls.Add(this.separatorTextBox);
     this.separatorGroup.Controls.Add(this.includeAllSensorsCheck);
     this.separatorGroup.Controls.Add(this.dateFormatCombo);
-    this.separatorGroup.Controls.Add(this.groupSeparatorLabel);
     this.separatorGroup.Controls.Add(this.decimalSeparatorLabel);
-    this.separatorGroup.Controls.Add(this.columnSeparatorLabel);
+    this.separatorGroup.Controls.Add(this.groupSeparatorLabel);
+    this.separatorGroup.Controls.Add(this.dateFormatLabel);
     this.separatorGroup.Controls.Add(this.decimalSeparatorTextBox);
     this.separatorGroup.Controls.Add(this.groupSeparatorTextBox);
     this.separatorGroup.Location = new Point(6, 52);
@@ -2740,30 +2740,30 @@ public sealed partial class SettingsForm : Form {
     // 
     // Label11
     // 
-    this.groupSeparatorLabel.Location = new Point(501, 57);
-    this.groupSeparatorLabel.Name = "Label11";
-    this.groupSeparatorLabel.Size = new Size(116, 13);
-    this.groupSeparatorLabel.TabIndex = 13;
-    this.groupSeparatorLabel.Text = "El SNR más alto";
-    this.groupSeparatorLabel.TextAlign = ContentAlignment.MiddleRight;
+    this.decimalSeparatorLabel.Location = new Point(501, 57);
+    this.decimalSeparatorLabel.Name = "Label11";
+    this.decimalSeparatorLabel.Size = new Size(116, 13);
+    this.decimalSeparatorLabel.TabIndex = 13;
+    this.decimalSeparatorLabel.Text = "El SNR más alto";
+    this.decimalSeparatorLabel.TextAlign = ContentAlignment.MiddleRight;
     // 
     // Label9
     // 
-    this.decimalSeparatorLabel.Location = new Point(504, 21);
-    this.decimalSeparatorLabel.Name = "Label9";
-    this.decimalSeparatorLabel.Size = new Size(113, 13);
-    this.decimalSeparatorLabel.TabIndex = 12;
-    this.decimalSeparatorLabel.Text = "El SNR más bajo";
-    this.decimalSeparatorLabel.TextAlign = ContentAlignment.MiddleRight;
+    this.groupSeparatorLabel.Location = new Point(504, 21);
+    this.groupSeparatorLabel.Name = "Label9";
+    this.groupSeparatorLabel.Size = new Size(113, 13);
+    this.groupSeparatorLabel.TabIndex = 12;
+    this.groupSeparatorLabel.Text = "El SNR más bajo";
+    this.groupSeparatorLabel.TextAlign = ContentAlignment.MiddleRight;
     // 
     // Label8
     // 
-    this.columnSeparatorLabel.Location = new Point(6, 20);
-    this.columnSeparatorLabel.Name = "Label8";
-    this.columnSeparatorLabel.Size = new Size(68, 13);
-    this.columnSeparatorLabel.TabIndex = 11;
-    this.columnSeparatorLabel.Text = "Solución";
-    this.columnSeparatorLabel.TextAlign = ContentAlignment.MiddleRight;
+    this.dateFormatLabel.Location = new Point(6, 20);
+    this.dateFormatLabel.Name = "Label8";
+    this.dateFormatLabel.Size = new Size(68, 13);
+    this.dateFormatLabel.TabIndex = 11;
+    this.dateFormatLabel.Text = "Solución";
+    this.dateFormatLabel.TextAlign = ContentAlignment.MiddleRight;
     // 
     // txt_SNRMax
     // 
@@ -2783,7 +2783,7 @@ public sealed partial class SettingsForm : Form {
     // 
     // GB_SELECT_MODEL
     // 
-    this.modelGroup.Controls.Add(this.dateFormatLabel);
+    this.modelGroup.Controls.Add(this.modelLabel);
     this.modelGroup.Controls.Add(this.modelCombo);
     this.modelGroup.Location = new Point(6, 2);
     this.modelGroup.Name = "GB_SELECT_MODEL";
@@ -2793,12 +2793,12 @@ public sealed partial class SettingsForm : Form {
     // 
     // lbl_Model_Select
     // 
-    this.dateFormatLabel.Location = new Point(9, 20);
-    this.dateFormatLabel.Name = "lbl_Model_Select";
-    this.dateFormatLabel.Size = new Size(48, 13);
-    this.dateFormatLabel.TabIndex = 35;
-    this.dateFormatLabel.Text = "Modelo";
-    this.dateFormatLabel.TextAlign = ContentAlignment.MiddleRight;
+    this.modelLabel.Location = new Point(9, 20);
+    this.modelLabel.Name = "lbl_Model_Select";
+    this.modelLabel.Size = new Size(48, 13);
+    this.modelLabel.TabIndex = 35;
+    this.modelLabel.Text = "Modelo";
+    this.modelLabel.TextAlign = ContentAlignment.MiddleRight;
     // 
     // cbx_Model_Select
     // 
