@@ -42,9 +42,9 @@ public sealed partial class SettingsForm : Form {
     this.languageGroup = new GroupBox();
     this.languageCombo = new ComboBox();
     this.gpsGroup = new GroupBox();
-    this.tcpModeRadio = new RadioButton();
-    this.udpModeRadio = new RadioButton();
-    this.serialModeRadio = new RadioButton();
+    this.dmsGpsRadio = new RadioButton();
+    this.dmmGpsRadio = new RadioButton();
+    this.nmeaGpsRadio = new RadioButton();
     this.afterDownloadGroup = new GroupBox();
     this.afterDownloadFilesGroup = new GroupBox();
     this.insertRawDataCheck = new CheckBox();
@@ -60,7 +60,7 @@ public sealed partial class SettingsForm : Form {
     this.textEditorGroup = new GroupBox();
     this.textEditorBrowseButton = new Button();
     this.textEditorTextBox = new TextBox();
-    this.pagesTab = new TabPage();
+    this.loggersTab = new TabPage();
     this.loggerMailGroup = new GroupBox();
     this.loggerMailTestButton = new Button();
     this.loggerMailSslCheck = new CheckBox();
@@ -93,7 +93,7 @@ public sealed partial class SettingsForm : Form {
     this.mailReceiveUserTextBox = new TextBox();
     this.mailReceivePasswordTextBox = new TextBox();
     this.mailReceiveServerTextBox = new TextBox();
-    this.developerTab = new TabPage();
+    this.connectionsTab = new TabPage();
     this.ftpGroup = new GroupBox();
     this.ftpTestButton = new Button();
     this.ftpTlsCheck = new CheckBox();
@@ -138,23 +138,23 @@ public sealed partial class SettingsForm : Form {
     this.programMailSenderLabel = new Label();
     this.programMailSenderTextBox = new TextBox();
     this.columnsTab = new TabPage();
-    this.headersGroup = new GroupBox();
-    this.headersLayout = new TableLayoutPanel();
-    this.headerLabel = new Label();
-    this.headerNameLabel = new Label();
-    this.addHeaderButton = new Button();
-    this.headerValueLabel = new Label();
-    this.removeHeaderButton = new Button();
-    this.headerTextBox = new TextBox();
-    this.moveUpButton = new Button();
-    this.separatorLabel = new Label();
-    this.moveDownButton = new Button();
-    this.fixedTextBox = new TextBox();
-    this.fixedValueTextBox = new TextBox();
-    this.fixedDescriptionTextBox = new TextBox();
+    this.flagColorsGroup = new GroupBox();
+    this.flagColorsLayout = new TableLayoutPanel();
+    this.criticalFlagColorLabel = new Label();
+    this.highFlagColorLabel = new Label();
+    this.lowFlagColorButton = new Button();
+    this.mediumFlagColorLabel = new Label();
+    this.mediumFlagColorButton = new Button();
+    this.lowFlagColorTextBox = new TextBox();
+    this.highFlagColorButton = new Button();
+    this.lowFlagColorLabel = new Label();
+    this.criticalFlagColorButton = new Button();
+    this.criticalFlagColorTextBox = new TextBox();
+    this.mediumFlagColorTextBox = new TextBox();
+    this.highFlagColorTextBox = new TextBox();
     this.visibleColumnsGroup = new GroupBox();
     this.columnsCheckList = new CheckedListBox();
-    this.protocolTab = new TabPage();
+    this.scriptTab = new TabPage();
     this.scriptGroup = new GroupBox();
     this.scriptCombo = new ComboBox();
     this.listedScriptRadio = new RadioButton();
@@ -163,24 +163,24 @@ public sealed partial class SettingsForm : Form {
     this.customScriptRadio = new RadioButton();
     this.defaultScriptRadio = new RadioButton();
     this.formatTab = new TabPage();
-    this.loginCertGroup = new GroupBox();
+    this.autoExportGroup = new GroupBox();
     this.autoExportCheck = new CheckBox();
     this.resetButton = new Button();
     this.headersListGroup = new GroupBox();
-    this.protocolLayout = new TableLayoutPanel();
+    this.selectedColumnLayout = new TableLayoutPanel();
     this.selectedNameTextBox = new TextBox();
     this.selectedValueTextBox = new TextBox();
     this.selectedNameLabel = new Label();
     this.selectedValueLabel = new Label();
-    this.headerListLabel = new Label();
-    this.sensorsListBox = new ListBox();
-    this.addSensorButton = new Button();
-    this.removeSensorButton = new Button();
-    this.sensorListLabel = new Label();
-    this.sensorUpButton = new Button();
-    this.sensorDownButton = new Button();
-    this.sensorLeftButton = new Button();
-    this.sensorRightButton = new Button();
+    this.columnsListLabel = new Label();
+    this.columnsListBox = new ListBox();
+    this.removeAllColumnsButton = new Button();
+    this.removeColumnButton = new Button();
+    this.selectedListLabel = new Label();
+    this.moveColumnDownButton = new Button();
+    this.addAllColumnsButton = new Button();
+    this.moveColumnUpButton = new Button();
+    this.addColumnButton = new Button();
     this.selectedListBox = new ListBox();
     this.separatorGroup = new GroupBox();
     this.alignColumnsCheck = new CheckBox();
@@ -188,14 +188,14 @@ public sealed partial class SettingsForm : Form {
     this.separatorTextBox = new TextBox();
     this.includeAllSensorsCheck = new CheckBox();
     this.dateFormatCombo = new ComboBox();
-    this.groupSeparatorLabel = new Label();
     this.decimalSeparatorLabel = new Label();
-    this.columnSeparatorLabel = new Label();
+    this.groupSeparatorLabel = new Label();
+    this.dateFormatLabel = new Label();
     this.decimalSeparatorTextBox = new TextBox();
     this.groupSeparatorTextBox = new TextBox();
-    this.numberFormatGroup = new GroupBox();
-    this.dateFormatLabel = new Label();
-    this.numberFormatCombo = new ComboBox();
+    this.modelGroup = new GroupBox();
+    this.modelLabel = new Label();
+    this.modelCombo = new ComboBox();
     this.modelsBindingSource = new BindingSource(this.components);
     this.modelsDataSet = new EOLManagerLibrary.ModelsDataSet();
     this.reportTab = new TabPage();
@@ -205,11 +205,11 @@ public sealed partial class SettingsForm : Form {
     this.includeGpsCheck = new CheckBox();
     this.includePhoneCheck = new CheckBox();
     this.mqttTab = new TabPage();
-    this.cloudGroup = new GroupBox();
+    this.smsGroup = new GroupBox();
     this.disclaimerLabel = new Label();
     this.smsOnMailErrorCheck = new CheckBox();
     this.smsTestButton = new Button();
-    this.cloudLayout = new TableLayoutPanel();
+    this.smsLayout = new TableLayoutPanel();
     this.smsAuthKeyLabel = new Label();
     this.smsAuthKeyTextBox = new TextBox();
     this.smsSenderLabel = new Label();
@@ -252,12 +252,12 @@ public sealed partial class SettingsForm : Form {
     this.afterDownloadCommandGroup.SuspendLayout();
     this.startupAppGroup.SuspendLayout();
     this.textEditorGroup.SuspendLayout();
-    this.pagesTab.SuspendLayout();
+    this.loggersTab.SuspendLayout();
     this.loggerMailGroup.SuspendLayout();
     this.loggerMailLayout.SuspendLayout();
     this.mailReceiveGroup.SuspendLayout();
     this.mailReceiveLayout.SuspendLayout();
-    this.developerTab.SuspendLayout();
+    this.connectionsTab.SuspendLayout();
     this.ftpGroup.SuspendLayout();
     this.ftpLayout.SuspendLayout();
     this.proxyGroup.SuspendLayout();
@@ -266,23 +266,23 @@ public sealed partial class SettingsForm : Form {
     this.programMailGroup.SuspendLayout();
     this.programMailLayout.SuspendLayout();
     this.columnsTab.SuspendLayout();
-    this.headersGroup.SuspendLayout();
-    this.headersLayout.SuspendLayout();
+    this.flagColorsGroup.SuspendLayout();
+    this.flagColorsLayout.SuspendLayout();
     this.visibleColumnsGroup.SuspendLayout();
-    this.protocolTab.SuspendLayout();
+    this.scriptTab.SuspendLayout();
     this.scriptGroup.SuspendLayout();
     this.formatTab.SuspendLayout();
-    this.loginCertGroup.SuspendLayout();
+    this.autoExportGroup.SuspendLayout();
     this.headersListGroup.SuspendLayout();
-    this.protocolLayout.SuspendLayout();
+    this.selectedColumnLayout.SuspendLayout();
     this.separatorGroup.SuspendLayout();
-    this.numberFormatGroup.SuspendLayout();
+    this.modelGroup.SuspendLayout();
     ((ISupportInitialize)this.modelsBindingSource).BeginInit();
     this.modelsDataSet.BeginInit();
     this.reportTab.SuspendLayout();
     this.mqttTab.SuspendLayout();
-    this.cloudGroup.SuspendLayout();
-    this.cloudLayout.SuspendLayout();
+    this.smsGroup.SuspendLayout();
+    this.smsLayout.SuspendLayout();
     this.aboutTab.SuspendLayout();
     ((ISupportInitialize)this.logoPictureBox).BeginInit();
     this.SuspendLayout();
@@ -337,11 +337,11 @@ public sealed partial class SettingsForm : Form {
       EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.AfterDownloadApplicationInsertRawDataFile = this.insertRawDataCheck.Checked;
       EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.AfterDownloadApplicationInsertDecodedDataFile = this.insertDecodedDataCheck.Checked;
       EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.AfterDownloadApplicationInsertReportFile = this.insertReportCheck.Checked;
-      if (this.tcpModeRadio.Checked) {
+      if (this.dmsGpsRadio.Checked) {
         EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.GPSInfoType = EOLManagerLibrary.UtilesGPS.TiposInformacionGeografica.DMSorDDD;
-      } else if (this.udpModeRadio.Checked) {
+      } else if (this.dmmGpsRadio.Checked) {
         EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.GPSInfoType = EOLManagerLibrary.UtilesGPS.TiposInformacionGeografica.DMM;
-      } else if (this.serialModeRadio.Checked) {
+      } else if (this.nmeaGpsRadio.Checked) {
         EOLManagerLibrary.GlobalsGeneral.UIConfigurableSettings.UIConfSettings.GPSInfoType = EOLManagerLibrary.UtilesGPS.TiposInformacionGeografica.NMEA0183;
       }
       this.loggerLanguageCombo.Items.Add(ConstantLoader.fzq);
@@ -754,10 +754,10 @@ public sealed partial class SettingsForm : Form {
     // TabControl1
     // 
     this.mainTabs.Controls.Add(this.generalTab);
-    this.mainTabs.Controls.Add(this.pagesTab);
-    this.mainTabs.Controls.Add(this.developerTab);
+    this.mainTabs.Controls.Add(this.loggersTab);
+    this.mainTabs.Controls.Add(this.connectionsTab);
     this.mainTabs.Controls.Add(this.columnsTab);
-    this.mainTabs.Controls.Add(this.protocolTab);
+    this.mainTabs.Controls.Add(this.scriptTab);
     this.mainTabs.Controls.Add(this.formatTab);
     this.mainTabs.Controls.Add(this.reportTab);
     this.mainTabs.Controls.Add(this.mqttTab);
@@ -850,9 +850,9 @@ public sealed partial class SettingsForm : Form {
     // 
     // GB_Unidades_Medida
     // 
-    this.gpsGroup.Controls.Add(this.tcpModeRadio);
-    this.gpsGroup.Controls.Add(this.udpModeRadio);
-    this.gpsGroup.Controls.Add(this.serialModeRadio);
+    this.gpsGroup.Controls.Add(this.dmsGpsRadio);
+    this.gpsGroup.Controls.Add(this.dmmGpsRadio);
+    this.gpsGroup.Controls.Add(this.nmeaGpsRadio);
     this.gpsGroup.Location = new Point(6, 370);
     this.gpsGroup.Name = "GB_Unidades_Medida";
     this.gpsGroup.Size = new Size(689, 69);
@@ -862,36 +862,36 @@ public sealed partial class SettingsForm : Form {
     // 
     // rbtn_DMMyDMS
     // 
-    this.tcpModeRadio.AutoSize = true;
-    this.tcpModeRadio.Location = new Point(482, 26);
-    this.tcpModeRadio.Name = "rbtn_DMMyDMS";
-    this.tcpModeRadio.Size = new Size(156, 17);
-    this.tcpModeRadio.TabIndex = 2;
-    this.tcpModeRadio.TabStop = true;
-    this.tcpModeRadio.Text = "rbtn_DMMyDMS";
-    this.tcpModeRadio.UseVisualStyleBackColor = true;
+    this.dmsGpsRadio.AutoSize = true;
+    this.dmsGpsRadio.Location = new Point(482, 26);
+    this.dmsGpsRadio.Name = "rbtn_DMMyDMS";
+    this.dmsGpsRadio.Size = new Size(156, 17);
+    this.dmsGpsRadio.TabIndex = 2;
+    this.dmsGpsRadio.TabStop = true;
+    this.dmsGpsRadio.Text = "rbtn_DMMyDMS";
+    this.dmsGpsRadio.UseVisualStyleBackColor = true;
     // 
     // rbtn_NMEA0183
     // 
-    this.udpModeRadio.AutoSize = true;
-    this.udpModeRadio.Location = new Point(245, 26);
-    this.udpModeRadio.Name = "rbtn_NMEA0183";
-    this.udpModeRadio.Size = new Size(149, 17);
-    this.udpModeRadio.TabIndex = 1;
-    this.udpModeRadio.TabStop = true;
-    this.udpModeRadio.Text = "rbtn_NMEA0183";
-    this.udpModeRadio.UseVisualStyleBackColor = true;
+    this.dmmGpsRadio.AutoSize = true;
+    this.dmmGpsRadio.Location = new Point(245, 26);
+    this.dmmGpsRadio.Name = "rbtn_NMEA0183";
+    this.dmmGpsRadio.Size = new Size(149, 17);
+    this.dmmGpsRadio.TabIndex = 1;
+    this.dmmGpsRadio.TabStop = true;
+    this.dmmGpsRadio.Text = "rbtn_NMEA0183";
+    this.dmmGpsRadio.UseVisualStyleBackColor = true;
     // 
     // rbtn_GraciaMinuto
     // 
-    this.serialModeRadio.AutoSize = true;
-    this.serialModeRadio.Location = new Point(51, 26);
-    this.serialModeRadio.Name = "rbtn_GraciaMinuto";
-    this.serialModeRadio.Size = new Size(106, 17);
-    this.serialModeRadio.TabIndex = 0;
-    this.serialModeRadio.TabStop = true;
-    this.serialModeRadio.Text = "rbtn_GraciaMinuto";
-    this.serialModeRadio.UseVisualStyleBackColor = true;
+    this.nmeaGpsRadio.AutoSize = true;
+    this.nmeaGpsRadio.Location = new Point(51, 26);
+    this.nmeaGpsRadio.Name = "rbtn_GraciaMinuto";
+    this.nmeaGpsRadio.Size = new Size(106, 17);
+    this.nmeaGpsRadio.TabIndex = 0;
+    this.nmeaGpsRadio.TabStop = true;
+    this.nmeaGpsRadio.Text = "rbtn_GraciaMinuto";
+    this.nmeaGpsRadio.UseVisualStyleBackColor = true;
     // 
     // GB_Graficas
     // 
@@ -1082,18 +1082,18 @@ public sealed partial class SettingsForm : Form {
     // 
     // tbp_RelCompTAB
     // 
-    this.pagesTab.Controls.Add(this.loggerMailGroup);
-    this.pagesTab.Controls.Add(this.mailReceiveGroup);
-    this.pagesTab.Controls.Add(this.passwordsGroup);
-    this.pagesTab.Controls.Add(this.apnGroup);
-    this.pagesTab.Controls.Add(this.loggerLanguageGroup);
-    this.pagesTab.Location = new Point(4, 22);
-    this.pagesTab.Name = "tbp_RelCompTAB";
-    this.pagesTab.Padding = new Padding(3);
-    this.pagesTab.Size = new Size(710, 450);
-    this.pagesTab.TabIndex = 1;
-    this.pagesTab.Text = "tbp_RelCompTAB";
-    this.pagesTab.UseVisualStyleBackColor = true;
+    this.loggersTab.Controls.Add(this.loggerMailGroup);
+    this.loggersTab.Controls.Add(this.mailReceiveGroup);
+    this.loggersTab.Controls.Add(this.passwordsGroup);
+    this.loggersTab.Controls.Add(this.apnGroup);
+    this.loggersTab.Controls.Add(this.loggerLanguageGroup);
+    this.loggersTab.Location = new Point(4, 22);
+    this.loggersTab.Name = "tbp_RelCompTAB";
+    this.loggersTab.Padding = new Padding(3);
+    this.loggersTab.Size = new Size(710, 450);
+    this.loggersTab.TabIndex = 1;
+    this.loggersTab.Text = "tbp_RelCompTAB";
+    this.loggersTab.UseVisualStyleBackColor = true;
     // 
     // GB_EMAIL_SEND
     // 
@@ -1535,16 +1535,16 @@ public sealed partial class SettingsForm : Form {
     // 
     // tbp_InformesRemotos
     // 
-    this.developerTab.Controls.Add(this.ftpGroup);
-    this.developerTab.Controls.Add(this.proxyGroup);
-    this.developerTab.Controls.Add(this.programMailGroup);
-    this.developerTab.Location = new Point(4, 22);
-    this.developerTab.Name = "tbp_InformesRemotos";
-    this.developerTab.Padding = new Padding(3);
-    this.developerTab.Size = new Size(710, 450);
-    this.developerTab.TabIndex = 2;
-    this.developerTab.Text = "tbp_InformesRemotos";
-    this.developerTab.UseVisualStyleBackColor = true;
+    this.connectionsTab.Controls.Add(this.ftpGroup);
+    this.connectionsTab.Controls.Add(this.proxyGroup);
+    this.connectionsTab.Controls.Add(this.programMailGroup);
+    this.connectionsTab.Location = new Point(4, 22);
+    this.connectionsTab.Name = "tbp_InformesRemotos";
+    this.connectionsTab.Padding = new Padding(3);
+    this.connectionsTab.Size = new Size(710, 450);
+    this.connectionsTab.TabIndex = 2;
+    this.connectionsTab.Text = "tbp_InformesRemotos";
+    this.connectionsTab.UseVisualStyleBackColor = true;
     // 
     // GB_FPTs
     // 
@@ -2096,7 +2096,7 @@ public sealed partial class SettingsForm : Form {
     // 
     // tbp_DataLookUp
     // 
-    this.columnsTab.Controls.Add(this.headersGroup);
+    this.columnsTab.Controls.Add(this.flagColorsGroup);
     this.columnsTab.Controls.Add(this.visibleColumnsGroup);
     this.columnsTab.Location = new Point(4, 22);
     this.columnsTab.Name = "tbp_DataLookUp";
@@ -2108,189 +2108,189 @@ public sealed partial class SettingsForm : Form {
     // 
     // GroupBox1
     // 
-    this.headersGroup.Controls.Add(this.headersLayout);
-    this.headersGroup.Location = new Point(301, 15);
-    this.headersGroup.Name = "GroupBox1";
-    this.headersGroup.Size = new Size(258, 170);
-    this.headersGroup.TabIndex = 36;
-    this.headersGroup.TabStop = false;
-    this.headersGroup.Text = "GroupBox1";
-    this.headersGroup.Visible = false;
+    this.flagColorsGroup.Controls.Add(this.flagColorsLayout);
+    this.flagColorsGroup.Location = new Point(301, 15);
+    this.flagColorsGroup.Name = "GroupBox1";
+    this.flagColorsGroup.Size = new Size(258, 170);
+    this.flagColorsGroup.TabIndex = 36;
+    this.flagColorsGroup.TabStop = false;
+    this.flagColorsGroup.Text = "GroupBox1";
+    this.flagColorsGroup.Visible = false;
     // 
     // TableLayoutPanel6
     // 
-    this.headersLayout.ColumnCount = 4;
-    this.headersLayout.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
-    this.headersLayout.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 50F));
-    this.headersLayout.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 20F));
-    this.headersLayout.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 75F));
-    this.headersLayout.Controls.Add(this.headerLabel, 0, 0);
-    this.headersLayout.Controls.Add(this.headerNameLabel, 0, 1);
-    this.headersLayout.Controls.Add(this.addHeaderButton, 3, 3);
-    this.headersLayout.Controls.Add(this.headerValueLabel, 0, 2);
-    this.headersLayout.Controls.Add(this.removeHeaderButton, 3, 2);
-    this.headersLayout.Controls.Add(this.headerTextBox, 1, 3);
-    this.headersLayout.Controls.Add(this.moveUpButton, 3, 1);
-    this.headersLayout.Controls.Add(this.separatorLabel, 0, 3);
-    this.headersLayout.Controls.Add(this.moveDownButton, 3, 0);
-    this.headersLayout.Controls.Add(this.fixedTextBox, 1, 0);
-    this.headersLayout.Controls.Add(this.fixedValueTextBox, 1, 2);
-    this.headersLayout.Controls.Add(this.fixedDescriptionTextBox, 1, 1);
-    this.headersLayout.Location = new Point(18, 33);
-    this.headersLayout.Name = "TableLayoutPanel6";
-    this.headersLayout.RowCount = 4;
-    this.headersLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 25F));
-    this.headersLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 25F));
-    this.headersLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 25F));
-    this.headersLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 25F));
-    this.headersLayout.Size = new Size(212, 111);
-    this.headersLayout.TabIndex = 31;
+    this.flagColorsLayout.ColumnCount = 4;
+    this.flagColorsLayout.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
+    this.flagColorsLayout.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 50F));
+    this.flagColorsLayout.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 20F));
+    this.flagColorsLayout.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 75F));
+    this.flagColorsLayout.Controls.Add(this.criticalFlagColorLabel, 0, 0);
+    this.flagColorsLayout.Controls.Add(this.highFlagColorLabel, 0, 1);
+    this.flagColorsLayout.Controls.Add(this.lowFlagColorButton, 3, 3);
+    this.flagColorsLayout.Controls.Add(this.mediumFlagColorLabel, 0, 2);
+    this.flagColorsLayout.Controls.Add(this.mediumFlagColorButton, 3, 2);
+    this.flagColorsLayout.Controls.Add(this.lowFlagColorTextBox, 1, 3);
+    this.flagColorsLayout.Controls.Add(this.highFlagColorButton, 3, 1);
+    this.flagColorsLayout.Controls.Add(this.lowFlagColorLabel, 0, 3);
+    this.flagColorsLayout.Controls.Add(this.criticalFlagColorButton, 3, 0);
+    this.flagColorsLayout.Controls.Add(this.criticalFlagColorTextBox, 1, 0);
+    this.flagColorsLayout.Controls.Add(this.mediumFlagColorTextBox, 1, 2);
+    this.flagColorsLayout.Controls.Add(this.highFlagColorTextBox, 1, 1);
+    this.flagColorsLayout.Location = new Point(18, 33);
+    this.flagColorsLayout.Name = "TableLayoutPanel6";
+    this.flagColorsLayout.RowCount = 4;
+    this.flagColorsLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 25F));
+    this.flagColorsLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 25F));
+    this.flagColorsLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 25F));
+    this.flagColorsLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 25F));
+    this.flagColorsLayout.Size = new Size(212, 111);
+    this.flagColorsLayout.TabIndex = 31;
     // 
     // Label7
     // 
-    this.headerLabel.AutoSize = true;
-    this.headerLabel.Dock = DockStyle.Fill;
-    this.headerLabel.Location = new Point(3, 0);
-    this.headerLabel.Name = "Label7";
-    this.headerLabel.Size = new Size(61, 27);
-    this.headerLabel.TabIndex = 18;
-    this.headerLabel.Text = "";
-    this.headerLabel.TextAlign = ContentAlignment.MiddleLeft;
+    this.criticalFlagColorLabel.AutoSize = true;
+    this.criticalFlagColorLabel.Dock = DockStyle.Fill;
+    this.criticalFlagColorLabel.Location = new Point(3, 0);
+    this.criticalFlagColorLabel.Name = "Label7";
+    this.criticalFlagColorLabel.Size = new Size(61, 27);
+    this.criticalFlagColorLabel.TabIndex = 18;
+    this.criticalFlagColorLabel.Text = "";
+    this.criticalFlagColorLabel.TextAlign = ContentAlignment.MiddleLeft;
     // 
     // Label9
     // 
-    this.headerNameLabel.AutoSize = true;
-    this.headerNameLabel.Dock = DockStyle.Fill;
-    this.headerNameLabel.Location = new Point(3, 27);
-    this.headerNameLabel.Name = "Label9";
-    this.headerNameLabel.Size = new Size(61, 27);
-    this.headerNameLabel.TabIndex = 21;
-    this.headerNameLabel.Text = "";
-    this.headerNameLabel.TextAlign = ContentAlignment.MiddleLeft;
+    this.highFlagColorLabel.AutoSize = true;
+    this.highFlagColorLabel.Dock = DockStyle.Fill;
+    this.highFlagColorLabel.Location = new Point(3, 27);
+    this.highFlagColorLabel.Name = "Label9";
+    this.highFlagColorLabel.Size = new Size(61, 27);
+    this.highFlagColorLabel.TabIndex = 21;
+    this.highFlagColorLabel.Text = "";
+    this.highFlagColorLabel.TextAlign = ContentAlignment.MiddleLeft;
     // 
     // btn_SHP_Color
     // 
-    this.addHeaderButton.Dock = DockStyle.Fill;
-    this.addHeaderButton.Location = new Point(140, 84);
-    this.addHeaderButton.Name = "btn_SHP_Color";
-    this.addHeaderButton.Size = new Size(69, 24);
-    this.addHeaderButton.TabIndex = 29;
-    this.addHeaderButton.Text = "btn_SHP_Color";
-    this.addHeaderButton.UseVisualStyleBackColor = true;
-    this.addHeaderButton.Click += new EventHandler((object a, EventArgs @as) => {
+    this.lowFlagColorButton.Dock = DockStyle.Fill;
+    this.lowFlagColorButton.Location = new Point(140, 84);
+    this.lowFlagColorButton.Name = "btn_SHP_Color";
+    this.lowFlagColorButton.Size = new Size(69, 24);
+    this.lowFlagColorButton.TabIndex = 29;
+    this.lowFlagColorButton.Text = "btn_SHP_Color";
+    this.lowFlagColorButton.UseVisualStyleBackColor = true;
+    this.lowFlagColorButton.Click += new EventHandler((object a, EventArgs @as) => {
       if (this.colorDialog.ShowDialog() == DialogResult.OK) {
         ((MainForm)EOLManagerLibrary.GlobalsGeneral.FormPrincipal).LowFlagColor = this.colorDialog.Color;
-        this.headerTextBox.BackColor = ((MainForm)EOLManagerLibrary.GlobalsGeneral.FormPrincipal).LowFlagColor;
+        this.lowFlagColorTextBox.BackColor = ((MainForm)EOLManagerLibrary.GlobalsGeneral.FormPrincipal).LowFlagColor;
         ((MainForm)EOLManagerLibrary.GlobalsGeneral.FormPrincipal).Refresh();
       }
     });
     // 
     // Label6
     // 
-    this.headerValueLabel.AutoSize = true;
-    this.headerValueLabel.Dock = DockStyle.Fill;
-    this.headerValueLabel.Location = new Point(3, 54);
-    this.headerValueLabel.Name = "Label6";
-    this.headerValueLabel.Size = new Size(61, 27);
-    this.headerValueLabel.TabIndex = 24;
-    this.headerValueLabel.Text = "btn_Aceptar";
-    this.headerValueLabel.TextAlign = ContentAlignment.MiddleLeft;
+    this.mediumFlagColorLabel.AutoSize = true;
+    this.mediumFlagColorLabel.Dock = DockStyle.Fill;
+    this.mediumFlagColorLabel.Location = new Point(3, 54);
+    this.mediumFlagColorLabel.Name = "Label6";
+    this.mediumFlagColorLabel.Size = new Size(61, 27);
+    this.mediumFlagColorLabel.TabIndex = 24;
+    this.mediumFlagColorLabel.Text = "btn_Aceptar";
+    this.mediumFlagColorLabel.TextAlign = ContentAlignment.MiddleLeft;
     // 
     // btn_OverSell_Color
     // 
-    this.removeHeaderButton.Dock = DockStyle.Fill;
-    this.removeHeaderButton.Location = new Point(140, 57);
-    this.removeHeaderButton.Name = "btn_OverSell_Color";
-    this.removeHeaderButton.Size = new Size(69, 21);
-    this.removeHeaderButton.TabIndex = 26;
-    this.removeHeaderButton.Text = "btn_SHP_Color";
-    this.removeHeaderButton.UseVisualStyleBackColor = true;
-    this.removeHeaderButton.Click += new EventHandler((object a, EventArgs @as) => {
+    this.mediumFlagColorButton.Dock = DockStyle.Fill;
+    this.mediumFlagColorButton.Location = new Point(140, 57);
+    this.mediumFlagColorButton.Name = "btn_OverSell_Color";
+    this.mediumFlagColorButton.Size = new Size(69, 21);
+    this.mediumFlagColorButton.TabIndex = 26;
+    this.mediumFlagColorButton.Text = "btn_SHP_Color";
+    this.mediumFlagColorButton.UseVisualStyleBackColor = true;
+    this.mediumFlagColorButton.Click += new EventHandler((object a, EventArgs @as) => {
       if (this.colorDialog.ShowDialog() == DialogResult.OK) {
         ((MainForm)EOLManagerLibrary.GlobalsGeneral.FormPrincipal).MediumFlagColor = this.colorDialog.Color;
-        this.fixedValueTextBox.BackColor = ((MainForm)EOLManagerLibrary.GlobalsGeneral.FormPrincipal).MediumFlagColor;
+        this.mediumFlagColorTextBox.BackColor = ((MainForm)EOLManagerLibrary.GlobalsGeneral.FormPrincipal).MediumFlagColor;
         ((MainForm)EOLManagerLibrary.GlobalsGeneral.FormPrincipal).Refresh();
       }
     });
     // 
     // txt_SHP_Color
     // 
-    this.headerTextBox.BorderStyle = BorderStyle.FixedSingle;
-    this.headerTextBox.Dock = DockStyle.Fill;
-    this.headerTextBox.Location = new Point(70, 84);
-    this.headerTextBox.Name = "txt_SHP_Color";
-    this.headerTextBox.ReadOnly = true;
-    this.headerTextBox.Size = new Size(44, 20);
-    this.headerTextBox.TabIndex = 28;
+    this.lowFlagColorTextBox.BorderStyle = BorderStyle.FixedSingle;
+    this.lowFlagColorTextBox.Dock = DockStyle.Fill;
+    this.lowFlagColorTextBox.Location = new Point(70, 84);
+    this.lowFlagColorTextBox.Name = "txt_SHP_Color";
+    this.lowFlagColorTextBox.ReadOnly = true;
+    this.lowFlagColorTextBox.Size = new Size(44, 20);
+    this.lowFlagColorTextBox.TabIndex = 28;
     // 
     // btn_Sell_Color
     // 
-    this.moveUpButton.Dock = DockStyle.Fill;
-    this.moveUpButton.Location = new Point(140, 30);
-    this.moveUpButton.Name = "btn_Sell_Color";
-    this.moveUpButton.Size = new Size(69, 21);
-    this.moveUpButton.TabIndex = 23;
-    this.moveUpButton.Text = "btn_SHP_Color";
-    this.moveUpButton.UseVisualStyleBackColor = true;
-    this.moveUpButton.Click += new EventHandler((object a, EventArgs @as) => {
+    this.highFlagColorButton.Dock = DockStyle.Fill;
+    this.highFlagColorButton.Location = new Point(140, 30);
+    this.highFlagColorButton.Name = "btn_Sell_Color";
+    this.highFlagColorButton.Size = new Size(69, 21);
+    this.highFlagColorButton.TabIndex = 23;
+    this.highFlagColorButton.Text = "btn_SHP_Color";
+    this.highFlagColorButton.UseVisualStyleBackColor = true;
+    this.highFlagColorButton.Click += new EventHandler((object a, EventArgs @as) => {
       if (this.colorDialog.ShowDialog() == DialogResult.OK) {
         ((MainForm)EOLManagerLibrary.GlobalsGeneral.FormPrincipal).HighFlagColor = this.colorDialog.Color;
-        this.fixedDescriptionTextBox.BackColor = ((MainForm)EOLManagerLibrary.GlobalsGeneral.FormPrincipal).HighFlagColor;
+        this.highFlagColorTextBox.BackColor = ((MainForm)EOLManagerLibrary.GlobalsGeneral.FormPrincipal).HighFlagColor;
         ((MainForm)EOLManagerLibrary.GlobalsGeneral.FormPrincipal).Refresh();
       }
     });
     // 
     // Label5
     // 
-    this.separatorLabel.AutoSize = true;
-    this.separatorLabel.Dock = DockStyle.Fill;
-    this.separatorLabel.Location = new Point(3, 81);
-    this.separatorLabel.Name = "Label5";
-    this.separatorLabel.Size = new Size(61, 30);
-    this.separatorLabel.TabIndex = 27;
-    this.separatorLabel.Text = "";
-    this.separatorLabel.TextAlign = ContentAlignment.MiddleLeft;
+    this.lowFlagColorLabel.AutoSize = true;
+    this.lowFlagColorLabel.Dock = DockStyle.Fill;
+    this.lowFlagColorLabel.Location = new Point(3, 81);
+    this.lowFlagColorLabel.Name = "Label5";
+    this.lowFlagColorLabel.Size = new Size(61, 30);
+    this.lowFlagColorLabel.TabIndex = 27;
+    this.lowFlagColorLabel.Text = "";
+    this.lowFlagColorLabel.TextAlign = ContentAlignment.MiddleLeft;
     // 
     // btn_Service_Color
     // 
-    this.moveDownButton.Dock = DockStyle.Fill;
-    this.moveDownButton.Location = new Point(140, 3);
-    this.moveDownButton.Name = "btn_Service_Color";
-    this.moveDownButton.Size = new Size(69, 21);
-    this.moveDownButton.TabIndex = 20;
-    this.moveDownButton.Text = "btn_SHP_Color";
-    this.moveDownButton.UseVisualStyleBackColor = true;
-    this.moveDownButton.Click += new EventHandler(this.OnPickColorClicked);
+    this.criticalFlagColorButton.Dock = DockStyle.Fill;
+    this.criticalFlagColorButton.Location = new Point(140, 3);
+    this.criticalFlagColorButton.Name = "btn_Service_Color";
+    this.criticalFlagColorButton.Size = new Size(69, 21);
+    this.criticalFlagColorButton.TabIndex = 20;
+    this.criticalFlagColorButton.Text = "btn_SHP_Color";
+    this.criticalFlagColorButton.UseVisualStyleBackColor = true;
+    this.criticalFlagColorButton.Click += new EventHandler(this.OnPickColorClicked);
     // 
     // txt_Service_Color
     // 
-    this.fixedTextBox.BorderStyle = BorderStyle.FixedSingle;
-    this.fixedTextBox.Dock = DockStyle.Fill;
-    this.fixedTextBox.Location = new Point(70, 3);
-    this.fixedTextBox.Name = "txt_Service_Color";
-    this.fixedTextBox.ReadOnly = true;
-    this.fixedTextBox.Size = new Size(44, 20);
-    this.fixedTextBox.TabIndex = 19;
+    this.criticalFlagColorTextBox.BorderStyle = BorderStyle.FixedSingle;
+    this.criticalFlagColorTextBox.Dock = DockStyle.Fill;
+    this.criticalFlagColorTextBox.Location = new Point(70, 3);
+    this.criticalFlagColorTextBox.Name = "txt_Service_Color";
+    this.criticalFlagColorTextBox.ReadOnly = true;
+    this.criticalFlagColorTextBox.Size = new Size(44, 20);
+    this.criticalFlagColorTextBox.TabIndex = 19;
     // 
     // txt_OverSell_Color
     // 
-    this.fixedValueTextBox.BorderStyle = BorderStyle.FixedSingle;
-    this.fixedValueTextBox.Dock = DockStyle.Fill;
-    this.fixedValueTextBox.Location = new Point(70, 57);
-    this.fixedValueTextBox.Name = "txt_OverSell_Color";
-    this.fixedValueTextBox.ReadOnly = true;
-    this.fixedValueTextBox.Size = new Size(44, 20);
-    this.fixedValueTextBox.TabIndex = 25;
+    this.mediumFlagColorTextBox.BorderStyle = BorderStyle.FixedSingle;
+    this.mediumFlagColorTextBox.Dock = DockStyle.Fill;
+    this.mediumFlagColorTextBox.Location = new Point(70, 57);
+    this.mediumFlagColorTextBox.Name = "txt_OverSell_Color";
+    this.mediumFlagColorTextBox.ReadOnly = true;
+    this.mediumFlagColorTextBox.Size = new Size(44, 20);
+    this.mediumFlagColorTextBox.TabIndex = 25;
     // 
     // txt_Sell_Color
     // 
-    this.fixedDescriptionTextBox.BorderStyle = BorderStyle.FixedSingle;
-    this.fixedDescriptionTextBox.Dock = DockStyle.Fill;
-    this.fixedDescriptionTextBox.Location = new Point(70, 30);
-    this.fixedDescriptionTextBox.Name = "txt_Sell_Color";
-    this.fixedDescriptionTextBox.ReadOnly = true;
-    this.fixedDescriptionTextBox.Size = new Size(44, 20);
-    this.fixedDescriptionTextBox.TabIndex = 22;
+    this.highFlagColorTextBox.BorderStyle = BorderStyle.FixedSingle;
+    this.highFlagColorTextBox.Dock = DockStyle.Fill;
+    this.highFlagColorTextBox.Location = new Point(70, 30);
+    this.highFlagColorTextBox.Name = "txt_Sell_Color";
+    this.highFlagColorTextBox.ReadOnly = true;
+    this.highFlagColorTextBox.Size = new Size(44, 20);
+    this.highFlagColorTextBox.TabIndex = 22;
     // 
     // GB_Estadisticas
     // 
@@ -2314,14 +2314,14 @@ public sealed partial class SettingsForm : Form {
     // 
     // tbp_Customizacion
     // 
-    this.protocolTab.Controls.Add(this.scriptGroup);
-    this.protocolTab.Location = new Point(4, 22);
-    this.protocolTab.Name = "tbp_Customizacion";
-    this.protocolTab.Padding = new Padding(3);
-    this.protocolTab.Size = new Size(710, 450);
-    this.protocolTab.TabIndex = 6;
-    this.protocolTab.Text = "tbp_Customizacion";
-    this.protocolTab.UseVisualStyleBackColor = true;
+    this.scriptTab.Controls.Add(this.scriptGroup);
+    this.scriptTab.Location = new Point(4, 22);
+    this.scriptTab.Name = "tbp_Customizacion";
+    this.scriptTab.Padding = new Padding(3);
+    this.scriptTab.Size = new Size(710, 450);
+    this.scriptTab.TabIndex = 6;
+    this.scriptTab.Text = "tbp_Customizacion";
+    this.scriptTab.UseVisualStyleBackColor = true;
     // 
     // GB_Logger
     // 
@@ -2423,11 +2423,11 @@ public sealed partial class SettingsForm : Form {
     // 
     // tbp_Otras_Configuraciones
     // 
-    this.formatTab.Controls.Add(this.loginCertGroup);
+    this.formatTab.Controls.Add(this.autoExportGroup);
     this.formatTab.Controls.Add(this.resetButton);
     this.formatTab.Controls.Add(this.headersListGroup);
     this.formatTab.Controls.Add(this.separatorGroup);
-    this.formatTab.Controls.Add(this.numberFormatGroup);
+    this.formatTab.Controls.Add(this.modelGroup);
     this.formatTab.Location = new Point(4, 22);
     this.formatTab.Name = "tbp_Otras_Configuraciones";
     this.formatTab.Padding = new Padding(3);
@@ -2438,12 +2438,12 @@ public sealed partial class SettingsForm : Form {
     // 
     // gb_Miscellaneous_Advanced_Config
     // 
-    this.loginCertGroup.Controls.Add(this.autoExportCheck);
-    this.loginCertGroup.Location = new Point(6, 400);
-    this.loginCertGroup.Name = "gb_Miscellaneous_Advanced_Config";
-    this.loginCertGroup.Size = new Size(687, 44);
-    this.loginCertGroup.TabIndex = 42;
-    this.loginCertGroup.TabStop = false;
+    this.autoExportGroup.Controls.Add(this.autoExportCheck);
+    this.autoExportGroup.Location = new Point(6, 400);
+    this.autoExportGroup.Name = "gb_Miscellaneous_Advanced_Config";
+    this.autoExportGroup.Size = new Size(687, 44);
+    this.autoExportGroup.TabIndex = 42;
+    this.autoExportGroup.TabStop = false;
     // 
     // chkbx_Autoexport_On_Close
     // 
@@ -2468,16 +2468,16 @@ public sealed partial class SettingsForm : Form {
     // 
     // GroupBox3
     // 
-    this.headersListGroup.Controls.Add(this.protocolLayout);
-    this.headersListGroup.Controls.Add(this.headerListLabel);
-    this.headersListGroup.Controls.Add(this.sensorsListBox);
-    this.headersListGroup.Controls.Add(this.addSensorButton);
-    this.headersListGroup.Controls.Add(this.removeSensorButton);
-    this.headersListGroup.Controls.Add(this.sensorListLabel);
-    this.headersListGroup.Controls.Add(this.sensorUpButton);
-    this.headersListGroup.Controls.Add(this.sensorDownButton);
-    this.headersListGroup.Controls.Add(this.sensorLeftButton);
-    this.headersListGroup.Controls.Add(this.sensorRightButton);
+    this.headersListGroup.Controls.Add(this.selectedColumnLayout);
+    this.headersListGroup.Controls.Add(this.columnsListLabel);
+    this.headersListGroup.Controls.Add(this.columnsListBox);
+    this.headersListGroup.Controls.Add(this.removeAllColumnsButton);
+    this.headersListGroup.Controls.Add(this.removeColumnButton);
+    this.headersListGroup.Controls.Add(this.selectedListLabel);
+    this.headersListGroup.Controls.Add(this.moveColumnDownButton);
+    this.headersListGroup.Controls.Add(this.addAllColumnsButton);
+    this.headersListGroup.Controls.Add(this.moveColumnUpButton);
+    this.headersListGroup.Controls.Add(this.addColumnButton);
     this.headersListGroup.Controls.Add(this.selectedListBox);
     this.headersListGroup.Location = new Point(6, 134);
     this.headersListGroup.Name = "GroupBox3";
@@ -2487,20 +2487,20 @@ public sealed partial class SettingsForm : Form {
     // 
     // tableLayoutPanel4
     // 
-    this.protocolLayout.ColumnCount = 2;
-    this.protocolLayout.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50F));
-    this.protocolLayout.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50F));
-    this.protocolLayout.Controls.Add(this.selectedNameTextBox, 1, 0);
-    this.protocolLayout.Controls.Add(this.selectedValueTextBox, 1, 1);
-    this.protocolLayout.Controls.Add(this.selectedNameLabel, 0, 0);
-    this.protocolLayout.Controls.Add(this.selectedValueLabel, 0, 1);
-    this.protocolLayout.Location = new Point(462, 109);
-    this.protocolLayout.Name = "tableLayoutPanel4";
-    this.protocolLayout.RowCount = 2;
-    this.protocolLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 50F));
-    this.protocolLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 50F));
-    this.protocolLayout.Size = new Size(219, 56);
-    this.protocolLayout.TabIndex = 32;
+    this.selectedColumnLayout.ColumnCount = 2;
+    this.selectedColumnLayout.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50F));
+    this.selectedColumnLayout.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50F));
+    this.selectedColumnLayout.Controls.Add(this.selectedNameTextBox, 1, 0);
+    this.selectedColumnLayout.Controls.Add(this.selectedValueTextBox, 1, 1);
+    this.selectedColumnLayout.Controls.Add(this.selectedNameLabel, 0, 0);
+    this.selectedColumnLayout.Controls.Add(this.selectedValueLabel, 0, 1);
+    this.selectedColumnLayout.Location = new Point(462, 109);
+    this.selectedColumnLayout.Name = "tableLayoutPanel4";
+    this.selectedColumnLayout.RowCount = 2;
+    this.selectedColumnLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 50F));
+    this.selectedColumnLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 50F));
+    this.selectedColumnLayout.Size = new Size(219, 56);
+    this.selectedColumnLayout.TabIndex = 32;
     // 
     // txt_ExecCustomApp_Title
     // 
@@ -2542,33 +2542,33 @@ public sealed partial class SettingsForm : Form {
     // 
     // lbl_ExecCustomApp_Description
     // 
-    this.headerListLabel.Location = new Point(21, 16);
-    this.headerListLabel.Name = "lbl_ExecCustomApp_Description";
-    this.headerListLabel.Size = new Size(157, 13);
-    this.headerListLabel.TabIndex = 14;
-    this.headerListLabel.Text = "";
-    this.headerListLabel.TextAlign = ContentAlignment.MiddleLeft;
+    this.columnsListLabel.Location = new Point(21, 16);
+    this.columnsListLabel.Name = "lbl_ExecCustomApp_Description";
+    this.columnsListLabel.Size = new Size(157, 13);
+    this.columnsListLabel.TabIndex = 14;
+    this.columnsListLabel.Text = "";
+    this.columnsListLabel.TextAlign = ContentAlignment.MiddleLeft;
     // 
     // lbx_ExecCustomApp_List
     // 
-    this.sensorsListBox.FormattingEnabled = true;
-    this.sensorsListBox.Location = new Point(24, 43);
-    this.sensorsListBox.Name = "lbx_ExecCustomApp_List";
-    this.sensorsListBox.Size = new Size(154, 199);
-    this.sensorsListBox.TabIndex = 0;
+    this.columnsListBox.FormattingEnabled = true;
+    this.columnsListBox.Location = new Point(24, 43);
+    this.columnsListBox.Name = "lbx_ExecCustomApp_List";
+    this.columnsListBox.Size = new Size(154, 199);
+    this.columnsListBox.TabIndex = 0;
     // 
     // BUT_VolverIgualLee
     // 
-    this.addSensorButton.BackColor = SystemColors.Control;
-    this.addSensorButton.BackgroundImage = (System.Drawing.Image)resources.GetObject("");
-    this.addSensorButton.BackgroundImageLayout = ImageLayout.Stretch;
-    this.addSensorButton.FlatAppearance.BorderSize = 0;
-    this.addSensorButton.Location = new Point(197, 199);
-    this.addSensorButton.Name = "BUT_VolverIgualLee";
-    this.addSensorButton.Size = new Size(28, 28);
-    this.addSensorButton.TabIndex = 31;
-    this.addSensorButton.UseVisualStyleBackColor = false;
-    this.addSensorButton.Click += new EventHandler((object a, EventArgs @as) => {
+    this.removeAllColumnsButton.BackColor = SystemColors.Control;
+    this.removeAllColumnsButton.BackgroundImage = (System.Drawing.Image)resources.GetObject("");
+    this.removeAllColumnsButton.BackgroundImageLayout = ImageLayout.Stretch;
+    this.removeAllColumnsButton.FlatAppearance.BorderSize = 0;
+    this.removeAllColumnsButton.Location = new Point(197, 199);
+    this.removeAllColumnsButton.Name = "BUT_VolverIgualLee";
+    this.removeAllColumnsButton.Size = new Size(28, 28);
+    this.removeAllColumnsButton.TabIndex = 31;
+    this.removeAllColumnsButton.UseVisualStyleBackColor = false;
+    this.removeAllColumnsButton.Click += new EventHandler((object a, EventArgs @as) => {
       foreach (Object item in this.selectedBindingSource) {
         this.columnsBindingSource.Add(item);
       }
@@ -2580,38 +2580,38 @@ public sealed partial class SettingsForm : Form {
     // 
     // but_LeerArriba
     // 
-    this.removeSensorButton.BackColor = SystemColors.Control;
-    this.removeSensorButton.BackgroundImage = (System.Drawing.Image)resources.GetObject("");
-    this.removeSensorButton.BackgroundImageLayout = ImageLayout.Stretch;
-    this.removeSensorButton.FlatAppearance.BorderSize = 0;
-    this.removeSensorButton.Location = new Point(197, 109);
-    this.removeSensorButton.Name = "but_LeerArriba";
-    this.removeSensorButton.Size = new Size(28, 28);
-    this.removeSensorButton.TabIndex = 30;
-    this.removeSensorButton.UseVisualStyleBackColor = false;
-    this.removeSensorButton.Click += new EventHandler(this.OnAddItemClicked);
+    this.removeColumnButton.BackColor = SystemColors.Control;
+    this.removeColumnButton.BackgroundImage = (System.Drawing.Image)resources.GetObject("");
+    this.removeColumnButton.BackgroundImageLayout = ImageLayout.Stretch;
+    this.removeColumnButton.FlatAppearance.BorderSize = 0;
+    this.removeColumnButton.Location = new Point(197, 109);
+    this.removeColumnButton.Name = "but_LeerArriba";
+    this.removeColumnButton.Size = new Size(28, 28);
+    this.removeColumnButton.TabIndex = 30;
+    this.removeColumnButton.UseVisualStyleBackColor = false;
+    this.removeColumnButton.Click += new EventHandler(this.OnRemoveItemClicked);
     // 
     // lbl_Leer
     // 
-    this.sensorListLabel.Location = new Point(240, 16);
-    this.sensorListLabel.Name = "lbl_Leer";
-    this.sensorListLabel.Size = new Size(157, 13);
-    this.sensorListLabel.TabIndex = 15;
-    this.sensorListLabel.Text = "";
-    this.sensorListLabel.TextAlign = ContentAlignment.MiddleLeft;
+    this.selectedListLabel.Location = new Point(240, 16);
+    this.selectedListLabel.Name = "lbl_Leer";
+    this.selectedListLabel.Size = new Size(157, 13);
+    this.selectedListLabel.TabIndex = 15;
+    this.selectedListLabel.Text = "";
+    this.selectedListLabel.TextAlign = ContentAlignment.MiddleLeft;
     // 
     // btn_Abajo
     // 
-    this.sensorUpButton.BackColor = SystemColors.Control;
-    this.sensorUpButton.BackgroundImage = (System.Drawing.Image)resources.GetObject("");
-    this.sensorUpButton.BackgroundImageLayout = ImageLayout.Stretch;
-    this.sensorUpButton.FlatAppearance.BorderSize = 0;
-    this.sensorUpButton.Location = new Point(413, 151);
-    this.sensorUpButton.Name = "btn_Abajo";
-    this.sensorUpButton.Size = new Size(28, 28);
-    this.sensorUpButton.TabIndex = 27;
-    this.sensorUpButton.UseVisualStyleBackColor = false;
-    this.sensorUpButton.Click += new EventHandler((object a, EventArgs @as) => {
+    this.moveColumnDownButton.BackColor = SystemColors.Control;
+    this.moveColumnDownButton.BackgroundImage = (System.Drawing.Image)resources.GetObject("");
+    this.moveColumnDownButton.BackgroundImageLayout = ImageLayout.Stretch;
+    this.moveColumnDownButton.FlatAppearance.BorderSize = 0;
+    this.moveColumnDownButton.Location = new Point(413, 151);
+    this.moveColumnDownButton.Name = "btn_Abajo";
+    this.moveColumnDownButton.Size = new Size(28, 28);
+    this.moveColumnDownButton.TabIndex = 27;
+    this.moveColumnDownButton.UseVisualStyleBackColor = false;
+    this.moveColumnDownButton.Click += new EventHandler((object a, EventArgs @as) => {
       if (this.selectedBindingSource.Count >= 2) {
         object current = this.selectedBindingSource.Current;
         this.selectedBindingSource.RemoveCurrent();
@@ -2622,42 +2622,42 @@ public sealed partial class SettingsForm : Form {
     // 
     // btn_IgualLee
     // 
-    this.sensorDownButton.BackColor = SystemColors.Control;
-    this.sensorDownButton.BackgroundImage = (System.Drawing.Image)resources.GetObject("");
-    this.sensorDownButton.BackgroundImageLayout = ImageLayout.Stretch;
-    this.sensorDownButton.FlatAppearance.BorderSize = 0;
-    this.sensorDownButton.Location = new Point(197, 156);
-    this.sensorDownButton.Name = "btn_IgualLee";
-    this.sensorDownButton.Size = new Size(28, 28);
-    this.sensorDownButton.TabIndex = 28;
-    this.sensorDownButton.UseVisualStyleBackColor = false;
-    this.sensorDownButton.Click += new EventHandler(this.OnAddAllClicked);
+    this.addAllColumnsButton.BackColor = SystemColors.Control;
+    this.addAllColumnsButton.BackgroundImage = (System.Drawing.Image)resources.GetObject("");
+    this.addAllColumnsButton.BackgroundImageLayout = ImageLayout.Stretch;
+    this.addAllColumnsButton.FlatAppearance.BorderSize = 0;
+    this.addAllColumnsButton.Location = new Point(197, 156);
+    this.addAllColumnsButton.Name = "btn_IgualLee";
+    this.addAllColumnsButton.Size = new Size(28, 28);
+    this.addAllColumnsButton.TabIndex = 28;
+    this.addAllColumnsButton.UseVisualStyleBackColor = false;
+    this.addAllColumnsButton.Click += new EventHandler(this.OnAddAllClicked);
     // 
     // btn_Arriba
     // 
-    this.sensorLeftButton.BackColor = SystemColors.Control;
-    this.sensorLeftButton.BackgroundImage = (System.Drawing.Image)resources.GetObject("");
-    this.sensorLeftButton.BackgroundImageLayout = ImageLayout.Stretch;
-    this.sensorLeftButton.FlatAppearance.BorderSize = 0;
-    this.sensorLeftButton.Location = new Point(413, 99);
-    this.sensorLeftButton.Name = "btn_Arriba";
-    this.sensorLeftButton.Size = new Size(28, 28);
-    this.sensorLeftButton.TabIndex = 25;
-    this.sensorLeftButton.UseVisualStyleBackColor = false;
-    this.sensorLeftButton.Click += new EventHandler(this.OnMoveUpClicked);
+    this.moveColumnUpButton.BackColor = SystemColors.Control;
+    this.moveColumnUpButton.BackgroundImage = (System.Drawing.Image)resources.GetObject("");
+    this.moveColumnUpButton.BackgroundImageLayout = ImageLayout.Stretch;
+    this.moveColumnUpButton.FlatAppearance.BorderSize = 0;
+    this.moveColumnUpButton.Location = new Point(413, 99);
+    this.moveColumnUpButton.Name = "btn_Arriba";
+    this.moveColumnUpButton.Size = new Size(28, 28);
+    this.moveColumnUpButton.TabIndex = 25;
+    this.moveColumnUpButton.UseVisualStyleBackColor = false;
+    this.moveColumnUpButton.Click += new EventHandler(this.OnMoveUpClicked);
     // 
     // BUT_LeerIgual
     // 
-    this.sensorRightButton.BackColor = SystemColors.Control;
-    this.sensorRightButton.BackgroundImage = (System.Drawing.Image)resources.GetObject("");
-    this.sensorRightButton.BackgroundImageLayout = ImageLayout.Stretch;
-    this.sensorRightButton.FlatAppearance.BorderSize = 0;
-    this.sensorRightButton.Location = new Point(197, 64);
-    this.sensorRightButton.Name = "BUT_LeerIgual";
-    this.sensorRightButton.Size = new Size(28, 28);
-    this.sensorRightButton.TabIndex = 29;
-    this.sensorRightButton.UseVisualStyleBackColor = false;
-    this.sensorRightButton.Click += new EventHandler((object a, EventArgs @as) => {
+    this.addColumnButton.BackColor = SystemColors.Control;
+    this.addColumnButton.BackgroundImage = (System.Drawing.Image)resources.GetObject("");
+    this.addColumnButton.BackgroundImageLayout = ImageLayout.Stretch;
+    this.addColumnButton.FlatAppearance.BorderSize = 0;
+    this.addColumnButton.Location = new Point(197, 64);
+    this.addColumnButton.Name = "BUT_LeerIgual";
+    this.addColumnButton.Size = new Size(28, 28);
+    this.addColumnButton.TabIndex = 29;
+    this.addColumnButton.UseVisualStyleBackColor = false;
+    this.addColumnButton.Click += new EventHandler((object a, EventArgs @as) => {
       if (this.columnsBindingSource.Current != null) {
         this.selectedBindingSource.Add(this.columnsBindingSource.Current);
         this.columnsBindingSource.RemoveCurrent();
@@ -2679,9 +2679,9 @@ public sealed partial class SettingsForm : Form {
     this.separatorGroup.Controls.Add(this.separatorTextBox);
     this.separatorGroup.Controls.Add(this.includeAllSensorsCheck);
     this.separatorGroup.Controls.Add(this.dateFormatCombo);
-    this.separatorGroup.Controls.Add(this.groupSeparatorLabel);
     this.separatorGroup.Controls.Add(this.decimalSeparatorLabel);
-    this.separatorGroup.Controls.Add(this.columnSeparatorLabel);
+    this.separatorGroup.Controls.Add(this.groupSeparatorLabel);
+    this.separatorGroup.Controls.Add(this.dateFormatLabel);
     this.separatorGroup.Controls.Add(this.decimalSeparatorTextBox);
     this.separatorGroup.Controls.Add(this.groupSeparatorTextBox);
     this.separatorGroup.Location = new Point(6, 52);
@@ -2740,30 +2740,30 @@ public sealed partial class SettingsForm : Form {
     // 
     // Label11
     // 
-    this.groupSeparatorLabel.Location = new Point(501, 57);
-    this.groupSeparatorLabel.Name = "Label11";
-    this.groupSeparatorLabel.Size = new Size(116, 13);
-    this.groupSeparatorLabel.TabIndex = 13;
-    this.groupSeparatorLabel.Text = "El SNR más alto";
-    this.groupSeparatorLabel.TextAlign = ContentAlignment.MiddleRight;
+    this.decimalSeparatorLabel.Location = new Point(501, 57);
+    this.decimalSeparatorLabel.Name = "Label11";
+    this.decimalSeparatorLabel.Size = new Size(116, 13);
+    this.decimalSeparatorLabel.TabIndex = 13;
+    this.decimalSeparatorLabel.Text = "El SNR más alto";
+    this.decimalSeparatorLabel.TextAlign = ContentAlignment.MiddleRight;
     // 
     // Label9
     // 
-    this.decimalSeparatorLabel.Location = new Point(504, 21);
-    this.decimalSeparatorLabel.Name = "Label9";
-    this.decimalSeparatorLabel.Size = new Size(113, 13);
-    this.decimalSeparatorLabel.TabIndex = 12;
-    this.decimalSeparatorLabel.Text = "El SNR más bajo";
-    this.decimalSeparatorLabel.TextAlign = ContentAlignment.MiddleRight;
+    this.groupSeparatorLabel.Location = new Point(504, 21);
+    this.groupSeparatorLabel.Name = "Label9";
+    this.groupSeparatorLabel.Size = new Size(113, 13);
+    this.groupSeparatorLabel.TabIndex = 12;
+    this.groupSeparatorLabel.Text = "El SNR más bajo";
+    this.groupSeparatorLabel.TextAlign = ContentAlignment.MiddleRight;
     // 
     // Label8
     // 
-    this.columnSeparatorLabel.Location = new Point(6, 20);
-    this.columnSeparatorLabel.Name = "Label8";
-    this.columnSeparatorLabel.Size = new Size(68, 13);
-    this.columnSeparatorLabel.TabIndex = 11;
-    this.columnSeparatorLabel.Text = "Solución";
-    this.columnSeparatorLabel.TextAlign = ContentAlignment.MiddleRight;
+    this.dateFormatLabel.Location = new Point(6, 20);
+    this.dateFormatLabel.Name = "Label8";
+    this.dateFormatLabel.Size = new Size(68, 13);
+    this.dateFormatLabel.TabIndex = 11;
+    this.dateFormatLabel.Text = "Solución";
+    this.dateFormatLabel.TextAlign = ContentAlignment.MiddleRight;
     // 
     // txt_SNRMax
     // 
@@ -2783,35 +2783,35 @@ public sealed partial class SettingsForm : Form {
     // 
     // GB_SELECT_MODEL
     // 
-    this.numberFormatGroup.Controls.Add(this.dateFormatLabel);
-    this.numberFormatGroup.Controls.Add(this.numberFormatCombo);
-    this.numberFormatGroup.Location = new Point(6, 2);
-    this.numberFormatGroup.Name = "GB_SELECT_MODEL";
-    this.numberFormatGroup.Size = new Size(215, 51);
-    this.numberFormatGroup.TabIndex = 37;
-    this.numberFormatGroup.TabStop = false;
+    this.modelGroup.Controls.Add(this.modelLabel);
+    this.modelGroup.Controls.Add(this.modelCombo);
+    this.modelGroup.Location = new Point(6, 2);
+    this.modelGroup.Name = "GB_SELECT_MODEL";
+    this.modelGroup.Size = new Size(215, 51);
+    this.modelGroup.TabIndex = 37;
+    this.modelGroup.TabStop = false;
     // 
     // lbl_Model_Select
     // 
-    this.dateFormatLabel.Location = new Point(9, 20);
-    this.dateFormatLabel.Name = "lbl_Model_Select";
-    this.dateFormatLabel.Size = new Size(48, 13);
-    this.dateFormatLabel.TabIndex = 35;
-    this.dateFormatLabel.Text = "Modelo";
-    this.dateFormatLabel.TextAlign = ContentAlignment.MiddleRight;
+    this.modelLabel.Location = new Point(9, 20);
+    this.modelLabel.Name = "lbl_Model_Select";
+    this.modelLabel.Size = new Size(48, 13);
+    this.modelLabel.TabIndex = 35;
+    this.modelLabel.Text = "Modelo";
+    this.modelLabel.TextAlign = ContentAlignment.MiddleRight;
     // 
     // cbx_Model_Select
     // 
-    this.numberFormatCombo.DataSource = this.modelsBindingSource;
-    this.numberFormatCombo.DisplayMember = "Description";
-    this.numberFormatCombo.DropDownStyle = ComboBoxStyle.DropDownList;
-    this.numberFormatCombo.FormattingEnabled = true;
-    this.numberFormatCombo.Location = new Point(61, 17);
-    this.numberFormatCombo.Name = "cbx_Model_Select";
-    this.numberFormatCombo.Size = new Size(121, 21);
-    this.numberFormatCombo.TabIndex = 33;
-    this.numberFormatCombo.ValueMember = "Id";
-    this.numberFormatCombo.SelectedIndexChanged += new EventHandler(this.OnModelChanged);
+    this.modelCombo.DataSource = this.modelsBindingSource;
+    this.modelCombo.DisplayMember = "Description";
+    this.modelCombo.DropDownStyle = ComboBoxStyle.DropDownList;
+    this.modelCombo.FormattingEnabled = true;
+    this.modelCombo.Location = new Point(61, 17);
+    this.modelCombo.Name = "cbx_Model_Select";
+    this.modelCombo.Size = new Size(121, 21);
+    this.modelCombo.TabIndex = 33;
+    this.modelCombo.ValueMember = "Id";
+    this.modelCombo.SelectedIndexChanged += new EventHandler(this.OnModelChanged);
     // 
     // TablaModelosLoggerBindingSource
     // 
@@ -2896,7 +2896,7 @@ public sealed partial class SettingsForm : Form {
     // 
     // tbp_Extended
     // 
-    this.mqttTab.Controls.Add(this.cloudGroup);
+    this.mqttTab.Controls.Add(this.smsGroup);
     this.mqttTab.Location = new Point(4, 22);
     this.mqttTab.Name = "tbp_Extended";
     this.mqttTab.Padding = new Padding(3);
@@ -2907,16 +2907,16 @@ public sealed partial class SettingsForm : Form {
     // 
     // GB_Extended_VortexModem
     // 
-    this.cloudGroup.Controls.Add(this.disclaimerLabel);
-    this.cloudGroup.Controls.Add(this.smsOnMailErrorCheck);
-    this.cloudGroup.Controls.Add(this.smsTestButton);
-    this.cloudGroup.Controls.Add(this.cloudLayout);
-    this.cloudGroup.Location = new Point(6, 6);
-    this.cloudGroup.Name = "GB_Extended_VortexModem";
-    this.cloudGroup.Size = new Size(698, 160);
-    this.cloudGroup.TabIndex = 4;
-    this.cloudGroup.TabStop = false;
-    this.cloudGroup.Text = "GB_Extended_VortexModem";
+    this.smsGroup.Controls.Add(this.disclaimerLabel);
+    this.smsGroup.Controls.Add(this.smsOnMailErrorCheck);
+    this.smsGroup.Controls.Add(this.smsTestButton);
+    this.smsGroup.Controls.Add(this.smsLayout);
+    this.smsGroup.Location = new Point(6, 6);
+    this.smsGroup.Name = "GB_Extended_VortexModem";
+    this.smsGroup.Size = new Size(698, 160);
+    this.smsGroup.TabIndex = 4;
+    this.smsGroup.TabStop = false;
+    this.smsGroup.Text = "GB_Extended_VortexModem";
     // 
     // Label8
     // 
@@ -2948,20 +2948,20 @@ public sealed partial class SettingsForm : Form {
     // 
     // tableLayoutPanel7
     // 
-    this.cloudLayout.ColumnCount = 2;
-    this.cloudLayout.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 163F));
-    this.cloudLayout.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
-    this.cloudLayout.Controls.Add(this.smsAuthKeyLabel, 0, 0);
-    this.cloudLayout.Controls.Add(this.smsAuthKeyTextBox, 1, 0);
-    this.cloudLayout.Controls.Add(this.smsSenderLabel, 0, 1);
-    this.cloudLayout.Controls.Add(this.smsSenderTextBox, 1, 1);
-    this.cloudLayout.Location = new Point(18, 27);
-    this.cloudLayout.Name = "tableLayoutPanel7";
-    this.cloudLayout.RowCount = 2;
-    this.cloudLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 16.66667F));
-    this.cloudLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 16.66667F));
-    this.cloudLayout.Size = new Size(440, 50);
-    this.cloudLayout.TabIndex = 0;
+    this.smsLayout.ColumnCount = 2;
+    this.smsLayout.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 163F));
+    this.smsLayout.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
+    this.smsLayout.Controls.Add(this.smsAuthKeyLabel, 0, 0);
+    this.smsLayout.Controls.Add(this.smsAuthKeyTextBox, 1, 0);
+    this.smsLayout.Controls.Add(this.smsSenderLabel, 0, 1);
+    this.smsLayout.Controls.Add(this.smsSenderTextBox, 1, 1);
+    this.smsLayout.Location = new Point(18, 27);
+    this.smsLayout.Name = "tableLayoutPanel7";
+    this.smsLayout.RowCount = 2;
+    this.smsLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 16.66667F));
+    this.smsLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 16.66667F));
+    this.smsLayout.Size = new Size(440, 50);
+    this.smsLayout.TabIndex = 0;
     // 
     // Label3
     // 
@@ -3247,7 +3247,7 @@ public sealed partial class SettingsForm : Form {
     this.startupAppGroup.PerformLayout();
     this.textEditorGroup.ResumeLayout(false);
     this.textEditorGroup.PerformLayout();
-    this.pagesTab.ResumeLayout(false);
+    this.loggersTab.ResumeLayout(false);
     this.loggerMailGroup.ResumeLayout(false);
     this.loggerMailGroup.PerformLayout();
     this.loggerMailLayout.ResumeLayout(false);
@@ -3256,7 +3256,7 @@ public sealed partial class SettingsForm : Form {
     this.mailReceiveGroup.PerformLayout();
     this.mailReceiveLayout.ResumeLayout(false);
     this.mailReceiveLayout.PerformLayout();
-    this.developerTab.ResumeLayout(false);
+    this.connectionsTab.ResumeLayout(false);
     this.ftpGroup.ResumeLayout(false);
     this.ftpGroup.PerformLayout();
     this.ftpLayout.ResumeLayout(false);
@@ -3272,31 +3272,31 @@ public sealed partial class SettingsForm : Form {
     this.programMailLayout.ResumeLayout(false);
     this.programMailLayout.PerformLayout();
     this.columnsTab.ResumeLayout(false);
-    this.headersGroup.ResumeLayout(false);
-    this.headersLayout.ResumeLayout(false);
-    this.headersLayout.PerformLayout();
+    this.flagColorsGroup.ResumeLayout(false);
+    this.flagColorsLayout.ResumeLayout(false);
+    this.flagColorsLayout.PerformLayout();
     this.visibleColumnsGroup.ResumeLayout(false);
-    this.protocolTab.ResumeLayout(false);
+    this.scriptTab.ResumeLayout(false);
     this.scriptGroup.ResumeLayout(false);
     this.scriptGroup.PerformLayout();
     this.formatTab.ResumeLayout(false);
     this.formatTab.PerformLayout();
-    this.loginCertGroup.ResumeLayout(false);
-    this.loginCertGroup.PerformLayout();
+    this.autoExportGroup.ResumeLayout(false);
+    this.autoExportGroup.PerformLayout();
     this.headersListGroup.ResumeLayout(false);
-    this.protocolLayout.ResumeLayout(false);
-    this.protocolLayout.PerformLayout();
+    this.selectedColumnLayout.ResumeLayout(false);
+    this.selectedColumnLayout.PerformLayout();
     this.separatorGroup.ResumeLayout(false);
     this.separatorGroup.PerformLayout();
-    this.numberFormatGroup.ResumeLayout(false);
+    this.modelGroup.ResumeLayout(false);
     ((ISupportInitialize)this.modelsBindingSource).EndInit();
     this.modelsDataSet.EndInit();
     this.reportTab.ResumeLayout(false);
     this.reportTab.PerformLayout();
     this.mqttTab.ResumeLayout(false);
-    this.cloudGroup.ResumeLayout(false);
-    this.cloudLayout.ResumeLayout(false);
-    this.cloudLayout.PerformLayout();
+    this.smsGroup.ResumeLayout(false);
+    this.smsLayout.ResumeLayout(false);
+    this.smsLayout.PerformLayout();
     this.aboutTab.ResumeLayout(false);
     this.aboutTab.PerformLayout();
     ((ISupportInitialize)this.logoPictureBox).EndInit();

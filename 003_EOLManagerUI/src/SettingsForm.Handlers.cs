@@ -31,13 +31,13 @@ public sealed partial class SettingsForm : Form
       insertReportCheck.Text = ConstantLoader.gxc;
       afterDownloadCommandGroup.Text = ConstantLoader.gxe;
       gpsGroup.Text = ConstantLoader.gxd;
-      serialModeRadio.Text = ConstantLoader.giq;
-      udpModeRadio.Text = ConstantLoader.gir;
-      tcpModeRadio.Text = ConstantLoader.gis;
+      nmeaGpsRadio.Text = ConstantLoader.giq;
+      dmmGpsRadio.Text = ConstantLoader.gir;
+      dmsGpsRadio.Text = ConstantLoader.gis;
       plainTextGroup.Text = ConstantLoader.han;
       showPasswordsCheck.Text = ConstantLoader.hao;
       showApnCheck.Text = ConstantLoader.hap;
-      pagesTab.Text = ConstantLoader.gxg;
+      loggersTab.Text = ConstantLoader.gxg;
       passwordsGroup.Text = ConstantLoader.gxh;
       userPasswordCheck.Text = ConstantLoader.gxi;
       userPasswordLabel.Text = ConstantLoader.gxj;
@@ -77,7 +77,7 @@ public sealed partial class SettingsForm : Form
       ftpUserLabel.Text = ConstantLoader.fyq;
       ftpTlsCheck.Text = ConstantLoader.gxx;
       ftpTestButton.Text = ConstantLoader.gbh;
-      developerTab.Text = ConstantLoader.gya;
+      connectionsTab.Text = ConstantLoader.gya;
       programMailGroup.Text = ConstantLoader.gyb;
       programMailSenderLabel.Text = ConstantLoader.gxp;
       programMailAddressLabel.Text = ConstantLoader.gyc;
@@ -96,32 +96,32 @@ public sealed partial class SettingsForm : Form
       proxyPasswordLabel.Text = ConstantLoader.fys;
       columnsTab.Text = ConstantLoader.gyj;
       visibleColumnsGroup.Text = ConstantLoader.gyk;
-      headersGroup.Text = ConstantLoader.gyl;
-      headerLabel.Text = ConstantLoader.gym;
-      headerNameLabel.Text = ConstantLoader.gyn;
-      headerValueLabel.Text = ConstantLoader.fyl;
-      separatorLabel.Text = ConstantLoader.gyo;
-      moveDownButton.Text = ConstantLoader.gyp;
-      moveUpButton.Text = ConstantLoader.gyp;
-      removeHeaderButton.Text = ConstantLoader.gyp;
-      addHeaderButton.Text = ConstantLoader.gyp;
-      protocolTab.Text = ConstantLoader.haq;
+      flagColorsGroup.Text = ConstantLoader.gyl;
+      criticalFlagColorLabel.Text = ConstantLoader.gym;
+      highFlagColorLabel.Text = ConstantLoader.gyn;
+      mediumFlagColorLabel.Text = ConstantLoader.fyl;
+      lowFlagColorLabel.Text = ConstantLoader.gyo;
+      criticalFlagColorButton.Text = ConstantLoader.gyp;
+      highFlagColorButton.Text = ConstantLoader.gyp;
+      mediumFlagColorButton.Text = ConstantLoader.gyp;
+      lowFlagColorButton.Text = ConstantLoader.gyp;
+      scriptTab.Text = ConstantLoader.haq;
       scriptGroup.Text = ConstantLoader.har;
       defaultScriptRadio.Text = ConstantLoader.has;
       listedScriptRadio.Text = ConstantLoader.hat;
       customScriptRadio.Text = ConstantLoader.hau;
       scriptBrowseButton.Text = ConstantLoader.gbe;
       formatTab.Text = ConstantLoader.gyq;
-      dateFormatLabel.Text = ConstantLoader.fzh;
+      modelLabel.Text = ConstantLoader.fzh;
       resetButton.Text = ConstantLoader.gyr;
-      columnSeparatorLabel.Text = ConstantLoader.gys;
+      dateFormatLabel.Text = ConstantLoader.gys;
       alignColumnsCheck.Text = ConstantLoader.gyt;
       separatorCharLabel.Text = ConstantLoader.gyu;
-      decimalSeparatorLabel.Text = ConstantLoader.gyv;
+      groupSeparatorLabel.Text = ConstantLoader.gyv;
       includeAllSensorsCheck.Text = ConstantLoader.gyw;
-      groupSeparatorLabel.Text = ConstantLoader.gyx;
-      headerListLabel.Text = ConstantLoader.gyy;
-      sensorListLabel.Text = ConstantLoader.gyz;
+      decimalSeparatorLabel.Text = ConstantLoader.gyx;
+      columnsListLabel.Text = ConstantLoader.gyy;
+      selectedListLabel.Text = ConstantLoader.gyz;
       selectedNameLabel.Text = ConstantLoader.gza;
       selectedValueLabel.Text = ConstantLoader.gzb;
       autoExportCheck.Text = ConstantLoader.gdn;
@@ -149,7 +149,7 @@ public sealed partial class SettingsForm : Form
       // position 38. If the wording of the text changes, these ranges must be moved to match.
       websiteLink.Links.Add(17, 16, StringLookup.GetString(-126138000));
       websiteLink.Links.Add(38, 14, StringLookup.GetString(-126138045));
-      cloudGroup.Text = ConstantLoader.haw;
+      smsGroup.Text = ConstantLoader.haw;
       smsAuthKeyLabel.Text = ConstantLoader.hax;
       smsSenderLabel.Text = ConstantLoader.hay + StringLookup.GetString(-126138092);
       smsOnMailErrorCheck.Text = ConstantLoader.haz;
@@ -245,16 +245,16 @@ public sealed partial class SettingsForm : Form
         switch (GlobalsGeneral.UIConfigurableSettings.UIConfSettings.GPSInfoType)
         {
             case UtilesGPS.TiposInformacionGeografica.None:
-                serialModeRadio.Checked = true;
+                nmeaGpsRadio.Checked = true;
                 break;
             case UtilesGPS.TiposInformacionGeografica.Simple:
-                udpModeRadio.Checked = true;
+                dmmGpsRadio.Checked = true;
                 break;
             case UtilesGPS.TiposInformacionGeografica.Full:
-                tcpModeRadio.Checked = true;
+                dmsGpsRadio.Checked = true;
                 break;
             default:
-                tcpModeRadio.Checked = true;
+                dmsGpsRadio.Checked = true;
                 break;
         }
 
@@ -552,7 +552,7 @@ public sealed partial class SettingsForm : Form
         if (colorDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
         {
             ((MainForm)(object)EOLManagerLibrary.GlobalsGeneral.FormPrincipal).CriticalFlagColor = colorDialog.Color;
-            fixedTextBox.BackColor = ((MainForm)(object)EOLManagerLibrary.GlobalsGeneral.FormPrincipal).CriticalFlagColor;
+            criticalFlagColorTextBox.BackColor = ((MainForm)(object)EOLManagerLibrary.GlobalsGeneral.FormPrincipal).CriticalFlagColor;
             ((MainForm)(object)EOLManagerLibrary.GlobalsGeneral.FormPrincipal).Refresh();
         }
     }
@@ -561,7 +561,7 @@ public sealed partial class SettingsForm : Form
     {
         // SelectedValue must be a ModelosLogger. A model without a case keeps the lists of the
         // previously selected model.
-        switch ((ModelsDataSet.ModelosLogger)numberFormatCombo.SelectedValue)
+        switch ((ModelsDataSet.ModelosLogger)modelCombo.SelectedValue)
         {
             case ModelsDataSet.ModelosLogger.CU_TempHumLog:
                 columnsBindingSource.DataSource = modelOneExtraColumns;
@@ -586,9 +586,9 @@ public sealed partial class SettingsForm : Form
 
         // DisplayMember is set before DataSource, so the lists bind once with the right text
         // instead of first showing the type name.
-        sensorsListBox.DisplayMember = "DescripcionFija";
+        columnsListBox.DisplayMember = "DescripcionFija";
         selectedListBox.DisplayMember = "DescripcionFija";
-        sensorsListBox.DataSource = columnsBindingSource;
+        columnsListBox.DataSource = columnsBindingSource;
         selectedListBox.DataSource = selectedBindingSource;
     }
 
@@ -596,7 +596,7 @@ public sealed partial class SettingsForm : Form
     /// The current item moves from the selected list back into the list of available columns.
     /// Nothing happens when the selected list is empty.
     /// </summary>
-    private void OnAddItemClicked(object sender, EventArgs e)
+    private void OnRemoveItemClicked(object sender, EventArgs e)
     {
         if (selectedBindingSource.Current != null)
         {
