@@ -415,7 +415,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         this.filterLayout = new TableLayoutPanel();
         this.summaryHeaderLabel = new Label();
         this.summaryFooterLabel = new Label();
-        this.sensorCombo = new ComboBox();
+        this.windReferenceCombo = new ComboBox();
         this.summaryFilterLayout = new TableLayoutPanel();
         this.rangeStartBox = new TextBox();
         this.summaryFilterLabel = new Label();
@@ -445,7 +445,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         this.bodyIncludeCheck = new CheckBox();
         this.bodyPanel = new Panel();
         this.bodyGridLayout = new TableLayoutPanel();
-        this.bodyCombo = new ComboBox();
+        this.xAxisCombo = new ComboBox();
         this.bodyTitleLabel = new Label();
         this.bodySidePanel = new Panel();
         this.xAxisTower2Radio = new RadioButton();
@@ -453,7 +453,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         this.bodyOptionsLayout = new TableLayoutPanel();
         this.bodyOptionLabel = new Label();
         this.bodyOptionTextBox = new TextBox();
-        this.bodyOptionCombo = new ComboBox();
+        this.thresholdCombo = new ComboBox();
         this.bodyOptionPanel = new Panel();
         this.thresholdTower2Radio = new RadioButton();
         this.thresholdTower1Radio = new RadioButton();
@@ -465,7 +465,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         this.bodyBottomPanel = new Panel();
         this.yAxisTower2Radio = new RadioButton();
         this.yAxisTower1Radio = new RadioButton();
-        this.bodySortCombo = new ComboBox();
+        this.yAxisCombo = new ComboBox();
         this.bodySortLabel = new Label();
         this.bodySortPanel = new Panel();
         this.bodySortCheck = new CheckBox();
@@ -812,7 +812,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         this.colorScaleTower2Radio = new RadioButton();
         this.colorScaleTower1Radio = new RadioButton();
         this.showLegendCheck = new CheckBox();
-        this.overlayCombo = new ComboBox();
+        this.colorScaleCombo = new ComboBox();
         this.validationOptionsLayout = new TableLayoutPanel();
         this.validationOptionsTable = new TableLayoutPanel();
         this.validationCheckB = new CheckBox();
@@ -993,13 +993,13 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         Tab(this.chartTab, StringLookup.GetString(1528233691), this.MainLayout, Column(this.ListLayout, this.SidebarContainer, this.ListContainer), this.CurrentChart, this.SecondaryContainer);
         Side(this.toolStripContainer, Flow(
             Group(this.ScatterMeasuredDataRadio, this.ScatterHourlyMeansRadio, this.ScatterDailyMeansRadio, this.ScatterMeansByHoursRadio),
-            this.bodyTitleLabel, Group(this.xAxisTower1Radio, this.xAxisTower2Radio), this.bodyCombo, this.bodySortLabel,
-            Group(this.yAxisTower1Radio, this.yAxisTower2Radio), this.bodySortCombo, this.bodyOptionLabel,
-            Group(this.thresholdTower1Radio, this.thresholdTower2Radio), this.bodyOptionCombo, this.bodyOptionTextBox,
-            this.bodyFooterLabel, Group(this.windReferenceTower1Radio, this.windReferenceTower2Radio), this.sensorCombo,
+            this.bodyTitleLabel, Group(this.xAxisTower1Radio, this.xAxisTower2Radio), this.xAxisCombo, this.bodySortLabel,
+            Group(this.yAxisTower1Radio, this.yAxisTower2Radio), this.yAxisCombo, this.bodyOptionLabel,
+            Group(this.thresholdTower1Radio, this.thresholdTower2Radio), this.thresholdCombo, this.bodyOptionTextBox,
+            this.bodyFooterLabel, Group(this.windReferenceTower1Radio, this.windReferenceTower2Radio), this.windReferenceCombo,
             this.summaryHeaderLabel, this.rangeStartBox, this.rangeStartTrack, this.summaryFooterLabel, this.rangeEndBox,
             this.rangeEndTrack, this.showLegendCheck, this.validationLabel,
-            Group(this.colorScaleTower1Radio, this.colorScaleTower2Radio), this.overlayCombo, this.showRegressionCheck,
+            Group(this.colorScaleTower1Radio, this.colorScaleTower2Radio), this.colorScaleCombo, this.showRegressionCheck,
             this.validationFooterCheckB, this.summaryFilterLabel, this.validationSideLabelA, this.validationSidePickerA,
             this.validationSideLabelB, this.validationSidePickerB,
             Row(this.validationSideButtonA, this.validationSideButtonB), this.validationSideLabelC,
@@ -1248,11 +1248,11 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         this.windReferenceTower2Radio.CheckedChanged += this.FillSensorTypeFourList;
         this.colorScaleTower1Radio.CheckedChanged += this.FillSourceList;
         this.colorScaleTower2Radio.CheckedChanged += this.FillSourceList;
-        this.bodyCombo.SelectedIndexChanged += this.OnSourceChanged;
-        this.bodySortCombo.SelectedIndexChanged += this.OnSensorChanged;
-        this.bodyOptionCombo.SelectedIndexChanged += this.OnFilterChanged;
-        this.sensorCombo.SelectedIndexChanged += this.OnOverlayChanged;
-        this.overlayCombo.SelectedIndexChanged += this.UpdateLegendTexts;
+        this.xAxisCombo.SelectedIndexChanged += this.OnSourceChanged;
+        this.yAxisCombo.SelectedIndexChanged += this.OnSensorChanged;
+        this.thresholdCombo.SelectedIndexChanged += this.OnFilterChanged;
+        this.windReferenceCombo.SelectedIndexChanged += this.OnOverlayChanged;
+        this.colorScaleCombo.SelectedIndexChanged += this.UpdateLegendTexts;
         this.bodyOptionTextBox.Leave += this.ApplyScaleBoxInput;
         this.rangeStartBox.Leave += this.ApplyAngleBoxInput;
         this.rangeEndBox.Leave += this.ApplyOffsetBoxInput;

@@ -572,7 +572,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
     private TableLayoutPanel filterLayout;
     private Label summaryHeaderLabel;
     private Label summaryFooterLabel;
-    private ComboBox sensorCombo;
+    private ComboBox windReferenceCombo;
     private TableLayoutPanel summaryFilterLayout;
     private TextBox rangeStartBox;
     private Label summaryFilterLabel;
@@ -602,7 +602,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
     private CheckBox bodyIncludeCheck;
     private Panel bodyPanel;
     private TableLayoutPanel bodyGridLayout;
-    private ComboBox bodyCombo;
+    private ComboBox xAxisCombo;
     private Label bodyTitleLabel;
     private Panel bodySidePanel;
     private RadioButton xAxisTower2Radio;
@@ -610,7 +610,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
     private TableLayoutPanel bodyOptionsLayout;
     private Label bodyOptionLabel;
     private TextBox bodyOptionTextBox;
-    private ComboBox bodyOptionCombo;
+    private ComboBox thresholdCombo;
     private Panel bodyOptionPanel;
     private RadioButton thresholdTower2Radio;
     private RadioButton thresholdTower1Radio;
@@ -622,7 +622,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
     private Panel bodyBottomPanel;
     private RadioButton yAxisTower2Radio;
     private RadioButton yAxisTower1Radio;
-    private ComboBox bodySortCombo;
+    private ComboBox yAxisCombo;
     private Label bodySortLabel;
     private Panel bodySortPanel;
     private CheckBox bodySortCheck;
@@ -979,7 +979,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
     private RadioButton colorScaleTower2Radio;
     private RadioButton colorScaleTower1Radio;
     private CheckBox showLegendCheck;
-    private ComboBox overlayCombo;
+    private ComboBox colorScaleCombo;
     private TableLayoutPanel validationOptionsLayout;
     private TableLayoutPanel validationOptionsTable;
     private CheckBox validationCheckB;

@@ -14,7 +14,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid {
         RedrawChart2();
         // Index 0 is the fixed first entry that FillSourceList always adds, so this branch means
         // no column is overlaid.
-        if (overlayCombo.SelectedIndex == 0) {
+        if (colorScaleCombo.SelectedIndex == 0) {
             chart.Legends[StringLookup.GetString(1528218037)].CustomItems[0].Cells[0].Text = UiText.NoiseLegendHeader;
             chart.Legends[StringLookup.GetString(1528218037)].CustomItems[16].Cells[0].Text = UiText.NoiseLegendFooter;
         } else {
@@ -97,44 +97,44 @@ public sealed partial class SensorChartForm : Form, IPageGrid {
     /// matches.
     /// </summary>
     private void FillPrimaryItemList(object sender, EventArgs e) {
-        bodyCombo.SelectedIndex = -1;
-        bodyCombo.Items.Clear();
+        xAxisCombo.SelectedIndex = -1;
+        xAxisCombo.Items.Clear();
         int index, selected;
         if (xAxisTower1Radio.Checked) {
             foreach (SeriesCopy column in primarySeries.SeriesGroups)
-                bodyCombo.Items.Add(column);
+                xAxisCombo.Items.Add(column);
         } else if (xAxisTower2Radio.Checked) {
             foreach (SeriesCopy column in secondarySeries.SeriesGroups)
-                bodyCombo.Items.Add(column);
+                xAxisCombo.Items.Add(column);
         }
         selected = 0;
-        for (index = 0; index < bodyCombo.Items.Count; ++index) {
-            if ((((DatosEnColumna)((SeriesCopy)bodyCombo.Items[index]).CopiedSeries.Tag).TipoSensor == DatosEnColumna.SensorType.Temperatura) &&
-                (((DatosEnColumna)((SeriesCopy)bodyCombo.Items[index]).CopiedSeries.Tag).TipoDato == DatosEnColumna.DataType.Numerico)) {
+        for (index = 0; index < xAxisCombo.Items.Count; ++index) {
+            if ((((DatosEnColumna)((SeriesCopy)xAxisCombo.Items[index]).CopiedSeries.Tag).TipoSensor == DatosEnColumna.SensorType.Temperatura) &&
+                (((DatosEnColumna)((SeriesCopy)xAxisCombo.Items[index]).CopiedSeries.Tag).TipoDato == DatosEnColumna.DataType.Numerico)) {
                 selected = index;
                 break;
             }
         }
-        if (bodyCombo.Items.Count > 0)
-            bodyCombo.SelectedIndex = selected;
+        if (xAxisCombo.Items.Count > 0)
+            xAxisCombo.SelectedIndex = selected;
     }
     private void FillSecondaryItemList(object sender, EventArgs e) {
-        bodySortCombo.SelectedIndex = -1;
-        bodySortCombo.Items.Clear();
+        yAxisCombo.SelectedIndex = -1;
+        yAxisCombo.Items.Clear();
         int index, matches, selected;
         if (yAxisTower1Radio.Checked) {
             foreach (SeriesCopy column in primarySeries.SeriesGroups)
-                bodySortCombo.Items.Add(column);
+                yAxisCombo.Items.Add(column);
         } else if (yAxisTower2Radio.Checked) {
             foreach (SeriesCopy column in secondarySeries.SeriesGroups)
-                bodySortCombo.Items.Add(column);
+                yAxisCombo.Items.Add(column);
         }
         selected = 0; matches = 0;
         // The scan starts at index 1, so the first column is never picked by the match; it is
         // still the fallback when no later column is a numeric temperature sensor.
-        for (index = 1; index < bodySortCombo.Items.Count; ++index) {
-            if ((((DatosEnColumna)((SeriesCopy)bodySortCombo.Items[index]).CopiedSeries.Tag).TipoSensor == DatosEnColumna.SensorType.Temperatura) &&
-                (((DatosEnColumna)((SeriesCopy)bodySortCombo.Items[index]).CopiedSeries.Tag).TipoDato == DatosEnColumna.DataType.Numerico)) {
+        for (index = 1; index < yAxisCombo.Items.Count; ++index) {
+            if ((((DatosEnColumna)((SeriesCopy)yAxisCombo.Items[index]).CopiedSeries.Tag).TipoSensor == DatosEnColumna.SensorType.Temperatura) &&
+                (((DatosEnColumna)((SeriesCopy)yAxisCombo.Items[index]).CopiedSeries.Tag).TipoDato == DatosEnColumna.DataType.Numerico)) {
                 ++matches;
                 // matches is reset on every call, so this is true on the first numeric temperature
                 // column and the loop stops there.
@@ -144,75 +144,75 @@ public sealed partial class SensorChartForm : Form, IPageGrid {
                 }
             }
         }
-        if (bodySortCombo.Items.Count > 0)
-            bodySortCombo.SelectedIndex = selected;
+        if (yAxisCombo.Items.Count > 0)
+            yAxisCombo.SelectedIndex = selected;
     }
     /// <summary>
     /// Only numeric temperature columns of the chosen run are listed. When none exist, the combo
     /// stays empty with no selection.
     /// </summary>
     private void FillFilteredSensorList(object sender, EventArgs e) {
-        bodyOptionCombo.SelectedIndex = -1;
-        bodyOptionCombo.Items.Clear();
+        thresholdCombo.SelectedIndex = -1;
+        thresholdCombo.Items.Clear();
         if (thresholdTower1Radio.Checked) {
             foreach (SeriesCopy column in primarySeries.SeriesGroups) {
                 if ((((DatosEnColumna)column.CopiedSeries.Tag).TipoSensor == DatosEnColumna.SensorType.Temperatura) &&
                     (((DatosEnColumna)column.CopiedSeries.Tag).TipoDato == DatosEnColumna.DataType.Numerico)) {
-                    bodyOptionCombo.Items.Add(column);
+                    thresholdCombo.Items.Add(column);
                 }
             }
         } else if (thresholdTower2Radio.Checked) {
             foreach (SeriesCopy column in secondarySeries.SeriesGroups) {
                 if ((((DatosEnColumna)column.CopiedSeries.Tag).TipoSensor == DatosEnColumna.SensorType.Temperatura) &&
                     (((DatosEnColumna)column.CopiedSeries.Tag).TipoDato == DatosEnColumna.DataType.Numerico)) {
-                    bodyOptionCombo.Items.Add(column);
+                    thresholdCombo.Items.Add(column);
                 }
             }
         }
-        if (bodyOptionCombo.Items.Count > 0)
-            bodyOptionCombo.SelectedIndex = 0;
+        if (thresholdCombo.Items.Count > 0)
+            thresholdCombo.SelectedIndex = 0;
     }
 
     /// <summary>
     /// Same as the temperature list, but only numeric voltage columns are listed.
     /// </summary>
     private void FillSensorTypeFourList(object sender, EventArgs e) {
-        sensorCombo.SelectedIndex = -1;
-        sensorCombo.Items.Clear();
+        windReferenceCombo.SelectedIndex = -1;
+        windReferenceCombo.Items.Clear();
         if (windReferenceTower1Radio.Checked) {
             foreach (SeriesCopy column in primarySeries.SeriesGroups) {
                 if ((((DatosEnColumna)column.CopiedSeries.Tag).TipoSensor == DatosEnColumna.SensorType.Voltaje) &&
                     (((DatosEnColumna)column.CopiedSeries.Tag).TipoDato == DatosEnColumna.DataType.Numerico)) {
-                    sensorCombo.Items.Add(column);
+                    windReferenceCombo.Items.Add(column);
                 }
             }
         } else if (windReferenceTower2Radio.Checked) {
             foreach (SeriesCopy column in secondarySeries.SeriesGroups) {
                 if ((((DatosEnColumna)column.CopiedSeries.Tag).TipoSensor == DatosEnColumna.SensorType.Voltaje) &&
                     (((DatosEnColumna)column.CopiedSeries.Tag).TipoDato == DatosEnColumna.DataType.Numerico)) {
-                    sensorCombo.Items.Add(column);
+                    windReferenceCombo.Items.Add(column);
                 }
             }
         }
-        if (sensorCombo.Items.Count > 0)
-            sensorCombo.SelectedIndex = 0;
+        if (windReferenceCombo.Items.Count > 0)
+            windReferenceCombo.SelectedIndex = 0;
     }
 
     private void FillSourceList(object sender, EventArgs e) {
-        overlayCombo.SelectedIndex = -1;
-        overlayCombo.Items.Clear();
+        colorScaleCombo.SelectedIndex = -1;
+        colorScaleCombo.Items.Clear();
         // This fixed entry always sits at index 0, so Count is never zero here and index 0 is
         // always selected.
-        overlayCombo.Items.Add(StringLookup.GetString(1528218342));
+        colorScaleCombo.Items.Add(StringLookup.GetString(1528218342));
         if (colorScaleTower1Radio.Checked) {
             foreach (SeriesCopy column in primarySeries.SeriesGroups)
-                overlayCombo.Items.Add(column);
+                colorScaleCombo.Items.Add(column);
         } else if (colorScaleTower2Radio.Checked) {
             foreach (SeriesCopy column in secondarySeries.SeriesGroups)
-                overlayCombo.Items.Add(column);
+                colorScaleCombo.Items.Add(column);
         }
-        if (overlayCombo.Items.Count > 0)
-            overlayCombo.SelectedIndex = 0;
+        if (colorScaleCombo.Items.Count > 0)
+            colorScaleCombo.SelectedIndex = 0;
     }
 
     /// <summary>
@@ -265,7 +265,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid {
     /// generic unnamed text. The dialog is created without keeping a reference.
     /// </summary>
     private void OpenChartWindow(object sender, EventArgs e) {
-        if (sensorCombo.Items.Count > 0) {
+        if (windReferenceCombo.Items.Count > 0) {
             string label;
             if (PrimaryLabel.Contains('?'))
                 label = UiText.UnnamedLabel;

@@ -181,8 +181,8 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
         // Chart rendering errors are suppressed, because the selections below can briefly leave
         // series and axes inconsistent.
         chart.SuppressExceptions = true;
-        this.sensorCombo.SelectedIndex = -1;
-        this.bodyOptionCombo.SelectedIndex = -1;
+        this.windReferenceCombo.SelectedIndex = -1;
+        this.thresholdCombo.SelectedIndex = -1;
         // minValue is kept in the field and shown in the text box. The two must agree, because
         // RedrawChart2 passes the field and not the text.
         minValue = 4;
@@ -199,10 +199,10 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
         rangeStartBox.Text = rangeStart2.ToString();
         rangeEndBox.Text = rangeEnd2.ToString();
         // QUERY data types and load the comboboxes
-        bodyCombo.Items.Clear();
-        bodySortCombo.Items.Clear();
-        sensorCombo.Items.Clear();
-        bodyOptionCombo.Items.Clear();
+        xAxisCombo.Items.Clear();
+        yAxisCombo.Items.Clear();
+        windReferenceCombo.Items.Clear();
+        thresholdCombo.Items.Clear();
         // Gantt coefficients
         chart.Legends[StringLookup.GetString(1528217970)].Enabled = true;
         chart.Legends[StringLookup.GetString(1528218073)].Enabled = true;
@@ -216,39 +216,39 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
         this.yAxisTower1Radio.Checked = true;
         this.thresholdTower1Radio.Checked = true;
         this.windReferenceTower1Radio.Checked = true;
-        this.bodyCombo.SelectedIndex = -1;
-        this.bodySortCombo.SelectedIndex = -1;
-        this.sensorCombo.SelectedIndex = -1;
-        this.bodyOptionCombo.SelectedIndex = -1;
-        this.overlayCombo.SelectedIndex = -1;
+        this.xAxisCombo.SelectedIndex = -1;
+        this.yAxisCombo.SelectedIndex = -1;
+        this.windReferenceCombo.SelectedIndex = -1;
+        this.thresholdCombo.SelectedIndex = -1;
+        this.colorScaleCombo.SelectedIndex = -1;
         // find index for start and end values in comboboxes
-        bodyCombo.Items.Clear();
-        bodySortCombo.Items.Clear();
-        sensorCombo.Items.Clear();
-        bodyOptionCombo.Items.Clear();
-        overlayCombo.Items.Clear();
+        xAxisCombo.Items.Clear();
+        yAxisCombo.Items.Clear();
+        windReferenceCombo.Items.Clear();
+        thresholdCombo.Items.Clear();
+        colorScaleCombo.Items.Clear();
         // types X   if displays "REAL jobs", if displays "JOBS INSIDE RECIPEGROUP" their period
         if (xAxisTower1Radio.Checked) {
             // request all REAL jobs during the period selected            
             foreach (SeriesCopy column in primarySeries.SeriesGroups) {
-                bodyCombo.Items.Add(column);
+                xAxisCombo.Items.Add(column);
             }
         } else if (xAxisTower2Radio.Checked) {
             // request all jobs inside recipegroup                         
             foreach (SeriesCopy column in secondarySeries.SeriesGroups) {
-                bodyCombo.Items.Add(column);
+                xAxisCombo.Items.Add(column);
             }
         }
         // types Y   if displays "REAL jobs", if displays "JOBS INSIDE RECIPEGROUP" their period
         if (yAxisTower1Radio.Checked) {
             // request all REAL jobs during the period selected            
             foreach (SeriesCopy column in primarySeries.SeriesGroups) {
-                bodySortCombo.Items.Add(column);
+                yAxisCombo.Items.Add(column);
             }
         } else if (yAxisTower2Radio.Checked) {
             // request all jobs inside recipegroup                         
             foreach (SeriesCopy column in secondarySeries.SeriesGroups) {
-                bodySortCombo.Items.Add(column);
+                yAxisCombo.Items.Add(column);
             }
         }
         // data Y   if displays "REAL jobs", if displays "JOBS INSIDE RECIPEGROUP" their period
@@ -257,7 +257,7 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
             foreach (SeriesCopy column in primarySeries.SeriesGroups) {
                 // float data type
                 if (((DatosEnColumna)column.CopiedSeries.Tag).TipoDato == DatosEnColumna.DataType.Float) {
-                    bodyOptionCombo.Items.Add(column);
+                    thresholdCombo.Items.Add(column);
                 }
             }
         } else if (thresholdTower2Radio.Checked) {
@@ -265,7 +265,7 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
             foreach (SeriesCopy column in secondarySeries.SeriesGroups) {
                 // float data type and inductive type sensor
                 if (((DatosEnColumna)column.CopiedSeries.Tag).TipoSensor == DatosEnColumna.SensorType.Inducitve && ((DatosEnColumna)column.CopiedSeries.Tag).TipoDato == DatosEnColumna.DataType.Float) {
-                    bodyOptionCombo.Items.Add(column);
+                    thresholdCombo.Items.Add(column);
                 }
             }
         }
@@ -274,21 +274,21 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
             // Angle  type sensor
             foreach (SeriesCopy column in primarySeries.SeriesGroups) {
                 if (((DatosEnColumna)column.CopiedSeries.Tag).TipoSensor == DatosEnColumna.SensorType.Angle && ((DatosEnColumna)column.CopiedSeries.Tag).TipoDato == DatosEnColumna.DataType.Float) { // float data type
-                    sensorCombo.Items.Add(column);
+                    windReferenceCombo.Items.Add(column);
                 }
             }
         } else if (windReferenceTower2Radio.Checked) {
             // Angle  type sensor
             foreach (SeriesCopy column in secondarySeries.SeriesGroups) {
                 if (((DatosEnColumna)column.CopiedSeries.Tag).TipoSensor == DatosEnColumna.SensorType.Angle && ((DatosEnColumna)column.CopiedSeries.Tag).TipoDato == DatosEnColumna.DataType.Float) { // float data type
-                    sensorCombo.Items.Add(column);
+                    windReferenceCombo.Items.Add(column);
                 }
             }
         }
         // find X candidate
         var xIndex = 0;
-        for (int i = 0; i < bodyCombo.Items.Count; i++) {
-            if (((DatosEnColumna)((SeriesCopy)bodyCombo.Items[i]).CopiedSeries.Tag).TipoSensor == DatosEnColumna.SensorType.Inducitve && ((DatosEnColumna)((SeriesCopy)bodyCombo.Items[i]).CopiedSeries.Tag).TipoDato == DatosEnColumna.DataType.Float) { // float data type
+        for (int i = 0; i < xAxisCombo.Items.Count; i++) {
+            if (((DatosEnColumna)((SeriesCopy)xAxisCombo.Items[i]).CopiedSeries.Tag).TipoSensor == DatosEnColumna.SensorType.Inducitve && ((DatosEnColumna)((SeriesCopy)xAxisCombo.Items[i]).CopiedSeries.Tag).TipoDato == DatosEnColumna.DataType.Float) { // float data type
                 xIndex = i;
                 break;
             }
@@ -297,38 +297,38 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
         var yIndex = 0;
         // The Y search starts after xIndex, so X and Y default to different columns when a second
         // inductive float column exists. When none follows, Y falls back to index 0.
-        for (int i = xIndex + 1; i < bodySortCombo.Items.Count; i++) {
-            if (((DatosEnColumna)((SeriesCopy)bodySortCombo.Items[i]).CopiedSeries.Tag).TipoSensor == DatosEnColumna.SensorType.Inducitve && ((DatosEnColumna)((SeriesCopy)bodySortCombo.Items[i]).CopiedSeries.Tag).TipoDato == DatosEnColumna.DataType.Float) { // float data type
+        for (int i = xIndex + 1; i < yAxisCombo.Items.Count; i++) {
+            if (((DatosEnColumna)((SeriesCopy)yAxisCombo.Items[i]).CopiedSeries.Tag).TipoSensor == DatosEnColumna.SensorType.Inducitve && ((DatosEnColumna)((SeriesCopy)yAxisCombo.Items[i]).CopiedSeries.Tag).TipoDato == DatosEnColumna.DataType.Float) { // float data type
                 yIndex = i;
                 break;
             }
         }
         // Z   NOT displays parameter
-        this.overlayCombo.Items.Add(StringLookup.GetString(1528218342));
+        this.colorScaleCombo.Items.Add(StringLookup.GetString(1528218342));
         if (colorScaleTower1Radio.Checked) {
             foreach (SeriesCopy column in primarySeries.SeriesGroups) { //  REAL jobs
-                this.overlayCombo.Items.Add(column);
+                this.colorScaleCombo.Items.Add(column);
             }
         } else if (colorScaleTower2Radio.Checked) {
             foreach (SeriesCopy column in secondarySeries.SeriesGroups) { //  JOBS INSIDE RECIPEGROUP
-                this.overlayCombo.Items.Add(column);
+                this.colorScaleCombo.Items.Add(column);
             }
         }
         // set defaults
-        if (bodyCombo.Items.Count > 0)
-            this.bodyCombo.SelectedIndex = xIndex;
-        if (bodySortCombo.Items.Count > 0)
-            this.bodySortCombo.SelectedIndex = yIndex;
-        if (sensorCombo.Items.Count > 0)
-            this.sensorCombo.SelectedIndex = 0; // 0    as default
+        if (xAxisCombo.Items.Count > 0)
+            this.xAxisCombo.SelectedIndex = xIndex;
+        if (yAxisCombo.Items.Count > 0)
+            this.yAxisCombo.SelectedIndex = yIndex;
+        if (windReferenceCombo.Items.Count > 0)
+            this.windReferenceCombo.SelectedIndex = 0; // 0    as default
         // The option defaults to the second column when there are two or more, and to the first
         // when there is only one.
-        if (bodyOptionCombo.Items.Count > 1)
-            this.bodyOptionCombo.SelectedIndex = 1; // 1    as default
-        else if (bodyOptionCombo.Items.Count > 0)
-            this.bodyOptionCombo.SelectedIndex = 0;
-        if (overlayCombo.Items.Count > 0)
-            this.overlayCombo.SelectedIndex = 0;
+        if (thresholdCombo.Items.Count > 1)
+            this.thresholdCombo.SelectedIndex = 1; // 1    as default
+        else if (thresholdCombo.Items.Count > 0)
+            this.thresholdCombo.SelectedIndex = 0;
+        if (colorScaleCombo.Items.Count > 0)
+            this.colorScaleCombo.SelectedIndex = 0;
         // 0    as default
     }
     private void RefreshTitles() {
@@ -343,7 +343,7 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
     private void RedrawChart2() {
         chart.Series.Clear();
         // check inputs
-        if (bodyCombo.SelectedIndex < 0 || bodySortCombo.SelectedIndex < 0 || bodyOptionCombo.SelectedIndex < 0 || sensorCombo.SelectedIndex < 0 || overlayCombo.SelectedIndex < 0) {
+        if (xAxisCombo.SelectedIndex < 0 || yAxisCombo.SelectedIndex < 0 || thresholdCombo.SelectedIndex < 0 || windReferenceCombo.SelectedIndex < 0 || colorScaleCombo.SelectedIndex < 0) {
             return;
         }
         // The cursor is reset near the end. If an exception escapes between these two points, the
@@ -357,10 +357,10 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
         chart.Series.Add(dataSeries);
         // render subtitle
         // recuperate settings
-        var xColumn = (SeriesCopy)bodyCombo.SelectedItem;
-        var yColumn = (SeriesCopy)bodySortCombo.SelectedItem;
-        SeriesCopy sensorColumn = (SeriesCopy)sensorCombo.SelectedItem;
-        SeriesCopy optionColumn = (SeriesCopy)bodyOptionCombo.SelectedItem;
+        var xColumn = (SeriesCopy)xAxisCombo.SelectedItem;
+        var yColumn = (SeriesCopy)yAxisCombo.SelectedItem;
+        SeriesCopy sensorColumn = (SeriesCopy)windReferenceCombo.SelectedItem;
+        SeriesCopy optionColumn = (SeriesCopy)thresholdCombo.SelectedItem;
         // The subtitle always goes into the last title, which matches the two titles created in
         // InitializeChartLayout.
         chart.Titles[chart.Titles.Count - 1].Text = xColumn.ToString().TrimEnd(null) + UiText.cxc + yColumn.ToString().TrimEnd(null) + StringLookup.GetString(1528221396) + UiText.cxd + startDate.ToShortDateString() + UiText.cxe + endDate.ToShortDateString() + StringLookup.GetString(1528221378);
@@ -433,7 +433,7 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
         }
         if (showLegendCheck.Checked) {
             // SelectedIndex 0 is the "no overlay" string. Any other index is a SeriesCopy.
-            if (overlayCombo.SelectedIndex == 0) {
+            if (colorScaleCombo.SelectedIndex == 0) {
                 // case recipes not displays
                 if (!hasSecondaryData) {
                     // gantt
@@ -456,7 +456,7 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
                 // case recipes displays
                 var overlayMin = 0.0d;
                 var overlayMax = 0.0d;
-                var overlayColumn = (SeriesCopy)overlayCombo.SelectedItem;
+                var overlayColumn = (SeriesCopy)colorScaleCombo.SelectedItem;
                 // The overlay min and max are taken over the whole period before the points are
                 // copied, so colours scale against that range and not just against the filtered
                 // points.

@@ -354,35 +354,35 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             }
 
             int num7;
-            for (num7 = 0; num7 < bodyCombo.Items.Count; num7++)
+            for (num7 = 0; num7 < xAxisCombo.Items.Count; num7++)
             {
-                if (bodyCombo.Items[num7].ToString() == readVariable.comboBoxScatterChartXAxisSeries)
+                if (xAxisCombo.Items[num7].ToString() == readVariable.comboBoxScatterChartXAxisSeries)
                 {
-                    bodyCombo.SelectedItem = bodyCombo.Items[num7];
+                    xAxisCombo.SelectedItem = xAxisCombo.Items[num7];
                     break;
                 }
             }
-            for (num7 = 0; num7 < bodySortCombo.Items.Count; num7++)
+            for (num7 = 0; num7 < yAxisCombo.Items.Count; num7++)
             {
-                if (bodySortCombo.Items[num7].ToString() == readVariable.comboBoxScatterChartYAxisSeries)
+                if (yAxisCombo.Items[num7].ToString() == readVariable.comboBoxScatterChartYAxisSeries)
                 {
-                    bodySortCombo.SelectedItem = bodySortCombo.Items[num7];
+                    yAxisCombo.SelectedItem = yAxisCombo.Items[num7];
                     break;
                 }
             }
-            for (num7 = 0; num7 < bodyOptionCombo.Items.Count; num7++)
+            for (num7 = 0; num7 < thresholdCombo.Items.Count; num7++)
             {
-                if (bodyOptionCombo.Items[num7].ToString() == readVariable.comboBoxScatterChartThreshold)
+                if (thresholdCombo.Items[num7].ToString() == readVariable.comboBoxScatterChartThreshold)
                 {
-                    bodyOptionCombo.SelectedItem = bodyOptionCombo.Items[num7];
+                    thresholdCombo.SelectedItem = thresholdCombo.Items[num7];
                     break;
                 }
             }
-            for (num7 = 0; num7 < sensorCombo.Items.Count; num7++)
+            for (num7 = 0; num7 < windReferenceCombo.Items.Count; num7++)
             {
-                if (sensorCombo.Items[num7].ToString() == readVariable.comboBoxScatterChartReferenceSeries)
+                if (windReferenceCombo.Items[num7].ToString() == readVariable.comboBoxScatterChartReferenceSeries)
                 {
-                    sensorCombo.SelectedItem = sensorCombo.Items[num7];
+                    windReferenceCombo.SelectedItem = windReferenceCombo.Items[num7];
                     break;
                 }
             }
@@ -402,11 +402,11 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             {
                 colorScaleTower1Radio.Checked = readVariable.radioButtonColorsScale_Tower1;
                 colorScaleTower2Radio.Checked = readVariable.radioButtonColorsScale_Tower2;
-                for (num7 = 0; num7 < overlayCombo.Items.Count; num7++)
+                for (num7 = 0; num7 < colorScaleCombo.Items.Count; num7++)
                 {
-                    if (overlayCombo.Items[num7].ToString() == readVariable.comboBoxUseColorScale_Correlations)
+                    if (colorScaleCombo.Items[num7].ToString() == readVariable.comboBoxUseColorScale_Correlations)
                     {
-                        overlayCombo.SelectedItem = overlayCombo.Items[num7];
+                        colorScaleCombo.SelectedItem = colorScaleCombo.Items[num7];
                         break;
                     }
                 }

@@ -106,16 +106,16 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             // In the scatter block the text fields are stored as raw strings, not parsed, so
             // values that are not numbers are saved without any error.
             state.textBoxScatterChartThreshold = this.bodyOptionTextBox.Text;
-            state.comboBoxScatterChartXAxisSeries = this.bodyCombo.Text;
-            state.comboBoxScatterChartYAxisSeries = this.bodySortCombo.Text;
-            state.comboBoxScatterChartThreshold = this.bodyOptionCombo.Text;
-            state.comboBoxScatterChartReferenceSeries = this.sensorCombo.Text;
+            state.comboBoxScatterChartXAxisSeries = this.xAxisCombo.Text;
+            state.comboBoxScatterChartYAxisSeries = this.yAxisCombo.Text;
+            state.comboBoxScatterChartThreshold = this.thresholdCombo.Text;
+            state.comboBoxScatterChartReferenceSeries = this.windReferenceCombo.Text;
             state.textBoxScatterChartInitialAngle = this.rangeStartBox.Text;
             state.textBoxScatterChartFinalAngle = this.rangeEndBox.Text;
             state.checkBoxScatterChartUseColors = this.showLegendCheck.Checked;
             state.radioButtonColorsScale_Tower1 = this.colorScaleTower1Radio.Checked;
             state.radioButtonColorsScale_Tower2 = this.colorScaleTower2Radio.Checked;
-            state.comboBoxUseColorScale_Correlations = this.overlayCombo.Text;
+            state.comboBoxUseColorScale_Correlations = this.colorScaleCombo.Text;
             state.checkBoxScatterChartShowBestFitLine = this.showRegressionCheck.Checked;
             state.checkBoxZoom_ScatterChart = this.validationFooterCheckB.Checked;
             state.radioButtonMeasureData__ScatterChart = this.ScatterMeasuredDataRadio.Checked;
@@ -578,8 +578,8 @@ public sealed partial class SensorChartForm : Form, IPageGrid
     private void ClearTower1Selections()
     {
         this.sortOrderCombo.SelectedIndex = -1;
-        this.bodyOptionCombo.SelectedIndex = -1;
-        this.sensorCombo.SelectedIndex = -1;
+        this.thresholdCombo.SelectedIndex = -1;
+        this.windReferenceCombo.SelectedIndex = -1;
         this.columnSensorBox.SelectedIndex = -1;
         this.levelCombo.SelectedIndex = -1;
         this.mainOptionCombo.SelectedIndex = -1;
