@@ -647,9 +647,9 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         this.ShadingMeasuredDataRadio = new RadioButton();
         this.exportPanelLabel2 = new Label();
         this.exportPanelThree = new Panel();
-        this.exportRadioG = new RadioButton();
-        this.exportRadioH = new RadioButton();
-        this.exportRadioI = new RadioButton();
+        this.PowerDailyMeansRadio = new RadioButton();
+        this.PowerHourlyMeansRadio = new RadioButton();
+        this.PowerMeasuredDataRadio = new RadioButton();
         this.exportPanelLabel3 = new Label();
         this.exportRadioJ = new RadioButton();
         this.exportRadioK = new RadioButton();
@@ -1102,7 +1102,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             this.ShowMaximumCheck, this.axisLabel, this.axisTypeCombo, this.axisTitleLabel, this.TurbineSelector,
             this.firstNoSensorCheck, this.firstDensityBox, this.firstTypeSensorCheck, this.firstTypeSensorBox,
             this.firstUnitsSensorCheck, this.aggregateCombo, this.metricUnitLabel, this.exportBodyText,
-            Group(this.exportRadioI, this.exportRadioH, this.exportRadioG), this.historyOuterCheck, this.exportPanelLabel3,
+            Group(this.PowerMeasuredDataRadio, this.PowerHourlyMeansRadio, this.PowerDailyMeansRadio), this.historyOuterCheck, this.exportPanelLabel3,
             this.dateRangeEndLabelA, this.dateRangeEndPickerA, this.dateRangeEndLabelB, this.dateRangeEndPickerB,
             Row(this.dateRangeEndButtonA, this.dateRangeEndButtonB), this.dateRangeEndLabelC, this.reportHelpButton),
             this.legendMenu, this.legendMenuItem, this.markerMenu, this.markerMenuItem, false);
@@ -1345,9 +1345,9 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         this.firstUnitsSensorCheck.CheckedChanged += this.RedrawOnFirstUnitsChange;
         this.aggregateCombo.SelectedIndexChanged += this.FirstUnitsSelectionChanged;
         this.exportBodyText.Leave += this.ApplyFirstAltitude;
-        this.exportRadioI.CheckedChanged += this.RedrawOnChange;
-        this.exportRadioH.CheckedChanged += this.RedrawOnChange;
-        this.exportRadioG.CheckedChanged += this.RedrawOnChange;
+        this.PowerMeasuredDataRadio.CheckedChanged += this.RedrawOnChange;
+        this.PowerHourlyMeansRadio.CheckedChanged += this.RedrawOnChange;
+        this.PowerDailyMeansRadio.CheckedChanged += this.RedrawOnChange;
         this.containerBodyComboA.SelectedIndexChanged += this.RedrawOnSecondSensorChange;
         this.SecondaryTurbineSelector.SelectedIndexChanged += this.RefreshSecondChart;
         this.containerBodyCheckA.CheckedChanged += this.SecondNoSensorToggled;

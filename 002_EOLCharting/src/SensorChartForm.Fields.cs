@@ -810,9 +810,9 @@ public sealed partial class SensorChartForm : Form, IPageGrid
     private RadioButton ShadingMeasuredDataRadio;
     private Label exportPanelLabel2;
     private Panel exportPanelThree;
-    private RadioButton exportRadioG;
-    private RadioButton exportRadioH;
-    private RadioButton exportRadioI;
+    private RadioButton PowerDailyMeansRadio;
+    private RadioButton PowerHourlyMeansRadio;
+    private RadioButton PowerMeasuredDataRadio;
     private Label exportPanelLabel3;
     private RadioButton exportRadioJ;
     private RadioButton exportRadioK;

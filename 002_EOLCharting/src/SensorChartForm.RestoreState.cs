@@ -722,9 +722,9 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             }
             exportBodyText.Text = readVariable.textBoxPowerChartAltitud;
             historyOuterCheck.Checked = readVariable.checkBoxLegendEnabledEnergyOutput;
-            exportRadioI.Checked = readVariable.radioButtonMeasuedData_PowerChart;
-            exportRadioH.Checked = readVariable.radioButtonHourlyMeans_PowerChart;
-            exportRadioG.Checked = readVariable.radioButtonDailyMeans_PowerChart;
+            PowerMeasuredDataRadio.Checked = readVariable.radioButtonMeasuedData_PowerChart;
+            PowerHourlyMeansRadio.Checked = readVariable.radioButtonHourlyMeans_PowerChart;
+            PowerDailyMeansRadio.Checked = readVariable.radioButtonDailyMeans_PowerChart;
 
             if (readVariable.PowerChartIsLoadData_Tower2)
             {

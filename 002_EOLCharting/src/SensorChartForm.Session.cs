@@ -359,9 +359,9 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
         containerExportItem.Text = UiText.ContainerExportText;
         colorsTab.Text = UiText.ColorsTabText;
         historyOuterCheck.Text = UiText.HistoryOuterText;
-        exportRadioG.Text = UiText.ExportRadioGText;
-        exportRadioH.Text = UiText.ExportRadioHText;
-        exportRadioI.Text = UiText.ExportRadioIText;
+        PowerDailyMeansRadio.Text = UiText.ExportRadioGText;
+        PowerHourlyMeansRadio.Text = UiText.ExportRadioHText;
+        PowerMeasuredDataRadio.Text = UiText.ExportRadioIText;
         exportPanelLabel3.Text = UiText.ExportPanel3Text;
         dateRangeEndLabelA.Text = UiText.DateRangeEndLabelAText;
         dateRangeEndLabelB.Text = UiText.DateRangeEndLabelBText;
