@@ -192,8 +192,8 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         this.upperLabel = new Label();
         this.stepLabel = new Label();
         this.optionPanel = new Panel();
-        this.linearRadio = new RadioButton();
-        this.logRadio = new RadioButton();
+        this.ShearPercentageRadio = new RadioButton();
+        this.ShearAverageRadio = new RadioButton();
         this.optionMenuItem = new ToolStripMenuItem();
         this.firstTypeSensorBox = new ComboBox();
         this.aggregateCombo = new ComboBox();
@@ -587,8 +587,8 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         this.containerFooterLabelB = new Label();
         this.containerFooterLabelC = new Label();
         this.containerPanel = new Panel();
-        this.containerRadioA = new RadioButton();
-        this.containerRadioB = new RadioButton();
+        this.ShearPercentageTower2Radio = new RadioButton();
+        this.ShearAverageTower2Radio = new RadioButton();
         this.containerMenu = new MenuStrip();
         this.containerMenuItem = new ToolStripMenuItem();
         this.containerToolMenu = new MenuStrip();
@@ -1064,7 +1064,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             this.mainLowerMenu, this.mainLowerMenuItem, this.mainLowerToolMenu, this.mainLowerToolItem, false);
         Tab(this.filtersTab, StringLookup.GetString(1528233820), this.columnLayout, Column(this.headerLayout, this.filtersContainer, this.detailExportContainer), this.chart2, this.chartToolStripContainer);
         Side(this.colorsContainer, Flow(
-            this.ShowSummaryCheck, this.baseFontLabel, this.primaryChartSelector, Group(this.logRadio, this.linearRadio),
+            this.ShowSummaryCheck, this.baseFontLabel, this.primaryChartSelector, Group(this.ShearAverageRadio, this.ShearPercentageRadio),
             this.thresholdLabel, this.lowerTextBox, this.lowerLabel, this.primaryEndText, this.upperLabel,
             this.primaryIntervalText, this.primaryRangeBar, this.stepLabel,
             Row(this.includeErrorsCheck, this.durationLabel, this.durationTextBox),
@@ -1083,7 +1083,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         Side(this.firstToolbarContainer, null, this.historyMenu, this.historyMenuItem, this.historyToolMenu, this.historyToolMenuItem, false);
         Side(this.mainContainer, Flow(
             this.ShowAverageCheck, this.containerLabelK, this.containerCombo,
-            Group(this.containerRadioB, this.containerRadioA), this.containerFooterLabelA, this.containerFooterTextA,
+            Group(this.ShearAverageTower2Radio, this.ShearPercentageTower2Radio), this.containerFooterLabelA, this.containerFooterTextA,
             this.containerFooterLabelB, this.containerFooterTextB, this.containerFooterLabelC, this.containerFooterTextC,
             this.containerTrack, Row(this.containerCheckA, this.containerLabelA, this.containerTextA),
             Row(this.containerCheckB, this.containerLabelB, this.containerTextB),
@@ -1314,11 +1314,11 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         this.ShowSummaryCheck.CheckedChanged += this.ToggleFirstChartArea;
         this.ShowAverageCheck.CheckedChanged += this.ToggleSecondChartArea;
         this.primaryChartSelector.SelectedIndexChanged += this.RefreshOnFirstSelection;
-        this.logRadio.CheckedChanged += this.RefreshOnSecondSelection;
-        this.linearRadio.CheckedChanged += this.ResetChartBorders;
+        this.ShearAverageRadio.CheckedChanged += this.RefreshOnSecondSelection;
+        this.ShearPercentageRadio.CheckedChanged += this.ResetChartBorders;
         this.containerCombo.SelectedIndexChanged += this.RefreshOnThirdSelection;
-        this.containerRadioB.CheckedChanged += this.RefreshOnFourthSelection;
-        this.containerRadioA.CheckedChanged += this.ResetAlternateChartBorders;
+        this.ShearAverageTower2Radio.CheckedChanged += this.RefreshOnFourthSelection;
+        this.ShearPercentageTower2Radio.CheckedChanged += this.ResetAlternateChartBorders;
         this.lowerTextBox.Leave += this.CommitPzInput;
         this.primaryEndText.Leave += this.ApplySliderMaximum;
         this.primaryIntervalText.Leave += this.CommitSliderRangeValue;

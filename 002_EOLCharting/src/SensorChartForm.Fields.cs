@@ -349,8 +349,8 @@ public sealed partial class SensorChartForm : Form, IPageGrid
     private Label upperLabel;
     private Label stepLabel;
     private Panel optionPanel;
-    private RadioButton linearRadio;
-    private RadioButton logRadio;
+    private RadioButton ShearPercentageRadio;
+    private RadioButton ShearAverageRadio;
     private ToolStripMenuItem optionMenuItem;
     private ComboBox firstTypeSensorBox;
     private ComboBox aggregateCombo;
@@ -747,8 +747,8 @@ public sealed partial class SensorChartForm : Form, IPageGrid
     private Label containerFooterLabelB;
     private Label containerFooterLabelC;
     private Panel containerPanel;
-    private RadioButton containerRadioA;
-    private RadioButton containerRadioB;
+    private RadioButton ShearPercentageTower2Radio;
+    private RadioButton ShearAverageTower2Radio;
     private MenuStrip containerMenu;
     private ToolStripMenuItem containerMenuItem;
     private MenuStrip containerToolMenu;

@@ -614,8 +614,8 @@ public sealed partial class SensorChartForm : Form, IPageGrid
                     break;
                 }
             }
-            logRadio.Checked = readVariable.radioButtonAverageShearChart;
-            linearRadio.Checked = readVariable.radioButtonPercentageShearChart;
+            ShearAverageRadio.Checked = readVariable.radioButtonAverageShearChart;
+            ShearPercentageRadio.Checked = readVariable.radioButtonPercentageShearChart;
             includeErrorsCheck.Checked = readVariable.checkBoxAnemometer1;
             includeWarningsCheck.Checked = readVariable.checkBoxAnemometer2;
             includeInfoCheck.Checked = readVariable.checkBoxAnemometer3;
@@ -653,8 +653,8 @@ public sealed partial class SensorChartForm : Form, IPageGrid
                     }
                 }
 
-                containerRadioB.Checked = readVariable.radioButtonAverageShearChart_Tower2;
-                containerRadioA.Checked = readVariable.radioButtonPercentageShearChart_Tower2;
+                ShearAverageTower2Radio.Checked = readVariable.radioButtonAverageShearChart_Tower2;
+                ShearPercentageTower2Radio.Checked = readVariable.radioButtonPercentageShearChart_Tower2;
                 containerCheckA.Checked = readVariable.checkBoxAnemometer1_Tower2;
                 containerCheckB.Checked = readVariable.checkBoxAnemometer2_Tower2;
                 containerCheckC.Checked = readVariable.checkBoxAnemometer3_Tower2;

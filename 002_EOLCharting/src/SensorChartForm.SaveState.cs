@@ -210,8 +210,8 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             // a saved height belongs to.
             state.tower1Enabled = this.ShowSummaryCheck.Checked;
             state.comboBoxShearChartReference = this.primaryChartSelector.Text;
-            state.radioButtonAverageShearChart = this.logRadio.Checked;
-            state.radioButtonPercentageShearChart = this.linearRadio.Checked;
+            state.radioButtonAverageShearChart = this.ShearAverageRadio.Checked;
+            state.radioButtonPercentageShearChart = this.ShearPercentageRadio.Checked;
             state.checkBoxAnemometer1 = this.includeErrorsCheck.Checked;
             state.checkBoxAnemometer2 = this.includeWarningsCheck.Checked;
             state.checkBoxAnemometer3 = this.includeInfoCheck.Checked;
@@ -242,8 +242,8 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             {
                 state.tower2Enabled = this.ShowAverageCheck.Checked;
                 state.comboBoxShearChartReference_Tower2 = this.containerCombo.Text;
-                state.radioButtonAverageShearChart_Tower2 = this.containerRadioB.Checked;
-                state.radioButtonPercentageShearChart_Tower2 = this.containerRadioA.Checked;
+                state.radioButtonAverageShearChart_Tower2 = this.ShearAverageTower2Radio.Checked;
+                state.radioButtonPercentageShearChart_Tower2 = this.ShearPercentageTower2Radio.Checked;
                 state.checkBoxAnemometer1_Tower2 = this.containerCheckA.Checked;
                 state.checkBoxAnemometer2_Tower2 = this.containerCheckB.Checked;
                 state.checkBoxAnemometer3_Tower2 = this.containerCheckC.Checked;

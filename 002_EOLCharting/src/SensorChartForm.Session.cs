@@ -329,8 +329,8 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
         lowerLabel.Text = UiText.LowerText;
         upperLabel.Text = UiText.UpperText;
         stepLabel.Text = UiText.StepText;
-        linearRadio.Text = UiText.LinearText;
-        logRadio.Text = UiText.LogRadioText;
+        ShearPercentageRadio.Text = UiText.LinearText;
+        ShearAverageRadio.Text = UiText.LogRadioText;
         ShowSummaryCheck.Text = UiText.ShowSummaryText;
         scrollMenuItem.Text = UiText.ScrollText;
         gridMenuItem.Text = UiText.GridMenuText;
@@ -351,8 +351,8 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
         containerFooterLabelA.Text = UiText.ContainerFooterAText;
         containerFooterLabelB.Text = UiText.ContainerFooterBText;
         containerFooterLabelC.Text = UiText.ContainerFooterCText;
-        containerRadioA.Text = UiText.LinearText;
-        containerRadioB.Text = UiText.ContainerRadioBText;
+        ShearPercentageTower2Radio.Text = UiText.LinearText;
+        ShearAverageTower2Radio.Text = UiText.ContainerRadioBText;
         ShowAverageCheck.Text = UiText.ShowAverageText;
         containerMenuItem.Text = UiText.ContainerMenuText;
         containerToolItem.Text = UiText.ContainerToolText;

@@ -116,7 +116,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             // In percent mode each time point is rescaled so that the last point becomes 100, but
             // only when the series has points and the last X is positive, which keeps the division
             // away from zero and negative divisors.
-            if (linearRadio.Checked && serMediasS.Points.Count > 0 && serMediasS.Points[serMediasS.Points.Count - 1].XValue > 0)
+            if (ShearPercentageRadio.Checked && serMediasS.Points.Count > 0 && serMediasS.Points[serMediasS.Points.Count - 1].XValue > 0)
             {
                 // The loop runs backward from the second-to-last point so the last point's
                 // original X stays the divisor for every other point; it is overwritten only
@@ -196,7 +196,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
                 SpeedChart.ChartAreas[StringLookup.GetString(1528221440)].RecalculateAxesScale();
 
                 SpeedChart.ChartAreas[StringLookup.GetString(1528221440)].AxisX.Title = UiText.TimeAxisTitle;
-                if (linearRadio.Checked)
+                if (ShearPercentageRadio.Checked)
                 {
                     SpeedChart.ChartAreas[StringLookup.GetString(1528221440)].AxisX.Title = StringLookup.GetString(1528218172);
                     SpeedChart.ChartAreas[StringLookup.GetString(1528221468)].AxisX.LabelStyle.Format = StringLookup.GetString(1528233528);
@@ -303,7 +303,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             SpeedChart.Legends[StringLookup.GetString(1528233483)].Enabled = true;
             SpeedChart.Legends[StringLookup.GetString(1528233483)].CustomItems[0].Cells[1].Text = dSensibilidad.ToString(StringLookup.GetString(1528218675));
 
-            if (containerRadioA.Checked && serMediasSCO2.Points.Count > 0 && serMediasSCO2.Points[serMediasSCO2.Points.Count - 1].XValue > 0)
+            if (ShearPercentageTower2Radio.Checked && serMediasSCO2.Points.Count > 0 && serMediasSCO2.Points[serMediasSCO2.Points.Count - 1].XValue > 0)
             {
                 for (int p = serMediasSCO2.Points.Count - 2; p >= 0; p--)
                     serMediasSCO2.Points[p].XValue = serMediasSCO2.Points[p].XValue * 100 / serMediasSCO2.Points[serMediasSCO2.Points.Count - 1].XValue;
@@ -364,7 +364,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
                 SpeedChart.ChartAreas[StringLookup.GetString(1528221440)].RecalculateAxesScale();
 
                 SpeedChart.ChartAreas[StringLookup.GetString(1528221440)].AxisX.Title = UiText.TimeAxisTitle;
-                if (containerRadioA.Checked)
+                if (ShearPercentageTower2Radio.Checked)
                 {
                     SpeedChart.ChartAreas[StringLookup.GetString(1528221440)].AxisX.Title = StringLookup.GetString(1528218172);
                     SpeedChart.ChartAreas[StringLookup.GetString(1528221524)].AxisX.LabelStyle.Format = StringLookup.GetString(1528233528);

@@ -310,8 +310,8 @@ public sealed partial class SensorChartForm : Form, IPageGrid
 		this.primaryValueBox8.Text = string.Empty;
 		this.medianTextBox.Text = string.Empty;
 		this.primaryValueBox10.Text = string.Empty;
-		// Every reset returns the view to the log radio option.
-		this.logRadio.Checked = true;
+		// Every reset returns the view to ShearAverageRadio.
+		this.ShearAverageRadio.Checked = true;
 		// Only the first five legends belong to the primary panel.
 		this.SpeedChart.Legends[StringLookup.GetString(1528218063)].Enabled = true;
 		this.SpeedChart.Legends[StringLookup.GetString(1528217970)].Enabled = true;
@@ -449,8 +449,8 @@ public sealed partial class SensorChartForm : Form, IPageGrid
 		this.containerTextH.Text = string.Empty;
 		this.containerTextI.Text = string.Empty;
 		this.containerTextJ.Text = string.Empty;
-		// Every reset returns the view to containerRadioB.
-		this.containerRadioB.Checked = true;
+		// Every reset returns the view to ShearAverageTower2Radio.
+		this.ShearAverageTower2Radio.Checked = true;
 		// Only the second group of five legends belongs to this panel.
 		this.SpeedChart.Legends[StringLookup.GetString(1528218324)].Enabled = true;
 		this.SpeedChart.Legends[StringLookup.GetString(1528233125)].Enabled = true;
