@@ -158,29 +158,29 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         this.minLabel = new Label();
         this.primaryLabel8 = new Label();
         this.medianLabel = new Label();
-        this.durationTextBox = new TextBox();
+        this.anemometer1HeightTextBox = new TextBox();
         this.primaryLabel10 = new Label();
-        this.primaryValueBox2 = new TextBox();
-        this.endTextBox = new TextBox();
-        this.countTextBox = new TextBox();
-        this.averageTextBox = new TextBox();
-        this.maxTextBox = new TextBox();
-        this.minTextBox = new TextBox();
-        this.primaryValueBox8 = new TextBox();
-        this.medianTextBox = new TextBox();
-        this.primaryValueBox10 = new TextBox();
+        this.anemometer2HeightTextBox = new TextBox();
+        this.anemometer3HeightTextBox = new TextBox();
+        this.anemometer4HeightTextBox = new TextBox();
+        this.anemometer5HeightTextBox = new TextBox();
+        this.anemometer6HeightTextBox = new TextBox();
+        this.anemometer7HeightTextBox = new TextBox();
+        this.anemometer8HeightTextBox = new TextBox();
+        this.anemometer9HeightTextBox = new TextBox();
+        this.anemometer10HeightTextBox = new TextBox();
         this.baseFontLabel = new Label();
         this.rangeLabel = new Label();
-        this.includeErrorsCheck = new CheckBox();
-        this.includeWarningsCheck = new CheckBox();
-        this.includeInfoCheck = new CheckBox();
-        this.includeDebugCheck = new CheckBox();
-        this.includeTraceCheck = new CheckBox();
-        this.includeFatalCheck = new CheckBox();
-        this.includeAlarmsCheck = new CheckBox();
-        this.includeEventsCheck = new CheckBox();
-        this.includeMetricsCheck = new CheckBox();
-        this.includeSummaryCheck = new CheckBox();
+        this.anemometer1Check = new CheckBox();
+        this.anemometer2Check = new CheckBox();
+        this.anemometer3Check = new CheckBox();
+        this.anemometer4Check = new CheckBox();
+        this.anemometer5Check = new CheckBox();
+        this.anemometer6Check = new CheckBox();
+        this.anemometer7Check = new CheckBox();
+        this.anemometer8Check = new CheckBox();
+        this.anemometer9Check = new CheckBox();
+        this.anemometer10Check = new CheckBox();
         this.thresholdLabel = new Label();
         this.primaryChartSelector = new ComboBox();
         this.primaryRangeBar = new TrackBar();
@@ -553,29 +553,29 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         this.containerLabelG = new Label();
         this.containerLabelH = new Label();
         this.containerLabelI = new Label();
-        this.containerTextA = new TextBox();
+        this.anemometer1Tower2HeightTextBox = new TextBox();
         this.containerLabelJ = new Label();
-        this.containerTextB = new TextBox();
-        this.containerTextC = new TextBox();
-        this.containerTextD = new TextBox();
-        this.containerTextE = new TextBox();
-        this.containerTextF = new TextBox();
-        this.containerTextG = new TextBox();
-        this.containerTextH = new TextBox();
-        this.containerTextI = new TextBox();
-        this.containerTextJ = new TextBox();
+        this.anemometer2Tower2HeightTextBox = new TextBox();
+        this.anemometer3Tower2HeightTextBox = new TextBox();
+        this.anemometer4Tower2HeightTextBox = new TextBox();
+        this.anemometer5Tower2HeightTextBox = new TextBox();
+        this.anemometer6Tower2HeightTextBox = new TextBox();
+        this.anemometer7Tower2HeightTextBox = new TextBox();
+        this.anemometer8Tower2HeightTextBox = new TextBox();
+        this.anemometer9Tower2HeightTextBox = new TextBox();
+        this.anemometer10Tower2HeightTextBox = new TextBox();
         this.containerLabelK = new Label();
         this.containerLabelL = new Label();
-        this.containerCheckA = new CheckBox();
-        this.containerCheckB = new CheckBox();
-        this.containerCheckC = new CheckBox();
-        this.containerCheckD = new CheckBox();
-        this.containerCheckE = new CheckBox();
-        this.containerCheckF = new CheckBox();
-        this.containerCheckG = new CheckBox();
-        this.containerCheckH = new CheckBox();
-        this.containerCheckI = new CheckBox();
-        this.containerCheckJ = new CheckBox();
+        this.anemometer1Tower2Check = new CheckBox();
+        this.anemometer2Tower2Check = new CheckBox();
+        this.anemometer3Tower2Check = new CheckBox();
+        this.anemometer4Tower2Check = new CheckBox();
+        this.anemometer5Tower2Check = new CheckBox();
+        this.anemometer6Tower2Check = new CheckBox();
+        this.anemometer7Tower2Check = new CheckBox();
+        this.anemometer8Tower2Check = new CheckBox();
+        this.anemometer9Tower2Check = new CheckBox();
+        this.anemometer10Tower2Check = new CheckBox();
         this.containerLabelM = new Label();
         this.containerCombo = new ComboBox();
         this.containerTrack = new TrackBar();
@@ -1067,16 +1067,16 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             this.ShowSummaryCheck, this.baseFontLabel, this.primaryChartSelector, Group(this.ShearAverageRadio, this.ShearPercentageRadio),
             this.thresholdLabel, this.lowerTextBox, this.lowerLabel, this.primaryEndText, this.upperLabel,
             this.primaryIntervalText, this.primaryRangeBar, this.stepLabel,
-            Row(this.includeErrorsCheck, this.durationLabel, this.durationTextBox),
-            Row(this.includeWarningsCheck, this.primaryLabel2, this.primaryValueBox2),
-            Row(this.includeInfoCheck, this.endLabel, this.endTextBox),
-            Row(this.includeDebugCheck, this.countLabel, this.countTextBox),
-            Row(this.includeTraceCheck, this.averageLabel, this.averageTextBox),
-            Row(this.includeFatalCheck, this.maxLabel, this.maxTextBox),
-            Row(this.includeAlarmsCheck, this.minLabel, this.minTextBox),
-            Row(this.includeEventsCheck, this.primaryLabel8, this.primaryValueBox8),
-            Row(this.includeMetricsCheck, this.medianLabel, this.medianTextBox),
-            Row(this.includeSummaryCheck, this.primaryLabel10, this.primaryValueBox10), this.rangeLabel, this.historyCheck,
+            Row(this.anemometer1Check, this.durationLabel, this.anemometer1HeightTextBox),
+            Row(this.anemometer2Check, this.primaryLabel2, this.anemometer2HeightTextBox),
+            Row(this.anemometer3Check, this.endLabel, this.anemometer3HeightTextBox),
+            Row(this.anemometer4Check, this.countLabel, this.anemometer4HeightTextBox),
+            Row(this.anemometer5Check, this.averageLabel, this.anemometer5HeightTextBox),
+            Row(this.anemometer6Check, this.maxLabel, this.anemometer6HeightTextBox),
+            Row(this.anemometer7Check, this.minLabel, this.anemometer7HeightTextBox),
+            Row(this.anemometer8Check, this.primaryLabel8, this.anemometer8HeightTextBox),
+            Row(this.anemometer9Check, this.medianLabel, this.anemometer9HeightTextBox),
+            Row(this.anemometer10Check, this.primaryLabel10, this.anemometer10HeightTextBox), this.rangeLabel, this.historyCheck,
             this.dateRangeLastLabelA, this.dateRangeLastPickerA, this.dateRangeLastLabelB, this.dateRangeLastPickerB,
             Row(this.dateRangeLastButtonA, this.dateRangeLastButtonB), this.dateRangeLastLabelC, this.reportCloseButton),
             this.scrollMenu, this.scrollMenuItem, this.gridMenuStrip, this.gridMenuItem, false);
@@ -1085,16 +1085,16 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             this.ShowAverageCheck, this.containerLabelK, this.containerCombo,
             Group(this.ShearAverageTower2Radio, this.ShearPercentageTower2Radio), this.containerFooterLabelA, this.containerFooterTextA,
             this.containerFooterLabelB, this.containerFooterTextB, this.containerFooterLabelC, this.containerFooterTextC,
-            this.containerTrack, Row(this.containerCheckA, this.containerLabelA, this.containerTextA),
-            Row(this.containerCheckB, this.containerLabelB, this.containerTextB),
-            Row(this.containerCheckC, this.containerLabelC, this.containerTextC),
-            Row(this.containerCheckD, this.containerLabelD, this.containerTextD),
-            Row(this.containerCheckE, this.containerLabelE, this.containerTextE),
-            Row(this.containerCheckF, this.containerLabelF, this.containerTextF),
-            Row(this.containerCheckG, this.containerLabelG, this.containerTextG),
-            Row(this.containerCheckH, this.containerLabelH, this.containerTextH),
-            Row(this.containerCheckI, this.containerLabelI, this.containerTextI),
-            Row(this.containerCheckJ, this.containerLabelJ, this.containerTextJ), this.containerLabelL,
+            this.containerTrack, Row(this.anemometer1Tower2Check, this.containerLabelA, this.anemometer1Tower2HeightTextBox),
+            Row(this.anemometer2Tower2Check, this.containerLabelB, this.anemometer2Tower2HeightTextBox),
+            Row(this.anemometer3Tower2Check, this.containerLabelC, this.anemometer3Tower2HeightTextBox),
+            Row(this.anemometer4Tower2Check, this.containerLabelD, this.anemometer4Tower2HeightTextBox),
+            Row(this.anemometer5Tower2Check, this.containerLabelE, this.anemometer5Tower2HeightTextBox),
+            Row(this.anemometer6Tower2Check, this.containerLabelF, this.anemometer6Tower2HeightTextBox),
+            Row(this.anemometer7Tower2Check, this.containerLabelG, this.anemometer7Tower2HeightTextBox),
+            Row(this.anemometer8Tower2Check, this.containerLabelH, this.anemometer8Tower2HeightTextBox),
+            Row(this.anemometer9Tower2Check, this.containerLabelI, this.anemometer9Tower2HeightTextBox),
+            Row(this.anemometer10Tower2Check, this.containerLabelJ, this.anemometer10Tower2HeightTextBox), this.containerLabelL,
             this.containerLabelM),
             this.containerMenu, this.containerMenuItem, this.containerToolMenu, this.containerToolItem, false);
         Tab(this.columnsTab, StringLookup.GetString(1528233853), this.colorsLayout, Column(this.bodyLayout, this.colorsContainer, this.firstToolbarContainer), this.SpeedChart, this.mainContainer);
@@ -1367,46 +1367,46 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         this.SummaryChart.AxisViewChanged += this.OnChartViewChanged;
         this.SummaryChart.MouseClick += this.OnChartMouseClick;
         this.SummaryChart.SelectionRangeChanged += this.OnChartSelection;
-        this.includeErrorsCheck.CheckedChanged += this.ToggleSeries1Enabled;
-        this.durationTextBox.Leave += this.CommitSeries1Value;
-        this.containerCheckA.CheckedChanged += this.ToggleExtraSeries1Enabled;
-        this.containerTextA.Leave += this.CommitExtraValue1;
-        this.includeWarningsCheck.CheckedChanged += this.ToggleSeries2Enabled;
-        this.primaryValueBox2.Leave += this.CommitSeries2Value;
-        this.containerCheckB.CheckedChanged += this.ToggleExtraSeries2Enabled;
-        this.containerTextB.Leave += this.CommitExtraValue2;
-        this.includeInfoCheck.CheckedChanged += this.ToggleSeries3Enabled;
-        this.endTextBox.Leave += this.CommitSeries3Value;
-        this.containerCheckC.CheckedChanged += this.ToggleExtraSeries3Enabled;
-        this.containerTextC.Leave += this.CommitExtraValue3;
-        this.includeDebugCheck.CheckedChanged += this.ToggleSeries4Enabled;
-        this.countTextBox.Leave += this.CommitSeries4Value;
-        this.containerCheckD.CheckedChanged += this.ToggleExtraSeries4Enabled;
-        this.containerTextD.Leave += this.CommitExtraValue4;
-        this.includeTraceCheck.CheckedChanged += this.ToggleSeries5Enabled;
-        this.averageTextBox.Leave += this.CommitSeries5Value;
-        this.containerCheckE.CheckedChanged += this.ToggleExtraSeries5Enabled;
-        this.containerTextE.Leave += this.CommitExtraValue5;
-        this.includeFatalCheck.CheckedChanged += this.ToggleSeries6Enabled;
-        this.maxTextBox.Leave += this.CommitSeries6Value;
-        this.containerCheckF.CheckedChanged += this.ToggleExtraSeries6Enabled;
-        this.containerTextF.Leave += this.CommitExtraValue6;
-        this.includeAlarmsCheck.CheckedChanged += this.ToggleSeries7Enabled;
-        this.minTextBox.Leave += this.CommitSeries7Value;
-        this.containerCheckG.CheckedChanged += this.ToggleExtraSeries7Enabled;
-        this.containerTextG.Leave += this.CommitExtraValue7;
-        this.includeEventsCheck.CheckedChanged += this.ToggleSeries8Enabled;
-        this.primaryValueBox8.Leave += this.CommitSeries8Value;
-        this.containerCheckH.CheckedChanged += this.ToggleExtraSeries8Enabled;
-        this.containerTextH.Leave += this.CommitExtraValue8;
-        this.includeMetricsCheck.CheckedChanged += this.ToggleSeries9Enabled;
-        this.medianTextBox.Leave += this.CommitSeries9Value;
-        this.containerCheckI.CheckedChanged += this.ToggleExtraSeries9Enabled;
-        this.containerTextI.Leave += this.CommitExtraValue9;
-        this.includeSummaryCheck.CheckedChanged += this.ToggleSeries10Enabled;
-        this.primaryValueBox10.Leave += this.CommitSeries10Value;
-        this.containerCheckJ.CheckedChanged += this.ToggleExtraSeries10Enabled;
-        this.containerTextJ.Leave += this.CommitExtraValue10;
+        this.anemometer1Check.CheckedChanged += this.ToggleSeries1Enabled;
+        this.anemometer1HeightTextBox.Leave += this.CommitSeries1Value;
+        this.anemometer1Tower2Check.CheckedChanged += this.ToggleExtraSeries1Enabled;
+        this.anemometer1Tower2HeightTextBox.Leave += this.CommitExtraValue1;
+        this.anemometer2Check.CheckedChanged += this.ToggleSeries2Enabled;
+        this.anemometer2HeightTextBox.Leave += this.CommitSeries2Value;
+        this.anemometer2Tower2Check.CheckedChanged += this.ToggleExtraSeries2Enabled;
+        this.anemometer2Tower2HeightTextBox.Leave += this.CommitExtraValue2;
+        this.anemometer3Check.CheckedChanged += this.ToggleSeries3Enabled;
+        this.anemometer3HeightTextBox.Leave += this.CommitSeries3Value;
+        this.anemometer3Tower2Check.CheckedChanged += this.ToggleExtraSeries3Enabled;
+        this.anemometer3Tower2HeightTextBox.Leave += this.CommitExtraValue3;
+        this.anemometer4Check.CheckedChanged += this.ToggleSeries4Enabled;
+        this.anemometer4HeightTextBox.Leave += this.CommitSeries4Value;
+        this.anemometer4Tower2Check.CheckedChanged += this.ToggleExtraSeries4Enabled;
+        this.anemometer4Tower2HeightTextBox.Leave += this.CommitExtraValue4;
+        this.anemometer5Check.CheckedChanged += this.ToggleSeries5Enabled;
+        this.anemometer5HeightTextBox.Leave += this.CommitSeries5Value;
+        this.anemometer5Tower2Check.CheckedChanged += this.ToggleExtraSeries5Enabled;
+        this.anemometer5Tower2HeightTextBox.Leave += this.CommitExtraValue5;
+        this.anemometer6Check.CheckedChanged += this.ToggleSeries6Enabled;
+        this.anemometer6HeightTextBox.Leave += this.CommitSeries6Value;
+        this.anemometer6Tower2Check.CheckedChanged += this.ToggleExtraSeries6Enabled;
+        this.anemometer6Tower2HeightTextBox.Leave += this.CommitExtraValue6;
+        this.anemometer7Check.CheckedChanged += this.ToggleSeries7Enabled;
+        this.anemometer7HeightTextBox.Leave += this.CommitSeries7Value;
+        this.anemometer7Tower2Check.CheckedChanged += this.ToggleExtraSeries7Enabled;
+        this.anemometer7Tower2HeightTextBox.Leave += this.CommitExtraValue7;
+        this.anemometer8Check.CheckedChanged += this.ToggleSeries8Enabled;
+        this.anemometer8HeightTextBox.Leave += this.CommitSeries8Value;
+        this.anemometer8Tower2Check.CheckedChanged += this.ToggleExtraSeries8Enabled;
+        this.anemometer8Tower2HeightTextBox.Leave += this.CommitExtraValue8;
+        this.anemometer9Check.CheckedChanged += this.ToggleSeries9Enabled;
+        this.anemometer9HeightTextBox.Leave += this.CommitSeries9Value;
+        this.anemometer9Tower2Check.CheckedChanged += this.ToggleExtraSeries9Enabled;
+        this.anemometer9Tower2HeightTextBox.Leave += this.CommitExtraValue9;
+        this.anemometer10Check.CheckedChanged += this.ToggleSeries10Enabled;
+        this.anemometer10HeightTextBox.Leave += this.CommitSeries10Value;
+        this.anemometer10Tower2Check.CheckedChanged += this.ToggleExtraSeries10Enabled;
+        this.anemometer10Tower2HeightTextBox.Leave += this.CommitExtraValue10;
         this.reportSideMenuItem.Click += this.DockPrimaryToolsLeft;
         this.reportSideToolItem.Click += this.DockPrimaryToolsTop;
         this.logsMenuItem.Click += this.DockBottomToolsLeft;

@@ -52,48 +52,48 @@ public sealed partial class SensorChartForm : Form, IPageGrid
 
             // An empty box leaves the previous entry of primaryValues unchanged, so earlier values
             // carry over between redraws. A non-empty box must parse as an integer.
-            if (durationTextBox.Text != string.Empty)
-                primaryValues[0] = Int32.Parse(durationTextBox.Text);
+            if (anemometer1HeightTextBox.Text != string.Empty)
+                primaryValues[0] = Int32.Parse(anemometer1HeightTextBox.Text);
 
-            if (primaryValueBox2.Text != string.Empty)
-                primaryValues[1] = Int32.Parse(primaryValueBox2.Text);
+            if (anemometer2HeightTextBox.Text != string.Empty)
+                primaryValues[1] = Int32.Parse(anemometer2HeightTextBox.Text);
 
-            if (endTextBox.Text != string.Empty)
-                primaryValues[2] = Int32.Parse(endTextBox.Text);
+            if (anemometer3HeightTextBox.Text != string.Empty)
+                primaryValues[2] = Int32.Parse(anemometer3HeightTextBox.Text);
 
-            if (countTextBox.Text != string.Empty)
-                primaryValues[3] = Int32.Parse(countTextBox.Text);
+            if (anemometer4HeightTextBox.Text != string.Empty)
+                primaryValues[3] = Int32.Parse(anemometer4HeightTextBox.Text);
 
-            if (averageTextBox.Text != string.Empty)
-                primaryValues[4] = Int32.Parse(averageTextBox.Text);
+            if (anemometer5HeightTextBox.Text != string.Empty)
+                primaryValues[4] = Int32.Parse(anemometer5HeightTextBox.Text);
 
-            if (maxTextBox.Text != string.Empty)
-                primaryValues[5] = Int32.Parse(maxTextBox.Text);
+            if (anemometer6HeightTextBox.Text != string.Empty)
+                primaryValues[5] = Int32.Parse(anemometer6HeightTextBox.Text);
 
-            if (minTextBox.Text != string.Empty)
-                primaryValues[6] = Int32.Parse(minTextBox.Text);
+            if (anemometer7HeightTextBox.Text != string.Empty)
+                primaryValues[6] = Int32.Parse(anemometer7HeightTextBox.Text);
 
-            if (primaryValueBox8.Text != string.Empty)
-                primaryValues[7] = Int32.Parse(primaryValueBox8.Text);
+            if (anemometer8HeightTextBox.Text != string.Empty)
+                primaryValues[7] = Int32.Parse(anemometer8HeightTextBox.Text);
 
-            if (medianTextBox.Text != string.Empty)
-                primaryValues[8] = Int32.Parse(medianTextBox.Text);
+            if (anemometer9HeightTextBox.Text != string.Empty)
+                primaryValues[8] = Int32.Parse(anemometer9HeightTextBox.Text);
 
-            if (primaryValueBox10.Text != string.Empty)
-                primaryValues[9] = Int32.Parse(primaryValueBox10.Text);
+            if (anemometer10HeightTextBox.Text != string.Empty)
+                primaryValues[9] = Int32.Parse(anemometer10HeightTextBox.Text);
 
             // The flag slots follow the same 0 to 9 order as primaryValues and the sensor slots
             // set in ApplyColumnSettings.
-            firstSeriesFlags[0] = includeErrorsCheck.Checked;
-            firstSeriesFlags[1] = includeWarningsCheck.Checked;
-            firstSeriesFlags[2] = includeInfoCheck.Checked;
-            firstSeriesFlags[3] = includeDebugCheck.Checked;
-            firstSeriesFlags[4] = includeTraceCheck.Checked;
-            firstSeriesFlags[5] = includeFatalCheck.Checked;
-            firstSeriesFlags[6] = includeAlarmsCheck.Checked;
-            firstSeriesFlags[7] = includeEventsCheck.Checked;
-            firstSeriesFlags[8] = includeMetricsCheck.Checked;
-            firstSeriesFlags[9] = includeSummaryCheck.Checked;
+            firstSeriesFlags[0] = anemometer1Check.Checked;
+            firstSeriesFlags[1] = anemometer2Check.Checked;
+            firstSeriesFlags[2] = anemometer3Check.Checked;
+            firstSeriesFlags[3] = anemometer4Check.Checked;
+            firstSeriesFlags[4] = anemometer5Check.Checked;
+            firstSeriesFlags[5] = anemometer6Check.Checked;
+            firstSeriesFlags[6] = anemometer7Check.Checked;
+            firstSeriesFlags[7] = anemometer8Check.Checked;
+            firstSeriesFlags[8] = anemometer9Check.Checked;
+            firstSeriesFlags[9] = anemometer10Check.Checked;
 
             double dSensibilidad = 0;
             double dSensibilidadAux = 0;
@@ -250,47 +250,47 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             pointEnd = Int32.MaxValue;
 
             // As with the primary boxes, an empty field keeps the value from the previous call.
-            if (containerTextA.Text != string.Empty)
-                secondaryValues[0] = Int32.Parse(containerTextA.Text);
+            if (anemometer1Tower2HeightTextBox.Text != string.Empty)
+                secondaryValues[0] = Int32.Parse(anemometer1Tower2HeightTextBox.Text);
 
-            if (containerTextB.Text != string.Empty)
-                secondaryValues[1] = Int32.Parse(containerTextB.Text);
+            if (anemometer2Tower2HeightTextBox.Text != string.Empty)
+                secondaryValues[1] = Int32.Parse(anemometer2Tower2HeightTextBox.Text);
 
-            if (containerTextC.Text != string.Empty)
-                secondaryValues[2] = Int32.Parse(containerTextC.Text);
+            if (anemometer3Tower2HeightTextBox.Text != string.Empty)
+                secondaryValues[2] = Int32.Parse(anemometer3Tower2HeightTextBox.Text);
 
-            if (containerTextD.Text != string.Empty)
-                secondaryValues[3] = Int32.Parse(containerTextD.Text);
+            if (anemometer4Tower2HeightTextBox.Text != string.Empty)
+                secondaryValues[3] = Int32.Parse(anemometer4Tower2HeightTextBox.Text);
 
-            if (containerTextE.Text != string.Empty)
-                secondaryValues[4] = Int32.Parse(containerTextE.Text);
+            if (anemometer5Tower2HeightTextBox.Text != string.Empty)
+                secondaryValues[4] = Int32.Parse(anemometer5Tower2HeightTextBox.Text);
 
-            if (containerTextF.Text != string.Empty)
-                secondaryValues[5] = Int32.Parse(containerTextF.Text);
+            if (anemometer6Tower2HeightTextBox.Text != string.Empty)
+                secondaryValues[5] = Int32.Parse(anemometer6Tower2HeightTextBox.Text);
 
-            if (containerTextG.Text != string.Empty)
-                secondaryValues[6] = Int32.Parse(containerTextG.Text);
+            if (anemometer7Tower2HeightTextBox.Text != string.Empty)
+                secondaryValues[6] = Int32.Parse(anemometer7Tower2HeightTextBox.Text);
 
-            if (containerTextH.Text != string.Empty)
-                secondaryValues[7] = Int32.Parse(containerTextH.Text);
+            if (anemometer8Tower2HeightTextBox.Text != string.Empty)
+                secondaryValues[7] = Int32.Parse(anemometer8Tower2HeightTextBox.Text);
 
-            if (containerTextI.Text != string.Empty)
-                secondaryValues[8] = Int32.Parse(containerTextI.Text);
+            if (anemometer9Tower2HeightTextBox.Text != string.Empty)
+                secondaryValues[8] = Int32.Parse(anemometer9Tower2HeightTextBox.Text);
 
-            if (containerTextJ.Text != string.Empty)
-                secondaryValues[9] = Int32.Parse(containerTextJ.Text);
+            if (anemometer10Tower2HeightTextBox.Text != string.Empty)
+                secondaryValues[9] = Int32.Parse(anemometer10Tower2HeightTextBox.Text);
 
             // The flag slots follow the same 0 to 9 order as secondaryValues.
-            secondSeriesFlags[0] = containerCheckA.Checked;
-            secondSeriesFlags[1] = containerCheckB.Checked;
-            secondSeriesFlags[2] = containerCheckC.Checked;
-            secondSeriesFlags[3] = containerCheckD.Checked;
-            secondSeriesFlags[4] = containerCheckE.Checked;
-            secondSeriesFlags[5] = containerCheckF.Checked;
-            secondSeriesFlags[6] = containerCheckG.Checked;
-            secondSeriesFlags[7] = containerCheckH.Checked;
-            secondSeriesFlags[8] = containerCheckI.Checked;
-            secondSeriesFlags[9] = containerCheckJ.Checked;
+            secondSeriesFlags[0] = anemometer1Tower2Check.Checked;
+            secondSeriesFlags[1] = anemometer2Tower2Check.Checked;
+            secondSeriesFlags[2] = anemometer3Tower2Check.Checked;
+            secondSeriesFlags[3] = anemometer4Tower2Check.Checked;
+            secondSeriesFlags[4] = anemometer5Tower2Check.Checked;
+            secondSeriesFlags[5] = anemometer6Tower2Check.Checked;
+            secondSeriesFlags[6] = anemometer7Tower2Check.Checked;
+            secondSeriesFlags[7] = anemometer8Tower2Check.Checked;
+            secondSeriesFlags[8] = anemometer9Tower2Check.Checked;
+            secondSeriesFlags[9] = anemometer10Tower2Check.Checked;
 
             double dSensibilidad, dSensibilidadpaprax;
             bool hayDatosCO2;
@@ -408,10 +408,10 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         if (sensorType == StringLookup.GetString(1528233277))
         {
             firstSeriesFlags[0] = true;
-            includeErrorsCheck.Visible = true;
+            anemometer1Check.Visible = true;
             durationLabel.Visible = true;
-            durationTextBox.Visible = true;
-            includeErrorsCheck.Checked = true;
+            anemometer1HeightTextBox.Visible = true;
+            anemometer1Check.Checked = true;
 
             durationLabel.Text = datosEnColumna.DescripcionUsuario;
             // The height is chosen in priority order. First comes the column's own height when
@@ -424,7 +424,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
                 // consulted in this case.
                 if (datosEnColumna.AlturaSensor != 0)
                 {
-                    durationTextBox.Text = datosEnColumna.AlturaSensor.ToString();
+                    anemometer1HeightTextBox.Text = datosEnColumna.AlturaSensor.ToString();
                 }
             }
             else if (hasFirstLogger)
@@ -433,169 +433,169 @@ public sealed partial class SensorChartForm : Form, IPageGrid
                 // reads its own sensor row.
                 EOLManagerLibrary.LoggersDataSet.FrecuencySensorsRow F = EOLManagerLibrary.LoggersDataSet.GetFrecuencySensor(loggerData.FrecuencySensors, 0);
                 // A null height in the row leaves the box unchanged.
-                if (!F.IsHeightNull()) { durationTextBox.Text = F.Height.ToString(); }
+                if (!F.IsHeightNull()) { anemometer1HeightTextBox.Text = F.Height.ToString(); }
             }
             else if (PrimaryFolder == StringLookup.GetString(1528233537)
                      && GlobalsGeneral.Licencia.UserID == StringLookup.GetString(1528217657))
             {
-                durationTextBox.Text = StringLookup.GetString(1528233558);
+                anemometer1HeightTextBox.Text = StringLookup.GetString(1528233558);
             }
-            else { durationTextBox.Text = StringLookup.GetString(1528218215); }
+            else { anemometer1HeightTextBox.Text = StringLookup.GetString(1528218215); }
         }
         else if (sensorType == StringLookup.GetString(1528233289))
         {
             firstSeriesFlags[1] = true;
-            includeWarningsCheck.Visible = true;
+            anemometer2Check.Visible = true;
             primaryLabel2.Visible = true;
-            primaryValueBox2.Visible = true;
-            includeWarningsCheck.Checked = true;
+            anemometer2HeightTextBox.Visible = true;
+            anemometer2Check.Checked = true;
 
             primaryLabel2.Text = datosEnColumna.DescripcionUsuario;
             if (primarySeries.IsIdentifierBelowLimit())
             {
                 if (datosEnColumna.AlturaSensor != 0)
                 {
-                    primaryValueBox2.Text = datosEnColumna.AlturaSensor.ToString();
+                    anemometer2HeightTextBox.Text = datosEnColumna.AlturaSensor.ToString();
                 }
             }
             else if (hasFirstLogger)
             {
                 EOLManagerLibrary.LoggersDataSet.FrecuencySensorsRow F = EOLManagerLibrary.LoggersDataSet.GetFrecuencySensor(loggerData.FrecuencySensors, 1);
-                if (!F.IsHeightNull()) { primaryValueBox2.Text = F.Height.ToString(); }
+                if (!F.IsHeightNull()) { anemometer2HeightTextBox.Text = F.Height.ToString(); }
             }
             else if (PrimaryFolder == StringLookup.GetString(1528233537)
                      && GlobalsGeneral.Licencia.UserID == StringLookup.GetString(1528217657))
             {
-                primaryValueBox2.Text = StringLookup.GetString(1528233564);
+                anemometer2HeightTextBox.Text = StringLookup.GetString(1528233564);
             }
-            else { primaryValueBox2.Text = StringLookup.GetString(1528218215); }
+            else { anemometer2HeightTextBox.Text = StringLookup.GetString(1528218215); }
         }
         else if (sensorType == StringLookup.GetString(1528233301))
         {
             firstSeriesFlags[2] = true;
-            includeInfoCheck.Visible = true;
+            anemometer3Check.Visible = true;
             endLabel.Visible = true;
-            endTextBox.Visible = true;
-            includeInfoCheck.Checked = true;
+            anemometer3HeightTextBox.Visible = true;
+            anemometer3Check.Checked = true;
 
             endLabel.Text = datosEnColumna.DescripcionUsuario;
             if (primarySeries.IsIdentifierBelowLimit())
             {
                 if (datosEnColumna.AlturaSensor != 0)
                 {
-                    endTextBox.Text = datosEnColumna.AlturaSensor.ToString();
+                    anemometer3HeightTextBox.Text = datosEnColumna.AlturaSensor.ToString();
                 }
             }
             else if (hasFirstLogger)
             {
                 EOLManagerLibrary.LoggersDataSet.FrecuencySensorsRow F = EOLManagerLibrary.LoggersDataSet.GetFrecuencySensor(loggerData.FrecuencySensors, 2);
-                if (!F.IsHeightNull()) { endTextBox.Text = F.Height.ToString(); }
+                if (!F.IsHeightNull()) { anemometer3HeightTextBox.Text = F.Height.ToString(); }
             }
             else if (PrimaryFolder == StringLookup.GetString(1528233537)
                      && GlobalsGeneral.Licencia.UserID == StringLookup.GetString(1528217657))
             {
-                endTextBox.Text = StringLookup.GetString(1528233578);
+                anemometer3HeightTextBox.Text = StringLookup.GetString(1528233578);
             }
-            else { endTextBox.Text = StringLookup.GetString(1528218215); }
+            else { anemometer3HeightTextBox.Text = StringLookup.GetString(1528218215); }
         }
         else if (sensorType == StringLookup.GetString(1528233313))
         {
             firstSeriesFlags[3] = true;
-            includeDebugCheck.Visible = true;
+            anemometer4Check.Visible = true;
             countLabel.Visible = true;
-            countTextBox.Visible = true;
-            includeDebugCheck.Checked = true;
+            anemometer4HeightTextBox.Visible = true;
+            anemometer4Check.Checked = true;
 
             countLabel.Text = datosEnColumna.DescripcionUsuario;
             if (primarySeries.IsIdentifierBelowLimit())
             {
                 if (datosEnColumna.AlturaSensor != 0)
                 {
-                    countTextBox.Text = datosEnColumna.AlturaSensor.ToString();
+                    anemometer4HeightTextBox.Text = datosEnColumna.AlturaSensor.ToString();
                 }
             }
             else if (hasFirstLogger)
             {
                 EOLManagerLibrary.LoggersDataSet.FrecuencySensorsRow F = EOLManagerLibrary.LoggersDataSet.GetFrecuencySensor(loggerData.FrecuencySensors, 3);
-                if (!F.IsHeightNull()) { countTextBox.Text = F.Height.ToString(); }
+                if (!F.IsHeightNull()) { anemometer4HeightTextBox.Text = F.Height.ToString(); }
             }
             else if (PrimaryFolder == StringLookup.GetString(1528233537)
                      && GlobalsGeneral.Licencia.UserID == StringLookup.GetString(1528217657))
             {
-                countTextBox.Text = StringLookup.GetString(1528233584);
+                anemometer4HeightTextBox.Text = StringLookup.GetString(1528233584);
             }
-            else { countTextBox.Text = StringLookup.GetString(1528218215); }
+            else { anemometer4HeightTextBox.Text = StringLookup.GetString(1528218215); }
         }
         else if (sensorType == StringLookup.GetString(1528233325))
         {
             firstSeriesFlags[4] = true;
-            includeTraceCheck.Visible = true;
+            anemometer5Check.Visible = true;
             averageLabel.Visible = true;
-            averageTextBox.Visible = true;
-            includeTraceCheck.Checked = true;
+            anemometer5HeightTextBox.Visible = true;
+            anemometer5Check.Checked = true;
 
             averageLabel.Text = datosEnColumna.DescripcionUsuario;
             if (primarySeries.IsIdentifierBelowLimit())
             {
                 if (datosEnColumna.AlturaSensor != 0)
                 {
-                    averageTextBox.Text = datosEnColumna.AlturaSensor.ToString();
+                    anemometer5HeightTextBox.Text = datosEnColumna.AlturaSensor.ToString();
                 }
             }
             else if (hasFirstLogger)
             {
                 EOLManagerLibrary.LoggersDataSet.FrecuencySensorsRow F = EOLManagerLibrary.LoggersDataSet.GetFrecuencySensor(loggerData.FrecuencySensors, 4);
-                if (!F.IsHeightNull()) { averageTextBox.Text = F.Height.ToString(); }
+                if (!F.IsHeightNull()) { anemometer5HeightTextBox.Text = F.Height.ToString(); }
             }
             else if (PrimaryFolder == StringLookup.GetString(1528233537)
                      && GlobalsGeneral.Licencia.UserID == StringLookup.GetString(1528217657))
             {
-                averageTextBox.Text = StringLookup.GetString(1528233598);
+                anemometer5HeightTextBox.Text = StringLookup.GetString(1528233598);
             }
-            else { averageTextBox.Text = StringLookup.GetString(1528218215); }
+            else { anemometer5HeightTextBox.Text = StringLookup.GetString(1528218215); }
         }
         else if (sensorType == StringLookup.GetString(1528233337))
         {
             firstSeriesFlags[5] = true;
-            includeFatalCheck.Visible = true;
+            anemometer6Check.Visible = true;
             maxLabel.Visible = true;
-            maxTextBox.Visible = true;
-            includeFatalCheck.Checked = true;
+            anemometer6HeightTextBox.Visible = true;
+            anemometer6Check.Checked = true;
 
             maxLabel.Text = datosEnColumna.DescripcionUsuario;
             if (primarySeries.IsIdentifierBelowLimit())
             {
                 if (datosEnColumna.AlturaSensor != 0)
                 {
-                    maxTextBox.Text = datosEnColumna.AlturaSensor.ToString();
+                    anemometer6HeightTextBox.Text = datosEnColumna.AlturaSensor.ToString();
                 }
             }
             else if (hasFirstLogger)
             {
                 EOLManagerLibrary.LoggersDataSet.FrecuencySensorsRow F = EOLManagerLibrary.LoggersDataSet.GetFrecuencySensor(loggerData.FrecuencySensors, 5);
-                if (!F.IsHeightNull()) { maxTextBox.Text = F.Height.ToString(); }
+                if (!F.IsHeightNull()) { anemometer6HeightTextBox.Text = F.Height.ToString(); }
             }
             else if (PrimaryFolder == StringLookup.GetString(1528233537)
                      && GlobalsGeneral.Licencia.UserID == StringLookup.GetString(1528217657))
             {
-                maxTextBox.Text = StringLookup.GetString(1528233607);
+                anemometer6HeightTextBox.Text = StringLookup.GetString(1528233607);
             }
-            else { maxTextBox.Text = StringLookup.GetString(1528218215); }
+            else { anemometer6HeightTextBox.Text = StringLookup.GetString(1528218215); }
         }
         else if (sensorType == StringLookup.GetString(1528233349))
         {
             firstSeriesFlags[6] = true;
-            includeAlarmsCheck.Visible = true;
+            anemometer7Check.Visible = true;
             minLabel.Visible = true;
-            minTextBox.Visible = true;
-            includeAlarmsCheck.Checked = true;
+            anemometer7HeightTextBox.Visible = true;
+            anemometer7Check.Checked = true;
 
             minLabel.Text = datosEnColumna.DescripcionUsuario;
             if (primarySeries.IsIdentifierBelowLimit())
             {
                 if (datosEnColumna.AlturaSensor != 0)
                 {
-                    minTextBox.Text = datosEnColumna.AlturaSensor.ToString();
+                    anemometer7HeightTextBox.Text = datosEnColumna.AlturaSensor.ToString();
                 }
             }
             else if (hasFirstLogger)
@@ -603,78 +603,78 @@ public sealed partial class SensorChartForm : Form, IPageGrid
                 // Slots 6 to 9 have no folder-and-user branch and go straight to the default
                 // string.
                 EOLManagerLibrary.LoggersDataSet.FrecuencySensorsRow F = EOLManagerLibrary.LoggersDataSet.GetFrecuencySensor(loggerData.FrecuencySensors, 6);
-                if (!F.IsHeightNull()) { minTextBox.Text = F.Height.ToString(); }
+                if (!F.IsHeightNull()) { anemometer7HeightTextBox.Text = F.Height.ToString(); }
             }
-            else { minTextBox.Text = StringLookup.GetString(1528218215); }
+            else { anemometer7HeightTextBox.Text = StringLookup.GetString(1528218215); }
         }
         else if (sensorType == StringLookup.GetString(1528233361))
         {
             firstSeriesFlags[7] = true;
-            includeEventsCheck.Visible = true;
+            anemometer8Check.Visible = true;
             primaryLabel8.Visible = true;
-            primaryValueBox8.Visible = true;
-            includeEventsCheck.Checked = true;
+            anemometer8HeightTextBox.Visible = true;
+            anemometer8Check.Checked = true;
 
             primaryLabel8.Text = datosEnColumna.DescripcionUsuario;
             if (primarySeries.IsIdentifierBelowLimit())
             {
                 if (datosEnColumna.AlturaSensor != 0)
                 {
-                    primaryValueBox8.Text = datosEnColumna.AlturaSensor.ToString();
+                    anemometer8HeightTextBox.Text = datosEnColumna.AlturaSensor.ToString();
                 }
             }
             else if (hasFirstLogger)
             {
                 EOLManagerLibrary.LoggersDataSet.FrecuencySensorsRow F = EOLManagerLibrary.LoggersDataSet.GetFrecuencySensor(loggerData.FrecuencySensors, 7);
-                if (!F.IsHeightNull()) { primaryValueBox8.Text = F.Height.ToString(); }
+                if (!F.IsHeightNull()) { anemometer8HeightTextBox.Text = F.Height.ToString(); }
             }
-            else { primaryValueBox8.Text = StringLookup.GetString(1528218215); }
+            else { anemometer8HeightTextBox.Text = StringLookup.GetString(1528218215); }
         }
         else if (sensorType == StringLookup.GetString(1528233373))
         {
             firstSeriesFlags[8] = true;
-            includeMetricsCheck.Visible = true;
+            anemometer9Check.Visible = true;
             medianLabel.Visible = true;
-            medianTextBox.Visible = true;
-            includeMetricsCheck.Checked = true;
+            anemometer9HeightTextBox.Visible = true;
+            anemometer9Check.Checked = true;
 
             medianLabel.Text = datosEnColumna.DescripcionUsuario;
             if (primarySeries.IsIdentifierBelowLimit())
             {
                 if (datosEnColumna.AlturaSensor != 0)
                 {
-                    medianTextBox.Text = datosEnColumna.AlturaSensor.ToString();
+                    anemometer9HeightTextBox.Text = datosEnColumna.AlturaSensor.ToString();
                 }
             }
             else if (hasFirstLogger)
             {
                 EOLManagerLibrary.LoggersDataSet.FrecuencySensorsRow F = EOLManagerLibrary.LoggersDataSet.GetFrecuencySensor(loggerData.FrecuencySensors, 8);
-                if (!F.IsHeightNull()) { medianTextBox.Text = F.Height.ToString(); }
+                if (!F.IsHeightNull()) { anemometer9HeightTextBox.Text = F.Height.ToString(); }
             }
-            else { medianTextBox.Text = StringLookup.GetString(1528218215); }
+            else { anemometer9HeightTextBox.Text = StringLookup.GetString(1528218215); }
         }
         else if (sensorType == StringLookup.GetString(1528233385))
         {
             firstSeriesFlags[9] = true;
-            includeSummaryCheck.Visible = true;
+            anemometer10Check.Visible = true;
             primaryLabel10.Visible = true;
-            primaryValueBox10.Visible = true;
-            includeSummaryCheck.Checked = true;
+            anemometer10HeightTextBox.Visible = true;
+            anemometer10Check.Checked = true;
 
             primaryLabel10.Text = datosEnColumna.DescripcionUsuario;
             if (primarySeries.IsIdentifierBelowLimit())
             {
                 if (datosEnColumna.AlturaSensor != 0)
                 {
-                    primaryValueBox10.Text = datosEnColumna.AlturaSensor.ToString();
+                    anemometer10HeightTextBox.Text = datosEnColumna.AlturaSensor.ToString();
                 }
             }
             else if (hasFirstLogger)
             {
                 EOLManagerLibrary.LoggersDataSet.FrecuencySensorsRow F = EOLManagerLibrary.LoggersDataSet.GetFrecuencySensor(loggerData.FrecuencySensors, 9);
-                if (!F.IsHeightNull()) { primaryValueBox10.Text = F.Height.ToString(); }
+                if (!F.IsHeightNull()) { anemometer10HeightTextBox.Text = F.Height.ToString(); }
             }
-            else { primaryValueBox10.Text = StringLookup.GetString(1528218215); }
+            else { anemometer10HeightTextBox.Text = StringLookup.GetString(1528218215); }
         }
     }
 }

@@ -19,25 +19,25 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         // renaming a column for display does not change which container row it lands in. A
         // description that matches none of the ten leaves every container untouched.
         if (descripcion == StringLookup.GetString(1528233277))
-            ShowSensorField(columna, 0, containerCheckA, containerLabelA, containerTextA, 1528233558);
+            ShowSensorField(columna, 0, anemometer1Tower2Check, containerLabelA, anemometer1Tower2HeightTextBox, 1528233558);
         else if (descripcion == StringLookup.GetString(1528233289))
-            ShowSensorField(columna, 1, containerCheckB, containerLabelB, containerTextB, 1528233564);
+            ShowSensorField(columna, 1, anemometer2Tower2Check, containerLabelB, anemometer2Tower2HeightTextBox, 1528233564);
         else if (descripcion == StringLookup.GetString(1528233301))
-            ShowSensorField(columna, 2, containerCheckC, containerLabelC, containerTextC, 1528233578);
+            ShowSensorField(columna, 2, anemometer3Tower2Check, containerLabelC, anemometer3Tower2HeightTextBox, 1528233578);
         else if (descripcion == StringLookup.GetString(1528233313))
-            ShowSensorField(columna, 3, containerCheckD, containerLabelD, containerTextD, 1528233584);
+            ShowSensorField(columna, 3, anemometer4Tower2Check, containerLabelD, anemometer4Tower2HeightTextBox, 1528233584);
         else if (descripcion == StringLookup.GetString(1528233325))
-            ShowSensorField(columna, 4, containerCheckE, containerLabelE, containerTextE, 1528233598);
+            ShowSensorField(columna, 4, anemometer5Tower2Check, containerLabelE, anemometer5Tower2HeightTextBox, 1528233598);
         else if (descripcion == StringLookup.GetString(1528233337))
-            ShowSensorField(columna, 5, containerCheckF, containerLabelF, containerTextF, 1528233607);
+            ShowSensorField(columna, 5, anemometer6Tower2Check, containerLabelF, anemometer6Tower2HeightTextBox, 1528233607);
         else if (descripcion == StringLookup.GetString(1528233349))
-            ShowSensorField(columna, 6, containerCheckG, containerLabelG, containerTextG, 0);
+            ShowSensorField(columna, 6, anemometer7Tower2Check, containerLabelG, anemometer7Tower2HeightTextBox, 0);
         else if (descripcion == StringLookup.GetString(1528233361))
-            ShowSensorField(columna, 7, containerCheckH, containerLabelH, containerTextH, 0);
+            ShowSensorField(columna, 7, anemometer8Tower2Check, containerLabelH, anemometer8Tower2HeightTextBox, 0);
         else if (descripcion == StringLookup.GetString(1528233373))
-            ShowSensorField(columna, 8, containerCheckI, containerLabelI, containerTextI, 0);
+            ShowSensorField(columna, 8, anemometer9Tower2Check, containerLabelI, anemometer9Tower2HeightTextBox, 0);
         else if (descripcion == StringLookup.GetString(1528233385))
-            ShowSensorField(columna, 9, containerCheckJ, containerLabelJ, containerTextJ, 0);
+            ShowSensorField(columna, 9, anemometer10Tower2Check, containerLabelJ, anemometer10Tower2HeightTextBox, 0);
     }
 
     /// <summary>
@@ -190,180 +190,180 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         // Each ToggleSeries handler keeps one firstSeriesFlags slot (0 to 9) equal to its check
         // box and enables or disables that series' label and text box; the charts are redrawn in
         // both cases.
-        if (includeErrorsCheck.Checked)
+        if (anemometer1Check.Checked)
         {
             firstSeriesFlags[0] = true;
             durationLabel.Enabled = true;
-            durationTextBox.Enabled = true;
+            anemometer1HeightTextBox.Enabled = true;
             UpdateCharts();
         }
         else
         {
             firstSeriesFlags[0] = false;
             durationLabel.Enabled = false;
-            durationTextBox.Enabled = false;
+            anemometer1HeightTextBox.Enabled = false;
             UpdateCharts();
         }
     }
 
     private void ToggleSeries2Enabled(object sender, EventArgs e)
     {
-        if (includeWarningsCheck.Checked)
+        if (anemometer2Check.Checked)
         {
             firstSeriesFlags[1] = true;
             primaryLabel2.Enabled = true;
-            primaryValueBox2.Enabled = true;
+            anemometer2HeightTextBox.Enabled = true;
             UpdateCharts();
         }
         else
         {
             firstSeriesFlags[1] = false;
             primaryLabel2.Enabled = false;
-            primaryValueBox2.Enabled = false;
+            anemometer2HeightTextBox.Enabled = false;
             UpdateCharts();
         }
     }
 
     private void ToggleSeries3Enabled(object sender, EventArgs e)
     {
-        if (includeInfoCheck.Checked)
+        if (anemometer3Check.Checked)
         {
             firstSeriesFlags[2] = true;
             endLabel.Enabled = true;
-            endTextBox.Enabled = true;
+            anemometer3HeightTextBox.Enabled = true;
             UpdateCharts();
         }
         else
         {
             firstSeriesFlags[2] = false;
             endLabel.Enabled = false;
-            endTextBox.Enabled = false;
+            anemometer3HeightTextBox.Enabled = false;
             UpdateCharts();
         }
     }
 
     private void ToggleSeries4Enabled(object sender, EventArgs e)
     {
-        if (includeDebugCheck.Checked)
+        if (anemometer4Check.Checked)
         {
             firstSeriesFlags[3] = true;
             countLabel.Enabled = true;
-            countTextBox.Enabled = true;
+            anemometer4HeightTextBox.Enabled = true;
             UpdateCharts();
         }
         else
         {
             firstSeriesFlags[3] = false;
             countLabel.Enabled = false;
-            countTextBox.Enabled = false;
+            anemometer4HeightTextBox.Enabled = false;
             UpdateCharts();
         }
     }
 
     private void ToggleSeries5Enabled(object sender, EventArgs e)
     {
-        if (includeTraceCheck.Checked)
+        if (anemometer5Check.Checked)
         {
             firstSeriesFlags[4] = true;
             averageLabel.Enabled = true;
-            averageTextBox.Enabled = true;
+            anemometer5HeightTextBox.Enabled = true;
             UpdateCharts();
         }
         else
         {
             firstSeriesFlags[4] = false;
             averageLabel.Enabled = false;
-            averageTextBox.Enabled = false;
+            anemometer5HeightTextBox.Enabled = false;
             UpdateCharts();
         }
     }
 
     private void ToggleSeries6Enabled(object sender, EventArgs e)
     {
-        if (includeFatalCheck.Checked)
+        if (anemometer6Check.Checked)
         {
             firstSeriesFlags[5] = true;
             maxLabel.Enabled = true;
-            maxTextBox.Enabled = true;
+            anemometer6HeightTextBox.Enabled = true;
             UpdateCharts();
         }
         else
         {
             firstSeriesFlags[5] = false;
             maxLabel.Enabled = false;
-            maxTextBox.Enabled = false;
+            anemometer6HeightTextBox.Enabled = false;
             UpdateCharts();
         }
     }
 
     private void ToggleSeries7Enabled(object sender, EventArgs e)
     {
-        if (includeAlarmsCheck.Checked)
+        if (anemometer7Check.Checked)
         {
             firstSeriesFlags[6] = true;
             minLabel.Enabled = true;
-            minTextBox.Enabled = true;
+            anemometer7HeightTextBox.Enabled = true;
             UpdateCharts();
         }
         else
         {
             firstSeriesFlags[6] = false;
             minLabel.Enabled = false;
-            minTextBox.Enabled = false;
+            anemometer7HeightTextBox.Enabled = false;
             UpdateCharts();
         }
     }
 
     private void ToggleSeries8Enabled(object sender, EventArgs e)
     {
-        if (includeEventsCheck.Checked)
+        if (anemometer8Check.Checked)
         {
             firstSeriesFlags[7] = true;
             primaryLabel8.Enabled = true;
-            primaryValueBox8.Enabled = true;
+            anemometer8HeightTextBox.Enabled = true;
             UpdateCharts();
         }
         else
         {
             firstSeriesFlags[7] = false;
             primaryLabel8.Enabled = false;
-            primaryValueBox8.Enabled = false;
+            anemometer8HeightTextBox.Enabled = false;
             UpdateCharts();
         }
     }
 
     private void ToggleSeries9Enabled(object sender, EventArgs e)
     {
-        if (includeMetricsCheck.Checked)
+        if (anemometer9Check.Checked)
         {
             firstSeriesFlags[8] = true;
             medianLabel.Enabled = true;
-            medianTextBox.Enabled = true;
+            anemometer9HeightTextBox.Enabled = true;
             UpdateCharts();
         }
         else
         {
             firstSeriesFlags[8] = false;
             medianLabel.Enabled = false;
-            medianTextBox.Enabled = false;
+            anemometer9HeightTextBox.Enabled = false;
             UpdateCharts();
         }
     }
 
     private void ToggleSeries10Enabled(object sender, EventArgs e)
     {
-        if (includeSummaryCheck.Checked)
+        if (anemometer10Check.Checked)
         {
             firstSeriesFlags[9] = true;
             primaryLabel10.Enabled = true;
-            primaryValueBox10.Enabled = true;
+            anemometer10HeightTextBox.Enabled = true;
             UpdateCharts();
         }
         else
         {
             firstSeriesFlags[9] = false;
             primaryLabel10.Enabled = false;
-            primaryValueBox10.Enabled = false;
+            anemometer10HeightTextBox.Enabled = false;
             UpdateCharts();
         }
     }
@@ -375,130 +375,130 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         // Each Commit handler writes only its own slot of primaryValues (or secondaryValues) on a
         // good parse, otherwise it restores the box from that slot, so the array and the text stay
         // in step.
-        if (double.TryParse(durationTextBox.Text, out min1))
+        if (double.TryParse(anemometer1HeightTextBox.Text, out min1))
         {
             primaryValues[0] = min1;
             UpdateCharts();
         }
         else
-            durationTextBox.Text = primaryValues[0].ToString();
+            anemometer1HeightTextBox.Text = primaryValues[0].ToString();
     }
 
     private void CommitSeries2Value(object sender, EventArgs e)
     {
         double max1;
 
-        if (double.TryParse(primaryValueBox2.Text, out max1))
+        if (double.TryParse(anemometer2HeightTextBox.Text, out max1))
         {
             primaryValues[1] = max1;
             UpdateCharts();
         }
         else
-            primaryValueBox2.Text = primaryValues[1].ToString();
+            anemometer2HeightTextBox.Text = primaryValues[1].ToString();
     }
 
     private void CommitSeries3Value(object sender, EventArgs e)
     {
         double alturaSensor;
 
-        if (double.TryParse(endTextBox.Text, out alturaSensor))
+        if (double.TryParse(anemometer3HeightTextBox.Text, out alturaSensor))
         {
             primaryValues[2] = alturaSensor;
             UpdateCharts();
         }
         else
-            endTextBox.Text = primaryValues[2].ToString();
+            anemometer3HeightTextBox.Text = primaryValues[2].ToString();
     }
 
     private void CommitSeries4Value(object sender, EventArgs e)
     {
         double temperature;
 
-        if (double.TryParse(countTextBox.Text, out temperature))
+        if (double.TryParse(anemometer4HeightTextBox.Text, out temperature))
         {
             primaryValues[3] = temperature;
             UpdateCharts();
         }
         else
-            countTextBox.Text = primaryValues[3].ToString();
+            anemometer4HeightTextBox.Text = primaryValues[3].ToString();
     }
 
     private void CommitSeries5Value(object sender, EventArgs e)
     {
         double calibration;
 
-        if (double.TryParse(averageTextBox.Text, out calibration))
+        if (double.TryParse(anemometer5HeightTextBox.Text, out calibration))
         {
             primaryValues[4] = calibration;
             UpdateCharts();
         }
         else
-            averageTextBox.Text = primaryValues[4].ToString();
+            anemometer5HeightTextBox.Text = primaryValues[4].ToString();
     }
 
     private void CommitSeries6Value(object sender, EventArgs e)
     {
         double decompensation;
 
-        if (double.TryParse(maxTextBox.Text, out decompensation))
+        if (double.TryParse(anemometer6HeightTextBox.Text, out decompensation))
         {
             primaryValues[5] = decompensation;
             UpdateCharts();
         }
         else
-            maxTextBox.Text = primaryValues[5].ToString();
+            anemometer6HeightTextBox.Text = primaryValues[5].ToString();
     }
 
     private void CommitSeries7Value(object sender, EventArgs e)
     {
         double min2;
 
-        if (double.TryParse(minTextBox.Text, out min2))
+        if (double.TryParse(anemometer7HeightTextBox.Text, out min2))
         {
             primaryValues[6] = min2;
             UpdateCharts();
         }
         else
-            minTextBox.Text = primaryValues[6].ToString();
+            anemometer7HeightTextBox.Text = primaryValues[6].ToString();
     }
 
     private void CommitSeries8Value(object sender, EventArgs e)
     {
         double max2;
 
-        if (double.TryParse(primaryValueBox8.Text, out max2))
+        if (double.TryParse(anemometer8HeightTextBox.Text, out max2))
         {
             primaryValues[7] = max2;
             UpdateCharts();
         }
         else
-            primaryValueBox8.Text = primaryValues[7].ToString();
+            anemometer8HeightTextBox.Text = primaryValues[7].ToString();
     }
 
     private void CommitSeries9Value(object sender, EventArgs e)
     {
         double alturaSensor;
 
-        if (double.TryParse(medianTextBox.Text, out alturaSensor))
+        if (double.TryParse(anemometer9HeightTextBox.Text, out alturaSensor))
         {
             primaryValues[8] = alturaSensor;
             UpdateCharts();
         }
         else
-            medianTextBox.Text = primaryValues[8].ToString();
+            anemometer9HeightTextBox.Text = primaryValues[8].ToString();
     }
 
     private void CommitSeries10Value(object sender, EventArgs e)
     {
         double temperature;
 
-        if (double.TryParse(primaryValueBox10.Text, out temperature))
+        if (double.TryParse(anemometer10HeightTextBox.Text, out temperature))
         {
             primaryValues[9] = temperature;
             UpdateCharts();
         }
         else
-            primaryValueBox10.Text = primaryValues[9].ToString();
+            anemometer10HeightTextBox.Text = primaryValues[9].ToString();
     }
 
     private void ResetAlternateChartBorders(object sender, EventArgs e)
@@ -575,182 +575,182 @@ public sealed partial class SensorChartForm : Form, IPageGrid
 
     private void ToggleExtraSeries1Enabled(object sender, EventArgs e)
     {
-        if (containerCheckA.Checked)
+        if (anemometer1Tower2Check.Checked)
         {
             // These handlers are also reached from ShowSensorField, which sets Checked to true for
             // each matched column.
             secondSeriesFlags[0] = true;
             containerLabelA.Enabled = true;
-            containerTextA.Enabled = true;
+            anemometer1Tower2HeightTextBox.Enabled = true;
             UpdateCharts();
         }
         else
         {
             secondSeriesFlags[0] = false;
             containerLabelA.Enabled = false;
-            containerTextA.Enabled = false;
+            anemometer1Tower2HeightTextBox.Enabled = false;
             UpdateCharts();
         }
     }
 
     private void ToggleExtraSeries2Enabled(object sender, EventArgs e)
     {
-        if (containerCheckB.Checked)
+        if (anemometer2Tower2Check.Checked)
         {
             secondSeriesFlags[1] = true;
             containerLabelB.Enabled = true;
-            containerTextB.Enabled = true;
+            anemometer2Tower2HeightTextBox.Enabled = true;
             UpdateCharts();
         }
         else
         {
             secondSeriesFlags[1] = false;
             containerLabelB.Enabled = false;
-            containerTextB.Enabled = false;
+            anemometer2Tower2HeightTextBox.Enabled = false;
             UpdateCharts();
         }
     }
 
     private void ToggleExtraSeries3Enabled(object sender, EventArgs e)
     {
-        if (containerCheckC.Checked)
+        if (anemometer3Tower2Check.Checked)
         {
             secondSeriesFlags[2] = true;
             containerLabelC.Enabled = true;
-            containerTextC.Enabled = true;
+            anemometer3Tower2HeightTextBox.Enabled = true;
             UpdateCharts();
         }
         else
         {
             secondSeriesFlags[2] = false;
             containerLabelC.Enabled = false;
-            containerTextC.Enabled = false;
+            anemometer3Tower2HeightTextBox.Enabled = false;
             UpdateCharts();
         }
     }
 
     private void ToggleExtraSeries4Enabled(object sender, EventArgs e)
     {
-        if (containerCheckD.Checked)
+        if (anemometer4Tower2Check.Checked)
         {
             secondSeriesFlags[3] = true;
             containerLabelD.Enabled = true;
-            containerTextD.Enabled = true;
+            anemometer4Tower2HeightTextBox.Enabled = true;
             UpdateCharts();
         }
         else
         {
             secondSeriesFlags[3] = false;
             containerLabelD.Enabled = false;
-            containerTextD.Enabled = false;
+            anemometer4Tower2HeightTextBox.Enabled = false;
             UpdateCharts();
         }
     }
 
     private void ToggleExtraSeries5Enabled(object sender, EventArgs e)
     {
-        if (containerCheckE.Checked)
+        if (anemometer5Tower2Check.Checked)
         {
             secondSeriesFlags[4] = true;
             containerLabelE.Enabled = true;
-            containerTextE.Enabled = true;
+            anemometer5Tower2HeightTextBox.Enabled = true;
             UpdateCharts();
         }
         else
         {
             secondSeriesFlags[4] = false;
             containerLabelE.Enabled = false;
-            containerTextE.Enabled = false;
+            anemometer5Tower2HeightTextBox.Enabled = false;
             UpdateCharts();
         }
     }
 
     private void ToggleExtraSeries6Enabled(object sender, EventArgs e)
     {
-        if (containerCheckF.Checked)
+        if (anemometer6Tower2Check.Checked)
         {
             secondSeriesFlags[5] = true;
             containerLabelF.Enabled = true;
-            containerTextF.Enabled = true;
+            anemometer6Tower2HeightTextBox.Enabled = true;
             UpdateCharts();
         }
         else
         {
             secondSeriesFlags[5] = false;
             containerLabelF.Enabled = false;
-            containerTextF.Enabled = false;
+            anemometer6Tower2HeightTextBox.Enabled = false;
             UpdateCharts();
         }
     }
 
     private void ToggleExtraSeries7Enabled(object sender, EventArgs e)
     {
-        if (containerCheckG.Checked)
+        if (anemometer7Tower2Check.Checked)
         {
             secondSeriesFlags[6] = true;
             containerLabelG.Enabled = true;
-            containerTextG.Enabled = true;
+            anemometer7Tower2HeightTextBox.Enabled = true;
             UpdateCharts();
         }
         else
         {
             secondSeriesFlags[6] = false;
             containerLabelG.Enabled = false;
-            containerTextG.Enabled = false;
+            anemometer7Tower2HeightTextBox.Enabled = false;
             UpdateCharts();
         }
     }
 
     private void ToggleExtraSeries8Enabled(object sender, EventArgs e)
     {
-        if (containerCheckH.Checked)
+        if (anemometer8Tower2Check.Checked)
         {
             secondSeriesFlags[7] = true;
             containerLabelH.Enabled = true;
-            containerTextH.Enabled = true;
+            anemometer8Tower2HeightTextBox.Enabled = true;
             UpdateCharts();
         }
         else
         {
             secondSeriesFlags[7] = false;
             containerLabelH.Enabled = false;
-            containerTextH.Enabled = false;
+            anemometer8Tower2HeightTextBox.Enabled = false;
             UpdateCharts();
         }
     }
 
     private void ToggleExtraSeries9Enabled(object sender, EventArgs e)
     {
-        if (containerCheckI.Checked)
+        if (anemometer9Tower2Check.Checked)
         {
             secondSeriesFlags[8] = true;
             containerLabelI.Enabled = true;
-            containerTextI.Enabled = true;
+            anemometer9Tower2HeightTextBox.Enabled = true;
             UpdateCharts();
         }
         else
         {
             secondSeriesFlags[8] = false;
             containerLabelI.Enabled = false;
-            containerTextI.Enabled = false;
+            anemometer9Tower2HeightTextBox.Enabled = false;
             UpdateCharts();
         }
     }
 
     private void ToggleExtraSeries10Enabled(object sender, EventArgs e)
     {
-        if (containerCheckJ.Checked)
+        if (anemometer10Tower2Check.Checked)
         {
             secondSeriesFlags[9] = true;
             containerLabelJ.Enabled = true;
-            containerTextJ.Enabled = true;
+            anemometer10Tower2HeightTextBox.Enabled = true;
             UpdateCharts();
         }
         else
         {
             secondSeriesFlags[9] = false;
             containerLabelJ.Enabled = false;
-            containerTextJ.Enabled = false;
+            anemometer10Tower2HeightTextBox.Enabled = false;
             UpdateCharts();
         }
     }
@@ -759,130 +759,130 @@ public sealed partial class SensorChartForm : Form, IPageGrid
     {
         double min1;
 
-        if (double.TryParse(containerTextA.Text, out min1))
+        if (double.TryParse(anemometer1Tower2HeightTextBox.Text, out min1))
         {
             secondaryValues[0] = min1;
             UpdateCharts();
         }
         else
-            containerTextA.Text = secondaryValues[0].ToString();
+            anemometer1Tower2HeightTextBox.Text = secondaryValues[0].ToString();
     }
 
     private void CommitExtraValue2(object sender, EventArgs e)
     {
         double max1;
 
-        if (double.TryParse(containerTextB.Text, out max1))
+        if (double.TryParse(anemometer2Tower2HeightTextBox.Text, out max1))
         {
             secondaryValues[1] = max1;
             UpdateCharts();
         }
         else
-            containerTextB.Text = secondaryValues[1].ToString();
+            anemometer2Tower2HeightTextBox.Text = secondaryValues[1].ToString();
     }
 
     private void CommitExtraValue3(object sender, EventArgs e)
     {
         double alturaSensor;
 
-        if (double.TryParse(containerTextC.Text, out alturaSensor))
+        if (double.TryParse(anemometer3Tower2HeightTextBox.Text, out alturaSensor))
         {
             secondaryValues[2] = alturaSensor;
             UpdateCharts();
         }
         else
-            containerTextC.Text = secondaryValues[2].ToString();
+            anemometer3Tower2HeightTextBox.Text = secondaryValues[2].ToString();
     }
 
     private void CommitExtraValue4(object sender, EventArgs e)
     {
         double temperature;
 
-        if (double.TryParse(containerTextD.Text, out temperature))
+        if (double.TryParse(anemometer4Tower2HeightTextBox.Text, out temperature))
         {
             secondaryValues[3] = temperature;
             UpdateCharts();
         }
         else
-            containerTextD.Text = secondaryValues[3].ToString();
+            anemometer4Tower2HeightTextBox.Text = secondaryValues[3].ToString();
     }
 
     private void CommitExtraValue5(object sender, EventArgs e)
     {
         double calibration;
 
-        if (double.TryParse(containerTextE.Text, out calibration))
+        if (double.TryParse(anemometer5Tower2HeightTextBox.Text, out calibration))
         {
             secondaryValues[4] = calibration;
             UpdateCharts();
         }
         else
-            containerTextE.Text = secondaryValues[4].ToString();
+            anemometer5Tower2HeightTextBox.Text = secondaryValues[4].ToString();
     }
 
     private void CommitExtraValue6(object sender, EventArgs e)
     {
         double decompensation;
 
-        if (double.TryParse(containerTextF.Text, out decompensation))
+        if (double.TryParse(anemometer6Tower2HeightTextBox.Text, out decompensation))
         {
             secondaryValues[5] = decompensation;
             UpdateCharts();
         }
         else
-            containerTextF.Text = secondaryValues[5].ToString();
+            anemometer6Tower2HeightTextBox.Text = secondaryValues[5].ToString();
     }
 
     private void CommitExtraValue7(object sender, EventArgs e)
     {
         double min2;
 
-        if (double.TryParse(containerTextG.Text, out min2))
+        if (double.TryParse(anemometer7Tower2HeightTextBox.Text, out min2))
         {
             secondaryValues[6] = min2;
             UpdateCharts();
         }
         else
-            containerTextG.Text = secondaryValues[6].ToString();
+            anemometer7Tower2HeightTextBox.Text = secondaryValues[6].ToString();
     }
 
     private void CommitExtraValue8(object sender, EventArgs e)
     {
         double max2;
 
-        if (double.TryParse(containerTextH.Text, out max2))
+        if (double.TryParse(anemometer8Tower2HeightTextBox.Text, out max2))
         {
             secondaryValues[7] = max2;
             UpdateCharts();
         }
         else
-            containerTextH.Text = secondaryValues[7].ToString();
+            anemometer8Tower2HeightTextBox.Text = secondaryValues[7].ToString();
     }
 
     private void CommitExtraValue9(object sender, EventArgs e)
     {
         double alturaSensor;
 
-        if (double.TryParse(containerTextI.Text, out alturaSensor))
+        if (double.TryParse(anemometer9Tower2HeightTextBox.Text, out alturaSensor))
         {
             secondaryValues[8] = alturaSensor;
             UpdateCharts();
         }
         else
-            containerTextI.Text = secondaryValues[8].ToString();
+            anemometer9Tower2HeightTextBox.Text = secondaryValues[8].ToString();
     }
 
     private void CommitExtraValue10(object sender, EventArgs e)
     {
         double temperature;
 
-        if (double.TryParse(containerTextJ.Text, out temperature))
+        if (double.TryParse(anemometer10Tower2HeightTextBox.Text, out temperature))
         {
             secondaryValues[9] = temperature;
             UpdateCharts();
         }
         else
-            containerTextJ.Text = secondaryValues[9].ToString();
+            anemometer10Tower2HeightTextBox.Text = secondaryValues[9].ToString();
     }
 
     #region CorreccionTiempo
