@@ -117,7 +117,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         this.colorsLayout = new TableLayoutPanel();
         this.chart2 = new Chart();
         this.colorsContainer = new ToolStripContainer();
-        this.SpeedChart = new Chart();
+        this.ShearChart = new Chart();
         this.legendLayout = new TableLayoutPanel();
         this.legendContainer = new ToolStripContainer();
         this.legendMenu = new MenuStrip();
@@ -897,7 +897,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         Elements(this.FrequencyChart, new[] { StringLookup.GetString(1528221440) }, new[] { StringLookup.GetString(1528219335) });
         Elements(this.VoltageChart, new[] { StringLookup.GetString(1528221440) }, new[] { StringLookup.GetString(1528219335) });
         Elements(this.chart2, new[] { StringLookup.GetString(1528221440) }, new[] { StringLookup.GetString(1528219335) });
-        Elements(this.SpeedChart, new[] { StringLookup.GetString(1528221440) }, new[] { StringLookup.GetString(1528219335) });
+        Elements(this.ShearChart, new[] { StringLookup.GetString(1528221440) }, new[] { StringLookup.GetString(1528219335) });
         Elements(this.PowerChart, new[] { StringLookup.GetString(1528221440) }, new[] { StringLookup.GetString(1528219335) });
         Elements(this.trendChart, new[] { StringLookup.GetString(1528221440) }, new[] { StringLookup.GetString(1528219335) });
         Elements(this.previewChart, new[] { StringLookup.GetString(1528221440) }, new[] { StringLookup.GetString(1528219335) });
@@ -923,7 +923,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         this.FrequencyChart.ContextMenuStrip = this.rowContextMenu;
         this.VoltageChart.ContextMenuStrip = this.rowContextMenu;
         this.chart2.ContextMenuStrip = this.rowContextMenu;
-        this.SpeedChart.ContextMenuStrip = this.rowContextMenu;
+        this.ShearChart.ContextMenuStrip = this.rowContextMenu;
         this.PowerChart.ContextMenuStrip = this.rowContextMenu;
         this.SummaryChart.ContextMenuStrip = this.rowContextMenu;
         this.PrimaryAngleTrack.Maximum = 359;
@@ -1097,7 +1097,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             Row(this.anemometer10Tower2Check, this.containerLabelJ, this.anemometer10Tower2HeightTextBox), this.containerLabelL,
             this.containerLabelM),
             this.containerMenu, this.containerMenuItem, this.containerToolMenu, this.containerToolItem, false);
-        Tab(this.columnsTab, StringLookup.GetString(1528233853), this.colorsLayout, Column(this.bodyLayout, this.colorsContainer, this.firstToolbarContainer), this.SpeedChart, this.mainContainer);
+        Tab(this.columnsTab, StringLookup.GetString(1528233853), this.colorsLayout, Column(this.bodyLayout, this.colorsContainer, this.firstToolbarContainer), this.ShearChart, this.mainContainer);
         Side(this.legendContainer, Flow(
             this.ShowMaximumCheck, this.axisLabel, this.axisTypeCombo, this.axisTitleLabel, this.TurbineSelector,
             this.firstNoSensorCheck, this.firstDensityBox, this.firstTypeSensorCheck, this.firstTypeSensorBox,
@@ -1309,8 +1309,8 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         this.dateRangeTailButtonB.Click += this.OnResetDates;
         this.dateRangeTailPickerA.ValueChanged += this.OnStartDateError2;
         this.dateRangeTailPickerB.ValueChanged += this.OnEndDateError2;
-        this.SpeedChart.MouseEnter += this.FocusChart;
-        this.SpeedChart.GetToolTipText += this.FormatSplineTooltip;
+        this.ShearChart.MouseEnter += this.FocusChart;
+        this.ShearChart.GetToolTipText += this.FormatSplineTooltip;
         this.ShowSummaryCheck.CheckedChanged += this.ToggleFirstChartArea;
         this.ShowAverageCheck.CheckedChanged += this.ToggleSecondChartArea;
         this.primaryChartSelector.SelectedIndexChanged += this.RefreshOnFirstSelection;

@@ -274,7 +274,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
     private TableLayoutPanel colorsLayout;
     private Chart chart2;
     private ToolStripContainer colorsContainer;
-    private Chart SpeedChart;
+    private Chart ShearChart;
     private TableLayoutPanel legendLayout;
     private ToolStripContainer legendContainer;
     private MenuStrip legendMenu;

@@ -373,7 +373,7 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
 			FrequencyChart.BackColor = System.Drawing.Color.White;
 			VoltageChart.BackColor = System.Drawing.Color.White;
 			chart2.BackColor = System.Drawing.Color.White;
-			SpeedChart.BackColor = System.Drawing.Color.White;
+			ShearChart.BackColor = System.Drawing.Color.White;
 			PowerChart.BackColor = System.Drawing.Color.White;
 			return;
 		}
@@ -383,7 +383,7 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
 		FrequencyChart.BackColor = System.Drawing.Color.Black;
 		VoltageChart.BackColor = System.Drawing.Color.Black;
 		chart2.BackColor = System.Drawing.Color.Black;
-		SpeedChart.BackColor = System.Drawing.Color.Black;
+		ShearChart.BackColor = System.Drawing.Color.Black;
 		PowerChart.BackColor = System.Drawing.Color.Black;
 	}
 

@@ -11,15 +11,15 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         bool hayDatos = false;
         // The chart is cleared and the axis bounds are reset on every call, so each redraw starts
         // from a 0 to 10 X range and a Y maximum of 100.
-        SpeedChart.Series.Clear();
+        ShearChart.Series.Clear();
 
         minXValue = 0;
         chartScale = 10;
 
-        SpeedChart.ChartAreas[StringLookup.GetString(1528221468)].AxisY.Maximum = 100;
-        SpeedChart.ChartAreas[StringLookup.GetString(1528221440)].AxisX.Minimum = minXValue;
-        SpeedChart.ChartAreas[StringLookup.GetString(1528221440)].AxisX.Maximum = chartScale;
-        SpeedChart.ChartAreas[StringLookup.GetString(1528221524)].AxisY.Maximum = 100;
+        ShearChart.ChartAreas[StringLookup.GetString(1528221468)].AxisY.Maximum = 100;
+        ShearChart.ChartAreas[StringLookup.GetString(1528221440)].AxisX.Minimum = minXValue;
+        ShearChart.ChartAreas[StringLookup.GetString(1528221440)].AxisX.Maximum = chartScale;
+        ShearChart.ChartAreas[StringLookup.GetString(1528221524)].AxisY.Maximum = 100;
 
         if (ShowSummaryCheck.Checked)
         {
@@ -28,8 +28,8 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             if (primaryChartSelector.SelectedIndex < 0)
                 return;
 
-            SpeedChart.Titles[0].Text = BuildTitle();
-            SpeedChart.Titles[1].Text = UiText.PeriodPrefix + StringLookup.GetString(1528221396) + UiText.FromText + startDate.ToShortDateString() + UiText.ToText + endDate.ToShortDateString() + StringLookup.GetString(1528221378);
+            ShearChart.Titles[0].Text = BuildTitle();
+            ShearChart.Titles[1].Text = UiText.PeriodPrefix + StringLookup.GetString(1528221396) + UiText.FromText + startDate.ToShortDateString() + UiText.ToText + endDate.ToShortDateString() + StringLookup.GetString(1528221378);
 
             SeriesCopy selContenedor = (SeriesCopy)primaryChartSelector.SelectedItem;
 
@@ -37,13 +37,13 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             serMediasS.ChartType = SeriesChartType.Spline;
             serMediasS.BorderWidth = 4;
             serMediasS.ChartArea = StringLookup.GetString(1528221440);
-            SpeedChart.Series.Add(serMediasS);
+            ShearChart.Series.Add(serMediasS);
 
             Series serMediasSRango = new Series();
             serMediasSRango.ChartType = SeriesChartType.Point;
             serMediasSRango.ChartArea = StringLookup.GetString(1528221440);
             serMediasSRango.Color = Color.Red;
-            SpeedChart.Series.Add(serMediasSRango);
+            ShearChart.Series.Add(serMediasSRango);
 
             markerCount = 0;
             // markerCount and pointEnd are reset before each build. Int32.MaxValue leaves no upper
@@ -105,12 +105,12 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             // while it is above -10; otherwise the legend is hidden.
             if (dSensibilidad > -10)
             {
-                SpeedChart.Legends[StringLookup.GetString(1528233447)].Enabled = true;
-                SpeedChart.Legends[StringLookup.GetString(1528233447)].CustomItems[0].Cells[1].Text = dSensibilidad.ToString(StringLookup.GetString(1528218675));
+                ShearChart.Legends[StringLookup.GetString(1528233447)].Enabled = true;
+                ShearChart.Legends[StringLookup.GetString(1528233447)].CustomItems[0].Cells[1].Text = dSensibilidad.ToString(StringLookup.GetString(1528218675));
             }
             else
             {
-                SpeedChart.Legends[StringLookup.GetString(1528233447)].Enabled = false;
+                ShearChart.Legends[StringLookup.GetString(1528233447)].Enabled = false;
             }
 
             // In percent mode each time point is rescaled so that the last point becomes 100, but
@@ -131,8 +131,8 @@ public sealed partial class SensorChartForm : Form, IPageGrid
                 // any rescaled point that falls outside.
                 minXValue = 80;
                 chartScale = 120;
-                SpeedChart.ChartAreas[StringLookup.GetString(1528221440)].AxisX.Maximum = chartScale;
-                SpeedChart.ChartAreas[StringLookup.GetString(1528221440)].AxisX.Minimum = minXValue;
+                ShearChart.ChartAreas[StringLookup.GetString(1528221440)].AxisX.Maximum = chartScale;
+                ShearChart.ChartAreas[StringLookup.GetString(1528221440)].AxisX.Minimum = minXValue;
             }
 
             // This widens the X axis so every point fits, with a margin of 2 on the side that
@@ -143,12 +143,12 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             {
                 if (p.XValue >= chartScale)
                 {
-                    SpeedChart.ChartAreas[StringLookup.GetString(1528221440)].AxisX.Maximum = p.XValue + 2;
+                    ShearChart.ChartAreas[StringLookup.GetString(1528221440)].AxisX.Maximum = p.XValue + 2;
                     chartScale = p.XValue;
                 }
                 if (p.XValue <= minXValue)
                 {
-                    SpeedChart.ChartAreas[StringLookup.GetString(1528221440)].AxisX.Minimum = p.XValue - 2;
+                    ShearChart.ChartAreas[StringLookup.GetString(1528221440)].AxisX.Minimum = p.XValue - 2;
                     minXValue = p.XValue;
                 }
             }
@@ -179,39 +179,39 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             serMediasSComp.Points.DataBindXY(iValoresRadarAl, iValoresRadarAzRa);
             serMediasSComp.ChartArea = StringLookup.GetString(1528221468);
 
-            SpeedChart.Series.Add(serMediasSComp);
+            ShearChart.Series.Add(serMediasSComp);
 
             // The radar area's axes are rescaled after the sector series is added so the new
             // points are taken into account.
-            SpeedChart.ChartAreas[StringLookup.GetString(1528221468)].RecalculateAxesScale();
+            ShearChart.ChartAreas[StringLookup.GetString(1528221468)].RecalculateAxesScale();
 
             // Chart visibility follows the point count. A later block can override it.
-            if (serMediasS.Points.Count > 0) SpeedChart.Visible = true;
-            else SpeedChart.Visible = false;
+            if (serMediasS.Points.Count > 0) ShearChart.Visible = true;
+            else ShearChart.Visible = false;
 
             // Any exception while finishing the layout removes every series on the chart,
             // including those added earlier in this call.
             try
             {
-                SpeedChart.ChartAreas[StringLookup.GetString(1528221440)].RecalculateAxesScale();
+                ShearChart.ChartAreas[StringLookup.GetString(1528221440)].RecalculateAxesScale();
 
-                SpeedChart.ChartAreas[StringLookup.GetString(1528221440)].AxisX.Title = UiText.TimeAxisTitle;
+                ShearChart.ChartAreas[StringLookup.GetString(1528221440)].AxisX.Title = UiText.TimeAxisTitle;
                 if (ShearPercentageRadio.Checked)
                 {
-                    SpeedChart.ChartAreas[StringLookup.GetString(1528221440)].AxisX.Title = StringLookup.GetString(1528218172);
-                    SpeedChart.ChartAreas[StringLookup.GetString(1528221468)].AxisX.LabelStyle.Format = StringLookup.GetString(1528233528);
+                    ShearChart.ChartAreas[StringLookup.GetString(1528221440)].AxisX.Title = StringLookup.GetString(1528218172);
+                    ShearChart.ChartAreas[StringLookup.GetString(1528221468)].AxisX.LabelStyle.Format = StringLookup.GetString(1528233528);
                 }
-                SpeedChart.ChartAreas[StringLookup.GetString(1528221440)].AxisY.Title = UiText.ValueAxisTitle;
-                SpeedChart.ChartAreas[StringLookup.GetString(1528221440)].Visible = true;
-                SpeedChart.Titles[2].Visible = false;
+                ShearChart.ChartAreas[StringLookup.GetString(1528221440)].AxisY.Title = UiText.ValueAxisTitle;
+                ShearChart.ChartAreas[StringLookup.GetString(1528221440)].Visible = true;
+                ShearChart.Titles[2].Visible = false;
 
                 // With no data the plot area is hidden and the third title is shown in its place,
                 // and the legend is turned off.
                 if (!hayDatos)
                 {
-                    SpeedChart.ChartAreas[StringLookup.GetString(1528221440)].Visible = false;
-                    SpeedChart.Titles[2].Visible = true;
-                    SpeedChart.Legends[StringLookup.GetString(1528233447)].Enabled = false;
+                    ShearChart.ChartAreas[StringLookup.GetString(1528221440)].Visible = false;
+                    ShearChart.Titles[2].Visible = true;
+                    ShearChart.Legends[StringLookup.GetString(1528233447)].Enabled = false;
                 }
 
                 // The series stay in the chart but are not drawn when BuildSortedSeries reports no
@@ -221,7 +221,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
 
                 firstChartRendered = true;
             }
-            catch { SpeedChart.Series.Clear(); }
+            catch { ShearChart.Series.Clear(); }
         }
 
         if (hasSecondaryData && ShowAverageCheck.Checked)
@@ -230,21 +230,21 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             if (containerCombo.SelectedIndex < 0)
                 return;
 
-            SpeedChart.Titles[0].Text = BuildCombinedTitle();
-            SpeedChart.Titles[1].Text = string.Empty;
+            ShearChart.Titles[0].Text = BuildCombinedTitle();
+            ShearChart.Titles[1].Text = string.Empty;
             SeriesCopy selContenedorCO2 = (SeriesCopy)containerCombo.SelectedItem;
 
             Series serMediasSCO2 = new Series();
             serMediasSCO2.ChartType = SeriesChartType.Spline;
             serMediasSCO2.BorderWidth = 4;
             serMediasSCO2.ChartArea = StringLookup.GetString(1528221440);
-            SpeedChart.Series.Add(serMediasSCO2);
+            ShearChart.Series.Add(serMediasSCO2);
 
             Series serMediasSRangoCO2 = new Series();
             serMediasSRangoCO2.ChartType = SeriesChartType.Point;
             serMediasSRangoCO2.ChartArea = StringLookup.GetString(1528221440);
             serMediasSRangoCO2.Color = Color.Green;
-            SpeedChart.Series.Add(serMediasSRangoCO2);
+            ShearChart.Series.Add(serMediasSRangoCO2);
 
             markerCount = 0;
             pointEnd = Int32.MaxValue;
@@ -300,8 +300,8 @@ public sealed partial class SensorChartForm : Form, IPageGrid
 
             // The secondary legend is always enabled, and the sensitivity value is shown without
             // the -10 check used for the primary legend.
-            SpeedChart.Legends[StringLookup.GetString(1528233483)].Enabled = true;
-            SpeedChart.Legends[StringLookup.GetString(1528233483)].CustomItems[0].Cells[1].Text = dSensibilidad.ToString(StringLookup.GetString(1528218675));
+            ShearChart.Legends[StringLookup.GetString(1528233483)].Enabled = true;
+            ShearChart.Legends[StringLookup.GetString(1528233483)].CustomItems[0].Cells[1].Text = dSensibilidad.ToString(StringLookup.GetString(1528218675));
 
             if (ShearPercentageTower2Radio.Checked && serMediasSCO2.Points.Count > 0 && serMediasSCO2.Points[serMediasSCO2.Points.Count - 1].XValue > 0)
             {
@@ -312,20 +312,20 @@ public sealed partial class SensorChartForm : Form, IPageGrid
 
                 minXValue = 80;
                 chartScale = 120;
-                SpeedChart.ChartAreas[StringLookup.GetString(1528221440)].AxisX.Maximum = chartScale;
-                SpeedChart.ChartAreas[StringLookup.GetString(1528221440)].AxisX.Minimum = minXValue;
+                ShearChart.ChartAreas[StringLookup.GetString(1528221440)].AxisX.Maximum = chartScale;
+                ShearChart.ChartAreas[StringLookup.GetString(1528221440)].AxisX.Minimum = minXValue;
             }
 
             foreach (DataPoint p in serMediasSCO2.Points)
             {
                 if (p.XValue >= chartScale)
                 {
-                    SpeedChart.ChartAreas[StringLookup.GetString(1528221440)].AxisX.Maximum = p.XValue + 2;
+                    ShearChart.ChartAreas[StringLookup.GetString(1528221440)].AxisX.Maximum = p.XValue + 2;
                     chartScale = p.XValue;
                 }
                 if (p.XValue <= minXValue)
                 {
-                    SpeedChart.ChartAreas[StringLookup.GetString(1528221440)].AxisX.Minimum = p.XValue - 2;
+                    ShearChart.ChartAreas[StringLookup.GetString(1528221440)].AxisX.Minimum = p.XValue - 2;
                     minXValue = p.XValue;
                 }
             }
@@ -352,44 +352,44 @@ public sealed partial class SensorChartForm : Form, IPageGrid
 
             serMediasSCompCO2.Points.DataBindXY(iValoresRadarAl, iValoresRadarAzRa);
             serMediasSCompCO2.ChartArea = StringLookup.GetString(1528221524);
-            SpeedChart.Series.Add(serMediasSCompCO2);
+            ShearChart.Series.Add(serMediasSCompCO2);
 
-            SpeedChart.ChartAreas[StringLookup.GetString(1528221524)].RecalculateAxesScale();
+            ShearChart.ChartAreas[StringLookup.GetString(1528221524)].RecalculateAxesScale();
 
-            if (serMediasSCO2.Points.Count > 0) SpeedChart.Visible = true;
-            else SpeedChart.Visible = false;
+            if (serMediasSCO2.Points.Count > 0) ShearChart.Visible = true;
+            else ShearChart.Visible = false;
 
             try
             {
-                SpeedChart.ChartAreas[StringLookup.GetString(1528221440)].RecalculateAxesScale();
+                ShearChart.ChartAreas[StringLookup.GetString(1528221440)].RecalculateAxesScale();
 
-                SpeedChart.ChartAreas[StringLookup.GetString(1528221440)].AxisX.Title = UiText.TimeAxisTitle;
+                ShearChart.ChartAreas[StringLookup.GetString(1528221440)].AxisX.Title = UiText.TimeAxisTitle;
                 if (ShearPercentageTower2Radio.Checked)
                 {
-                    SpeedChart.ChartAreas[StringLookup.GetString(1528221440)].AxisX.Title = StringLookup.GetString(1528218172);
-                    SpeedChart.ChartAreas[StringLookup.GetString(1528221524)].AxisX.LabelStyle.Format = StringLookup.GetString(1528233528);
+                    ShearChart.ChartAreas[StringLookup.GetString(1528221440)].AxisX.Title = StringLookup.GetString(1528218172);
+                    ShearChart.ChartAreas[StringLookup.GetString(1528221524)].AxisX.LabelStyle.Format = StringLookup.GetString(1528233528);
                 }
-                SpeedChart.ChartAreas[StringLookup.GetString(1528221440)].AxisY.Title = UiText.ValueAxisTitle;
-                SpeedChart.ChartAreas[StringLookup.GetString(1528221440)].Visible = true;
-                SpeedChart.Titles[2].Visible = false;
+                ShearChart.ChartAreas[StringLookup.GetString(1528221440)].AxisY.Title = UiText.ValueAxisTitle;
+                ShearChart.ChartAreas[StringLookup.GetString(1528221440)].Visible = true;
+                ShearChart.Titles[2].Visible = false;
 
                 if (!hayDatosCO2)
                 {
-                    SpeedChart.ChartAreas[StringLookup.GetString(1528221440)].Visible = false;
-                    SpeedChart.Titles[2].Visible = true;
-                    SpeedChart.Legends[StringLookup.GetString(1528233483)].Enabled = true;
+                    ShearChart.ChartAreas[StringLookup.GetString(1528221440)].Visible = false;
+                    ShearChart.Titles[2].Visible = true;
+                    ShearChart.Legends[StringLookup.GetString(1528233483)].Enabled = true;
                 }
 
                 // hayDatos still holds the primary result here. If the primary series had data,
                 // its shared area stays visible even when the secondary series has none.
                 if (hayDatos)
-                    SpeedChart.ChartAreas[StringLookup.GetString(1528221440)].Visible = true;
+                    ShearChart.ChartAreas[StringLookup.GetString(1528221440)].Visible = true;
                 serMediasSCO2.Enabled = hayDatosCO2;
                 serMediasSRangoCO2.Enabled = hayDatosCO2;
 
                 compressLogs = true;
             }
-            catch { SpeedChart.Series.Clear(); }
+            catch { ShearChart.Series.Clear(); }
         }
     }
 

@@ -92,8 +92,8 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         // The charts are redrawn first and the borders set afterwards, so the solid style is
         // applied on top of whatever UpdateCharts leaves.
         UpdateCharts();
-        SpeedChart.ChartAreas[StringLookup.GetString(1528221440)].BorderDashStyle = ChartDashStyle.Solid;
-        SpeedChart.ChartAreas[StringLookup.GetString(1528221468)].BorderDashStyle = ChartDashStyle.Solid;
+        ShearChart.ChartAreas[StringLookup.GetString(1528221440)].BorderDashStyle = ChartDashStyle.Solid;
+        ShearChart.ChartAreas[StringLookup.GetString(1528221468)].BorderDashStyle = ChartDashStyle.Solid;
     }
 
     private void FormatSplineTooltip(object sender, ToolTipEventArgs e)
@@ -504,8 +504,8 @@ public sealed partial class SensorChartForm : Form, IPageGrid
     private void ResetAlternateChartBorders(object sender, EventArgs e)
     {
         UpdateCharts();
-        SpeedChart.ChartAreas[StringLookup.GetString(1528221440)].BorderDashStyle = ChartDashStyle.Solid;
-        SpeedChart.ChartAreas[StringLookup.GetString(1528221524)].BorderDashStyle = ChartDashStyle.Solid;
+        ShearChart.ChartAreas[StringLookup.GetString(1528221440)].BorderDashStyle = ChartDashStyle.Solid;
+        ShearChart.ChartAreas[StringLookup.GetString(1528221524)].BorderDashStyle = ChartDashStyle.Solid;
     }
 
     private void RefreshOnThirdSelection(object sender, EventArgs e)
@@ -989,25 +989,25 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             if (ShowSummaryCheck.Checked)
             {
                 ShowPrimaryArea();
-                SpeedChart.ChartAreas[StringLookup.GetString(1528221468)].Visible = true;
-                SpeedChart.Legends[StringLookup.GetString(1528218063)].Enabled = true;
-                SpeedChart.Legends[StringLookup.GetString(1528217970)].Enabled = true;
-                SpeedChart.Legends[StringLookup.GetString(1528218073)].Enabled = true;
-                SpeedChart.Legends[StringLookup.GetString(1528218296)].Enabled = true;
-                SpeedChart.Legends[StringLookup.GetString(1528218314)].Enabled = true;
+                ShearChart.ChartAreas[StringLookup.GetString(1528221468)].Visible = true;
+                ShearChart.Legends[StringLookup.GetString(1528218063)].Enabled = true;
+                ShearChart.Legends[StringLookup.GetString(1528217970)].Enabled = true;
+                ShearChart.Legends[StringLookup.GetString(1528218073)].Enabled = true;
+                ShearChart.Legends[StringLookup.GetString(1528218296)].Enabled = true;
+                ShearChart.Legends[StringLookup.GetString(1528218314)].Enabled = true;
             }
             else
             {
                 HidePrimaryArea();
-                SpeedChart.ChartAreas[StringLookup.GetString(1528221468)].Visible = false;
-                SpeedChart.Legends[StringLookup.GetString(1528218063)].Enabled = false;
-                SpeedChart.Legends[StringLookup.GetString(1528217970)].Enabled = false;
-                SpeedChart.Legends[StringLookup.GetString(1528218073)].Enabled = false;
-                SpeedChart.Legends[StringLookup.GetString(1528218296)].Enabled = false;
-                SpeedChart.Legends[StringLookup.GetString(1528218314)].Enabled = false;
+                ShearChart.ChartAreas[StringLookup.GetString(1528221468)].Visible = false;
+                ShearChart.Legends[StringLookup.GetString(1528218063)].Enabled = false;
+                ShearChart.Legends[StringLookup.GetString(1528217970)].Enabled = false;
+                ShearChart.Legends[StringLookup.GetString(1528218073)].Enabled = false;
+                ShearChart.Legends[StringLookup.GetString(1528218296)].Enabled = false;
+                ShearChart.Legends[StringLookup.GetString(1528218314)].Enabled = false;
                 // Hiding disables one legend more than showing enables; that extra legend is left
                 // off when the area is shown again.
-                SpeedChart.Legends[StringLookup.GetString(1528233447)].Enabled = false;
+                ShearChart.Legends[StringLookup.GetString(1528233447)].Enabled = false;
             }
         }
         else
@@ -1023,25 +1023,25 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             if (ShowAverageCheck.Checked)
             {
                 ShowSecondaryArea();
-                SpeedChart.ChartAreas[StringLookup.GetString(1528221524)].Visible = true;
-                SpeedChart.Legends[StringLookup.GetString(1528218324)].Enabled = true;
-                SpeedChart.Legends[StringLookup.GetString(1528233125)].Enabled = true;
-                SpeedChart.Legends[StringLookup.GetString(1528233143)].Enabled = true;
-                SpeedChart.Legends[StringLookup.GetString(1528233158)].Enabled = true;
-                SpeedChart.Legends[StringLookup.GetString(1528233428)].Enabled = true;
+                ShearChart.ChartAreas[StringLookup.GetString(1528221524)].Visible = true;
+                ShearChart.Legends[StringLookup.GetString(1528218324)].Enabled = true;
+                ShearChart.Legends[StringLookup.GetString(1528233125)].Enabled = true;
+                ShearChart.Legends[StringLookup.GetString(1528233143)].Enabled = true;
+                ShearChart.Legends[StringLookup.GetString(1528233158)].Enabled = true;
+                ShearChart.Legends[StringLookup.GetString(1528233428)].Enabled = true;
             }
             else
             {
                 HideSecondaryArea();
-                SpeedChart.ChartAreas[StringLookup.GetString(1528221524)].Visible = false;
-                SpeedChart.Legends[StringLookup.GetString(1528218324)].Enabled = false;
-                SpeedChart.Legends[StringLookup.GetString(1528233125)].Enabled = false;
-                SpeedChart.Legends[StringLookup.GetString(1528233143)].Enabled = false;
-                SpeedChart.Legends[StringLookup.GetString(1528233158)].Enabled = false;
-                SpeedChart.Legends[StringLookup.GetString(1528233428)].Enabled = false;
+                ShearChart.ChartAreas[StringLookup.GetString(1528221524)].Visible = false;
+                ShearChart.Legends[StringLookup.GetString(1528218324)].Enabled = false;
+                ShearChart.Legends[StringLookup.GetString(1528233125)].Enabled = false;
+                ShearChart.Legends[StringLookup.GetString(1528233143)].Enabled = false;
+                ShearChart.Legends[StringLookup.GetString(1528233158)].Enabled = false;
+                ShearChart.Legends[StringLookup.GetString(1528233428)].Enabled = false;
                 // As in the first area, one extra legend is disabled on hide and not re-enabled on
                 // show.
-                SpeedChart.Legends[StringLookup.GetString(1528233483)].Enabled = false;
+                ShearChart.Legends[StringLookup.GetString(1528233483)].Enabled = false;
             }
         }
         else
