@@ -303,7 +303,7 @@ namespace Tests
             Arrancar(new[] { FicheroDeTorre() }, ventana =>
             {
                 TabControl pestañas = Campo<TabControl>(ventana, "ChartTabs");
-                foreach (string grafica in new[] { "mainChart", "CurrentChart", "chart", "ReactivePowerChart", "FrequencyChart", "VoltageChart", "PowerChart", "SummaryChart" })
+                foreach (string grafica in new[] { "mainChart", "RoseChart", "chart", "ReactivePowerChart", "FrequencyChart", "VoltageChart", "PowerChart", "SummaryChart" })
                 {
                     Chart chart = Campo<Chart>(ventana, grafica);
                     Control pagina = chart;
@@ -391,7 +391,7 @@ namespace Tests
                 Campo<DateTimePicker>(ventana, "dateEndPicker").Value = new DateTime(2024, 1, dia);
                 Campo<DateTimePicker>(ventana, "dateStartPicker").Value = new DateTime(2024, 1, dia, 23, 0, 0);
                 Campo<Button>(ventana, "dateRangeButtonB").PerformClick();
-                pestañas.SelectedTab = (TabPage)Campo<Chart>(ventana, "CurrentChart").Parent.Parent;
+                pestañas.SelectedTab = (TabPage)Campo<Chart>(ventana, "RoseChart").Parent.Parent;
                 Campo<DateTimePicker>(ventana, "StartDatePicker").Value = new DateTime(2024, 1, dia);
                 Campo<DateTimePicker>(ventana, "EndDatePicker").Value = new DateTime(2024, 1, dia, 22, 0, 0);
                 Campo<Button>(ventana, "dateRangeApplyButton").PerformClick();

@@ -144,7 +144,7 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
             // Both charts are rescaled, because the rotation changes Y values and the axes would
             // otherwise keep the old range.
             mainChart.ChartAreas[StringLookup.GetString(1528221440)].RecalculateAxesScale();
-            CurrentChart.ChartAreas[StringLookup.GetString(1528221440)].RecalculateAxesScale();
+            RoseChart.ChartAreas[StringLookup.GetString(1528221440)].RecalculateAxesScale();
 
             if (RefreshOnChange)
                 RedrawChart();
@@ -207,7 +207,7 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
         }
 
         mainChart.ChartAreas[StringLookup.GetString(1528221440)].RecalculateAxesScale();
-        CurrentChart.ChartAreas[StringLookup.GetString(1528221440)].RecalculateAxesScale();
+        RoseChart.ChartAreas[StringLookup.GetString(1528221440)].RecalculateAxesScale();
 
         if (RefreshOnChange)
             RedrawChart();
@@ -261,7 +261,7 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
         }
 
         mainChart.ChartAreas[StringLookup.GetString(1528221440)].RecalculateAxesScale();
-        CurrentChart.ChartAreas[StringLookup.GetString(1528221440)].RecalculateAxesScale();
+        RoseChart.ChartAreas[StringLookup.GetString(1528221440)].RecalculateAxesScale();
 
         if (RefreshOnChange)
             RedrawChart();
@@ -311,12 +311,12 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
                 localMemoria[0] = (bool)PrimaryRowsGrid.Rows[0].Cells[0].Value;
                 PrimaryRowsGrid.Rows[0].Cells[0].Value = true;
             }
-            CurrentChart.BackImage = string.Empty;//Se le borra la imagen de lo contrario no se guardara bien
+            RoseChart.BackImage = string.Empty;//Se le borra la imagen de lo contrario no se guardara bien
             // Titles are hidden so they do not appear in the saved image. They are shown again
             // below.
-            for (int c1 = 0; c1 < CurrentChart.Titles.Count; c1++)
+            for (int c1 = 0; c1 < RoseChart.Titles.Count; c1++)
             {
-                ((Title)CurrentChart.Titles[c1]).Visible = false;
+                ((Title)RoseChart.Titles[c1]).Visible = false;
             }
 
             // The relative view is forced for the image. It is not switched back afterwards.
@@ -324,7 +324,7 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
 
             string path = FicherosAsociados.Path_DirectorioEOLChartingTmp + System.IO.Path.DirectorySeparatorChar + StringLookup.GetString(1528231958);
             System.Drawing.Image imagen;
-            CurrentChart.SaveImage(path, ChartImageFormat.Jpeg);
+            RoseChart.SaveImage(path, ChartImageFormat.Jpeg);
             // Image.FromFile keeps the file locked until Dispose, so both images are disposed
             // before the files are deleted below.
             imagen = System.Drawing.Image.FromFile(path);
@@ -338,11 +338,11 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
             imagen.Dispose();
             bm.Dispose();
 
-            CurrentChart.BackImage = ChartBackgroundImage;
+            RoseChart.BackImage = ChartBackgroundImage;
 
-            for (int c1 = 0; c1 < CurrentChart.Titles.Count; c1++)
+            for (int c1 = 0; c1 < RoseChart.Titles.Count; c1++)
             {
-                ((Title)CurrentChart.Titles[c1]).Visible = true;
+                ((Title)RoseChart.Titles[c1]).Visible = true;
             }
 
             if (blocLocalCheck) SecondaryEnabledCheck.Checked = true;

@@ -62,7 +62,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         this.primaryPolarOffsetBox = new TextBox();
         this.dateLabel = new Label();
         this.MainLayout = new TableLayoutPanel();
-        this.CurrentChart = new Chart();
+        this.RoseChart = new Chart();
         this.timeLayout = new TableLayoutPanel();
         this.toolStripContainer = new ToolStripContainer();
         this.toolsMenu = new MenuStrip();
@@ -891,7 +891,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
 
         // Charts: the areas and legends the code looks up but never adds itself.
         Elements(this.mainChart, new[] { StringLookup.GetString(1528221440), StringLookup.GetString(1528221468), StringLookup.GetString(1528221496), "UIChart", "Rosa de los vientos" }, new[] { StringLookup.GetString(1528219335), StringLookup.GetString(1528217970), StringLookup.GetString(1528218073), "UILegend_Presets", "UILegend_Vignette", "UILegend_Preset", "UILegend_Variables" });
-        Elements(this.CurrentChart, new[] { StringLookup.GetString(1528221440) }, new[] { StringLookup.GetString(1528219335) });
+        Elements(this.RoseChart, new[] { StringLookup.GetString(1528221440) }, new[] { StringLookup.GetString(1528219335) });
         Elements(this.chart, new[] { StringLookup.GetString(1528221440) }, new[] { StringLookup.GetString(1528219335) });
         Elements(this.ReactivePowerChart, new[] { StringLookup.GetString(1528221440) }, new[] { StringLookup.GetString(1528219335) });
         Elements(this.FrequencyChart, new[] { StringLookup.GetString(1528221440) }, new[] { StringLookup.GetString(1528219335) });
@@ -917,7 +917,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             }
         this.PowerChart.Titles.Add(new Title());
         this.mainChart.ContextMenuStrip = this.rowContextMenu;
-        this.CurrentChart.ContextMenuStrip = this.rowContextMenu;
+        this.RoseChart.ContextMenuStrip = this.rowContextMenu;
         this.chart.ContextMenuStrip = this.rowContextMenu;
         this.ReactivePowerChart.ContextMenuStrip = this.rowContextMenu;
         this.FrequencyChart.ContextMenuStrip = this.rowContextMenu;
@@ -990,7 +990,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             this.SecondaryEnabledCheck, this.summarySubtitleLabel, this.SecondarySensorBox, this.SecondaryRowsGrid,
             this.summaryValueLabel, Row(this.SecondaryAngleInput), this.SecondaryAngleTrack),
             this.summaryMenu, this.summaryMenuItem, this.summaryToolMenu, this.summaryToolMenuItem, false);
-        Tab(this.chartTab, StringLookup.GetString(1528233691), this.MainLayout, Column(this.ListLayout, this.SidebarContainer, this.ListContainer), this.CurrentChart, this.SecondaryContainer);
+        Tab(this.chartTab, StringLookup.GetString(1528233691), this.MainLayout, Column(this.ListLayout, this.SidebarContainer, this.ListContainer), this.RoseChart, this.SecondaryContainer);
         Side(this.toolStripContainer, Flow(
             Group(this.ScatterMeasuredDataRadio, this.ScatterHourlyMeansRadio, this.ScatterDailyMeansRadio, this.ScatterMeansByHoursRadio),
             this.bodyTitleLabel, Group(this.xAxisTower1Radio, this.xAxisTower2Radio), this.xAxisCombo, this.bodySortLabel,
@@ -1205,7 +1205,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         this.logsStopButton.Click += this.OnResetZoom;
         this.reportRunButton.Click += this.AddHeightSeries;
         this.colorButton.Click += this.OnToggleDarkModeClicked;
-        this.CurrentChart.MouseEnter += this.FocusChart;
+        this.RoseChart.MouseEnter += this.FocusChart;
         this.PrimaryRowsGrid.CellContentClick += this.HandlePrimaryCellClick;
         this.PrimaryRowsGrid.CellValueChanged += this.OnPrimaryGridCellChanged;
         this.SecondaryRowsGrid.CellContentClick += this.HandleSecondaryCellClick;

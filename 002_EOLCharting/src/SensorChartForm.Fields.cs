@@ -219,7 +219,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
     internal TextBox primaryPolarOffsetBox;
     private Label dateLabel;
     private TableLayoutPanel MainLayout;
-    private Chart CurrentChart;
+    private Chart RoseChart;
     private TableLayoutPanel timeLayout;
     private ToolStripContainer toolStripContainer;
     private MenuStrip toolsMenu;

@@ -23,9 +23,9 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
         // Each chart takes the logo by path and draws it at its native size in the bottom-right
         // corner, with no stretching or tiling. The same three settings are repeated for every
         // chart so they all look alike.
-        CurrentChart.BackImage = ChartBackgroundImage;
-        CurrentChart.BackImageAlignment = System.Windows.Forms.DataVisualization.Charting.ChartImageAlignmentStyle.BottomRight;
-        CurrentChart.BackImageWrapMode = System.Windows.Forms.DataVisualization.Charting.ChartImageWrapMode.Unscaled;
+        RoseChart.BackImage = ChartBackgroundImage;
+        RoseChart.BackImageAlignment = System.Windows.Forms.DataVisualization.Charting.ChartImageAlignmentStyle.BottomRight;
+        RoseChart.BackImageWrapMode = System.Windows.Forms.DataVisualization.Charting.ChartImageWrapMode.Unscaled;
         chart.BackImage = ChartBackgroundImage;
         chart.BackImageAlignment = System.Windows.Forms.DataVisualization.Charting.ChartImageAlignmentStyle.BottomRight;
         chart.BackImageWrapMode = System.Windows.Forms.DataVisualization.Charting.ChartImageWrapMode.Unscaled;

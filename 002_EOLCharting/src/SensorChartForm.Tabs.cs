@@ -368,7 +368,7 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
 		if (mainChart.BackColor == System.Drawing.Color.Black)
 		{
 			mainChart.BackColor = System.Drawing.Color.White;
-			CurrentChart.BackColor = System.Drawing.Color.White;
+			RoseChart.BackColor = System.Drawing.Color.White;
 			ReactivePowerChart.BackColor = System.Drawing.Color.White;
 			FrequencyChart.BackColor = System.Drawing.Color.White;
 			VoltageChart.BackColor = System.Drawing.Color.White;
@@ -378,7 +378,7 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
 			return;
 		}
 		mainChart.BackColor = System.Drawing.Color.Black;
-		CurrentChart.BackColor = System.Drawing.Color.Black;
+		RoseChart.BackColor = System.Drawing.Color.Black;
 		ReactivePowerChart.BackColor = System.Drawing.Color.Black;
 		FrequencyChart.BackColor = System.Drawing.Color.Black;
 		VoltageChart.BackColor = System.Drawing.Color.Black;
@@ -980,7 +980,7 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
 			}
 			// The axes are rescaled because rotated values can move outside the old scale.
 			mainChart.ChartAreas[StringLookup.GetString(1528221440)].RecalculateAxesScale();
-			CurrentChart.ChartAreas[StringLookup.GetString(1528221440)].RecalculateAxesScale();
+			RoseChart.ChartAreas[StringLookup.GetString(1528221440)].RecalculateAxesScale();
 			if (RefreshOnChange)
 			{
 				RedrawChart();

@@ -24,8 +24,8 @@ using EOLCharting;
             // Every redraw starts from an empty chart and lets the primary area's Y maximum
             // autoscale again; NaN means "automatic" to the chart, so a maximum left over from an
             // earlier view does not cap the new series.
-            this.CurrentChart.Series.Clear();
-            this.CurrentChart.ChartAreas[StringLookup.GetString(1528221440)].AxisY.Maximum = double.NaN;
+            this.RoseChart.Series.Clear();
+            this.RoseChart.ChartAreas[StringLookup.GetString(1528221440)].AxisY.Maximum = double.NaN;
             if (this.PrimaryEnabledCheck.Checked)
             {
                 // Rows.Count is never negative, so the second test never stops the redraw; only a
@@ -35,19 +35,19 @@ using EOLCharting;
                 {
                     return;
                 }
-                this.CurrentChart.Titles[0].Text = this.BuildTitle();
+                this.RoseChart.Titles[0].Text = this.BuildTitle();
                 // The baseline area and the legend are hidden first and shown again only when at
                 // least one checked row produces a series, so unchecking every row leaves them
                 // hidden.
-                this.CurrentChart.ChartAreas[StringLookup.GetString(1528221468)].Visible = false;
-                this.CurrentChart.Legends[StringLookup.GetString(1528218037)].Enabled = false;
+                this.RoseChart.ChartAreas[StringLookup.GetString(1528221468)].Visible = false;
+                this.RoseChart.Legends[StringLookup.GetString(1528218037)].Enabled = false;
                 for (int i = 0; i < this.PrimaryRowsGrid.Rows.Count; i++)
                 {
                     // Column 0 holds the row's check box and must hold a bool; a null or non-bool
                     // value makes this cast throw.
                     if ((bool)this.PrimaryRowsGrid.Rows[i].Cells[0].Value)
                     {
-                        this.CurrentChart.Legends[StringLookup.GetString(1528218037)].Enabled = true;
+                        this.RoseChart.Legends[StringLookup.GetString(1528218037)].Enabled = true;
                         SeriesCopy entityData;
                         SeriesCopy entityData2;
                         // Swapping axes exchanges which sensor supplies the directions and which
@@ -86,15 +86,15 @@ using EOLCharting;
                         }
                         if (this.CumulativeRadio.Checked)
                         {
-                            this.CurrentChart.Titles[this.CurrentChart.Titles.Count - 1].Text = UiText.cwx + entityData2.ToString().TrimEnd(new char[0]) + UiText.cwy + StringLookup.GetString(1528218233) + entityData.ToString() + StringLookup.GetString(1528221366) + UiText.cxd + this.startDate.ToShortDateString() + UiText.cxe + this.endDate.ToShortDateString() + StringLookup.GetString(1528221378);
+                            this.RoseChart.Titles[this.RoseChart.Titles.Count - 1].Text = UiText.cwx + entityData2.ToString().TrimEnd(new char[0]) + UiText.cwy + StringLookup.GetString(1528218233) + entityData.ToString() + StringLookup.GetString(1528221366) + UiText.cxd + this.startDate.ToShortDateString() + UiText.cxe + this.endDate.ToShortDateString() + StringLookup.GetString(1528221378);
                             // Once a series already exists the last title switches to the shorter
                             // multi-series wording without the individual sensor, because more
                             // than one row is now being compared.
-                            if (this.CurrentChart.Series.Count > 0)
+                            if (this.RoseChart.Series.Count > 0)
                             {
-                                this.CurrentChart.Titles[this.CurrentChart.Titles.Count - 1].Text = UiText.cwx + entityData2.ToString().TrimEnd(new char[0]) + UiText.cwy + StringLookup.GetString(1528221396) + UiText.cxd + this.startDate.ToShortDateString() + UiText.cxe + this.endDate.ToShortDateString() + StringLookup.GetString(1528221378);
+                                this.RoseChart.Titles[this.RoseChart.Titles.Count - 1].Text = UiText.cwx + entityData2.ToString().TrimEnd(new char[0]) + UiText.cwy + StringLookup.GetString(1528221396) + UiText.cxd + this.startDate.ToShortDateString() + UiText.cxe + this.endDate.ToShortDateString() + StringLookup.GetString(1528221378);
                             }
-                            this.CurrentChart.Legends[StringLookup.GetString(1528219335)].Title = UiText.cxa;
+                            this.RoseChart.Legends[StringLookup.GetString(1528219335)].Title = UiText.cxa;
                             // The cumulative view binds the cubed distribution; this view can only
                             // be chosen for mean anemometer readings, as enforced by the
                             // selection-changed handlers.
@@ -102,12 +102,12 @@ using EOLCharting;
                         }
                         else
                         {
-                            this.CurrentChart.Titles[this.CurrentChart.Titles.Count - 1].Text = UiText.cwz + entityData2.ToString().TrimEnd(new char[0]) + UiText.cwy + StringLookup.GetString(1528218233) + entityData.ToString() + StringLookup.GetString(1528221366) + UiText.cxd + this.startDate.ToShortDateString() + UiText.cxe + this.endDate.ToShortDateString() + StringLookup.GetString(1528221378);
-                            if (this.CurrentChart.Series.Count > 0)
+                            this.RoseChart.Titles[this.RoseChart.Titles.Count - 1].Text = UiText.cwz + entityData2.ToString().TrimEnd(new char[0]) + UiText.cwy + StringLookup.GetString(1528218233) + entityData.ToString() + StringLookup.GetString(1528221366) + UiText.cxd + this.startDate.ToShortDateString() + UiText.cxe + this.endDate.ToShortDateString() + StringLookup.GetString(1528221378);
+                            if (this.RoseChart.Series.Count > 0)
                             {
-                                this.CurrentChart.Titles[this.CurrentChart.Titles.Count - 1].Text = UiText.cwz + entityData2.ToString().TrimEnd(new char[0]) + UiText.cwy + StringLookup.GetString(1528221396) + UiText.cxd + this.startDate.ToShortDateString() + UiText.cxe + this.endDate.ToShortDateString() + StringLookup.GetString(1528221378);
+                                this.RoseChart.Titles[this.RoseChart.Titles.Count - 1].Text = UiText.cwz + entityData2.ToString().TrimEnd(new char[0]) + UiText.cwy + StringLookup.GetString(1528221396) + UiText.cxd + this.startDate.ToShortDateString() + UiText.cxe + this.endDate.ToShortDateString() + StringLookup.GetString(1528221378);
                             }
-                            this.CurrentChart.Legends[StringLookup.GetString(1528219335)].Title = UiText.cxb;
+                            this.RoseChart.Legends[StringLookup.GetString(1528219335)].Title = UiText.cxb;
                             this.primarySeries.BindAverageHistogram(series, axisLabels, entityData, entityData2, this.SpokeCount, this.startDate, this.endDate);
                         }
                         // Series names must be unique within the chart; a duplicate makes Add
@@ -116,13 +116,13 @@ using EOLCharting;
                         try
                         {
                             // Se añade la serie al grafico
-                            this.CurrentChart.Series.Add(series);
+                            this.RoseChart.Series.Add(series);
                         }
                         catch
                         {
                             // Si hay dos series con el mismo nombre en el gráfico, se añade la descripción fija en su nombre interno
                             series.Name = series.Name + ((DatosEnColumna)entityData.SecondSeries.Tag).DescripcionFija;
-                            this.CurrentChart.Series.Add(series);
+                            this.RoseChart.Series.Add(series);
                         }
 
                         // Se recalculan los ejes para que quepa la grafica
@@ -131,25 +131,25 @@ using EOLCharting;
                             // Recalculating the scale throws when the chart has nothing to plot;
                             // the catch empties the chart so the earlier series do not remain with
                             // a stale scale.
-                            this.CurrentChart.ChartAreas[StringLookup.GetString(1528221440)].RecalculateAxesScale();
+                            this.RoseChart.ChartAreas[StringLookup.GetString(1528221440)].RecalculateAxesScale();
                         }
                         catch
                         {
                             // Si el gráfico está vacío, dará excepción, se limpia el gráfico
-                            this.CurrentChart.Series.Clear();
+                            this.RoseChart.Series.Clear();
                         }
 
                         // The spare-headroom value computed from the Y maximum is replaced by a
                         // fixed 100, so the baseline histogram always receives 100 whatever the
                         // primary axis scaled to.
-                        double num = this.CurrentChart.ChartAreas[StringLookup.GetString(1528221440)].AxisY.Maximum - this.CurrentChart.ChartAreas[StringLookup.GetString(1528221440)].AxisY.Maximum / 10.0;
+                        double num = this.RoseChart.ChartAreas[StringLookup.GetString(1528221440)].AxisY.Maximum - this.RoseChart.ChartAreas[StringLookup.GetString(1528221440)].AxisY.Maximum / 10.0;
                         num = 100.0;
                         // Re-enabled on every checked row because the failed-rescale path above
                         // may have cleared the series.
-                        this.CurrentChart.Legends[StringLookup.GetString(1528218037)].Enabled = true;
+                        this.RoseChart.Legends[StringLookup.GetString(1528218037)].Enabled = true;
                         if (this.ShowBaselineCheck.Checked)
                         {
-                            this.CurrentChart.ChartAreas[StringLookup.GetString(1528221468)].Visible = true;
+                            this.RoseChart.ChartAreas[StringLookup.GetString(1528221468)].Visible = true;
                             // The baseline series is bound with the fixed ceiling from above and
                             // the relative flag, and is plotted in the separate baseline chart
                             // area rather than over the primary series.
@@ -159,7 +159,7 @@ using EOLCharting;
                             {
                                 // Assigning the maximum to itself pins the value that autoscaling
                                 // just produced, so later additions to the area do not rescale it.
-                                this.CurrentChart.ChartAreas[StringLookup.GetString(1528221440)].AxisY.Maximum = this.CurrentChart.ChartAreas[StringLookup.GetString(1528221440)].AxisY.Maximum;
+                                this.RoseChart.ChartAreas[StringLookup.GetString(1528221440)].AxisY.Maximum = this.RoseChart.ChartAreas[StringLookup.GetString(1528221440)].AxisY.Maximum;
                             }
 
                             // The baseline series stays disabled while it is added and the palette
@@ -167,11 +167,11 @@ using EOLCharting;
                             // own; it is re-enabled once it has the primary series' colour.
                             series2.Enabled = false;
                             series2.Name = series.Name + StringLookup.GetString(1528218241);
-                            this.CurrentChart.Series.Add(series2);
+                            this.RoseChart.Series.Add(series2);
                             // Applying the palette now fixes colours on every series already
                             // added, so the colour assigned to series2 next is not overwritten by
                             // a later palette pass.
-                            this.CurrentChart.ApplyPaletteColors();
+                            this.RoseChart.ApplyPaletteColors();
 
                             // La serie de referencia toma el color de la serie principal
                             series2.Color = series.Color;
@@ -194,12 +194,12 @@ using EOLCharting;
                 {
                     return;
                 }
-                this.CurrentChart.ChartAreas[StringLookup.GetString(1528221468)].Visible = false;
-                this.CurrentChart.Legends[StringLookup.GetString(1528218037)].Enabled = false;
+                this.RoseChart.ChartAreas[StringLookup.GetString(1528221468)].Visible = false;
+                this.RoseChart.Legends[StringLookup.GetString(1528218037)].Enabled = false;
                 // With a second data set the main title is replaced by the combined title and the
                 // per-sensor subtitle is blanked, overriding what the primary loop wrote.
-                this.CurrentChart.Titles[0].Text = this.BuildCombinedTitle();
-                this.CurrentChart.Titles[this.CurrentChart.Titles.Count - 1].Text = string.Empty;
+                this.RoseChart.Titles[0].Text = this.BuildCombinedTitle();
+                this.RoseChart.Titles[this.RoseChart.Titles.Count - 1].Text = string.Empty;
                 for (int i = 0; i < this.SecondaryRowsGrid.Rows.Count; i++)
                 {
                     if ((bool)this.SecondaryRowsGrid.Rows[i].Cells[0].Value)
@@ -243,39 +243,39 @@ using EOLCharting;
                         try
                         {
                             // Se añade la serie al grafico
-                            this.CurrentChart.Series.Add(series3);
+                            this.RoseChart.Series.Add(series3);
                         }
                         catch
                         {
                             // Si hay dos series con el mismo nombre en el gráfico, se añade un sufijo a su nombre interno
                             series3.Name = series3.Name.ToString() + StringLookup.GetString(1528218262);
-                            this.CurrentChart.Series.Add(series3);
+                            this.RoseChart.Series.Add(series3);
                         }
 
                         // Se recalculan los ejes para que quepa la grafica
                         try
                         {
-                            this.CurrentChart.ChartAreas[StringLookup.GetString(1528221440)].RecalculateAxesScale();
+                            this.RoseChart.ChartAreas[StringLookup.GetString(1528221440)].RecalculateAxesScale();
                         }
                         catch
                         {
                             // Si el gráfico está vacío, dará excepción, se limpia el gráfico
-                            this.CurrentChart.Series.Clear();
+                            this.RoseChart.Series.Clear();
                         }
 
-                        double num2 = this.CurrentChart.ChartAreas[StringLookup.GetString(1528221440)].AxisY.Maximum - this.CurrentChart.ChartAreas[StringLookup.GetString(1528221440)].AxisY.Maximum / 10.0;
+                        double num2 = this.RoseChart.ChartAreas[StringLookup.GetString(1528221440)].AxisY.Maximum - this.RoseChart.ChartAreas[StringLookup.GetString(1528221440)].AxisY.Maximum / 10.0;
                         // As in the primary loop, the computed headroom is discarded and the
                         // baseline always uses 100.
                         num2 = 100.0;
                         if (this.ShowBaselineCheck.Checked)
                         {
-                            this.CurrentChart.ChartAreas[StringLookup.GetString(1528221468)].Visible = true;
-                            this.CurrentChart.Legends[StringLookup.GetString(1528218037)].Enabled = true;
+                            this.RoseChart.ChartAreas[StringLookup.GetString(1528221468)].Visible = true;
+                            this.RoseChart.Legends[StringLookup.GetString(1528218037)].Enabled = true;
                             this.secondarySeries.BindPercentageHistogram(series4, axisLabels2, entityData3, entityData4, this.SpokeCount, this.startDate, this.endDate, num2, this.RelativeRadio.Checked);
 
                             if (this.RelativeRadio.Checked)
                             {
-                                this.CurrentChart.ChartAreas[StringLookup.GetString(1528221440)].AxisY.Maximum = this.CurrentChart.ChartAreas[StringLookup.GetString(1528221440)].AxisY.Maximum;
+                                this.RoseChart.ChartAreas[StringLookup.GetString(1528221440)].AxisY.Maximum = this.RoseChart.ChartAreas[StringLookup.GetString(1528221440)].AxisY.Maximum;
                             }
 
                             series4.Name = series3.Name + StringLookup.GetString(1528218272);
@@ -284,15 +284,15 @@ using EOLCharting;
                             // base name repeats whenever two secondary rows share sensor names.
                             try
                             {
-                                this.CurrentChart.Series.Add(series4);
+                                this.RoseChart.Series.Add(series4);
                             }
                             catch
                             {
                                 // Si hay dos series con el mismo nombre en el gráfico, se añade un sufijo a su nombre interno
                                 series4.Name = series4.Name.ToString() + StringLookup.GetString(1528218262);
-                                this.CurrentChart.Series.Add(series4);
+                                this.RoseChart.Series.Add(series4);
                             }
-                            this.CurrentChart.ApplyPaletteColors();
+                            this.RoseChart.ApplyPaletteColors();
 
                             // La serie de referencia toma el color de la serie principal
                             series4.Color = series3.Color;
@@ -317,9 +317,9 @@ using EOLCharting;
         {
             // Only runs when the chart defines more than two legends; with two or fewer the custom
             // legend is neither cleared nor rebuilt.
-            if (this.CurrentChart.Legends.Count > 2)
+            if (this.RoseChart.Legends.Count > 2)
             {
-                this.CurrentChart.Legends[StringLookup.GetString(1528218063)].CustomItems.Clear();
+                this.RoseChart.Legends[StringLookup.GetString(1528218063)].CustomItems.Clear();
                 List<SeriesCopy> list = new List<SeriesCopy>();
                 LegendItem item = new LegendItem();
                 LegendCell item2 = new LegendCell();
@@ -349,7 +349,7 @@ using EOLCharting;
                 item.Cells.Add(item2);
                 item.Cells.Add(item3);
                 item.Cells.Add(item4);
-                this.CurrentChart.Legends[StringLookup.GetString(1528218063)].CustomItems.Add(item);
+                this.RoseChart.Legends[StringLookup.GetString(1528218063)].CustomItems.Add(item);
                 // num counts the checked primary rows so the first loop below covers exactly those
                 // entries of the list and the second loop starts after them.
                 int num = 0;
@@ -390,7 +390,7 @@ using EOLCharting;
                     item5.Cells.Add(item6);
                     item5.Cells.Add(item7);
                     item5.Cells.Add(item8);
-                    this.CurrentChart.Legends[StringLookup.GetString(1528218063)].CustomItems.Add(item5);
+                    this.RoseChart.Legends[StringLookup.GetString(1528218063)].CustomItems.Add(item5);
                 }
                 int num2 = 0;
                 // Secondary rows are appended to the same list after the primary ones; num2 is
@@ -426,9 +426,9 @@ using EOLCharting;
                     item5.Cells.Add(item6);
                     item5.Cells.Add(item7);
                     item5.Cells.Add(item8);
-                    this.CurrentChart.Legends[StringLookup.GetString(1528218063)].CustomItems.Add(item5);
+                    this.RoseChart.Legends[StringLookup.GetString(1528218063)].CustomItems.Add(item5);
                 }
-                this.CurrentChart.Legends[StringLookup.GetString(1528218063)].Enabled = true;
+                this.RoseChart.Legends[StringLookup.GetString(1528218063)].Enabled = true;
             }
         }
 

@@ -278,17 +278,17 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         string sensorLegendName = StringLookup.GetString(1528218063);
         string axisFormat = StringLookup.GetString(1528220335);
 
-        this.CurrentChart.Series.Clear();
+        this.RoseChart.Series.Clear();
         ExpandSidebar(null, null);
         // The track bar range runs from chartLineWidth to chartMargin; the values set on it later
         // must stay inside that range or the assignment throws.
         this.SpokeCountTrack.Minimum = this.chartLineWidth;
         this.SpokeCountTrack.Maximum = this.chartMargin;
-        this.CurrentChart.Legends[mainLegend].Enabled = true;
+        this.RoseChart.Legends[mainLegend].Enabled = true;
         // Two titles are added: index 0 holds the chart title and the last one is cleared when
         // sensors are filled in.
-        this.CurrentChart.Titles.Add(new Title());
-        this.CurrentChart.Titles.Add(new Title());
+        this.RoseChart.Titles.Add(new Title());
+        this.RoseChart.Titles.Add(new Title());
 
         this.MainLayout.ColumnStyles[2].SizeType = SizeType.Absolute;
         this.MainLayout.ColumnStyles[2].Width = 40f;
@@ -303,45 +303,45 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         this.PrimaryAngleInput.Text = this.primaryAngles[0].ToString();
 
         //Main chart area.
-        this.CurrentChart.ChartAreas[mainArea].Position.Auto = false;
+        this.RoseChart.ChartAreas[mainArea].Position.Auto = false;
         // Positions are percentages of the chart. The main area takes 85 by 85 from (15,15); the
         // second area sits in the lower left at 35 by 40 from (0,60) and overlaps it.
-        this.CurrentChart.ChartAreas[mainArea].Position.Height = 85f;
-        this.CurrentChart.ChartAreas[mainArea].Position.Width = 85f;
-        this.CurrentChart.ChartAreas[mainArea].Position.X = 15f;
-        this.CurrentChart.ChartAreas[mainArea].Position.Y = 15f;
-        this.CurrentChart.ChartAreas[mainArea].AxisY.LabelStyle.Format = axisFormat;
-        this.CurrentChart.ChartAreas[mainArea].AxisX.LabelStyle.Format = axisFormat;
+        this.RoseChart.ChartAreas[mainArea].Position.Height = 85f;
+        this.RoseChart.ChartAreas[mainArea].Position.Width = 85f;
+        this.RoseChart.ChartAreas[mainArea].Position.X = 15f;
+        this.RoseChart.ChartAreas[mainArea].Position.Y = 15f;
+        this.RoseChart.ChartAreas[mainArea].AxisY.LabelStyle.Format = axisFormat;
+        this.RoseChart.ChartAreas[mainArea].AxisX.LabelStyle.Format = axisFormat;
 
         //Second chart area.
-        this.CurrentChart.ChartAreas.Add(secondArea);
-        this.CurrentChart.ChartAreas[secondArea].Position.Auto = false;
-        this.CurrentChart.ChartAreas[secondArea].Position.Height = 40f;
-        this.CurrentChart.ChartAreas[secondArea].Position.Width = 35f;
-        this.CurrentChart.ChartAreas[secondArea].Position.X = 0f;
-        this.CurrentChart.ChartAreas[secondArea].Position.Y = 60f;
-        this.CurrentChart.ChartAreas[secondArea].AxisY.LabelStyle.Format = axisFormat;
-        this.CurrentChart.ChartAreas[secondArea].AxisX.LabelStyle.Format = axisFormat;
+        this.RoseChart.ChartAreas.Add(secondArea);
+        this.RoseChart.ChartAreas[secondArea].Position.Auto = false;
+        this.RoseChart.ChartAreas[secondArea].Position.Height = 40f;
+        this.RoseChart.ChartAreas[secondArea].Position.Width = 35f;
+        this.RoseChart.ChartAreas[secondArea].Position.X = 0f;
+        this.RoseChart.ChartAreas[secondArea].Position.Y = 60f;
+        this.RoseChart.ChartAreas[secondArea].AxisY.LabelStyle.Format = axisFormat;
+        this.RoseChart.ChartAreas[secondArea].AxisX.LabelStyle.Format = axisFormat;
 
         //Main legend.
-        this.CurrentChart.Legends[mainLegend].Docking = Docking.Left;
-        this.CurrentChart.Legends[mainLegend].HeaderSeparator = LegendSeparatorStyle.ThickGradientLine;
-        this.CurrentChart.Legends[mainLegend].BorderColor = Color.Gray;
-        this.CurrentChart.Legends[mainLegend].BorderWidth = 1;
-        this.CurrentChart.Legends[mainLegend].BorderDashStyle = ChartDashStyle.Solid;
-        this.CurrentChart.Legends[mainLegend].IsDockedInsideChartArea = false;
+        this.RoseChart.Legends[mainLegend].Docking = Docking.Left;
+        this.RoseChart.Legends[mainLegend].HeaderSeparator = LegendSeparatorStyle.ThickGradientLine;
+        this.RoseChart.Legends[mainLegend].BorderColor = Color.Gray;
+        this.RoseChart.Legends[mainLegend].BorderWidth = 1;
+        this.RoseChart.Legends[mainLegend].BorderDashStyle = ChartDashStyle.Solid;
+        this.RoseChart.Legends[mainLegend].IsDockedInsideChartArea = false;
         // The main legend is enabled above and disabled here after it is styled, so it ends up
         // hidden.
-        this.CurrentChart.Legends[mainLegend].Enabled = false;
+        this.RoseChart.Legends[mainLegend].Enabled = false;
 
         //Legend of the second chart area.
-        this.CurrentChart.Legends.Add(directionLegend);
-        this.CurrentChart.Legends[directionLegend].Docking = Docking.Top;
-        this.CurrentChart.Legends[directionLegend].HeaderSeparator = LegendSeparatorStyle.ThickGradientLine;
-        this.CurrentChart.Legends[directionLegend].Title = UiText.DirectionLegendTitle;
+        this.RoseChart.Legends.Add(directionLegend);
+        this.RoseChart.Legends[directionLegend].Docking = Docking.Top;
+        this.RoseChart.Legends[directionLegend].HeaderSeparator = LegendSeparatorStyle.ThickGradientLine;
+        this.RoseChart.Legends[directionLegend].Title = UiText.DirectionLegendTitle;
         // The direction legend is tied to the second area and sits above it, outside the plot.
-        this.CurrentChart.Legends[directionLegend].DockedToChartArea = secondArea;
-        this.CurrentChart.Legends[directionLegend].IsDockedInsideChartArea = false;
+        this.RoseChart.Legends[directionLegend].DockedToChartArea = secondArea;
+        this.RoseChart.Legends[directionLegend].IsDockedInsideChartArea = false;
 
         LegendItem headerItem = new LegendItem();
         LegendCell headerCell = new LegendCell();
@@ -349,17 +349,17 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         headerCell.Font = new Font(FontFamily.GenericSansSerif, 10f, FontStyle.Bold);
         headerCell.Margins = new Margins(0, 0, 15, 0);
         headerItem.Cells.Add(headerCell);
-        this.CurrentChart.Legends[directionLegend].CustomItems.Add(headerItem);
+        this.RoseChart.Legends[directionLegend].CustomItems.Add(headerItem);
 
         //Legend of the sensors.
         Legend sensorLegend = new Legend(sensorLegendName);
-        this.CurrentChart.Legends.Add(sensorLegend);
-        this.CurrentChart.Legends[sensorLegendName].Docking = Docking.Left;
-        this.CurrentChart.Legends[sensorLegendName].HeaderSeparator = LegendSeparatorStyle.ThickGradientLine;
-        this.CurrentChart.Legends[sensorLegendName].BorderColor = Color.Gray;
-        this.CurrentChart.Legends[sensorLegendName].BorderWidth = 1;
-        this.CurrentChart.Legends[sensorLegendName].BorderDashStyle = ChartDashStyle.Solid;
-        this.CurrentChart.Legends[sensorLegendName].IsDockedInsideChartArea = false;
+        this.RoseChart.Legends.Add(sensorLegend);
+        this.RoseChart.Legends[sensorLegendName].Docking = Docking.Left;
+        this.RoseChart.Legends[sensorLegendName].HeaderSeparator = LegendSeparatorStyle.ThickGradientLine;
+        this.RoseChart.Legends[sensorLegendName].BorderColor = Color.Gray;
+        this.RoseChart.Legends[sensorLegendName].BorderWidth = 1;
+        this.RoseChart.Legends[sensorLegendName].BorderDashStyle = ChartDashStyle.Solid;
+        this.RoseChart.Legends[sensorLegendName].IsDockedInsideChartArea = false;
     }
     #endregion
 
@@ -368,11 +368,11 @@ public sealed partial class SensorChartForm : Form, IPageGrid
     private void PopulatePrimarySensors()
     {
         // Exceptions from the chart are suppressed while the series are cleared and rebuilt.
-        this.CurrentChart.SuppressExceptions = true;
-        this.CurrentChart.Series.Clear();
+        this.RoseChart.SuppressExceptions = true;
+        this.RoseChart.Series.Clear();
         this.PrimaryAngleInput.Text = this.primaryAngles[0].ToString();
-        this.CurrentChart.Titles[0].Text = BuildTitle();
-        this.CurrentChart.Titles[this.CurrentChart.Titles.Count - 1].Text = string.Empty;
+        this.RoseChart.Titles[0].Text = BuildTitle();
+        this.RoseChart.Titles[this.RoseChart.Titles.Count - 1].Text = string.Empty;
         this.PrimaryRowsGrid.Rows.Clear();
         this.SpokeCount = this.chartPointSize;
         this.SpokeCountInput.Text = this.SpokeCount.ToString();
@@ -487,17 +487,17 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             RefreshChart();
         }
 
-        this.CurrentChart.Legends[StringLookup.GetString(1528218063)].CustomItems.Clear();
+        this.RoseChart.Legends[StringLookup.GetString(1528218063)].CustomItems.Clear();
     }
 
     //Fills the sensor combo box and the rows grid with the secondary series.
     private void PopulateSecondarySensors()
     {
-        this.CurrentChart.SuppressExceptions = true;
-        this.CurrentChart.Series.Clear();
+        this.RoseChart.SuppressExceptions = true;
+        this.RoseChart.Series.Clear();
         this.SecondaryAngleInput.Text = this.ColumnValues[0].ToString();
-        this.CurrentChart.Titles[0].Text = BuildCombinedTitle();
-        this.CurrentChart.Titles[this.CurrentChart.Titles.Count - 1].Text = string.Empty;
+        this.RoseChart.Titles[0].Text = BuildCombinedTitle();
+        this.RoseChart.Titles[this.RoseChart.Titles.Count - 1].Text = string.Empty;
         this.SecondaryRowsGrid.Rows.Clear();
         // Unlike the primary version, this writes chartHeight and then shows SpokeCount unchanged,
         // so the spoke count is not reset to chartPointSize here.
