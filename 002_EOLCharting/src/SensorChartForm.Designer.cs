@@ -29,7 +29,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         this.chartTab = new TabPage();
         this.tableTab = new TabPage();
         this.chartTabLayout = new TableLayoutPanel();
-        this.ReactivePowerChart = new Chart();
+        this.PolarChart = new Chart();
         this.summaryTab = new TabPage();
         this.detailsTab = new TabPage();
         this.settingsTab = new TabPage();
@@ -893,7 +893,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         Elements(this.mainChart, new[] { StringLookup.GetString(1528221440), StringLookup.GetString(1528221468), StringLookup.GetString(1528221496), "UIChart", "Rosa de los vientos" }, new[] { StringLookup.GetString(1528219335), StringLookup.GetString(1528217970), StringLookup.GetString(1528218073), "UILegend_Presets", "UILegend_Vignette", "UILegend_Preset", "UILegend_Variables" });
         Elements(this.RoseChart, new[] { StringLookup.GetString(1528221440) }, new[] { StringLookup.GetString(1528219335) });
         Elements(this.chart, new[] { StringLookup.GetString(1528221440) }, new[] { StringLookup.GetString(1528219335) });
-        Elements(this.ReactivePowerChart, new[] { StringLookup.GetString(1528221440) }, new[] { StringLookup.GetString(1528219335) });
+        Elements(this.PolarChart, new[] { StringLookup.GetString(1528221440) }, new[] { StringLookup.GetString(1528219335) });
         Elements(this.FrequencyChart, new[] { StringLookup.GetString(1528221440) }, new[] { StringLookup.GetString(1528219335) });
         Elements(this.VoltageChart, new[] { StringLookup.GetString(1528221440) }, new[] { StringLookup.GetString(1528219335) });
         Elements(this.chart2, new[] { StringLookup.GetString(1528221440) }, new[] { StringLookup.GetString(1528219335) });
@@ -919,7 +919,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         this.mainChart.ContextMenuStrip = this.rowContextMenu;
         this.RoseChart.ContextMenuStrip = this.rowContextMenu;
         this.chart.ContextMenuStrip = this.rowContextMenu;
-        this.ReactivePowerChart.ContextMenuStrip = this.rowContextMenu;
+        this.PolarChart.ContextMenuStrip = this.rowContextMenu;
         this.FrequencyChart.ContextMenuStrip = this.rowContextMenu;
         this.VoltageChart.ContextMenuStrip = this.rowContextMenu;
         this.chart2.ContextMenuStrip = this.rowContextMenu;
@@ -1020,7 +1020,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             this.ShowDeviationCheck, this.exportFooterLabelA, this.exportFooterComboA, this.exportFooterLabelB,
             this.exportFooterComboB),
             this.summaryExportMenu, this.summaryExportMenuItem, this.summaryPrintMenu, this.summaryPrintMenuItem, false);
-        Tab(this.tableTab, StringLookup.GetString(1528233736), this.chartTabLayout, Column(this.exportLayout, this.previewContainer, this.exportContainer), this.ReactivePowerChart, this.summaryContainer);
+        Tab(this.tableTab, StringLookup.GetString(1528233736), this.chartTabLayout, Column(this.exportLayout, this.previewContainer, this.exportContainer), this.PolarChart, this.summaryContainer);
         Side(this.detailContainer, Flow(
             this.ShowPowerCheck, this.searchLabel, this.columnSensorBox, this.fieldLabel, this.binWidthTextBox,
             this.columnLabelsCheck, this.detailIncludeCheck, this.dateRangeBottomLabelA, this.dateRangeBottomPickerA,
@@ -1266,8 +1266,8 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         this.validationSidePickerA.ValueChanged += this.ShowStartTimeError;
         this.validationSidePickerB.ValueChanged += this.ShowEndTimeError;
         this.validationFooterButtonE.Click += this.OpenChartWindow;
-        this.ReactivePowerChart.MouseEnter += this.FocusChart;
-        this.ReactivePowerChart.GetToolTipText += this.FormatChartToolTip;
+        this.PolarChart.MouseEnter += this.FocusChart;
+        this.PolarChart.GetToolTipText += this.FormatChartToolTip;
         this.ShowSpeedCheck.CheckedChanged += this.ShowPrimaryView;
         this.ShowDeviationCheck.CheckedChanged += this.ShowSecondaryView;
         this.PolarMeasuredDataRadio.CheckedChanged += this.SelectSeriesModeOne;

@@ -182,7 +182,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
     private TabPage chartTab;
     private TabPage tableTab;
     private TableLayoutPanel chartTabLayout;
-    private Chart ReactivePowerChart;
+    private Chart PolarChart;
     private TabPage summaryTab;
     private TabPage detailsTab;
     private TabPage settingsTab;

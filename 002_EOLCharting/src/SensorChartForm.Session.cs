@@ -32,9 +32,9 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
         FrequencyChart.BackImage = ChartBackgroundImage;
         FrequencyChart.BackImageAlignment = System.Windows.Forms.DataVisualization.Charting.ChartImageAlignmentStyle.BottomRight;
         FrequencyChart.BackImageWrapMode = System.Windows.Forms.DataVisualization.Charting.ChartImageWrapMode.Unscaled;
-        ReactivePowerChart.BackImage = ChartBackgroundImage;
-        ReactivePowerChart.BackImageAlignment = System.Windows.Forms.DataVisualization.Charting.ChartImageAlignmentStyle.BottomRight;
-        ReactivePowerChart.BackImageWrapMode = System.Windows.Forms.DataVisualization.Charting.ChartImageWrapMode.Unscaled;
+        PolarChart.BackImage = ChartBackgroundImage;
+        PolarChart.BackImageAlignment = System.Windows.Forms.DataVisualization.Charting.ChartImageAlignmentStyle.BottomRight;
+        PolarChart.BackImageWrapMode = System.Windows.Forms.DataVisualization.Charting.ChartImageWrapMode.Unscaled;
         VoltageChart.BackImage = ChartBackgroundImage;
         VoltageChart.BackImageAlignment = System.Windows.Forms.DataVisualization.Charting.ChartImageAlignmentStyle.BottomRight;
         VoltageChart.BackImageWrapMode = System.Windows.Forms.DataVisualization.Charting.ChartImageWrapMode.Unscaled;

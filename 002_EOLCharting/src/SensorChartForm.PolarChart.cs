@@ -372,14 +372,14 @@ public sealed partial class SensorChartForm : Form, IPageGrid {
     private void InitializeChartLayout2() {
         // Builds the fixed layout the polar methods rely on. Two titles are added: index 0 is the
         // main title and the last one is the sensor-pair subtitle.
-        ReactivePowerChart.Series.Clear();
+        PolarChart.Series.Clear();
         ExpandChartSidePanel(null, null);
         // The legend has to be added before it can be looked up by name on the next line.
-        ReactivePowerChart.Legends.Add(CreateLegend(StringLookup.GetString(1528218037)));
-        ReactivePowerChart.Legends[StringLookup.GetString(1528218037)].Enabled = false;
-        ReactivePowerChart.Legends[StringLookup.GetString(1528219335)].Enabled = false;
-        ReactivePowerChart.Titles.Add(new Title());
-        ReactivePowerChart.Titles.Add(new Title());
+        PolarChart.Legends.Add(CreateLegend(StringLookup.GetString(1528218037)));
+        PolarChart.Legends[StringLookup.GetString(1528218037)].Enabled = false;
+        PolarChart.Legends[StringLookup.GetString(1528219335)].Enabled = false;
+        PolarChart.Titles.Add(new Title());
+        PolarChart.Titles.Add(new Title());
         chartTabLayout.ColumnStyles[2].SizeType = SizeType.Absolute;
         chartTabLayout.ColumnStyles[2].Width = 40;
         summaryContainer.TopToolStripPanelVisible = false;
@@ -395,11 +395,11 @@ public sealed partial class SensorChartForm : Form, IPageGrid {
     /// </summary>
     private void LoadPrimaryChartData() {
         // Rendering errors are suppressed instead of being raised while the series are rebuilt.
-        ReactivePowerChart.SuppressExceptions = true;
+        PolarChart.SuppressExceptions = true;
         sortOrderCombo.SelectedIndex = -1;
-        ReactivePowerChart.Series.Clear();
-        ReactivePowerChart.Titles[0].Text = BuildTitle();
-        ReactivePowerChart.Titles[ReactivePowerChart.Titles.Count - 1].Text = string.Empty;
+        PolarChart.Series.Clear();
+        PolarChart.Titles[0].Text = BuildTitle();
+        PolarChart.Titles[PolarChart.Titles.Count - 1].Text = string.Empty;
         sortByCombo.Items.Clear();
         sortOrderCombo.Items.Clear();
         int selected;
@@ -431,11 +431,11 @@ public sealed partial class SensorChartForm : Form, IPageGrid {
     /// Carga los datos al combobox para el gráfico polar de la segunda medición
     /// </summary>
     private void LoadSecondaryChartData() {
-        ReactivePowerChart.SuppressExceptions = true;
+        PolarChart.SuppressExceptions = true;
         exportFooterComboB.SelectedIndex = -1;
-        ReactivePowerChart.Series.Clear();
-        ReactivePowerChart.Titles[0].Text = BuildCombinedTitle();
-        ReactivePowerChart.Titles[ReactivePowerChart.Titles.Count - 1].Text = string.Empty;
+        PolarChart.Series.Clear();
+        PolarChart.Titles[0].Text = BuildCombinedTitle();
+        PolarChart.Titles[PolarChart.Titles.Count - 1].Text = string.Empty;
         exportFooterComboA.Items.Clear();
         exportFooterComboB.Items.Clear();
         int selected;
@@ -467,7 +467,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid {
     private void RenderChartSeries() {
         // Rebuilds the polar chart from scratch. Series for the first run and, when present, the
         // second run are filled over the range from startDate to endDate.
-        ReactivePowerChart.Series.Clear();
+        PolarChart.Series.Clear();
         System.Windows.Forms.DataVisualization.Charting.Series secondPolar, firstPolar;
         // The radios are checked in order and the last checked one wins; with none checked, mode
         // stays empty.
@@ -484,20 +484,20 @@ public sealed partial class SensorChartForm : Form, IPageGrid {
             // Both sensors must be chosen. Returning here skips the secondary block as well.
             if (sortOrderCombo.SelectedIndex < 0 || sortByCombo.SelectedIndex < 0)
                 return;
-            ReactivePowerChart.Titles[0].Text = BuildTitle();
+            PolarChart.Titles[0].Text = BuildTitle();
             this.Cursor = Cursors.WaitCursor;
             SeriesCopy xColumn = (SeriesCopy)sortOrderCombo.SelectedItem;
             SeriesCopy yColumn = (SeriesCopy)sortByCombo.SelectedItem;
-            ReactivePowerChart.Titles[ReactivePowerChart.Titles.Count - 1].Text = yColumn.ToString().TrimEnd(new char[0]) + StringLookup.GetString(1528218523) + xColumn.ToString().TrimEnd(new char[0]);
+            PolarChart.Titles[PolarChart.Titles.Count - 1].Text = yColumn.ToString().TrimEnd(new char[0]) + StringLookup.GetString(1528218523) + xColumn.ToString().TrimEnd(new char[0]);
             firstPolar = new System.Windows.Forms.DataVisualization.Charting.Series();
             firstPolar.ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Polar;
             firstPolar.Name = yColumn.ToString().TrimEnd(new char[0]) + StringLookup.GetString(1528218523) + xColumn.ToString().TrimEnd(new char[0]);
             firstPolar.CustomProperties = StringLookup.GetString(1528218535);
-            ReactivePowerChart.Series.Add(firstPolar);
+            PolarChart.Series.Add(firstPolar);
             primarySeries.CopyPointsInRange(xColumn, yColumn, firstPolar, startDate, endDate, mode);
             if (bodySortCheck.Checked)
-                ReactivePowerChart.Legends[StringLookup.GetString(1528218037)].Enabled = true;
-            else ReactivePowerChart.Legends[StringLookup.GetString(1528218037)].Enabled = false;
+                PolarChart.Legends[StringLookup.GetString(1528218037)].Enabled = true;
+            else PolarChart.Legends[StringLookup.GetString(1528218037)].Enabled = false;
             // Integer division, so the step is 0 until the series has at least legendItemCount
             // points. For example, 1000 points with legendItemCount 10 give a step of 100.
             // legendItemCount must not be zero.
@@ -506,9 +506,9 @@ public sealed partial class SensorChartForm : Form, IPageGrid {
                 primarySeries.ColorPointsByGroup(firstPolar, step);
             // If the axes cannot be scaled, every series is removed, not just the one added here.
             try {
-                ReactivePowerChart.ChartAreas[StringLookup.GetString(1528221440)].RecalculateAxesScale();
+                PolarChart.ChartAreas[StringLookup.GetString(1528221440)].RecalculateAxesScale();
             } catch {
-                ReactivePowerChart.Series.Clear();
+                PolarChart.Series.Clear();
             }
             isVisibleLog = true;
         }
@@ -519,8 +519,8 @@ public sealed partial class SensorChartForm : Form, IPageGrid {
                 this.Cursor = Cursors.Default;
                 return;
             }
-            ReactivePowerChart.Titles[0].Text = BuildCombinedTitle();
-            ReactivePowerChart.Titles[ReactivePowerChart.Titles.Count - 1].Text = string.Empty;
+            PolarChart.Titles[0].Text = BuildCombinedTitle();
+            PolarChart.Titles[PolarChart.Titles.Count - 1].Text = string.Empty;
             SeriesCopy xColumn = (SeriesCopy)exportFooterComboB.SelectedItem;
             SeriesCopy yColumn = (SeriesCopy)exportFooterComboA.SelectedItem;
             secondPolar = new System.Windows.Forms.DataVisualization.Charting.Series();
@@ -530,22 +530,22 @@ public sealed partial class SensorChartForm : Form, IPageGrid {
             // Series names must be unique in the collection, so a clash with the first polar
             // series makes Add throw. The retry adds a fixed suffix to the name.
             try {
-                ReactivePowerChart.Series.Add(secondPolar);
+                PolarChart.Series.Add(secondPolar);
             } catch {
                 secondPolar.Name = secondPolar.Name.ToString() + StringLookup.GetString(1528218262);
-                ReactivePowerChart.Series.Add(secondPolar);
+                PolarChart.Series.Add(secondPolar);
             }
             secondarySeries.CopyPointsInRange(xColumn, yColumn, secondPolar, startDate, endDate, mode);
             if (bodySortCheck.Checked)
-                ReactivePowerChart.Legends[StringLookup.GetString(1528218037)].Enabled = true;
-            else ReactivePowerChart.Legends[StringLookup.GetString(1528218037)].Enabled = false;
+                PolarChart.Legends[StringLookup.GetString(1528218037)].Enabled = true;
+            else PolarChart.Legends[StringLookup.GetString(1528218037)].Enabled = false;
             int step = secondPolar.Points.Count / legendItemCount;
             if (bodySortCheck.Checked && step > 0)
                 primarySeries.ColorPointsByGroup(secondPolar, step);
             try {
-                ReactivePowerChart.ChartAreas[StringLookup.GetString(1528221440)].RecalculateAxesScale();
+                PolarChart.ChartAreas[StringLookup.GetString(1528221440)].RecalculateAxesScale();
             } catch {
-                ReactivePowerChart.Series.Clear();
+                PolarChart.Series.Clear();
             }
             reactiveDualPending = true;
         }
