@@ -239,7 +239,7 @@ namespace Tests
         {
             Arrancar(new[] { FicheroDeDatos("a.wnd", new DateTime(2024, 1, 1)) }, ventana =>
             {
-                Assert.Equal(6, MostrarGrafica(ventana, "FrequencyChart").Series[0].Points.Sum(p => p.YValues[0])); // 5 a 10: el 10, en el borde de dos barras, una vez
+                Assert.Equal(6, MostrarGrafica(ventana, "BarChart").Series[0].Points.Sum(p => p.YValues[0])); // 5 a 10: el 10, en el borde de dos barras, una vez
             });
         }
 
@@ -303,7 +303,7 @@ namespace Tests
             Arrancar(new[] { FicheroDeTorre() }, ventana =>
             {
                 TabControl pestañas = Campo<TabControl>(ventana, "ChartTabs");
-                foreach (string grafica in new[] { "mainChart", "RoseChart", "chart", "PolarChart", "FrequencyChart", "VoltageChart", "PowerChart", "SummaryChart" })
+                foreach (string grafica in new[] { "mainChart", "RoseChart", "chart", "PolarChart", "BarChart", "VoltageChart", "PowerChart", "SummaryChart" })
                 {
                     Chart chart = Campo<Chart>(ventana, grafica);
                     Control pagina = chart;

@@ -34,7 +34,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         this.detailsTab = new TabPage();
         this.settingsTab = new TabPage();
         this.detailsLayout = new TableLayoutPanel();
-        this.FrequencyChart = new Chart();
+        this.BarChart = new Chart();
         this.histogramLayout = new TableLayoutPanel();
         this.VoltageChart = new Chart();
         this.trendLayout = new TableLayoutPanel();
@@ -894,7 +894,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         Elements(this.RoseChart, new[] { StringLookup.GetString(1528221440) }, new[] { StringLookup.GetString(1528219335) });
         Elements(this.chart, new[] { StringLookup.GetString(1528221440) }, new[] { StringLookup.GetString(1528219335) });
         Elements(this.PolarChart, new[] { StringLookup.GetString(1528221440) }, new[] { StringLookup.GetString(1528219335) });
-        Elements(this.FrequencyChart, new[] { StringLookup.GetString(1528221440) }, new[] { StringLookup.GetString(1528219335) });
+        Elements(this.BarChart, new[] { StringLookup.GetString(1528221440) }, new[] { StringLookup.GetString(1528219335) });
         Elements(this.VoltageChart, new[] { StringLookup.GetString(1528221440) }, new[] { StringLookup.GetString(1528219335) });
         Elements(this.chart2, new[] { StringLookup.GetString(1528221440) }, new[] { StringLookup.GetString(1528219335) });
         Elements(this.ShearChart, new[] { StringLookup.GetString(1528221440) }, new[] { StringLookup.GetString(1528219335) });
@@ -920,7 +920,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         this.RoseChart.ContextMenuStrip = this.rowContextMenu;
         this.chart.ContextMenuStrip = this.rowContextMenu;
         this.PolarChart.ContextMenuStrip = this.rowContextMenu;
-        this.FrequencyChart.ContextMenuStrip = this.rowContextMenu;
+        this.BarChart.ContextMenuStrip = this.rowContextMenu;
         this.VoltageChart.ContextMenuStrip = this.rowContextMenu;
         this.chart2.ContextMenuStrip = this.rowContextMenu;
         this.ShearChart.ContextMenuStrip = this.rowContextMenu;
@@ -1031,7 +1031,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         Side(this.histogramToolContainer, Flow(
             this.ShowCurrentCheck, this.summaryBodyLabel, this.histogramSensorBox, this.bodyIncludeCheck),
             this.bodyMenu, this.bodyMenuItem, this.bodyExportMenu, this.bodyExportMenuItem, false);
-        Tab(this.detailsTab, StringLookup.GetString(1528233761), this.detailsLayout, Column(this.chartOptionsLayout, this.detailContainer, this.bodyContainer), this.FrequencyChart, this.histogramToolContainer);
+        Tab(this.detailsTab, StringLookup.GetString(1528233761), this.detailsLayout, Column(this.chartOptionsLayout, this.detailContainer, this.bodyContainer), this.BarChart, this.histogramToolContainer);
         Side(this.resultsContainer, Flow(
             this.ShowFrequencyCheck, this.machineLabel, this.machineCombo, this.categoryCombo, this.primaryPolarAngleBox,
             this.dateLabel, this.levelCombo, this.statusLabel, this.primaryPolarOffsetBox, this.autoRefreshCheck,
@@ -1283,7 +1283,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         this.dateRangeFooterButtonB.Click += this.ResetRenderedTimeRange;
         this.dateRangeFooterPickerA.ValueChanged += this.ShowChartStartError;
         this.dateRangeFooterPickerB.ValueChanged += this.ShowChartEndError;
-        this.FrequencyChart.MouseEnter += this.FocusChart;
+        this.BarChart.MouseEnter += this.FocusChart;
         this.VoltageChart.MouseEnter += this.FocusChart;
         this.chart2.MouseEnter += this.FocusChart;
         this.chart2.GetToolTipText += this.OnChartToolTip;

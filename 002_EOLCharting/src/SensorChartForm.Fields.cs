@@ -187,7 +187,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
     private TabPage detailsTab;
     private TabPage settingsTab;
     private TableLayoutPanel detailsLayout;
-    private Chart FrequencyChart;
+    private Chart BarChart;
     private TableLayoutPanel histogramLayout;
     private Chart VoltageChart;
     private TableLayoutPanel trendLayout;

@@ -6,7 +6,7 @@ using EOLCharting;
 using EOLManagerLibrary;
 
 /// <summary>
-/// The frequency-distribution tab (FrequencyChart) and the directional-analysis tab (VoltageChart):
+/// The frequency-distribution tab (BarChart) and the directional-analysis tab (VoltageChart):
 /// their set-up, their sensor lists and their drawing, which the rest of the form calls.
 /// </summary>
 public sealed partial class SensorChartForm : Form, IPageGrid
@@ -60,10 +60,10 @@ public sealed partial class SensorChartForm : Form, IPageGrid
     /// </summary>
     private void RedrawColumnCharts()
     {
-        FrequencyChart.Series.Clear();
+        BarChart.Series.Clear();
         if (!double.TryParse(binWidthTextBox.Text, out binWidth) || binWidth <= 0)
             binWidth = 1;
-        FrequencyChart.Titles[0].Text = hasSecondaryData ? BuildCombinedTitle() : BuildTitle();
+        BarChart.Titles[0].Text = hasSecondaryData ? BuildCombinedTitle() : BuildTitle();
         if (ShowPowerCheck.Checked && columnSensorBox.SelectedIndex >= 0)
             AddHistogram(primarySeries, (SeriesCopy)columnSensorBox.SelectedItem, columnLabelsCheck.Checked, StringLookup.GetString(1528219335), string.Empty);
         if (hasSecondaryData && ShowCurrentCheck.Checked && histogramSensorBox.SelectedIndex >= 0)
@@ -79,9 +79,9 @@ public sealed partial class SensorChartForm : Form, IPageGrid
     {
         Series bars = new Series(column.ToString() + suffix) { ChartType = SeriesChartType.Column, Color = column.CopiedSeries.Color };
         source.BuildHistogram(column, bars, out double min, out double max, binWidth, startDate, endDate, 0, false);
-        FrequencyChart.Series.Add(bars);
-        FrequencyChart.Titles[FrequencyChart.Titles.Count - 1].Text = column.ToString();
-        Legend legend = FrequencyChart.Legends[legendName];
+        BarChart.Series.Add(bars);
+        BarChart.Titles[BarChart.Titles.Count - 1].Text = column.ToString();
+        Legend legend = BarChart.Legends[legendName];
         legend.Enabled = weibull && detailIncludeCheck.Checked;
         double total = bars.Points.Sum(p => p.YValues[0]);
         Series transformed = new Series();
@@ -101,7 +101,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         Series curve = new Series(bars.Name + " Weibull") { ChartType = SeriesChartType.Spline, Color = bars.Color, BorderWidth = 2 };
         foreach (DataPoint bar in bars.Points.Where(p => p.XValue > 0))
             curve.Points.AddXY(bar.XValue, total * binWidth * k / c * Math.Pow(bar.XValue / c, k - 1) * Math.Exp(-Math.Pow(bar.XValue / c, k)));
-        FrequencyChart.Series.Add(curve);
+        BarChart.Series.Add(curve);
         legend.CustomItems[0].Cells[0].Text = "k = " + k.ToString("0.00") + "   c = " + c.ToString("0.00");
     }
 

@@ -737,26 +737,26 @@ public sealed partial class SensorChartForm : Form, IPageGrid {
     /// later. Both legends start disabled and docked at the bottom.
     /// </summary>
     private void InitializeSecondaryChart() {
-        FrequencyChart.Series.Clear();
+        BarChart.Series.Clear();
         OnPrimaryTopDock(null, null);
-        FrequencyChart.Titles.Add(new Title());
-        FrequencyChart.Titles.Add(new Title());
+        BarChart.Titles.Add(new Title());
+        BarChart.Titles.Add(new Title());
         LegendItem firstItem = new System.Windows.Forms.DataVisualization.Charting.LegendItem();
         LegendCell firstCell = new LegendCell();
         firstCell.CellType = LegendCellType.Text;
         firstItem.Cells.Add(firstCell);
-        FrequencyChart.Legends[StringLookup.GetString(1528219335)].CustomItems.Add(firstItem);
-        FrequencyChart.Legends[StringLookup.GetString(1528219335)].Enabled = false;
-        FrequencyChart.Legends[StringLookup.GetString(1528219335)].Docking = Docking.Bottom;
+        BarChart.Legends[StringLookup.GetString(1528219335)].CustomItems.Add(firstItem);
+        BarChart.Legends[StringLookup.GetString(1528219335)].Enabled = false;
+        BarChart.Legends[StringLookup.GetString(1528219335)].Docking = Docking.Bottom;
         LegendItem secondItem = new System.Windows.Forms.DataVisualization.Charting.LegendItem();
         LegendCell secondCell = new LegendCell();
         secondCell.CellType = LegendCellType.Text;
         secondItem.Cells.Add(secondCell);
         Legend secondLegend = new Legend(StringLookup.GetString(1528218037));
-        FrequencyChart.Legends.Add(secondLegend);
-        FrequencyChart.Legends[StringLookup.GetString(1528218037)].CustomItems.Add(secondItem);
-        FrequencyChart.Legends[StringLookup.GetString(1528218037)].Enabled = false;
-        FrequencyChart.Legends[StringLookup.GetString(1528218037)].Docking = Docking.Bottom;
+        BarChart.Legends.Add(secondLegend);
+        BarChart.Legends[StringLookup.GetString(1528218037)].CustomItems.Add(secondItem);
+        BarChart.Legends[StringLookup.GetString(1528218037)].Enabled = false;
+        BarChart.Legends[StringLookup.GetString(1528218037)].Docking = Docking.Bottom;
         chartOptionsLayout.RowStyles[1].SizeType = SizeType.Absolute;
         chartOptionsLayout.RowStyles[1].Height = 95;
         bodyContainer.TopToolStripPanelVisible = false;
@@ -774,11 +774,11 @@ public sealed partial class SensorChartForm : Form, IPageGrid {
         // Lists every column of the primary run and resets the bin width to 1 each time data is
         // loaded. The first numeric temperature column is preselected, or the first column when
         // none matches.
-        FrequencyChart.SuppressExceptions = true;
+        BarChart.SuppressExceptions = true;
         columnSensorBox.SelectedIndex = -1;
-        FrequencyChart.Series.Clear();
-        FrequencyChart.Titles[0].Text = BuildTitle();
-        FrequencyChart.Titles[FrequencyChart.Titles.Count - 1].Text = string.Empty;
+        BarChart.Series.Clear();
+        BarChart.Titles[0].Text = BuildTitle();
+        BarChart.Titles[BarChart.Titles.Count - 1].Text = string.Empty;
         columnSensorBox.Items.Clear();
         foreach (SeriesCopy column in primarySeries.SeriesGroups)
             columnSensorBox.Items.Add(column);

@@ -370,7 +370,7 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
 			mainChart.BackColor = System.Drawing.Color.White;
 			RoseChart.BackColor = System.Drawing.Color.White;
 			PolarChart.BackColor = System.Drawing.Color.White;
-			FrequencyChart.BackColor = System.Drawing.Color.White;
+			BarChart.BackColor = System.Drawing.Color.White;
 			VoltageChart.BackColor = System.Drawing.Color.White;
 			chart2.BackColor = System.Drawing.Color.White;
 			ShearChart.BackColor = System.Drawing.Color.White;
@@ -380,7 +380,7 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
 		mainChart.BackColor = System.Drawing.Color.Black;
 		RoseChart.BackColor = System.Drawing.Color.Black;
 		PolarChart.BackColor = System.Drawing.Color.Black;
-		FrequencyChart.BackColor = System.Drawing.Color.Black;
+		BarChart.BackColor = System.Drawing.Color.Black;
 		VoltageChart.BackColor = System.Drawing.Color.Black;
 		chart2.BackColor = System.Drawing.Color.Black;
 		ShearChart.BackColor = System.Drawing.Color.Black;
