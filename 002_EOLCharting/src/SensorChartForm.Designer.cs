@@ -36,7 +36,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         this.detailsLayout = new TableLayoutPanel();
         this.BarChart = new Chart();
         this.histogramLayout = new TableLayoutPanel();
-        this.VoltageChart = new Chart();
+        this.ShadingChart = new Chart();
         this.trendLayout = new TableLayoutPanel();
         this.trendChart = new Chart();
         this.filterLayout2 = new TableLayoutPanel();
@@ -895,7 +895,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         Elements(this.chart, new[] { StringLookup.GetString(1528221440) }, new[] { StringLookup.GetString(1528219335) });
         Elements(this.PolarChart, new[] { StringLookup.GetString(1528221440) }, new[] { StringLookup.GetString(1528219335) });
         Elements(this.BarChart, new[] { StringLookup.GetString(1528221440) }, new[] { StringLookup.GetString(1528219335) });
-        Elements(this.VoltageChart, new[] { StringLookup.GetString(1528221440) }, new[] { StringLookup.GetString(1528219335) });
+        Elements(this.ShadingChart, new[] { StringLookup.GetString(1528221440) }, new[] { StringLookup.GetString(1528219335) });
         Elements(this.chart2, new[] { StringLookup.GetString(1528221440) }, new[] { StringLookup.GetString(1528219335) });
         Elements(this.ShearChart, new[] { StringLookup.GetString(1528221440) }, new[] { StringLookup.GetString(1528219335) });
         Elements(this.PowerChart, new[] { StringLookup.GetString(1528221440) }, new[] { StringLookup.GetString(1528219335) });
@@ -921,7 +921,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         this.chart.ContextMenuStrip = this.rowContextMenu;
         this.PolarChart.ContextMenuStrip = this.rowContextMenu;
         this.BarChart.ContextMenuStrip = this.rowContextMenu;
-        this.VoltageChart.ContextMenuStrip = this.rowContextMenu;
+        this.ShadingChart.ContextMenuStrip = this.rowContextMenu;
         this.chart2.ContextMenuStrip = this.rowContextMenu;
         this.ShearChart.ContextMenuStrip = this.rowContextMenu;
         this.PowerChart.ContextMenuStrip = this.rowContextMenu;
@@ -1046,7 +1046,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             this.ShowVoltageCheck, this.exportLabelA, this.exportComboD, this.exportComboC, this.exportComboB,
             this.exportLabelB, this.exportComboA, this.exportOptionLabel, this.exportOptionText),
             this.exportToolsMenu, this.exportToolsMenuItem, this.exportOutputMenu, this.exportOutputMenuItem, false);
-        Tab(this.settingsTab, StringLookup.GetString(1528233791), this.histogramLayout, Column(this.searchLayout, this.resultsContainer, this.reportOuterContainer), this.VoltageChart, this.containerTailContainer);
+        Tab(this.settingsTab, StringLookup.GetString(1528233791), this.histogramLayout, Column(this.searchLayout, this.resultsContainer, this.reportOuterContainer), this.ShadingChart, this.containerTailContainer);
         Side(this.filtersContainer, Flow(
             this.ShowTemperatureCheck, this.mainOptionLabel, this.mainOptionCombo, this.mainLowerLabel,
             this.mainLowerTextBox, this.mainLowerNote, this.mainBottomLabel, this.mainBottomCombo, this.mainBottomCaption,
@@ -1284,7 +1284,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         this.dateRangeFooterPickerA.ValueChanged += this.ShowChartStartError;
         this.dateRangeFooterPickerB.ValueChanged += this.ShowChartEndError;
         this.BarChart.MouseEnter += this.FocusChart;
-        this.VoltageChart.MouseEnter += this.FocusChart;
+        this.ShadingChart.MouseEnter += this.FocusChart;
         this.chart2.MouseEnter += this.FocusChart;
         this.chart2.GetToolTipText += this.OnChartToolTip;
         this.ShowTemperatureCheck.CheckedChanged += this.OnPrimaryEnabledChanged;

@@ -189,7 +189,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
     private TableLayoutPanel detailsLayout;
     private Chart BarChart;
     private TableLayoutPanel histogramLayout;
-    private Chart VoltageChart;
+    private Chart ShadingChart;
     private TableLayoutPanel trendLayout;
     private Chart trendChart;
     private TableLayoutPanel filterLayout2;

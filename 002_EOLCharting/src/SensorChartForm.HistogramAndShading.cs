@@ -6,7 +6,7 @@ using EOLCharting;
 using EOLManagerLibrary;
 
 /// <summary>
-/// The frequency-distribution tab (BarChart) and the directional-analysis tab (VoltageChart):
+/// The frequency-distribution tab (BarChart) and the directional-analysis tab (ShadingChart):
 /// their set-up, their sensor lists and their drawing, which the rest of the form calls.
 /// </summary>
 public sealed partial class SensorChartForm : Form, IPageGrid
@@ -17,12 +17,12 @@ public sealed partial class SensorChartForm : Form, IPageGrid
     /// </summary>
     private void InitializeSecondaryChart2()
     {
-        VoltageChart.Series.Clear();
-        VoltageChart.Titles.Add(new Title());
-        VoltageChart.Titles.Add(new Title());
-        VoltageChart.Legends.Add(CreateLegend(StringLookup.GetString(1528218037)));
-        VoltageChart.Legends[StringLookup.GetString(1528218037)].Enabled = false;
-        VoltageChart.Legends[StringLookup.GetString(1528219335)].Enabled = false;
+        ShadingChart.Series.Clear();
+        ShadingChart.Titles.Add(new Title());
+        ShadingChart.Titles.Add(new Title());
+        ShadingChart.Legends.Add(CreateLegend(StringLookup.GetString(1528218037)));
+        ShadingChart.Legends[StringLookup.GetString(1528218037)].Enabled = false;
+        ShadingChart.Legends[StringLookup.GetString(1528219335)].Enabled = false;
         histogramLayout.ColumnStyles[2].SizeType = SizeType.Absolute;
         histogramLayout.ColumnStyles[2].Width = 40;
         containerTailContainer.TopToolStripPanelVisible = false;
@@ -107,15 +107,15 @@ public sealed partial class SensorChartForm : Form, IPageGrid
 
     private void ResetPrimaryPolarOptions()
     {
-        VoltageChart.Series.Clear();
-        VoltageChart.Titles[0].Text = BuildTitle();
+        ShadingChart.Series.Clear();
+        ShadingChart.Titles[0].Text = BuildTitle();
         FillShadingLists(primarySeries, machineCombo, categoryCombo, primaryPolarAngleBox, levelCombo);
     }
 
     private void ResetSecondaryPolarOptions()
     {
-        VoltageChart.Series.Clear();
-        VoltageChart.Titles[0].Text = BuildCombinedTitle();
+        ShadingChart.Series.Clear();
+        ShadingChart.Titles[0].Text = BuildCombinedTitle();
         FillShadingLists(secondarySeries, exportComboD, exportComboC, exportComboB, exportComboA);
     }
 
@@ -155,7 +155,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
     /// </summary>
     private void RedrawPolarCharts()
     {
-        VoltageChart.Series.Clear();
+        ShadingChart.Series.Clear();
         string mode = string.Empty;
         if (ShadingMeasuredDataRadio.Checked)
             mode = StringLookup.GetString(1528218362);
@@ -169,7 +169,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             AddShadingSeries(primarySeries, machineCombo, categoryCombo, primaryPolarAngleBox, levelCombo, primaryPolarOffsetBox, mode, string.Empty);
         if (hasSecondaryData && ShowVoltageCheck.Checked)
             AddShadingSeries(secondarySeries, exportComboD, exportComboC, exportComboB, exportComboA, exportOptionText, mode, StringLookup.GetString(1528218262));
-        VoltageChart.Legends[StringLookup.GetString(1528218037)].Enabled = autoRefreshCheck.Checked;
+        ShadingChart.Legends[StringLookup.GetString(1528218037)].Enabled = autoRefreshCheck.Checked;
     }
 
     private void AddShadingSeries(ChartColorizer source, ComboBox first, ComboBox operation, ComboBox second, ComboBox reference, TextBox threshold, string mode, string suffix)
@@ -180,12 +180,12 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         SeriesCopy a = (SeriesCopy)first.SelectedItem;
         SeriesCopy b = (SeriesCopy)second.SelectedItem;
         Series polar = new Series(a + " " + operation.SelectedItem + " " + b + suffix) { ChartType = SeriesChartType.Polar, CustomProperties = StringLookup.GetString(1528218535) };
-        VoltageChart.Series.Add(polar);
+        ShadingChart.Series.Add(polar);
         source.AppendDerivedPoints((SeriesCopy)reference.SelectedItem, a, b, polar, startDate, endDate, minimum, operation.SelectedIndex, mode);
         int step = polar.Points.Count / legendItemCount;
         if (autoRefreshCheck.Checked && step > 0)
             source.ColorPointsByGroup(polar, step);
-        VoltageChart.Titles[0].Text = hasSecondaryData ? BuildCombinedTitle() : BuildTitle();
-        VoltageChart.Titles[VoltageChart.Titles.Count - 1].Text = polar.Name;
+        ShadingChart.Titles[0].Text = hasSecondaryData ? BuildCombinedTitle() : BuildTitle();
+        ShadingChart.Titles[ShadingChart.Titles.Count - 1].Text = polar.Name;
     }
 }

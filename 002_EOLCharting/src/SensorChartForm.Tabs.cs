@@ -371,7 +371,7 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
 			RoseChart.BackColor = System.Drawing.Color.White;
 			PolarChart.BackColor = System.Drawing.Color.White;
 			BarChart.BackColor = System.Drawing.Color.White;
-			VoltageChart.BackColor = System.Drawing.Color.White;
+			ShadingChart.BackColor = System.Drawing.Color.White;
 			chart2.BackColor = System.Drawing.Color.White;
 			ShearChart.BackColor = System.Drawing.Color.White;
 			PowerChart.BackColor = System.Drawing.Color.White;
@@ -381,7 +381,7 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
 		RoseChart.BackColor = System.Drawing.Color.Black;
 		PolarChart.BackColor = System.Drawing.Color.Black;
 		BarChart.BackColor = System.Drawing.Color.Black;
-		VoltageChart.BackColor = System.Drawing.Color.Black;
+		ShadingChart.BackColor = System.Drawing.Color.Black;
 		chart2.BackColor = System.Drawing.Color.Black;
 		ShearChart.BackColor = System.Drawing.Color.Black;
 		PowerChart.BackColor = System.Drawing.Color.Black;
