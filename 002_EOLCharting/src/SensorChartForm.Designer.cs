@@ -115,7 +115,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         this.colorMenu = new MenuStrip();
         this.colorMenuItem = new ToolStripMenuItem();
         this.colorsLayout = new TableLayoutPanel();
-        this.chart2 = new Chart();
+        this.TurbulenceChart = new Chart();
         this.colorsContainer = new ToolStripContainer();
         this.ShearChart = new Chart();
         this.legendLayout = new TableLayoutPanel();
@@ -896,7 +896,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         Elements(this.PolarChart, new[] { StringLookup.GetString(1528221440) }, new[] { StringLookup.GetString(1528219335) });
         Elements(this.BarChart, new[] { StringLookup.GetString(1528221440) }, new[] { StringLookup.GetString(1528219335) });
         Elements(this.ShadingChart, new[] { StringLookup.GetString(1528221440) }, new[] { StringLookup.GetString(1528219335) });
-        Elements(this.chart2, new[] { StringLookup.GetString(1528221440) }, new[] { StringLookup.GetString(1528219335) });
+        Elements(this.TurbulenceChart, new[] { StringLookup.GetString(1528221440) }, new[] { StringLookup.GetString(1528219335) });
         Elements(this.ShearChart, new[] { StringLookup.GetString(1528221440) }, new[] { StringLookup.GetString(1528219335) });
         Elements(this.PowerChart, new[] { StringLookup.GetString(1528221440) }, new[] { StringLookup.GetString(1528219335) });
         Elements(this.trendChart, new[] { StringLookup.GetString(1528221440) }, new[] { StringLookup.GetString(1528219335) });
@@ -922,7 +922,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         this.PolarChart.ContextMenuStrip = this.rowContextMenu;
         this.BarChart.ContextMenuStrip = this.rowContextMenu;
         this.ShadingChart.ContextMenuStrip = this.rowContextMenu;
-        this.chart2.ContextMenuStrip = this.rowContextMenu;
+        this.TurbulenceChart.ContextMenuStrip = this.rowContextMenu;
         this.ShearChart.ContextMenuStrip = this.rowContextMenu;
         this.PowerChart.ContextMenuStrip = this.rowContextMenu;
         this.SummaryChart.ContextMenuStrip = this.rowContextMenu;
@@ -1062,7 +1062,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             this.altRangeStartTextBox, this.altRangeStartTrackBar, this.mainLowerFooterLabel, this.altRangeEndTextBox,
             this.altRangeEndTrackBar, this.mainLowerSideNote, this.mainLowerFooterNote),
             this.mainLowerMenu, this.mainLowerMenuItem, this.mainLowerToolMenu, this.mainLowerToolItem, false);
-        Tab(this.filtersTab, StringLookup.GetString(1528233820), this.columnLayout, Column(this.headerLayout, this.filtersContainer, this.detailExportContainer), this.chart2, this.chartToolStripContainer);
+        Tab(this.filtersTab, StringLookup.GetString(1528233820), this.columnLayout, Column(this.headerLayout, this.filtersContainer, this.detailExportContainer), this.TurbulenceChart, this.chartToolStripContainer);
         Side(this.colorsContainer, Flow(
             this.ShowSummaryCheck, this.baseFontLabel, this.primaryChartSelector, Group(this.ShearAverageRadio, this.ShearPercentageRadio),
             this.thresholdLabel, this.lowerTextBox, this.lowerLabel, this.primaryEndText, this.upperLabel,
@@ -1285,8 +1285,8 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         this.dateRangeFooterPickerB.ValueChanged += this.ShowChartEndError;
         this.BarChart.MouseEnter += this.FocusChart;
         this.ShadingChart.MouseEnter += this.FocusChart;
-        this.chart2.MouseEnter += this.FocusChart;
-        this.chart2.GetToolTipText += this.OnChartToolTip;
+        this.TurbulenceChart.MouseEnter += this.FocusChart;
+        this.TurbulenceChart.GetToolTipText += this.OnChartToolTip;
         this.ShowTemperatureCheck.CheckedChanged += this.OnPrimaryEnabledChanged;
         this.ShowReactiveCheck.CheckedChanged += this.OnSecondaryEnabledChanged;
         this.mainOptionCombo.SelectedIndexChanged += this.OnPrimaryFirstComboChanged;

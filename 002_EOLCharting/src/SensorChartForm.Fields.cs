@@ -272,7 +272,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
     private MenuStrip colorMenu;
     private ToolStripMenuItem colorMenuItem;
     private TableLayoutPanel colorsLayout;
-    private Chart chart2;
+    private Chart TurbulenceChart;
     private ToolStripContainer colorsContainer;
     private Chart ShearChart;
     private TableLayoutPanel legendLayout;

@@ -372,7 +372,7 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
 			PolarChart.BackColor = System.Drawing.Color.White;
 			BarChart.BackColor = System.Drawing.Color.White;
 			ShadingChart.BackColor = System.Drawing.Color.White;
-			chart2.BackColor = System.Drawing.Color.White;
+			TurbulenceChart.BackColor = System.Drawing.Color.White;
 			ShearChart.BackColor = System.Drawing.Color.White;
 			PowerChart.BackColor = System.Drawing.Color.White;
 			return;
@@ -382,7 +382,7 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
 		PolarChart.BackColor = System.Drawing.Color.Black;
 		BarChart.BackColor = System.Drawing.Color.Black;
 		ShadingChart.BackColor = System.Drawing.Color.Black;
-		chart2.BackColor = System.Drawing.Color.Black;
+		TurbulenceChart.BackColor = System.Drawing.Color.Black;
 		ShearChart.BackColor = System.Drawing.Color.Black;
 		PowerChart.BackColor = System.Drawing.Color.Black;
 	}

@@ -15,8 +15,8 @@ public sealed partial class SensorChartForm : Form, IPageGrid
     {
         // Series are rebuilt from scratch on every call, so any left from the previous draw are
         // removed first; otherwise each redraw would stack another copy.
-        if (chart2.Series.Count > 0)
-            chart2.Series.Clear();
+        if (TurbulenceChart.Series.Count > 0)
+            TurbulenceChart.Series.Clear();
 
         #region Grafica chart original
 
@@ -27,7 +27,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             if (mainOptionCombo.SelectedIndex < 0 || mainBottomCombo.SelectedIndex < 0)
                 return;
 
-            chart2.Titles[0].Text = this.BuildTitle();
+            TurbulenceChart.Titles[0].Text = this.BuildTitle();
 
             SeriesCopy archivo = (SeriesCopy)mainOptionCombo.SelectedItem;
             SeriesCopy archivo2 = (SeriesCopy)mainBottomCombo.SelectedItem;
@@ -49,9 +49,9 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             serieRadar.ChartType = SeriesChartType.Radar;
             // A fixed maximum of 100 matches the value written into sector slots, so the filled
             // sector always reaches the outer edge.
-            chart2.ChartAreas[StringLookup.GetString(1528221496)].AxisY.Maximum = 100;
-            chart2.ChartAreas[StringLookup.GetString(1528221496)].AxisY.LineDashStyle = ChartDashStyle.NotSet;
-            chart2.ChartAreas[StringLookup.GetString(1528221496)].BorderDashStyle = ChartDashStyle.Solid;
+            TurbulenceChart.ChartAreas[StringLookup.GetString(1528221496)].AxisY.Maximum = 100;
+            TurbulenceChart.ChartAreas[StringLookup.GetString(1528221496)].AxisY.LineDashStyle = ChartDashStyle.NotSet;
+            TurbulenceChart.ChartAreas[StringLookup.GetString(1528221496)].BorderDashStyle = ChartDashStyle.Solid;
 
             // One slot per whole degree, 0 to 359, with the index equal to the angle. Slots
             // outside the sector keep the default 0, so only the sector reaches the rim.
@@ -86,7 +86,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
 
             serieRadar.ChartArea = StringLookup.GetString(1528221496);
             serieRadar.Points.DataBindXY(x, y);
-            chart2.Series.Add(serieRadar);
+            TurbulenceChart.Series.Add(serieRadar);
 
             #endregion
 
@@ -94,15 +94,15 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             // only the radar, the markers and the reference curves are drawn.
             if (!bodyZoomCheck.Checked)
             {
-                chart2.Series.Add(serieOriginal1);
-                chart2.Series.Add(serieOriginal2);
+                TurbulenceChart.Series.Add(serieOriginal1);
+                TurbulenceChart.Series.Add(serieOriginal2);
             }
 
-            chart2.Titles[1].Text = UiText.FormMain_ConsultaValoresTitulo + mainOptionCombo.Text.TrimEnd() + StringLookup.GetString(1528221396) + UiText.FormMain_graficarDatos + startDate.ToShortDateString() + UiText.FormMain_y + endDate.ToShortDateString() + StringLookup.GetString(1528221378);
+            TurbulenceChart.Titles[1].Text = UiText.FormMain_ConsultaValoresTitulo + mainOptionCombo.Text.TrimEnd() + StringLookup.GetString(1528221396) + UiText.FormMain_graficarDatos + startDate.ToShortDateString() + UiText.FormMain_y + endDate.ToShortDateString() + StringLookup.GetString(1528221378);
 
-            chart2.ChartAreas[StringLookup.GetString(1528221496)].RecalculateAxesScale();
-            chart2.Titles[2].Visible = true;
-            chart2.Titles[3].Visible = true;
+            TurbulenceChart.ChartAreas[StringLookup.GetString(1528221496)].RecalculateAxesScale();
+            TurbulenceChart.Titles[2].Visible = true;
+            TurbulenceChart.Titles[3].Visible = true;
 
             UpdatePrimaryMarker();
 
@@ -121,8 +121,8 @@ public sealed partial class SensorChartForm : Form, IPageGrid
 
             // This branch runs after the primary one and overwrites its titles, so the combined
             // title wins when both are shown.
-            chart2.Titles[0].Text = this.BuildCombinedTitle();
-            chart2.Titles[1].Text = string.Empty;
+            TurbulenceChart.Titles[0].Text = this.BuildCombinedTitle();
+            TurbulenceChart.Titles[1].Text = string.Empty;
 
             SeriesCopy archivo1 = (SeriesCopy)altPrimarySensorBox.SelectedItem;
             SeriesCopy archivo2 = (SeriesCopy)altSecondarySensorBox.SelectedItem;
@@ -134,7 +134,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
 
             // The layout is applied only while the lower area is hidden, so a layout already set
             // by the primary branch is not undone.
-            if (!chart2.ChartAreas[StringLookup.GetString(1528221468)].Visible)
+            if (!TurbulenceChart.ChartAreas[StringLookup.GetString(1528221468)].Visible)
                 ApplyChartAreaLayout(archivo1.CopiedSeries);
 
             serieCopy1.ChartType = SeriesChartType.Point;
@@ -146,9 +146,9 @@ public sealed partial class SensorChartForm : Form, IPageGrid
 
             Series chartR = new Series();
             chartR.ChartType = SeriesChartType.Radar;
-            chart2.ChartAreas[StringLookup.GetString(1528221524)].AxisY.Maximum = 100;
-            chart2.ChartAreas[StringLookup.GetString(1528221524)].AxisY.LineDashStyle = ChartDashStyle.NotSet;
-            chart2.ChartAreas[StringLookup.GetString(1528221524)].BorderDashStyle = ChartDashStyle.Solid;
+            TurbulenceChart.ChartAreas[StringLookup.GetString(1528221524)].AxisY.Maximum = 100;
+            TurbulenceChart.ChartAreas[StringLookup.GetString(1528221524)].AxisY.LineDashStyle = ChartDashStyle.NotSet;
+            TurbulenceChart.ChartAreas[StringLookup.GetString(1528221524)].BorderDashStyle = ChartDashStyle.Solid;
 
             int[] angulos = null;
             Array.Resize(ref angulos, 360);
@@ -181,20 +181,20 @@ public sealed partial class SensorChartForm : Form, IPageGrid
 
             chartR.ChartArea = StringLookup.GetString(1528221524);
             chartR.Points.DataBindXY(angulos, y);
-            chart2.Series.Add(chartR);
+            TurbulenceChart.Series.Add(chartR);
 
             #endregion
 
             // Same zoom rule as the primary branch: the classified points are left off the chart.
             if (!bodyZoomCheck.Checked)
             {
-                chart2.Series.Add(serieCopy1);
-                chart2.Series.Add(serieCopy2);
+                TurbulenceChart.Series.Add(serieCopy1);
+                TurbulenceChart.Series.Add(serieCopy2);
             }
 
-            chart2.ChartAreas[StringLookup.GetString(1528221496)].RecalculateAxesScale();
-            chart2.Titles[2].Visible = true;
-            chart2.Titles[3].Visible = true;
+            TurbulenceChart.ChartAreas[StringLookup.GetString(1528221496)].RecalculateAxesScale();
+            TurbulenceChart.Titles[2].Visible = true;
+            TurbulenceChart.Titles[3].Visible = true;
 
             UpdateSecondaryMarker();
 
@@ -250,12 +250,12 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         serieChart.BorderWidth = 2;
         serieChart1.BorderWidth = 2;
 
-        chart2.Series.Add(seriestot);
-        chart2.Series.Add(seriestot1);
-        chart2.Series.Add(seriemedichar);
-        chart2.Series.Add(seriemedichar1);
-        chart2.Series.Add(serieChart);
-        chart2.Series.Add(serieChart1);
+        TurbulenceChart.Series.Add(seriestot);
+        TurbulenceChart.Series.Add(seriestot1);
+        TurbulenceChart.Series.Add(seriemedichar);
+        TurbulenceChart.Series.Add(seriemedichar1);
+        TurbulenceChart.Series.Add(serieChart);
+        TurbulenceChart.Series.Add(serieChart1);
 
         // The area is assigned after the series are added to the chart. The first three curves go
         // to the upper area and the last three to the lower one.
@@ -282,16 +282,16 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             descripcion == StringLookup.GetString(1528233289))
         {
             // habilitar zona Copy 
-            chart2.ChartAreas[StringLookup.GetString(1528221440)].Position.Height = 41;
-            chart2.ChartAreas[StringLookup.GetString(1528221440)].Position.X = 1;
-            chart2.ChartAreas[StringLookup.GetString(1528221440)].Position.Y = 15;
+            TurbulenceChart.ChartAreas[StringLookup.GetString(1528221440)].Position.Height = 41;
+            TurbulenceChart.ChartAreas[StringLookup.GetString(1528221440)].Position.X = 1;
+            TurbulenceChart.ChartAreas[StringLookup.GetString(1528221440)].Position.Y = 15;
 
             // The lower area is made visible before its position is set. The two 41-high areas at
             // Y 15 and Y 58 fit with a small gap.
-            chart2.ChartAreas[StringLookup.GetString(1528221468)].Visible = true;
-            chart2.ChartAreas[StringLookup.GetString(1528221468)].Position.Height = 41;
-            chart2.ChartAreas[StringLookup.GetString(1528221468)].Position.X = 1;
-            chart2.ChartAreas[StringLookup.GetString(1528221468)].Position.Y = 58;
+            TurbulenceChart.ChartAreas[StringLookup.GetString(1528221468)].Visible = true;
+            TurbulenceChart.ChartAreas[StringLookup.GetString(1528221468)].Position.Height = 41;
+            TurbulenceChart.ChartAreas[StringLookup.GetString(1528221468)].Position.X = 1;
+            TurbulenceChart.ChartAreas[StringLookup.GetString(1528221468)].Position.Y = 58;
         }
         else if (descripcion == StringLookup.GetString(1528233301) ||
                  descripcion == StringLookup.GetString(1528233313) ||
@@ -303,13 +303,13 @@ public sealed partial class SensorChartForm : Form, IPageGrid
                  descripcion == StringLookup.GetString(1528233385))
         {
             // des habilitar zona Original
-            chart2.ChartAreas[StringLookup.GetString(1528221440)].Position.Height = 100;
-            chart2.ChartAreas[StringLookup.GetString(1528221440)].Position.X = 1;
-            chart2.ChartAreas[StringLookup.GetString(1528221440)].Position.Y = 15;
+            TurbulenceChart.ChartAreas[StringLookup.GetString(1528221440)].Position.Height = 100;
+            TurbulenceChart.ChartAreas[StringLookup.GetString(1528221440)].Position.X = 1;
+            TurbulenceChart.ChartAreas[StringLookup.GetString(1528221440)].Position.Y = 15;
 
             // In this case the upper area takes the full height of 100, and the lower one is
             // hidden rather than resized.
-            chart2.ChartAreas[StringLookup.GetString(1528221468)].Visible = false;
+            TurbulenceChart.ChartAreas[StringLookup.GetString(1528221468)].Visible = false;
         }
     }
 
@@ -510,21 +510,21 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             {
                 this.ShowPrimaryArea();
 
-                chart2.ChartAreas[StringLookup.GetString(1528221496)].Visible = true;
-                chart2.Legends[StringLookup.GetString(1528218037)].Enabled = true;
-                chart2.Legends[StringLookup.GetString(1528218063)].Enabled = true;
-                chart2.Legends[StringLookup.GetString(1528217970)].Enabled = true;
-                chart2.Legends[StringLookup.GetString(1528218073)].Enabled = true;
-                chart2.Legends[StringLookup.GetString(1528218296)].Enabled = true;
+                TurbulenceChart.ChartAreas[StringLookup.GetString(1528221496)].Visible = true;
+                TurbulenceChart.Legends[StringLookup.GetString(1528218037)].Enabled = true;
+                TurbulenceChart.Legends[StringLookup.GetString(1528218063)].Enabled = true;
+                TurbulenceChart.Legends[StringLookup.GetString(1528217970)].Enabled = true;
+                TurbulenceChart.Legends[StringLookup.GetString(1528218073)].Enabled = true;
+                TurbulenceChart.Legends[StringLookup.GetString(1528218296)].Enabled = true;
             }
             else
             {
-                chart2.ChartAreas[StringLookup.GetString(1528221496)].Visible = false;
-                chart2.Legends[StringLookup.GetString(1528218037)].Enabled = false;
-                chart2.Legends[StringLookup.GetString(1528218063)].Enabled = false;
-                chart2.Legends[StringLookup.GetString(1528217970)].Enabled = false;
-                chart2.Legends[StringLookup.GetString(1528218073)].Enabled = false;
-                chart2.Legends[StringLookup.GetString(1528218296)].Enabled = false;
+                TurbulenceChart.ChartAreas[StringLookup.GetString(1528221496)].Visible = false;
+                TurbulenceChart.Legends[StringLookup.GetString(1528218037)].Enabled = false;
+                TurbulenceChart.Legends[StringLookup.GetString(1528218063)].Enabled = false;
+                TurbulenceChart.Legends[StringLookup.GetString(1528217970)].Enabled = false;
+                TurbulenceChart.Legends[StringLookup.GetString(1528218073)].Enabled = false;
+                TurbulenceChart.Legends[StringLookup.GetString(1528218296)].Enabled = false;
             }
         }
         else
@@ -540,23 +540,23 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             {
                 this.ShowSecondaryArea();
 
-                chart2.ChartAreas[StringLookup.GetString(1528221524)].Visible = true;
-                chart2.Legends[StringLookup.GetString(1528218314)].Enabled = true;
-                chart2.Legends[StringLookup.GetString(1528218324)].Enabled = true;
-                chart2.Legends[StringLookup.GetString(1528233125)].Enabled = true;
-                chart2.Legends[StringLookup.GetString(1528233143)].Enabled = true;
-                chart2.Legends[StringLookup.GetString(1528233158)].Enabled = true;
+                TurbulenceChart.ChartAreas[StringLookup.GetString(1528221524)].Visible = true;
+                TurbulenceChart.Legends[StringLookup.GetString(1528218314)].Enabled = true;
+                TurbulenceChart.Legends[StringLookup.GetString(1528218324)].Enabled = true;
+                TurbulenceChart.Legends[StringLookup.GetString(1528233125)].Enabled = true;
+                TurbulenceChart.Legends[StringLookup.GetString(1528233143)].Enabled = true;
+                TurbulenceChart.Legends[StringLookup.GetString(1528233158)].Enabled = true;
             }
             else
             {
                 this.HideSecondaryArea();
 
-                chart2.ChartAreas[StringLookup.GetString(1528221524)].Visible = false;
-                chart2.Legends[StringLookup.GetString(1528218314)].Enabled = false;
-                chart2.Legends[StringLookup.GetString(1528218324)].Enabled = false;
-                chart2.Legends[StringLookup.GetString(1528233125)].Enabled = false;
-                chart2.Legends[StringLookup.GetString(1528233143)].Enabled = false;
-                chart2.Legends[StringLookup.GetString(1528233158)].Enabled = false;
+                TurbulenceChart.ChartAreas[StringLookup.GetString(1528221524)].Visible = false;
+                TurbulenceChart.Legends[StringLookup.GetString(1528218314)].Enabled = false;
+                TurbulenceChart.Legends[StringLookup.GetString(1528218324)].Enabled = false;
+                TurbulenceChart.Legends[StringLookup.GetString(1528233125)].Enabled = false;
+                TurbulenceChart.Legends[StringLookup.GetString(1528233143)].Enabled = false;
+                TurbulenceChart.Legends[StringLookup.GetString(1528233158)].Enabled = false;
             }
         }
         else
@@ -587,18 +587,18 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         // When the collection already holds a marker pair, that pair is overwritten instead of
         // appended, so repeated marker updates do not keep growing the collection.
         int indiceMarcador = -1;
-        for (int i = 0; i < chart2.Series.Count - 1; i++)
-            if (chart2.Series[i].ChartType == SeriesChartType.FastLine && chart2.Series[i].Color == Color.Black) { indiceMarcador = i; break; }
+        for (int i = 0; i < TurbulenceChart.Series.Count - 1; i++)
+            if (TurbulenceChart.Series[i].ChartType == SeriesChartType.FastLine && TurbulenceChart.Series[i].Color == Color.Black) { indiceMarcador = i; break; }
 
         if (indiceMarcador >= 0)
         {
-            chart2.Series[indiceMarcador] = serieMarcador1;
-            chart2.Series[indiceMarcador + 1] = serieMarcador2;
+            TurbulenceChart.Series[indiceMarcador] = serieMarcador1;
+            TurbulenceChart.Series[indiceMarcador + 1] = serieMarcador2;
         }
         else
         {
-            chart2.Series.Add(serieMarcador1);
-            chart2.Series.Add(serieMarcador2);
+            TurbulenceChart.Series.Add(serieMarcador1);
+            TurbulenceChart.Series.Add(serieMarcador2);
         }
 
         // The reference ratios are assigned only for model code 2. For any other model, or with no
@@ -726,18 +726,18 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         // Same rule as UpdatePrimaryMarker: a previous marker pair is replaced, otherwise two are
         // appended.
         int indiceMarcador = -1;
-        for (int i = 0; i < chart2.Series.Count - 1; i++)
-            if (chart2.Series[i].ChartType == SeriesChartType.FastLine && chart2.Series[i].Color == Color.DarkGray) { indiceMarcador = i; break; }
+        for (int i = 0; i < TurbulenceChart.Series.Count - 1; i++)
+            if (TurbulenceChart.Series[i].ChartType == SeriesChartType.FastLine && TurbulenceChart.Series[i].Color == Color.DarkGray) { indiceMarcador = i; break; }
 
         if (indiceMarcador >= 0)
         {
-            chart2.Series[indiceMarcador] = serieMarcador1;
-            chart2.Series[indiceMarcador + 1] = serieMarcador2;
+            TurbulenceChart.Series[indiceMarcador] = serieMarcador1;
+            TurbulenceChart.Series[indiceMarcador + 1] = serieMarcador2;
         }
         else
         {
-            chart2.Series.Add(serieMarcador1);
-            chart2.Series.Add(serieMarcador2);
+            TurbulenceChart.Series.Add(serieMarcador1);
+            TurbulenceChart.Series.Add(serieMarcador2);
         }
     }
 
