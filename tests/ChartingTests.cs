@@ -303,7 +303,7 @@ namespace Tests
             Arrancar(new[] { FicheroDeTorre() }, ventana =>
             {
                 TabControl pestañas = Campo<TabControl>(ventana, "ChartTabs");
-                foreach (string grafica in new[] { "mainChart", "RoseChart", "chart", "PolarChart", "BarChart", "ShadingChart", "PowerChart", "SummaryChart" })
+                foreach (string grafica in new[] { "mainChart", "RoseChart", "ScatterChart", "PolarChart", "BarChart", "ShadingChart", "PowerChart", "SummaryChart" })
                 {
                     Chart chart = Campo<Chart>(ventana, grafica);
                     Control pagina = chart;

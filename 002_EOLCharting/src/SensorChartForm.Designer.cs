@@ -67,7 +67,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         this.toolStripContainer = new ToolStripContainer();
         this.toolsMenu = new MenuStrip();
         this.toolsMenuItem = new ToolStripMenuItem();
-        this.chart = new Chart();
+        this.ScatterChart = new Chart();
         this.contextMenuBar = new MenuStrip();
         this.contextMenuItem = new ToolStripMenuItem();
         this.SidebarContainer = new ToolStripContainer();
@@ -892,7 +892,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         // Charts: the areas and legends the code looks up but never adds itself.
         Elements(this.mainChart, new[] { StringLookup.GetString(1528221440), StringLookup.GetString(1528221468), StringLookup.GetString(1528221496), "UIChart", "Rosa de los vientos" }, new[] { StringLookup.GetString(1528219335), StringLookup.GetString(1528217970), StringLookup.GetString(1528218073), "UILegend_Presets", "UILegend_Vignette", "UILegend_Preset", "UILegend_Variables" });
         Elements(this.RoseChart, new[] { StringLookup.GetString(1528221440) }, new[] { StringLookup.GetString(1528219335) });
-        Elements(this.chart, new[] { StringLookup.GetString(1528221440) }, new[] { StringLookup.GetString(1528219335) });
+        Elements(this.ScatterChart, new[] { StringLookup.GetString(1528221440) }, new[] { StringLookup.GetString(1528219335) });
         Elements(this.PolarChart, new[] { StringLookup.GetString(1528221440) }, new[] { StringLookup.GetString(1528219335) });
         Elements(this.BarChart, new[] { StringLookup.GetString(1528221440) }, new[] { StringLookup.GetString(1528219335) });
         Elements(this.ShadingChart, new[] { StringLookup.GetString(1528221440) }, new[] { StringLookup.GetString(1528219335) });
@@ -918,7 +918,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         this.PowerChart.Titles.Add(new Title());
         this.mainChart.ContextMenuStrip = this.rowContextMenu;
         this.RoseChart.ContextMenuStrip = this.rowContextMenu;
-        this.chart.ContextMenuStrip = this.rowContextMenu;
+        this.ScatterChart.ContextMenuStrip = this.rowContextMenu;
         this.PolarChart.ContextMenuStrip = this.rowContextMenu;
         this.BarChart.ContextMenuStrip = this.rowContextMenu;
         this.ShadingChart.ContextMenuStrip = this.rowContextMenu;
@@ -1006,7 +1006,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             this.validationFooterButtonE, this.summaryStatsLabel, this.validationOptionLabel),
             this.toolsMenu, this.toolsMenuItem, this.contextMenuBar, this.contextMenuItem, false);
         Side(this.reportFilterContainer, null, this.reportFilterMenu, this.reportFilterMenuItem, this.reportExportMenu, this.reportExportMenuItem, false);
-        Tab(this.summaryTab, StringLookup.GetString(1528233714), this.timeLayout, Column(this.mainLayout, this.toolStripContainer, this.reportFilterContainer), this.chart, null);
+        Tab(this.summaryTab, StringLookup.GetString(1528233714), this.timeLayout, Column(this.mainLayout, this.toolStripContainer, this.reportFilterContainer), this.ScatterChart, null);
         Side(this.previewContainer, Flow(
             this.ShowSpeedCheck, this.sortByLabel, this.sortByCombo, this.sortOrderLabel, this.sortOrderCombo,
             this.bodySortCheck, this.exportIncludeCheck,
@@ -1232,8 +1232,8 @@ public sealed partial class SensorChartForm : Form, IPageGrid
         this.reportStopButton.Click += this.OpenReport;
         this.bodyApplyButton.Click += this.ExportReport;
         this.validationFooterButtonC.Click += this.ShowBuildWindow;
-        this.chart.MouseEnter += this.FocusChart;
-        this.chart.GetToolTipText += this.FormatDataPointTooltip;
+        this.ScatterChart.MouseEnter += this.FocusChart;
+        this.ScatterChart.GetToolTipText += this.FormatDataPointTooltip;
         this.ScatterMeasuredDataRadio.CheckedChanged += this.EnableModeOne;
         this.ScatterHourlyMeansRadio.CheckedChanged += this.EnableModeTwo;
         this.ScatterDailyMeansRadio.CheckedChanged += this.EnableModeThree;

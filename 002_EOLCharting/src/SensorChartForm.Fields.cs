@@ -224,7 +224,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
     private ToolStripContainer toolStripContainer;
     private MenuStrip toolsMenu;
     private ToolStripMenuItem toolsMenuItem;
-    private Chart chart;
+    private Chart ScatterChart;
     private MenuStrip contextMenuBar;
     private ToolStripMenuItem contextMenuItem;
     private ToolStripContainer SidebarContainer;

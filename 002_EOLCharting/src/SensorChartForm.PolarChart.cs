@@ -15,11 +15,11 @@ public sealed partial class SensorChartForm : Form, IPageGrid {
         // Index 0 is the fixed first entry that FillSourceList always adds, so this branch means
         // no column is overlaid.
         if (colorScaleCombo.SelectedIndex == 0) {
-            chart.Legends[StringLookup.GetString(1528218037)].CustomItems[0].Cells[0].Text = UiText.NoiseLegendHeader;
-            chart.Legends[StringLookup.GetString(1528218037)].CustomItems[16].Cells[0].Text = UiText.NoiseLegendFooter;
+            ScatterChart.Legends[StringLookup.GetString(1528218037)].CustomItems[0].Cells[0].Text = UiText.NoiseLegendHeader;
+            ScatterChart.Legends[StringLookup.GetString(1528218037)].CustomItems[16].Cells[0].Text = UiText.NoiseLegendFooter;
         } else {
-            chart.Legends[StringLookup.GetString(1528218037)].CustomItems[0].Cells[0].Text = UiText.CompareLegendHeader;
-            chart.Legends[StringLookup.GetString(1528218037)].CustomItems[16].Cells[0].Text = UiText.CompareLegendFooter;
+            ScatterChart.Legends[StringLookup.GetString(1528218037)].CustomItems[0].Cells[0].Text = UiText.CompareLegendHeader;
+            ScatterChart.Legends[StringLookup.GetString(1528218037)].CustomItems[16].Cells[0].Text = UiText.CompareLegendFooter;
         }
     }
 
@@ -344,15 +344,15 @@ public sealed partial class SensorChartForm : Form, IPageGrid {
     /// </summary>
     private void ToggleChartCursors(object sender, EventArgs e) {
         if (validationFooterCheckB.Checked) {
-            chart.ChartAreas[StringLookup.GetString(1528221440)].CursorY.IsUserEnabled = true;
-            chart.ChartAreas[StringLookup.GetString(1528221440)].CursorY.IsUserSelectionEnabled = true;
-            chart.ChartAreas[StringLookup.GetString(1528221440)].CursorX.IsUserEnabled = true;
-            chart.ChartAreas[StringLookup.GetString(1528221440)].CursorX.IsUserSelectionEnabled = true;
+            ScatterChart.ChartAreas[StringLookup.GetString(1528221440)].CursorY.IsUserEnabled = true;
+            ScatterChart.ChartAreas[StringLookup.GetString(1528221440)].CursorY.IsUserSelectionEnabled = true;
+            ScatterChart.ChartAreas[StringLookup.GetString(1528221440)].CursorX.IsUserEnabled = true;
+            ScatterChart.ChartAreas[StringLookup.GetString(1528221440)].CursorX.IsUserSelectionEnabled = true;
         } else {
-            chart.ChartAreas[StringLookup.GetString(1528221440)].CursorY.IsUserEnabled = false;
-            chart.ChartAreas[StringLookup.GetString(1528221440)].CursorY.IsUserSelectionEnabled = false;
-            chart.ChartAreas[StringLookup.GetString(1528221440)].CursorX.IsUserEnabled = false;
-            chart.ChartAreas[StringLookup.GetString(1528221440)].CursorX.IsUserSelectionEnabled = false;
+            ScatterChart.ChartAreas[StringLookup.GetString(1528221440)].CursorY.IsUserEnabled = false;
+            ScatterChart.ChartAreas[StringLookup.GetString(1528221440)].CursorY.IsUserSelectionEnabled = false;
+            ScatterChart.ChartAreas[StringLookup.GetString(1528221440)].CursorX.IsUserEnabled = false;
+            ScatterChart.ChartAreas[StringLookup.GetString(1528221440)].CursorX.IsUserSelectionEnabled = false;
             validationFooterCheckB.Checked = false;
         }
     }

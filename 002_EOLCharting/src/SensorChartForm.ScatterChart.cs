@@ -13,18 +13,18 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
     /// these must exist before ResetControls or RedrawChart2 run.
     /// </summary>
     private void InitializeChartLayout() {
-        chart.Series.Clear();
-        chart.Legends.Add(CreateLegend(StringLookup.GetString(1528218037)));
-        chart.Legends[StringLookup.GetString(1528218037)].Enabled = false;
+        ScatterChart.Series.Clear();
+        ScatterChart.Legends.Add(CreateLegend(StringLookup.GetString(1528218037)));
+        ScatterChart.Legends[StringLookup.GetString(1528218037)].Enabled = false;
         // Custom items 0 and 16 are indexed directly, so the legend returned by CreateLegend must
         // already hold at least 17 custom items.
-        chart.Legends[StringLookup.GetString(1528218037)].CustomItems[0].Cells[0].Text = UiText.ctp;
-        chart.Legends[StringLookup.GetString(1528218037)].CustomItems[16].Cells[0].Text = UiText.ctq;
-        chart.Legends[StringLookup.GetString(1528219335)].Enabled = false;
+        ScatterChart.Legends[StringLookup.GetString(1528218037)].CustomItems[0].Cells[0].Text = UiText.ctp;
+        ScatterChart.Legends[StringLookup.GetString(1528218037)].CustomItems[16].Cells[0].Text = UiText.ctq;
+        ScatterChart.Legends[StringLookup.GetString(1528219335)].Enabled = false;
         // Two titles are added on purpose. Index 0 holds the main title and the last index holds
         // the subtitle, and both are written without any bounds checks later.
-        chart.Titles.Add(new Title());
-        chart.Titles.Add(new Title());
+        ScatterChart.Titles.Add(new Title());
+        ScatterChart.Titles.Add(new Title());
         var regressionItem = new LegendItem();
         // The regression item gets exactly three text cells, because RedrawChart2 writes the
         // equation into cell 1 and R squared into cell 2.
@@ -33,56 +33,56 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
             regressionCell.CellType = LegendCellType.Text;
             regressionItem.Cells.Add(regressionCell);
         }
-        chart.Legends[StringLookup.GetString(1528219335)].CustomItems.Add(regressionItem);
-        chart.Legends[StringLookup.GetString(1528219335)].Enabled = false;
-        chart.Legends[StringLookup.GetString(1528219335)].Docking = Docking.Bottom;
+        ScatterChart.Legends[StringLookup.GetString(1528219335)].CustomItems.Add(regressionItem);
+        ScatterChart.Legends[StringLookup.GetString(1528219335)].Enabled = false;
+        ScatterChart.Legends[StringLookup.GetString(1528219335)].Docking = Docking.Bottom;
         // This is called directly with null sender and args, so ExpandSidePanel must not rely on
         // either one.
         ExpandSidePanel(null, null);
         // The dial area is added here. The main area is looked up by name just below and is never
         // added in this method, so it has to exist already.
         var outerArea = new ChartArea(StringLookup.GetString(1528221468));
-        chart.ChartAreas.Add(outerArea);
+        ScatterChart.ChartAreas.Add(outerArea);
         // ChartArea
         // ChartArea
-        chart.ChartAreas[StringLookup.GetString(1528221440)].Position.Auto = false;
+        ScatterChart.ChartAreas[StringLookup.GetString(1528221440)].Position.Auto = false;
         // Positions are percentages of the chart. The main area spans x 1 to 89 and y 14 to 104 of
         // the height, and the 10x10 dial sits at x 88 to 98 in the top right corner.
         // OnLegendLayoutChanged and OnRegressionLayoutChanged restore these same numbers when both
         // legends are off.
-        chart.ChartAreas[StringLookup.GetString(1528221440)].Position.Height = 90;
-        chart.ChartAreas[StringLookup.GetString(1528221440)].Position.Width = 88;
-        chart.ChartAreas[StringLookup.GetString(1528221440)].Position.X = 1;
-        chart.ChartAreas[StringLookup.GetString(1528221440)].Position.Y = 14;
-        chart.ChartAreas[StringLookup.GetString(1528221468)].Position.Auto = false;
-        chart.ChartAreas[StringLookup.GetString(1528221468)].Position.Height = 10;
-        chart.ChartAreas[StringLookup.GetString(1528221468)].Position.Width = 10;
-        chart.ChartAreas[StringLookup.GetString(1528221468)].Position.X = 88;
-        chart.ChartAreas[StringLookup.GetString(1528221468)].Position.Y = 7;
+        ScatterChart.ChartAreas[StringLookup.GetString(1528221440)].Position.Height = 90;
+        ScatterChart.ChartAreas[StringLookup.GetString(1528221440)].Position.Width = 88;
+        ScatterChart.ChartAreas[StringLookup.GetString(1528221440)].Position.X = 1;
+        ScatterChart.ChartAreas[StringLookup.GetString(1528221440)].Position.Y = 14;
+        ScatterChart.ChartAreas[StringLookup.GetString(1528221468)].Position.Auto = false;
+        ScatterChart.ChartAreas[StringLookup.GetString(1528221468)].Position.Height = 10;
+        ScatterChart.ChartAreas[StringLookup.GetString(1528221468)].Position.Width = 10;
+        ScatterChart.ChartAreas[StringLookup.GetString(1528221468)].Position.X = 88;
+        ScatterChart.ChartAreas[StringLookup.GetString(1528221468)].Position.Y = 7;
         // X polar
-        chart.ChartAreas[StringLookup.GetString(1528221468)].AxisX.LabelStyle.Font = new System.Drawing.Font(baseFontLabel.Font.FontFamily, baseFontLabel.Font.Size - 1);
+        ScatterChart.ChartAreas[StringLookup.GetString(1528221468)].AxisX.LabelStyle.Font = new System.Drawing.Font(baseFontLabel.Font.FontFamily, baseFontLabel.Font.Size - 1);
         // The dial only shows a shaded sector, so its angle and value labels, grid and ticks are
         // all hidden.
-        chart.ChartAreas[StringLookup.GetString(1528221468)].AxisX.LabelStyle.Enabled = false;
+        ScatterChart.ChartAreas[StringLookup.GetString(1528221468)].AxisX.LabelStyle.Enabled = false;
         // Y polar
-        chart.ChartAreas[StringLookup.GetString(1528221468)].AxisY.LabelStyle.Enabled = false;
-        chart.ChartAreas[StringLookup.GetString(1528221468)].AxisY.MajorGrid.Enabled = false;
-        chart.ChartAreas[StringLookup.GetString(1528221468)].AxisY.MinorGrid.Enabled = false;
-        chart.ChartAreas[StringLookup.GetString(1528221468)].AxisY.MajorTickMark.Enabled = false;
+        ScatterChart.ChartAreas[StringLookup.GetString(1528221468)].AxisY.LabelStyle.Enabled = false;
+        ScatterChart.ChartAreas[StringLookup.GetString(1528221468)].AxisY.MajorGrid.Enabled = false;
+        ScatterChart.ChartAreas[StringLookup.GetString(1528221468)].AxisY.MinorGrid.Enabled = false;
+        ScatterChart.ChartAreas[StringLookup.GetString(1528221468)].AxisY.MajorTickMark.Enabled = false;
         // Y normal
-        chart.ChartAreas[StringLookup.GetString(1528221440)].AxisY.LabelStyle.Format = StringLookup.GetString(1528220335);
+        ScatterChart.ChartAreas[StringLookup.GetString(1528221440)].AxisY.LabelStyle.Format = StringLookup.GetString(1528220335);
         // X normal
-        chart.ChartAreas[StringLookup.GetString(1528221440)].AxisX.LabelStyle.Format = StringLookup.GetString(1528220335);
+        ScatterChart.ChartAreas[StringLookup.GetString(1528221440)].AxisX.LabelStyle.Format = StringLookup.GetString(1528220335);
         // Legenda Coeficientes
-        chart.Legends.Add(StringLookup.GetString(1528217970));
-        chart.Legends[StringLookup.GetString(1528217970)].Position.Auto = false;
+        ScatterChart.Legends.Add(StringLookup.GetString(1528217970));
+        ScatterChart.Legends[StringLookup.GetString(1528217970)].Position.Auto = false;
         // The four small coefficient legends (x 86.2, 91.7 and 97, around y 4 to 16.5) sit in a
         // ring around the dial at x 88 to 98, and the header legend spans the area above them.
-        chart.Legends[StringLookup.GetString(1528217970)].Position.X = 91.7f;
-        chart.Legends[StringLookup.GetString(1528217970)].Position.Y = 4;
-        chart.Legends[StringLookup.GetString(1528217970)].Position.Width = 3;
-        chart.Legends[StringLookup.GetString(1528217970)].Position.Height = 3;
-        chart.Legends[StringLookup.GetString(1528217970)].Enabled = false;
+        ScatterChart.Legends[StringLookup.GetString(1528217970)].Position.X = 91.7f;
+        ScatterChart.Legends[StringLookup.GetString(1528217970)].Position.Y = 4;
+        ScatterChart.Legends[StringLookup.GetString(1528217970)].Position.Width = 3;
+        ScatterChart.Legends[StringLookup.GetString(1528217970)].Position.Height = 3;
+        ScatterChart.Legends[StringLookup.GetString(1528217970)].Enabled = false;
         var firstItem = new LegendItem();
         var firstCell = new LegendCell();
 
@@ -91,14 +91,14 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
         firstCell.Text = UiText.cxy;
         firstCell.Font = new System.Drawing.Font(baseFontLabel.Font.FontFamily, baseFontLabel.Font.Size + 1);
         firstItem.Cells.Add(firstCell);
-        chart.Legends[StringLookup.GetString(1528217970)].CustomItems.Add(firstItem);
-        chart.Legends.Add(StringLookup.GetString(1528218073));
-        chart.Legends[StringLookup.GetString(1528218073)].Position.Auto = false;
-        chart.Legends[StringLookup.GetString(1528218073)].Position.X = 97;
-        chart.Legends[StringLookup.GetString(1528218073)].Position.Y = 10;
-        chart.Legends[StringLookup.GetString(1528218073)].Position.Width = 3;
-        chart.Legends[StringLookup.GetString(1528218073)].Position.Height = 3;
-        chart.Legends[StringLookup.GetString(1528218073)].Enabled = false;
+        ScatterChart.Legends[StringLookup.GetString(1528217970)].CustomItems.Add(firstItem);
+        ScatterChart.Legends.Add(StringLookup.GetString(1528218073));
+        ScatterChart.Legends[StringLookup.GetString(1528218073)].Position.Auto = false;
+        ScatterChart.Legends[StringLookup.GetString(1528218073)].Position.X = 97;
+        ScatterChart.Legends[StringLookup.GetString(1528218073)].Position.Y = 10;
+        ScatterChart.Legends[StringLookup.GetString(1528218073)].Position.Width = 3;
+        ScatterChart.Legends[StringLookup.GetString(1528218073)].Position.Height = 3;
+        ScatterChart.Legends[StringLookup.GetString(1528218073)].Enabled = false;
         var secondItem = new LegendItem();
         var secondCell = new LegendCell();
 
@@ -107,14 +107,14 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
         secondCell.Text = UiText.cyb;
         secondCell.Font = new System.Drawing.Font(baseFontLabel.Font.FontFamily, baseFontLabel.Font.Size + 1);
         secondItem.Cells.Add(secondCell);
-        chart.Legends[StringLookup.GetString(1528218073)].CustomItems.Add(secondItem);
-        chart.Legends.Add(StringLookup.GetString(1528218296));
-        chart.Legends[StringLookup.GetString(1528218296)].Position.Auto = false;
-        chart.Legends[StringLookup.GetString(1528218296)].Position.X = 91.7f;
-        chart.Legends[StringLookup.GetString(1528218296)].Position.Y = 16.5f;
-        chart.Legends[StringLookup.GetString(1528218296)].Position.Width = 3;
-        chart.Legends[StringLookup.GetString(1528218296)].Position.Height = 3;
-        chart.Legends[StringLookup.GetString(1528218296)].Enabled = false;
+        ScatterChart.Legends[StringLookup.GetString(1528218073)].CustomItems.Add(secondItem);
+        ScatterChart.Legends.Add(StringLookup.GetString(1528218296));
+        ScatterChart.Legends[StringLookup.GetString(1528218296)].Position.Auto = false;
+        ScatterChart.Legends[StringLookup.GetString(1528218296)].Position.X = 91.7f;
+        ScatterChart.Legends[StringLookup.GetString(1528218296)].Position.Y = 16.5f;
+        ScatterChart.Legends[StringLookup.GetString(1528218296)].Position.Width = 3;
+        ScatterChart.Legends[StringLookup.GetString(1528218296)].Position.Height = 3;
+        ScatterChart.Legends[StringLookup.GetString(1528218296)].Enabled = false;
         var thirdItem = new LegendItem();
         var thirdCell = new LegendCell();
 
@@ -123,14 +123,14 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
         thirdCell.Text = UiText.cya;
         thirdCell.Font = new System.Drawing.Font(baseFontLabel.Font.FontFamily, baseFontLabel.Font.Size + 1);
         thirdItem.Cells.Add(thirdCell);
-        chart.Legends[StringLookup.GetString(1528218296)].CustomItems.Add(thirdItem);
-        chart.Legends.Add(StringLookup.GetString(1528218314));
-        chart.Legends[StringLookup.GetString(1528218314)].Position.Auto = false;
-        chart.Legends[StringLookup.GetString(1528218314)].Position.X = 86.2f;
-        chart.Legends[StringLookup.GetString(1528218314)].Position.Y = 10;
-        chart.Legends[StringLookup.GetString(1528218314)].Position.Width = 3;
-        chart.Legends[StringLookup.GetString(1528218314)].Position.Height = 3;
-        chart.Legends[StringLookup.GetString(1528218314)].Enabled = false;
+        ScatterChart.Legends[StringLookup.GetString(1528218296)].CustomItems.Add(thirdItem);
+        ScatterChart.Legends.Add(StringLookup.GetString(1528218314));
+        ScatterChart.Legends[StringLookup.GetString(1528218314)].Position.Auto = false;
+        ScatterChart.Legends[StringLookup.GetString(1528218314)].Position.X = 86.2f;
+        ScatterChart.Legends[StringLookup.GetString(1528218314)].Position.Y = 10;
+        ScatterChart.Legends[StringLookup.GetString(1528218314)].Position.Width = 3;
+        ScatterChart.Legends[StringLookup.GetString(1528218314)].Position.Height = 3;
+        ScatterChart.Legends[StringLookup.GetString(1528218314)].Enabled = false;
         var fourthItem = new LegendItem();
         var fourthCell = new LegendCell();
 
@@ -139,14 +139,14 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
         fourthCell.Text = UiText.cxz;
         fourthCell.Font = new System.Drawing.Font(baseFontLabel.Font.FontFamily, baseFontLabel.Font.Size + 1);
         fourthItem.Cells.Add(fourthCell);
-        chart.Legends[StringLookup.GetString(1528218314)].CustomItems.Add(fourthItem);
-        chart.Legends.Add(StringLookup.GetString(1528218324));
-        chart.Legends[StringLookup.GetString(1528218324)].Position.Auto = false;
-        chart.Legends[StringLookup.GetString(1528218324)].Position.X = 85;
-        chart.Legends[StringLookup.GetString(1528218324)].Position.Y = 0.5f;
-        chart.Legends[StringLookup.GetString(1528218324)].Position.Width = 10;
-        chart.Legends[StringLookup.GetString(1528218324)].Position.Height = 4;
-        chart.Legends[StringLookup.GetString(1528218324)].Enabled = false;
+        ScatterChart.Legends[StringLookup.GetString(1528218314)].CustomItems.Add(fourthItem);
+        ScatterChart.Legends.Add(StringLookup.GetString(1528218324));
+        ScatterChart.Legends[StringLookup.GetString(1528218324)].Position.Auto = false;
+        ScatterChart.Legends[StringLookup.GetString(1528218324)].Position.X = 85;
+        ScatterChart.Legends[StringLookup.GetString(1528218324)].Position.Y = 0.5f;
+        ScatterChart.Legends[StringLookup.GetString(1528218324)].Position.Width = 10;
+        ScatterChart.Legends[StringLookup.GetString(1528218324)].Position.Height = 4;
+        ScatterChart.Legends[StringLookup.GetString(1528218324)].Enabled = false;
         var headerItem = new LegendItem();
         var headerCell = new LegendCell();
 
@@ -155,7 +155,7 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
         headerCell.Text = UiText.cxu;
         headerCell.Font = new System.Drawing.Font(baseFontLabel.Font.FontFamily, baseFontLabel.Font.Size + 1);
         headerItem.Cells.Add(headerCell);
-        chart.Legends[StringLookup.GetString(1528218324)].CustomItems.Add(headerItem);
+        ScatterChart.Legends[StringLookup.GetString(1528218324)].CustomItems.Add(headerItem);
         // These fixed row and panel sizes set up the side filter layout. Zero-height rows hide
         // their contents without removing the controls.
         mainLayout.RowStyles[1].SizeType = SizeType.Absolute;
@@ -177,19 +177,19 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
     /// or secondarySeries. Which source each combo uses follows its own radio pair.
     /// </summary>
     private void ResetControls() {
-        chart.ChartAreas[StringLookup.GetString(1528221440)].BorderDashStyle = ChartDashStyle.Solid;
+        ScatterChart.ChartAreas[StringLookup.GetString(1528221440)].BorderDashStyle = ChartDashStyle.Solid;
         // Chart rendering errors are suppressed, because the selections below can briefly leave
         // series and axes inconsistent.
-        chart.SuppressExceptions = true;
+        ScatterChart.SuppressExceptions = true;
         this.windReferenceCombo.SelectedIndex = -1;
         this.thresholdCombo.SelectedIndex = -1;
         // minValue is kept in the field and shown in the text box. The two must agree, because
         // RedrawChart2 passes the field and not the text.
         minValue = 4;
         this.bodyOptionTextBox.Text = minValue.ToString();
-        chart.Series.Clear();
-        chart.Titles[0].Text = BuildTitle();
-        chart.Titles[chart.Titles.Count - 1].Text = string.Empty;
+        ScatterChart.Series.Clear();
+        ScatterChart.Titles[0].Text = BuildTitle();
+        ScatterChart.Titles[ScatterChart.Titles.Count - 1].Text = string.Empty;
         rangeStart2 = 0;
         // A range of 0 to 359 shades the whole dial, so nothing is excluded by angle.
         rangeEnd2 = 359;
@@ -204,11 +204,11 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
         windReferenceCombo.Items.Clear();
         thresholdCombo.Items.Clear();
         // Gantt coefficients
-        chart.Legends[StringLookup.GetString(1528217970)].Enabled = true;
-        chart.Legends[StringLookup.GetString(1528218073)].Enabled = true;
-        chart.Legends[StringLookup.GetString(1528218296)].Enabled = true;
-        chart.Legends[StringLookup.GetString(1528218314)].Enabled = true;
-        chart.Legends[StringLookup.GetString(1528218324)].Enabled = true;
+        ScatterChart.Legends[StringLookup.GetString(1528217970)].Enabled = true;
+        ScatterChart.Legends[StringLookup.GetString(1528218073)].Enabled = true;
+        ScatterChart.Legends[StringLookup.GetString(1528218296)].Enabled = true;
+        ScatterChart.Legends[StringLookup.GetString(1528218314)].Enabled = true;
+        ScatterChart.Legends[StringLookup.GetString(1528218324)].Enabled = true;
         // The radios are set before the combos are filled, so the branches below always take the
         // first option, the primary source. The second branches run only if that assignment fails
         // to check the radio.
@@ -333,15 +333,15 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
     }
     private void RefreshTitles() {
         // render title
-        chart.Titles[0].Text = BuildCombinedTitle();
-        chart.Titles[chart.Titles.Count - 1].Text = string.Empty;
+        ScatterChart.Titles[0].Text = BuildCombinedTitle();
+        ScatterChart.Titles[ScatterChart.Titles.Count - 1].Text = string.Empty;
     }
     /// <summary>
     /// Rebuilds every series from the current selections. It clears first, so an incomplete
     /// selection leaves an empty chart rather than stale points.
     /// </summary>
     private void RedrawChart2() {
-        chart.Series.Clear();
+        ScatterChart.Series.Clear();
         // check inputs
         if (xAxisCombo.SelectedIndex < 0 || yAxisCombo.SelectedIndex < 0 || thresholdCombo.SelectedIndex < 0 || windReferenceCombo.SelectedIndex < 0 || colorScaleCombo.SelectedIndex < 0) {
             return;
@@ -350,11 +350,11 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
         // wait cursor stays on.
         Cursor = Cursors.WaitCursor;
         // render title
-        chart.Titles[0].Text = BuildTitle();
+        ScatterChart.Titles[0].Text = BuildTitle();
         var dataSeries = new System.Windows.Forms.DataVisualization.Charting.Series();
         dataSeries.IsVisibleInLegend = false;
         dataSeries.ChartType = SeriesChartType.Point;
-        chart.Series.Add(dataSeries);
+        ScatterChart.Series.Add(dataSeries);
         // render subtitle
         // recuperate settings
         var xColumn = (SeriesCopy)xAxisCombo.SelectedItem;
@@ -363,15 +363,15 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
         SeriesCopy optionColumn = (SeriesCopy)thresholdCombo.SelectedItem;
         // The subtitle always goes into the last title, which matches the two titles created in
         // InitializeChartLayout.
-        chart.Titles[chart.Titles.Count - 1].Text = xColumn.ToString().TrimEnd(null) + UiText.cxc + yColumn.ToString().TrimEnd(null) + StringLookup.GetString(1528221396) + UiText.cxd + startDate.ToShortDateString() + UiText.cxe + endDate.ToShortDateString() + StringLookup.GetString(1528221378);
+        ScatterChart.Titles[ScatterChart.Titles.Count - 1].Text = xColumn.ToString().TrimEnd(null) + UiText.cxc + yColumn.ToString().TrimEnd(null) + StringLookup.GetString(1528221396) + UiText.cxd + startDate.ToShortDateString() + UiText.cxe + endDate.ToShortDateString() + StringLookup.GetString(1528221378);
         // to plot outer circle period
         var outerSeries = new System.Windows.Forms.DataVisualization.Charting.Series();
         outerSeries.ChartType = SeriesChartType.Radar;
-        chart.ChartAreas[StringLookup.GetString(1528221468)].AxisY.LineDashStyle = ChartDashStyle.NotSet;
+        ScatterChart.ChartAreas[StringLookup.GetString(1528221468)].AxisY.LineDashStyle = ChartDashStyle.NotSet;
         // With the value axis fixed at 100, a point value of 100 reaches the rim and 0 stays at
         // the centre, so the shaded sector shows the selected angles.
-        chart.ChartAreas[StringLookup.GetString(1528221468)].AxisY.Maximum = 100;
-        chart.ChartAreas[StringLookup.GetString(1528221468)].BorderDashStyle = ChartDashStyle.Solid;
+        ScatterChart.ChartAreas[StringLookup.GetString(1528221468)].AxisY.Maximum = 100;
+        ScatterChart.ChartAreas[StringLookup.GetString(1528221468)].BorderDashStyle = ChartDashStyle.Solid;
         // data X polar
         var angles = new int[0];
         // There is one slot per whole degree from 0 to 359. Values default to 0, which leaves a
@@ -406,9 +406,9 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
         outerSeries.IsVisibleInLegend = false;
         outerSeries.ChartArea = StringLookup.GetString(1528221468);
         outerSeries.Points.DataBindXY(angles, values);
-        chart.Series.Add(outerSeries);
+        ScatterChart.Series.Add(outerSeries);
         // Rescales the dial after binding so the new sector is drawn against the fixed maximum.
-        chart.ChartAreas[StringLookup.GetString(1528221468)].RecalculateAxesScale();
+        ScatterChart.ChartAreas[StringLookup.GetString(1528221468)].RecalculateAxesScale();
         // Combobox unit
         var unit = string.Empty;
         // These checks are not exclusive. The last checked radio wins, so ScatterMeansByHoursRadio
@@ -427,9 +427,9 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
         }
         // legend coeficients
         if (showLegendCheck.Checked) {
-            chart.Legends[StringLookup.GetString(1528218037)].Enabled = true;
+            ScatterChart.Legends[StringLookup.GetString(1528218037)].Enabled = true;
         } else {
-            chart.Legends[StringLookup.GetString(1528218037)].Enabled = false;
+            ScatterChart.Legends[StringLookup.GetString(1528218037)].Enabled = false;
         }
         if (showLegendCheck.Checked) {
             // SelectedIndex 0 is the "no overlay" string. Any other index is a SeriesCopy.
@@ -445,7 +445,7 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
                     }
                 } else {
                     // point
-                    chart.Titles[0].Text = BuildCombinedTitle();
+                    ScatterChart.Titles[0].Text = BuildCombinedTitle();
                     primarySeries.CopyAlignedPoints(xColumn, yColumn, sensorColumn, dataSeries, startDate, endDate, rangeStart2, rangeEnd2, optionColumn, minValue, unit);
                     var groupCount = dataSeries.Points.Count / legendItemCount;
                     if (groupCount > 0) {
@@ -466,7 +466,7 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
                     primarySeries.CopyColoredPoints(xColumn, yColumn, sensorColumn, dataSeries, startDate, endDate, rangeStart2, rangeEnd2, optionColumn, minValue, unit, overlayColumn, overlayMin, overlayMax);
                 } else {
                     // point
-                    chart.Titles[0].Text = BuildCombinedTitle();
+                    ScatterChart.Titles[0].Text = BuildCombinedTitle();
                     primarySeries.MergeSeriesPoints(xColumn, yColumn, sensorColumn, dataSeries, startDate, endDate, rangeStart2, rangeEnd2, optionColumn, minValue, unit, overlayColumn, overlayMin, overlayMax);
                 }
             }
@@ -480,7 +480,7 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
             } else {
                 // case RECIPES not displays
                 // point
-                chart.Titles[0].Text = BuildCombinedTitle();
+                ScatterChart.Titles[0].Text = BuildCombinedTitle();
                 primarySeries.CopyAlignedPoints(xColumn, yColumn, sensorColumn, dataSeries, startDate, endDate, rangeStart2, rangeEnd2, optionColumn, minValue, unit);
             }
         }
@@ -500,57 +500,57 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
             } else {
                 sign = StringLookup.GetString(1528217980);
             }
-            chart.Legends[StringLookup.GetString(1528219335)].CustomItems[0].Cells[1].Text = StringLookup.GetString(1528218460) + regression.Slope().ToString(StringLookup.GetString(1528218475)) + StringLookup.GetString(1528218480) + sign + StringLookup.GetString(1528218055) + System.Math.Abs(regression.Intercept()).ToString(StringLookup.GetString(1528218494));
+            ScatterChart.Legends[StringLookup.GetString(1528219335)].CustomItems[0].Cells[1].Text = StringLookup.GetString(1528218460) + regression.Slope().ToString(StringLookup.GetString(1528218475)) + StringLookup.GetString(1528218480) + sign + StringLookup.GetString(1528218055) + System.Math.Abs(regression.Intercept()).ToString(StringLookup.GetString(1528218494));
             // funtion to show in graphic
-            chart.Legends[StringLookup.GetString(1528219335)].CustomItems[0].Cells[2].Text = StringLookup.GetString(1528218503) + regression.RSquared().ToString(StringLookup.GetString(1528218475));
+            ScatterChart.Legends[StringLookup.GetString(1528219335)].CustomItems[0].Cells[2].Text = StringLookup.GetString(1528218503) + regression.RSquared().ToString(StringLookup.GetString(1528218475));
             // find maximum and minimum
             var minX = dataSeries.Points.FindMinByValue(StringLookup.GetString(1528218515)).XValue;
             var maxX = dataSeries.Points.FindMaxByValue(StringLookup.GetString(1528218515)).XValue;
             // adds points in upper and lower part
             regressionSeries.Points.AddXY(minX, minX * regression.Slope() + regression.Intercept());
             regressionSeries.Points.AddXY(maxX, maxX * regression.Slope() + regression.Intercept());
-            chart.Series.Add(regressionSeries);
-            chart.Legends[StringLookup.GetString(1528219335)].Enabled = true;
+            ScatterChart.Series.Add(regressionSeries);
+            ScatterChart.Legends[StringLookup.GetString(1528219335)].Enabled = true;
         } else {
-            chart.Legends[StringLookup.GetString(1528219335)].Enabled = false;
+            ScatterChart.Legends[StringLookup.GetString(1528219335)].Enabled = false;
         }
         // axis in description
         try {
-            chart.ChartAreas[StringLookup.GetString(1528221440)].AxisX.Title = ((DatosEnColumna)xColumn.CopiedSeries.Tag).DescripcionUsuario;
-            chart.ChartAreas[StringLookup.GetString(1528221440)].AxisY.Title = ((DatosEnColumna)yColumn.CopiedSeries.Tag).DescripcionUsuario;
-            chart.ChartAreas[StringLookup.GetString(1528221440)].RecalculateAxesScale();
+            ScatterChart.ChartAreas[StringLookup.GetString(1528221440)].AxisX.Title = ((DatosEnColumna)xColumn.CopiedSeries.Tag).DescripcionUsuario;
+            ScatterChart.ChartAreas[StringLookup.GetString(1528221440)].AxisY.Title = ((DatosEnColumna)yColumn.CopiedSeries.Tag).DescripcionUsuario;
+            ScatterChart.ChartAreas[StringLookup.GetString(1528221440)].RecalculateAxesScale();
         } catch {
             // in some select it resets
-            chart.Series.Clear();
+            ScatterChart.Series.Clear();
         }
         Cursor = Cursors.Default;
         // A missing border marks an empty plot.
         if (dataSeries.Points.Count < 1) {
-            chart.ChartAreas[StringLookup.GetString(1528221440)].BorderDashStyle = ChartDashStyle.NotSet;
+            ScatterChart.ChartAreas[StringLookup.GetString(1528221440)].BorderDashStyle = ChartDashStyle.NotSet;
         } else {
-            chart.ChartAreas[StringLookup.GetString(1528221440)].BorderDashStyle = ChartDashStyle.Solid;
+            ScatterChart.ChartAreas[StringLookup.GetString(1528221440)].BorderDashStyle = ChartDashStyle.Solid;
         }
         // This is set even when the plot is empty or cleared by the catch above.
         chartReady = true;
         // ajusta el texto del eje Y
-        if (chart.ChartAreas[StringLookup.GetString(1528221440)].AxisY.Maximum < 10) {
-            chart.ChartAreas[StringLookup.GetString(1528221440)].AxisY.LabelStyle.Format = StringLookup.GetString(1528218028);
+        if (ScatterChart.ChartAreas[StringLookup.GetString(1528221440)].AxisY.Maximum < 10) {
+            ScatterChart.ChartAreas[StringLookup.GetString(1528221440)].AxisY.LabelStyle.Format = StringLookup.GetString(1528218028);
         }
-        if (chart.ChartAreas[StringLookup.GetString(1528221440)].AxisY.Maximum >= 10 && chart.ChartAreas[StringLookup.GetString(1528221440)].AxisY.Maximum < 100) {
-            chart.ChartAreas[StringLookup.GetString(1528221440)].AxisY.LabelStyle.Format = StringLookup.GetString(1528218194);
+        if (ScatterChart.ChartAreas[StringLookup.GetString(1528221440)].AxisY.Maximum >= 10 && ScatterChart.ChartAreas[StringLookup.GetString(1528221440)].AxisY.Maximum < 100) {
+            ScatterChart.ChartAreas[StringLookup.GetString(1528221440)].AxisY.LabelStyle.Format = StringLookup.GetString(1528218194);
         }
-        if (chart.ChartAreas[StringLookup.GetString(1528221440)].AxisY.Maximum >= 100) {
-            chart.ChartAreas[StringLookup.GetString(1528221440)].AxisY.LabelStyle.Format = StringLookup.GetString(1528220335);
+        if (ScatterChart.ChartAreas[StringLookup.GetString(1528221440)].AxisY.Maximum >= 100) {
+            ScatterChart.ChartAreas[StringLookup.GetString(1528221440)].AxisY.LabelStyle.Format = StringLookup.GetString(1528220335);
         }
         // ajusta el texto del eje X
-        if (chart.ChartAreas[StringLookup.GetString(1528221440)].AxisX.Maximum < 10) {
-            chart.ChartAreas[StringLookup.GetString(1528221440)].AxisX.LabelStyle.Format = StringLookup.GetString(1528218028);
+        if (ScatterChart.ChartAreas[StringLookup.GetString(1528221440)].AxisX.Maximum < 10) {
+            ScatterChart.ChartAreas[StringLookup.GetString(1528221440)].AxisX.LabelStyle.Format = StringLookup.GetString(1528218028);
         }
-        if (chart.ChartAreas[StringLookup.GetString(1528221440)].AxisX.Maximum >= 10 && chart.ChartAreas[StringLookup.GetString(1528221440)].AxisX.Maximum < 100) {
-            chart.ChartAreas[StringLookup.GetString(1528221440)].AxisX.LabelStyle.Format = StringLookup.GetString(1528218194);
+        if (ScatterChart.ChartAreas[StringLookup.GetString(1528221440)].AxisX.Maximum >= 10 && ScatterChart.ChartAreas[StringLookup.GetString(1528221440)].AxisX.Maximum < 100) {
+            ScatterChart.ChartAreas[StringLookup.GetString(1528221440)].AxisX.LabelStyle.Format = StringLookup.GetString(1528218194);
         }
-        if (chart.ChartAreas[StringLookup.GetString(1528221440)].AxisX.Maximum >= 100) {
-            chart.ChartAreas[StringLookup.GetString(1528221440)].AxisX.LabelStyle.Format = StringLookup.GetString(1528220335);
+        if (ScatterChart.ChartAreas[StringLookup.GetString(1528221440)].AxisX.Maximum >= 100) {
+            ScatterChart.ChartAreas[StringLookup.GetString(1528221440)].AxisX.LabelStyle.Format = StringLookup.GetString(1528220335);
         }
     }
     private void OnSourceChanged(object sender, EventArgs e) {
@@ -570,35 +570,35 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
     private void OnLegendLayoutChanged(object sender, EventArgs e) {
         RedrawChart2();
         if (!showLegendCheck.Checked && !showRegressionCheck.Checked) {
-            chart.ChartAreas[StringLookup.GetString(1528221440)].Position.Height = 90f;
-            chart.ChartAreas[StringLookup.GetString(1528221440)].Position.Width = 88f;
-            chart.ChartAreas[StringLookup.GetString(1528221440)].Position.X = 1f;
-            chart.ChartAreas[StringLookup.GetString(1528221440)].Position.Y = 14f;
-            chart.ChartAreas[StringLookup.GetString(1528221468)].Position.Height = 10f;
-            chart.ChartAreas[StringLookup.GetString(1528221468)].Position.Width = 10f;
-            chart.ChartAreas[StringLookup.GetString(1528221468)].Position.X = 88f;
-            chart.ChartAreas[StringLookup.GetString(1528221468)].Position.Y = 7f;
+            ScatterChart.ChartAreas[StringLookup.GetString(1528221440)].Position.Height = 90f;
+            ScatterChart.ChartAreas[StringLookup.GetString(1528221440)].Position.Width = 88f;
+            ScatterChart.ChartAreas[StringLookup.GetString(1528221440)].Position.X = 1f;
+            ScatterChart.ChartAreas[StringLookup.GetString(1528221440)].Position.Y = 14f;
+            ScatterChart.ChartAreas[StringLookup.GetString(1528221468)].Position.Height = 10f;
+            ScatterChart.ChartAreas[StringLookup.GetString(1528221468)].Position.Width = 10f;
+            ScatterChart.ChartAreas[StringLookup.GetString(1528221468)].Position.X = 88f;
+            ScatterChart.ChartAreas[StringLookup.GetString(1528221468)].Position.Y = 7f;
         }
         if (showLegendCheck.Checked && showRegressionCheck.Checked) {
-            chart.ChartAreas[StringLookup.GetString(1528221440)].Position.Height = 71f;
-            chart.ChartAreas[StringLookup.GetString(1528221440)].Position.Width = 88f;
-            chart.ChartAreas[StringLookup.GetString(1528221440)].Position.X = 1f;
-            chart.ChartAreas[StringLookup.GetString(1528221440)].Position.Y = 14f;
-            chart.ChartAreas[StringLookup.GetString(1528221468)].Position.Height = 10f;
-            chart.ChartAreas[StringLookup.GetString(1528221468)].Position.Width = 10f;
-            chart.ChartAreas[StringLookup.GetString(1528221468)].Position.X = 88f;
-            chart.ChartAreas[StringLookup.GetString(1528221468)].Position.Y = 7f;
+            ScatterChart.ChartAreas[StringLookup.GetString(1528221440)].Position.Height = 71f;
+            ScatterChart.ChartAreas[StringLookup.GetString(1528221440)].Position.Width = 88f;
+            ScatterChart.ChartAreas[StringLookup.GetString(1528221440)].Position.X = 1f;
+            ScatterChart.ChartAreas[StringLookup.GetString(1528221440)].Position.Y = 14f;
+            ScatterChart.ChartAreas[StringLookup.GetString(1528221468)].Position.Height = 10f;
+            ScatterChart.ChartAreas[StringLookup.GetString(1528221468)].Position.Width = 10f;
+            ScatterChart.ChartAreas[StringLookup.GetString(1528221468)].Position.X = 88f;
+            ScatterChart.ChartAreas[StringLookup.GetString(1528221468)].Position.Y = 7f;
         }
         // The exclusive-or case applies when exactly one of the two legends is shown.
         if (!showLegendCheck.Checked && showRegressionCheck.Checked || showLegendCheck.Checked && !showRegressionCheck.Checked) {
-            chart.ChartAreas[StringLookup.GetString(1528221440)].Position.Height = 78f;
-            chart.ChartAreas[StringLookup.GetString(1528221440)].Position.Width = 88f;
-            chart.ChartAreas[StringLookup.GetString(1528221440)].Position.X = 1f;
-            chart.ChartAreas[StringLookup.GetString(1528221440)].Position.Y = 14f;
-            chart.ChartAreas[StringLookup.GetString(1528221468)].Position.Height = 10f;
-            chart.ChartAreas[StringLookup.GetString(1528221468)].Position.Width = 10f;
-            chart.ChartAreas[StringLookup.GetString(1528221468)].Position.X = 88f;
-            chart.ChartAreas[StringLookup.GetString(1528221468)].Position.Y = 7f;
+            ScatterChart.ChartAreas[StringLookup.GetString(1528221440)].Position.Height = 78f;
+            ScatterChart.ChartAreas[StringLookup.GetString(1528221440)].Position.Width = 88f;
+            ScatterChart.ChartAreas[StringLookup.GetString(1528221440)].Position.X = 1f;
+            ScatterChart.ChartAreas[StringLookup.GetString(1528221440)].Position.Y = 14f;
+            ScatterChart.ChartAreas[StringLookup.GetString(1528221468)].Position.Height = 10f;
+            ScatterChart.ChartAreas[StringLookup.GetString(1528221468)].Position.Width = 10f;
+            ScatterChart.ChartAreas[StringLookup.GetString(1528221468)].Position.X = 88f;
+            ScatterChart.ChartAreas[StringLookup.GetString(1528221468)].Position.Y = 7f;
         }
     }
     /// <summary>
@@ -608,34 +608,34 @@ public sealed partial class SensorChartForm : System.Windows.Forms.Form, IPageGr
     private void OnRegressionLayoutChanged(object sender, EventArgs e) {
         RedrawChart2();
         if (!showLegendCheck.Checked && !showRegressionCheck.Checked) {
-            chart.ChartAreas[StringLookup.GetString(1528221440)].Position.Height = 90f;
-            chart.ChartAreas[StringLookup.GetString(1528221440)].Position.Width = 88f;
-            chart.ChartAreas[StringLookup.GetString(1528221440)].Position.X = 1f;
-            chart.ChartAreas[StringLookup.GetString(1528221440)].Position.Y = 14f;
-            chart.ChartAreas[StringLookup.GetString(1528221468)].Position.Height = 10f;
-            chart.ChartAreas[StringLookup.GetString(1528221468)].Position.Width = 10f;
-            chart.ChartAreas[StringLookup.GetString(1528221468)].Position.X = 88f;
-            chart.ChartAreas[StringLookup.GetString(1528221468)].Position.Y = 7f;
+            ScatterChart.ChartAreas[StringLookup.GetString(1528221440)].Position.Height = 90f;
+            ScatterChart.ChartAreas[StringLookup.GetString(1528221440)].Position.Width = 88f;
+            ScatterChart.ChartAreas[StringLookup.GetString(1528221440)].Position.X = 1f;
+            ScatterChart.ChartAreas[StringLookup.GetString(1528221440)].Position.Y = 14f;
+            ScatterChart.ChartAreas[StringLookup.GetString(1528221468)].Position.Height = 10f;
+            ScatterChart.ChartAreas[StringLookup.GetString(1528221468)].Position.Width = 10f;
+            ScatterChart.ChartAreas[StringLookup.GetString(1528221468)].Position.X = 88f;
+            ScatterChart.ChartAreas[StringLookup.GetString(1528221468)].Position.Y = 7f;
         }
         if (showLegendCheck.Checked && showRegressionCheck.Checked) {
-            chart.ChartAreas[StringLookup.GetString(1528221440)].Position.Height = 71f;
-            chart.ChartAreas[StringLookup.GetString(1528221440)].Position.Width = 88f;
-            chart.ChartAreas[StringLookup.GetString(1528221440)].Position.X = 1f;
-            chart.ChartAreas[StringLookup.GetString(1528221440)].Position.Y = 14f;
-            chart.ChartAreas[StringLookup.GetString(1528221468)].Position.Height = 10f;
-            chart.ChartAreas[StringLookup.GetString(1528221468)].Position.Width = 10f;
-            chart.ChartAreas[StringLookup.GetString(1528221468)].Position.X = 88f;
-            chart.ChartAreas[StringLookup.GetString(1528221468)].Position.Y = 7f;
+            ScatterChart.ChartAreas[StringLookup.GetString(1528221440)].Position.Height = 71f;
+            ScatterChart.ChartAreas[StringLookup.GetString(1528221440)].Position.Width = 88f;
+            ScatterChart.ChartAreas[StringLookup.GetString(1528221440)].Position.X = 1f;
+            ScatterChart.ChartAreas[StringLookup.GetString(1528221440)].Position.Y = 14f;
+            ScatterChart.ChartAreas[StringLookup.GetString(1528221468)].Position.Height = 10f;
+            ScatterChart.ChartAreas[StringLookup.GetString(1528221468)].Position.Width = 10f;
+            ScatterChart.ChartAreas[StringLookup.GetString(1528221468)].Position.X = 88f;
+            ScatterChart.ChartAreas[StringLookup.GetString(1528221468)].Position.Y = 7f;
         }
         if (!showLegendCheck.Checked && showRegressionCheck.Checked || showLegendCheck.Checked && !showRegressionCheck.Checked) {
-            chart.ChartAreas[StringLookup.GetString(1528221440)].Position.Height = 78f;
-            chart.ChartAreas[StringLookup.GetString(1528221440)].Position.Width = 88f;
-            chart.ChartAreas[StringLookup.GetString(1528221440)].Position.X = 1f;
-            chart.ChartAreas[StringLookup.GetString(1528221440)].Position.Y = 14f;
-            chart.ChartAreas[StringLookup.GetString(1528221468)].Position.Height = 10f;
-            chart.ChartAreas[StringLookup.GetString(1528221468)].Position.Width = 10f;
-            chart.ChartAreas[StringLookup.GetString(1528221468)].Position.X = 88f;
-            chart.ChartAreas[StringLookup.GetString(1528221468)].Position.Y = 7f;
+            ScatterChart.ChartAreas[StringLookup.GetString(1528221440)].Position.Height = 78f;
+            ScatterChart.ChartAreas[StringLookup.GetString(1528221440)].Position.Width = 88f;
+            ScatterChart.ChartAreas[StringLookup.GetString(1528221440)].Position.X = 1f;
+            ScatterChart.ChartAreas[StringLookup.GetString(1528221440)].Position.Y = 14f;
+            ScatterChart.ChartAreas[StringLookup.GetString(1528221468)].Position.Height = 10f;
+            ScatterChart.ChartAreas[StringLookup.GetString(1528221468)].Position.Width = 10f;
+            ScatterChart.ChartAreas[StringLookup.GetString(1528221468)].Position.X = 88f;
+            ScatterChart.ChartAreas[StringLookup.GetString(1528221468)].Position.Y = 7f;
         }
     }
     private void OnOverlayChanged(object sender, EventArgs e) {
