@@ -334,5 +334,63 @@ namespace Tests
                 api.Stop();
             }
         }
+
+        [Fact]
+        public void TickingASeriesFileSelectsTheLoggerFilesThatOverlapItsPeriodIncludingItsEdges()
+        {
+            const string Clave = "0123456789abcdef0123456789abcdef";
+            string antes = VortexAPI.Rest.APIURL;
+            int puerto = LibraryCoreTests.PuertoLibre();
+            var api = new VortexApiStub.ApiServer(puerto, new[] { Clave });
+            api.Start();
+            try
+            {
+                VortexAPI.Rest.APIURL = "http://127.0.0.1:" + puerto + "/";
+                GlobalsGeneral.Configuration.VirtualSeriesSettings.API_KEY = Clave;
+                new VortexAPI.Vortex(Clave).RegisterUser("eva@example.org", "secreto456");
+                GlobalsGeneral.VortexInterface.SetCredentials("eva@example.org", "secreto456");
+                var web = new VortexAPI.Vortex(Clave);
+                web.SetCredentials("eva@example.org", "secreto456");
+                web.Series.Add(42.25f, -1.5f, "ERA5", "1y", "Sierra", DateTime.Today);
+                GlobalsGeneral.VortexInterface.RefreshSeries();
+                InformacionLogger info = null;
+                GlobalsDataBaseLoggers.LoggersDataSet.GetLoggerWithCurrentConfiguration(ids[0], ref info);
+                void Fichero(string ruta, DateTime desde, DateTime hasta)
+                {
+                    DataSet datos = ProcesamientoFicherosDeDatos.CrearDataSetDeDatos(new[] { new DatosEnColumna { DescripcionUsuario = "Vel 40m", DescripcionFija = "Anem1 Media" } });
+                    datos.Tables[ProcesamientoFicherosDeDatos.TablaDatos].Rows.Add(desde, 5.0);
+                    datos.Tables[ProcesamientoFicherosDeDatos.TablaDatos].Rows.Add(hasta, 6.0);
+                    ProcesamientoFicherosDeDatos.GenerarFicheroDeDatos(datos, ruta, "UTC+00:00", "1", "S", "1", DateTime.MinValue, DateTime.MaxValue, false);
+                }
+
+                using (var ventana = new LoggerFilesForm(GlobalsGeneral.VortexInterface.Series.Single(), info))
+                {
+                    ventana.Show();
+                    DataGridView series = Campo<DataGridView>(ventana, "seriesFilesGrid");
+                    // la serie cubre del 1 al 10 de marzo; cada fichero del logger va en su carpeta con una copia de ella,
+                    // porque los patrones ocultos de la lista (-126212980, -126212256) solo casan con su propio nombre
+                    foreach (var (desde, hasta, elegido) in new[] { (new DateTime(2024, 2, 20), new DateTime(2024, 3, 20), true),
+                        (new DateTime(2024, 3, 1), new DateTime(2024, 3, 10), true), (new DateTime(2024, 4, 1), new DateTime(2024, 4, 5), false) })
+                    {
+                        string sub = Path.Combine(carpeta, "logger" + desde.Ticks);
+                        Directory.CreateDirectory(sub);
+                        Fichero(Path.Combine(sub, "#-126212980"), new DateTime(2024, 3, 1), new DateTime(2024, 3, 10));
+                        Fichero(Path.Combine(sub, "#-126212256"), desde, hasta);
+                        Campo<TextBox>(ventana, "repoPathTextBox").Text = sub;
+
+                        // lo que deja la casilla al confirmarse su edición (CurrentCellDirtyStateChanged), y el clic
+                        ((LogFileEntry)series.Rows[0].DataBoundItem).Selected = true;
+                        Llamar(typeof(DataGridView), series, "OnCellContentClick", new DataGridViewCellEventArgs(series.Columns["#-126212242"].Index, 0));
+
+                        Assert.Equal(elegido, Campo<List<LogFileEntry>>(ventana, "loggerFileEntries").Single().Selected);
+                    }
+                }
+            }
+            finally
+            {
+                VortexAPI.Rest.APIURL = antes;
+                api.Stop();
+            }
+        }
     }
 }

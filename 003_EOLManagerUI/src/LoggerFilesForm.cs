@@ -123,15 +123,15 @@ public sealed partial class LoggerFilesForm : Form
     }
 
     /// <summary>
-    /// A logger file is selected when its start or its end lies strictly inside the period. For a
-    /// period from 1 to 10, files from 0 to 5 and from 5 to 12 match, but one from 0 to 12 does
-    /// not, and neither does one that starts exactly at 1.
+    /// A logger file is selected when its period overlaps the given one, edges included. For a
+    /// period from 1 to 10, files from 0 to 5, from 5 to 12, from 0 to 12 and from 10 to 12 match;
+    /// one from 11 to 12 does not.
     /// </summary>
     private void SelectLoggerFilesInRange(DateTime fromDate, DateTime toDate)
     {
         foreach (LogFileEntry entry in loggerFileEntries)
         {
-            if (((entry.FromDate > fromDate) && (entry.FromDate < toDate)) || ((entry.ToDate > fromDate) && (entry.ToDate < toDate)))
+            if ((entry.FromDate <= toDate) && (entry.ToDate >= fromDate))
             {
                 entry.Selected = true;
             }
