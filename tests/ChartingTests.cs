@@ -199,6 +199,16 @@ namespace Tests
                 Campo<Button>(turbinas, "btnEdit").PerformClick();
                 Campo<Button>(turbinas, "btnBack").PerformClick(); // cancelar vuelve a la guardada
                 Assert.Equal("2600", Campo<TextBox>(turbinas, "tbRatedPower").Text);
+
+                Campo<Button>(turbinas, "btnEdit").PerformClick(); // una densidad no válida no cambia la guardada
+                Campo<TextBox>(turbinas, "tbRatedPower").Text = "3000";
+                Campo<TextBox>(turbinas, "tbDensity").Text = "x";
+                Campo<Button>(turbinas, "btnSave").PerformClick();
+                Campo<Button>(turbinas, "btnBack").PerformClick();
+                Assert.Equal("2600", Campo<TextBox>(turbinas, "tbRatedPower").Text);
+                Campo<Button>(turbinas, "btnAdd").PerformClick(); // el alta deja el selector sin elegida
+                Campo<Button>(turbinas, "btnBack").PerformClick();
+                Assert.Equal(UiText.Back, Campo<Button>(turbinas, "btnBack").Text);
                 turbinas.Close();
             });
         }

@@ -229,9 +229,11 @@ public sealed class TurbineForm : Form
 
         if (action == StringLookup.GetString(1528198422))
         {
-            // An edit changes the turbine already in the list, so it must not be added again at
-            // the end.
+            // An edit changes a copy of the turbine in the list, which takes its place only when
+            // every check passes, so it must not be added again at the end.
             showUpdatedItems = false;
+            WindTurbine listed = this.windTurbine;
+            this.windTurbine = listed.Copy();
             // Count - 1 skips the last grid row, which the DataGridView keeps as the blank row for
             // new entries.
             for (i = 0; i < dgvTurbinePower.Rows.Count - 1; i++) //Read wind and Power cells
@@ -298,7 +300,7 @@ public sealed class TurbineForm : Form
                 }
             }
 
-            // Text fields are copied onto windTurbine even when a check above has failed.
+            // Text fields are copied onto the copy even when a check above has failed.
             this.windTurbine.WindTurbineName = tbWindTurbineName.Text;
             this.windTurbine.Manufacture = tbManufacturer.Text;
             this.windTurbine.RotorDiameter = tbRotorDiameter.Text;
@@ -365,8 +367,14 @@ public sealed class TurbineForm : Form
 
             if (changeDB)
             {
+                if (lstWindTurbines.Contains(listed))
+                    lstWindTurbines[lstWindTurbines.IndexOf(listed)] = this.windTurbine;
                 WindTurbineStorage.SaveWindTurbines(lstWindTurbines);
                 graphicForm.Undo();
+            }
+            else
+            {
+                this.windTurbine = listed;
             }
         }
 
@@ -639,7 +647,11 @@ public sealed class TurbineForm : Form
         // selected turbine, because nothing is written to it before Save.
         if (btnBack.Text == UiText.Cancel)
         {
-            windTurbine = (WindTurbine)cbxWindTurbine.SelectedItem;
+            // With none selected (after Add, or the last one deleted) the first listed is shown,
+            // as on opening, or a blank one when none is left.
+            if (cbxWindTurbine.SelectedItem == null && cbxWindTurbine.Items.Count > 0)
+                cbxWindTurbine.SelectedIndex = 0;
+            windTurbine = (WindTurbine)cbxWindTurbine.SelectedItem ?? new WindTurbine();
             dgvTurbinePower.Rows.Clear();
 
             for (int i = 0; i < windTurbine.Potencia.Length; i++) //Load data from a wind turbine into datagridview

@@ -20,6 +20,11 @@ namespace EOLCharting
         /// </summary>
         public double VelocidadMAX;
 
+        public WindTurbine Copy()
+        {
+            return (WindTurbine)MemberwiseClone();
+        }
+
         public override string ToString()
         {
             return WindTurbineName;
