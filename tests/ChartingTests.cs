@@ -400,6 +400,47 @@ namespace Tests
             });
         }
 
+        /// <summary>Torre para la pestaña de cizalladura: dirección, velocidad y la columna del anemómetro 1 (por su texto fijo oculto), a 40 m.</summary>
+        private string FicheroDeCizalladura(string nombre, DateTime inicio)
+        {
+            DatosEnColumna altura = Col("A1", DatosEnColumna.SensorType.BackupFlags, DatosEnColumna.DataType.DataType_NORMAL);
+            altura.DescripcionFija = "#1528233277";
+            DataSet datos = ProcesamientoFicherosDeDatos.CrearDataSetDeDatos(new[] { Col("Dir", DatosEnColumna.SensorType.CHAMBER, DatosEnColumna.DataType.DataType_NORMAL),
+                Col("V", DatosEnColumna.SensorType.DataType_TURBINE, DatosEnColumna.DataType.DataType_NORMAL), altura });
+            for (int i = 0; i < 6; i++)
+                datos.Tables[ProcesamientoFicherosDeDatos.TablaDatos].Rows.Add(inicio.AddMinutes(10 * i), 30.0 * i, 5.0 + i, 1.0);
+            string fichero = Path.Combine(carpeta, nombre);
+            ProcesamientoFicherosDeDatos.GenerarFicheroDeDatos(datos, fichero, "UTC+01:00", "EOLZ12345", "Monte", "0042", DateTime.MinValue, DateTime.MaxValue, false);
+            return fichero;
+        }
+
+        /// <summary>Una altura con decimales escrita en la caja del anemómetro 1 se acepta y la cizalladura se dibuja con ella.</summary>
+        [Fact]
+        public void ShearChartIsRedrawnWithADecimalAnemometerHeight()
+        {
+            Arrancar(new[] { FicheroDeCizalladura("a.wnd", new DateTime(2024, 1, 1)) }, ventana =>
+            {
+                Chart cizalla = MostrarGrafica(ventana, "ShearChart");
+                Campo<TextBox>(ventana, "anemometer1HeightTextBox").Text = 40.5.ToString();
+                typeof(SensorChartForm).GetMethod("CommitSeries1Value", Any).Invoke(ventana, new object[] { null, EventArgs.Empty }); // al salir de la caja
+                Assert.Equal(40.5, cizalla.Series[0].Points.Single().YValues[0]);
+            });
+        }
+
+        /// <summary>Con las dos torres a la vista, si la segunda se queda sin puntos (su anemómetro desmarcado) la gráfica sigue mostrando la primera.</summary>
+        [Fact]
+        public void ShearChartStaysVisibleWhenOnlyTheFirstTowerHasPoints()
+        {
+            string torre2 = FicheroDeCizalladura("b.wnd", new DateTime(2024, 1, 1));
+            Arrancar(new[] { FicheroDeCizalladura("a.wnd", new DateTime(2024, 1, 1)), "-LOGUI", torre2 }, ventana =>
+            {
+                Chart cizalla = MostrarGrafica(ventana, "ShearChart");
+                Campo<CheckBox>(ventana, "ShowSummaryCheck").Checked = Campo<CheckBox>(ventana, "ShowAverageCheck").Checked = true;
+                Campo<CheckBox>(ventana, "anemometer1Tower2Check").Checked = false;
+                Assert.True(cizalla.Visible);
+            });
+        }
+
         /// <summary>Un clic en la cabecera (fila -1) de una columna de casillas no cambia nada.</summary>
         [Fact]
         public void ClickOnTheHeaderOfACheckColumnIsIgnored()

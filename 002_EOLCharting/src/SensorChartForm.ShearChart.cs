@@ -51,36 +51,36 @@ public sealed partial class SensorChartForm : Form, IPageGrid
             pointEnd = Int32.MaxValue;
 
             // An empty box leaves the previous entry of primaryValues unchanged, so earlier values
-            // carry over between redraws. A non-empty box must parse as an integer.
+            // carry over between redraws. A non-empty box must parse as a number.
             if (anemometer1HeightTextBox.Text != string.Empty)
-                primaryValues[0] = Int32.Parse(anemometer1HeightTextBox.Text);
+                primaryValues[0] = double.Parse(anemometer1HeightTextBox.Text);
 
             if (anemometer2HeightTextBox.Text != string.Empty)
-                primaryValues[1] = Int32.Parse(anemometer2HeightTextBox.Text);
+                primaryValues[1] = double.Parse(anemometer2HeightTextBox.Text);
 
             if (anemometer3HeightTextBox.Text != string.Empty)
-                primaryValues[2] = Int32.Parse(anemometer3HeightTextBox.Text);
+                primaryValues[2] = double.Parse(anemometer3HeightTextBox.Text);
 
             if (anemometer4HeightTextBox.Text != string.Empty)
-                primaryValues[3] = Int32.Parse(anemometer4HeightTextBox.Text);
+                primaryValues[3] = double.Parse(anemometer4HeightTextBox.Text);
 
             if (anemometer5HeightTextBox.Text != string.Empty)
-                primaryValues[4] = Int32.Parse(anemometer5HeightTextBox.Text);
+                primaryValues[4] = double.Parse(anemometer5HeightTextBox.Text);
 
             if (anemometer6HeightTextBox.Text != string.Empty)
-                primaryValues[5] = Int32.Parse(anemometer6HeightTextBox.Text);
+                primaryValues[5] = double.Parse(anemometer6HeightTextBox.Text);
 
             if (anemometer7HeightTextBox.Text != string.Empty)
-                primaryValues[6] = Int32.Parse(anemometer7HeightTextBox.Text);
+                primaryValues[6] = double.Parse(anemometer7HeightTextBox.Text);
 
             if (anemometer8HeightTextBox.Text != string.Empty)
-                primaryValues[7] = Int32.Parse(anemometer8HeightTextBox.Text);
+                primaryValues[7] = double.Parse(anemometer8HeightTextBox.Text);
 
             if (anemometer9HeightTextBox.Text != string.Empty)
-                primaryValues[8] = Int32.Parse(anemometer9HeightTextBox.Text);
+                primaryValues[8] = double.Parse(anemometer9HeightTextBox.Text);
 
             if (anemometer10HeightTextBox.Text != string.Empty)
-                primaryValues[9] = Int32.Parse(anemometer10HeightTextBox.Text);
+                primaryValues[9] = double.Parse(anemometer10HeightTextBox.Text);
 
             // The flag slots follow the same 0 to 9 order as primaryValues and the sensor slots
             // set in ApplyColumnSettings.
@@ -251,34 +251,34 @@ public sealed partial class SensorChartForm : Form, IPageGrid
 
             // As with the primary boxes, an empty field keeps the value from the previous call.
             if (anemometer1Tower2HeightTextBox.Text != string.Empty)
-                secondaryValues[0] = Int32.Parse(anemometer1Tower2HeightTextBox.Text);
+                secondaryValues[0] = double.Parse(anemometer1Tower2HeightTextBox.Text);
 
             if (anemometer2Tower2HeightTextBox.Text != string.Empty)
-                secondaryValues[1] = Int32.Parse(anemometer2Tower2HeightTextBox.Text);
+                secondaryValues[1] = double.Parse(anemometer2Tower2HeightTextBox.Text);
 
             if (anemometer3Tower2HeightTextBox.Text != string.Empty)
-                secondaryValues[2] = Int32.Parse(anemometer3Tower2HeightTextBox.Text);
+                secondaryValues[2] = double.Parse(anemometer3Tower2HeightTextBox.Text);
 
             if (anemometer4Tower2HeightTextBox.Text != string.Empty)
-                secondaryValues[3] = Int32.Parse(anemometer4Tower2HeightTextBox.Text);
+                secondaryValues[3] = double.Parse(anemometer4Tower2HeightTextBox.Text);
 
             if (anemometer5Tower2HeightTextBox.Text != string.Empty)
-                secondaryValues[4] = Int32.Parse(anemometer5Tower2HeightTextBox.Text);
+                secondaryValues[4] = double.Parse(anemometer5Tower2HeightTextBox.Text);
 
             if (anemometer6Tower2HeightTextBox.Text != string.Empty)
-                secondaryValues[5] = Int32.Parse(anemometer6Tower2HeightTextBox.Text);
+                secondaryValues[5] = double.Parse(anemometer6Tower2HeightTextBox.Text);
 
             if (anemometer7Tower2HeightTextBox.Text != string.Empty)
-                secondaryValues[6] = Int32.Parse(anemometer7Tower2HeightTextBox.Text);
+                secondaryValues[6] = double.Parse(anemometer7Tower2HeightTextBox.Text);
 
             if (anemometer8Tower2HeightTextBox.Text != string.Empty)
-                secondaryValues[7] = Int32.Parse(anemometer8Tower2HeightTextBox.Text);
+                secondaryValues[7] = double.Parse(anemometer8Tower2HeightTextBox.Text);
 
             if (anemometer9Tower2HeightTextBox.Text != string.Empty)
-                secondaryValues[8] = Int32.Parse(anemometer9Tower2HeightTextBox.Text);
+                secondaryValues[8] = double.Parse(anemometer9Tower2HeightTextBox.Text);
 
             if (anemometer10Tower2HeightTextBox.Text != string.Empty)
-                secondaryValues[9] = Int32.Parse(anemometer10Tower2HeightTextBox.Text);
+                secondaryValues[9] = double.Parse(anemometer10Tower2HeightTextBox.Text);
 
             // The flag slots follow the same 0 to 9 order as secondaryValues.
             secondSeriesFlags[0] = anemometer1Tower2Check.Checked;
@@ -356,7 +356,7 @@ public sealed partial class SensorChartForm : Form, IPageGrid
 
             ShearChart.ChartAreas[StringLookup.GetString(1528221524)].RecalculateAxesScale();
 
-            if (serMediasSCO2.Points.Count > 0) ShearChart.Visible = true;
+            if (serMediasSCO2.Points.Count > 0 || hayDatos) ShearChart.Visible = true;
             else ShearChart.Visible = false;
 
             try
