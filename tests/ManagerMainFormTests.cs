@@ -300,8 +300,8 @@ namespace Tests
             Assert.Equal(100, principal.LoggerGrid.Rows[fila].Cells[Campo<DataGridViewColumn>(principal, "downloadProgressColumn").Index].Value);
         }
 
-        [Fact]
-        public void TheVirtualSeriesWindowOfALoggerLeavesItsSeriesStateInTheLoggersRow()
+        /// <summary>La API de series (su stand-in) en un puerto libre, con una usuaria registrada en ella y en las opciones; da los pasos con su cliente y la para.</summary>
+        private static void ConApiDeSeries(Action<VortexAPI.Vortex> pasos)
         {
             const string Clave = "0123456789abcdef0123456789abcdef";
             string antes = VortexAPI.Rest.APIURL;
@@ -316,6 +316,20 @@ namespace Tests
                 GlobalsGeneral.VortexInterface.SetCredentials("eva@example.org", "secreto456"); // las de las opciones
                 var web = new VortexAPI.Vortex(Clave);
                 web.SetCredentials("eva@example.org", "secreto456");
+                pasos(web);
+            }
+            finally
+            {
+                VortexAPI.Rest.APIURL = antes;
+                api.Stop();
+            }
+        }
+
+        [Fact]
+        public void TheVirtualSeriesWindowOfALoggerLeavesItsSeriesStateInTheLoggersRow()
+        {
+            ConApiDeSeries(web =>
+            {
                 GlobalsDataBaseLoggers.LoggersDataSet.Loggers.FindByID(ids[1]).VirtualSerieID = web.Series.Add(42.25f, -1.5f, "ERA5", "1y", "Sierra", DateTime.Today).Id.ToString();
                 int fila = Enumerable.Range(0, 3).Single(f => IdDeLaFila(f) == ids[1]);
                 Seleccionar(fila);
@@ -327,30 +341,14 @@ namespace Tests
                 string estado = GlobalsGeneral.VortexInterface.Series.Single().Estado;
                 Assert.NotEmpty(estado);
                 Assert.Equal(estado, principal.LoggerGrid.Rows[fila].Cells[Campo<DataGridViewColumn>(principal, "virtualSeriesColumn").Index].Value);
-            }
-            finally
-            {
-                VortexAPI.Rest.APIURL = antes;
-                api.Stop();
-            }
+            });
         }
 
         [Fact]
         public void TickingASeriesFileSelectsTheLoggerFilesThatOverlapItsPeriodIncludingItsEdges()
         {
-            const string Clave = "0123456789abcdef0123456789abcdef";
-            string antes = VortexAPI.Rest.APIURL;
-            int puerto = LibraryCoreTests.PuertoLibre();
-            var api = new VortexApiStub.ApiServer(puerto, new[] { Clave });
-            api.Start();
-            try
+            ConApiDeSeries(web =>
             {
-                VortexAPI.Rest.APIURL = "http://127.0.0.1:" + puerto + "/";
-                GlobalsGeneral.Configuration.VirtualSeriesSettings.API_KEY = Clave;
-                new VortexAPI.Vortex(Clave).RegisterUser("eva@example.org", "secreto456");
-                GlobalsGeneral.VortexInterface.SetCredentials("eva@example.org", "secreto456");
-                var web = new VortexAPI.Vortex(Clave);
-                web.SetCredentials("eva@example.org", "secreto456");
                 web.Series.Add(42.25f, -1.5f, "ERA5", "1y", "Sierra", DateTime.Today);
                 GlobalsGeneral.VortexInterface.RefreshSeries();
                 InformacionLogger info = null;
@@ -385,12 +383,7 @@ namespace Tests
                         Assert.Equal(elegido, Campo<List<LogFileEntry>>(ventana, "loggerFileEntries").Single().Selected);
                     }
                 }
-            }
-            finally
-            {
-                VortexAPI.Rest.APIURL = antes;
-                api.Stop();
-            }
+            });
         }
     }
 }
